@@ -1,0 +1,152 @@
+namespace BradaZa
+{
+  using System;
+  using System.IO;
+  using Com.Garlabex.Asn1.Runtime;
+using NLog;
+
+  // Declaration of a sequence.
+  // Underlying type = Sequence
+
+
+  /// <summary>
+  /// Adds a new group profile
+  /// </summary>
+  public class AsnAdminAddGroupProfileArgument : Asn1Type
+  {
+
+    #region Constructors
+
+    /// <summary>
+    /// Create an initialized instance of {@link AsnAdminAddGroupProfileArgument}
+    /// </summary>
+    public AsnAdminAddGroupProfileArgument()
+    {
+      SetKey(_UC_Server_Access_Protocol_AdminValues._rtkey);
+    }
+
+    /// <summary>
+    /// Insert the constructor javadoc here.
+    /// </summary>
+    public AsnAdminAddGroupProfileArgument(AsnGroupProfile groupProfile_)
+    {
+      this.groupProfile = groupProfile_;
+      SetKey(_UC_Server_Access_Protocol_AdminValues._rtkey);
+    }
+    #endregion
+
+    #region Encode/Decode/Clone methods
+
+    /// <summary>
+    /// Reset all fields to their default or initial state.
+    /// </summary>
+    public void Init()
+    {
+      groupProfile = null;
+      extElem1 = null;
+    }
+
+    public override void Decode(
+      Asn1BerDecodeBuffer buffer,
+      bool explicitTagging,
+      int implicitLength)
+    {
+      // With explicit tagging the SEQUENCE tag is read here; otherwise the caller supplies the
+      // content length.
+      int totLen = explicitTagging ?
+        MatchTag(buffer, Asn1Tag.SEQUENCE) : implicitLength;
+      Init();
+      Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, totLen);
+      IntHolder lenHolder = new IntHolder();
+
+      // The only root element is a constructed SEQUENCE decoded as AsnGroupProfile; its absence
+      // throws.
+      if (context.MatchElemTag(0x0, 0x20, 16, lenHolder, false))
+      {
+        groupProfile = new AsnGroupProfile();
+        groupProfile.Decode(buffer, true, lenHolder.mValue);
+      }
+      else
+        throw new Asn1MissingRequiredException(buffer);
+
+      // Extra elements are kept as extension data, but another SEQUENCE is rejected as a misplaced
+      // root element.
+      if (!context.Expired())
+      {
+        Asn1Tag elemTag = buffer.PeekTag();
+        if (
+          elemTag.Equals(0x0, 0x20, 16))
+        {
+          throw new Asn1SeqOrderException();
+        }
+        extElem1 = new Asn1OpenExt();
+        while (!context.Expired())
+        {
+          extElem1.DecodeComponent(buffer);
+        }
+
+      }
+      else
+        extElem1 = null;
+
+      if (explicitTagging && totLen == Asn1Type.INDEFINITE_LENGTH)
+      {
+        MatchTag(buffer, Asn1Tag.EOC);
+      }
+    }
+
+    /// <summary>
+    /// Encoding runs back to front, extension first and then the profile; groupProfile must be set.
+    /// </summary>
+    public override int Encode(
+      Asn1BerEncodeBuffer buffer, 
+      bool explicitTagging)
+    {
+      int totLen = 0;
+      int totalElemLen;
+      if (extElem1 != null)
+      {
+        totalElemLen = extElem1.Encode(buffer, false);
+        totLen += totalElemLen;
+      }
+      totalElemLen = groupProfile.Encode(buffer, true);
+      totLen += totalElemLen;
+
+      if (explicitTagging)
+      {
+        totLen += buffer.EncodeTagAndLength(Asn1Tag.SEQUENCE, totLen);
+      }
+
+      return totLen;
+    }
+
+
+    /// <summary>
+    /// Print instance to stream
+    /// </summary>
+    public override void Print(
+      TextWriter _out,
+      string _varName,
+      int _level)
+    {
+      Indent(_out, _level);
+      _out.WriteLine(_varName + @" {");
+      if (groupProfile != null) groupProfile.Print(_out, "groupProfile", _level + 1);
+      if (extElem1 != null) extElem1.Print(_out, "extElem1", _level + 1);
+      Indent(_out, _level);
+      _out.WriteLine("}");
+    }
+
+    #endregion
+
+    // Members
+    /// <summary>
+    /// groupProfile
+    /// </summary>
+    public AsnGroupProfile groupProfile = null;
+    /// <summary>
+    /// extElem1
+    /// </summary>
+    public Asn1OpenExt extElem1;
+  }
+}

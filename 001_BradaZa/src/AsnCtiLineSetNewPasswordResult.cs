@@ -1,0 +1,88 @@
+using System.IO;
+using Com.Garlabex.Asn1.Runtime;
+
+
+namespace BradaZa
+{
+////////////////////////////////////////////////////////////////
+//
+// AsnCtiLineSetNewPasswordResult C# class
+//
+////////////////////////////////////////////////////////////////
+
+public class AsnCtiLineSetNewPasswordResult : Asn1Type {
+
+    /// <summary>
+    /// Any content of this reply is opaque extension data; null when empty.
+    /// </summary>
+    public Asn1OpenExt extElem1;
+
+    public AsnCtiLineSetNewPasswordResult () {
+        SetKey (_UC_Server_Access_Protocol_CTIValues._rtkey);
+    }
+
+    public void Init()
+    {
+        extElem1 = null;
+    }
+
+    public override void Decode (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+    {
+        int _aalLen = explicitTagging ? 
+                    MatchTag (buffer, Asn1Tag.SEQUENCE) : implicitLength;
+
+        // Init clears state from an earlier decode before reading.
+        Init ();
+
+        Asn1BerDecodeContext _aal_dc = new Asn1BerDecodeContext (buffer, _aalLen);
+
+        IntHolder _aal_elemLen = new IntHolder();
+
+/* decode extension element array */
+
+    if (!_aal_dc.Expired()) {
+        // Consumes every remaining component until the sequence length is used up.
+        extElem1 = new Asn1OpenExt();
+        while (!_aal_dc.Expired()) {
+            extElem1.DecodeComponent (buffer);
+        }
+    }
+    else extElem1 = null;
+
+        // Indefinite-length form, flagged by -9999, needs its end-of-contents marker matched.
+        if (explicitTagging && _aalLen == -9999) {
+            MatchTag (buffer, Asn1Tag.EOC);
+        }
+    }
+
+    public override int Encode (Asn1BerEncodeBuffer buffer, bool explicitTagging)
+    {
+        int _aal_len = 0, _aal_elemLen = 0;
+
+/* encode extension element array */
+
+    if (extElem1 != null) {
+        // Only extension bytes are written; an empty reply encodes as a bare SEQUENCE header or as
+        // nothing.
+        _aal_elemLen = extElem1.Encode (buffer, false);
+        _aal_len += _aal_elemLen;
+    }
+
+    if (explicitTagging) {
+        _aal_len += buffer.EncodeTagAndLength(Asn1Tag.SEQUENCE, _aal_len);
+    }
+    return _aal_len;
+    }
+
+    public override void Print(TextWriter _out, string _varName, int _level)
+    {
+        Indent (_out, _level);
+        _out.WriteLine (_varName + " {");
+
+    if (extElem1 != null) extElem1.Print (_out, "extElem1", _level + 1);
+
+        Indent (_out, _level);
+        _out.WriteLine ("}");
+    }
+}
+}

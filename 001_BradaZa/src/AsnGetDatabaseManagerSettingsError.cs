@@ -1,0 +1,63 @@
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa
+{
+/// <summary>
+/// Enumerated error code with the same two values, 0 success and 1 accessdenied.
+/// </summary>
+public class AsnGetDatabaseManagerSettingsError : Asn1Enumerated {
+    public const int success = 0;
+    public const int accessdenied = 1;
+
+    public AsnGetDatabaseManagerSettingsError ()
+    {
+        SetKey (_UC_Server_Access_Protocol_MainValues._rtkey);
+    }
+    	
+    public AsnGetDatabaseManagerSettingsError (int value_) : base (value_) {
+        SetKey (_UC_Server_Access_Protocol_MainValues._rtkey);
+    }
+
+	
+
+    public override void Decode (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength) 
+    {
+        base.Decode (buffer, explicitTagging, implicitLength);
+    }
+
+    /// <summary>
+    /// The value is encoded untagged first, and the tag and length are added only under explicit
+    /// tagging.
+    /// </summary>
+    public override int Encode (Asn1BerEncodeBuffer buffer, bool explicitTagging)
+    {
+        int totalEncodedLen = base.Encode (buffer, false);
+
+        if (explicitTagging) {
+            totalEncodedLen += buffer.EncodeTagAndLength (
+                                   _TAG, totalEncodedLen);
+        }
+
+        return totalEncodedLen;
+    }
+
+    /// <summary>
+    /// Values outside 0 and 1 come back as UNDEFINED instead of throwing.
+    /// </summary>
+    public override string ToString () {
+        switch (mValue) {
+            case 0: return "success";
+            case 1: return "accessdenied";
+            default : return "UNDEFINED";
+        }
+    }
+
+    public override void Print (
+        System.IO.TextWriter _out, string _varName, int _level)
+    {
+        Indent (_out, _level);
+        _out.WriteLine (_varName + " = " + ToString ());
+    }
+
+}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa {
+/// <summary>
+/// Reply carrying an integer result code, followed by any extension data kept as it is.
+/// </summary>
+public class AsnMgmtSetRedisSettingsResult : Asn1Type {
+	public Asn1Integer iResult;
+	public Asn1OpenExt extElem1;
+
+	public AsnMgmtSetRedisSettingsResult()
+	{
+		SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+	}
+
+	public AsnMgmtSetRedisSettingsResult (Asn1Integer iResult_)
+	{
+		iResult = iResult_;
+		SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+	}
+	/// <summary>
+	/// Convenience form that wraps a plain number, for example 0 becomes an Asn1Integer holding 0.
+	/// </summary>
+	public AsnMgmtSetRedisSettingsResult (long iResult_)
+	{
+		iResult = new Asn1Integer (iResult_);
+		SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+	}
+
+	public void Init()
+	{
+		iResult = null ;
+		extElem1 = null;
+	}
+
+	public override void Decode
+	  (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+	{
+		int totalLen = (explicitTagging)
+			? MatchTag (buffer, Asn1Tag.SEQUENCE) : implicitLength;
+		Init();
+		Asn1BerDecodeContext cxt = new Asn1BerDecodeContext (buffer, totalLen);
+		IntHolder lenHolder = new IntHolder();
+		// The result is a universal INTEGER (class 0, primitive, tag 2) and is required; its
+		// absence throws.
+		if (cxt.MatchElemTag ((short)0, (short)0, 2, lenHolder, false)) {
+			iResult = new Asn1Integer();
+			iResult.Decode(buffer, true, lenHolder.mValue);
+		}
+		else throw new Asn1MissingRequiredException(buffer);
+		/* decode extension components */
+		if (!cxt.Expired()) {
+			Asn1Tag tmptag = buffer.PeekTag();
+			// Another INTEGER at this point is a repeated result field, so it is rejected rather
+			// than kept as extension data.
+			if (tmptag.Equals (0, 0, 2)) {
+				throw new Asn1SeqOrderException();
+			}
+			extElem1 = new Asn1OpenExt();
+			while (! cxt.Expired()) {
+				extElem1.DecodeComponent(buffer);
+			}
+		}
+		else extElem1 = null;
+
+		if (explicitTagging && totalLen == Asn1BerConst.INDEFINITE_LEN) {
+			MatchTag(buffer, Asn1Tag.EOC);
+		}
+
+	}
+
+	public override int Encode(Asn1BerEncodeBuffer buffer, bool explicitTagging)
+	{
+		int enclen, encodeLen = 0;
+
+		/* encode extension components */
+		if (extElem1 != null) {
+			enclen = extElem1.Encode(buffer, false);
+			encodeLen += enclen;
+		}
+
+		// Encoded after the extension data because the buffer fills backwards; iResult must be
+		// set, since there is no null check.
+		enclen = iResult.Encode (buffer, true);
+		encodeLen += enclen;
+
+		if (explicitTagging) {
+			encodeLen += buffer.EncodeTagAndLength (Asn1Tag.SEQUENCE, encodeLen);
+		}
+
+		return encodeLen;
+	}
+
+
+	public override void Print(TextWriter _out, string _varName, int _level)
+	{
+		Indent (_out, _level); _out.WriteLine (_varName + " {");
+		 if (iResult != null) iResult.Print(_out, "iResult", _level + 1);
+		 if (extElem1 != null) extElem1.Print(_out, "extElem1", _level + 1);
+		Indent (_out, _level); _out.WriteLine ("}");
+	}
+
+}
+} // end of package BradaZa

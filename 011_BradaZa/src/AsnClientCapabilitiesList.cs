@@ -1,0 +1,96 @@
+using System.IO;
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa
+{
+	/// <summary>
+	/// A SEQUENCE OF AsnClientCapabilities values.
+	/// </summary>
+	[global::System.Runtime.InteropServices.ComVisible(false)]
+	public class AsnClientCapabilitiesList : global::Com.Garlabex.Asn1.Runtime.Asn1Type
+	{
+		public global::BradaZa.AsnClientCapabilities[]  elements;
+		
+		public AsnClientCapabilitiesList()
+		{
+			elements = null;
+			SetKey( _UC_Server_Access_Protocol_ClientCapabilitiesValues._rtkey );
+		}
+		public AsnClientCapabilitiesList(int numRecords)
+		{
+			elements = new global::BradaZa.AsnClientCapabilities[numRecords];
+			SetKey( _UC_Server_Access_Protocol_ClientCapabilitiesValues._rtkey );
+		}
+		public AsnClientCapabilitiesList(global::BradaZa.AsnClientCapabilities[] elements_)
+		{
+			elements = elements_;
+			SetKey( _UC_Server_Access_Protocol_ClientCapabilitiesValues._rtkey );
+		}
+		
+		/// <summary>
+		/// Consumes elements until the context expires; empty input gives an empty array.
+		/// </summary>
+		public override void Decode(Com.Garlabex.Asn1.Runtime.Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+		{
+			int totalLen = explicitTagging? MatchTag(buffer, Asn1Tag.SEQUENCE) : implicitLength;
+			
+			System.Collections.ArrayList vec = new System.Collections.ArrayList();
+			Asn1BerDecodeContext lcxt = new Asn1BerDecodeContext(buffer, totalLen);
+			
+			while (!lcxt.Expired())
+			{
+				global::BradaZa.AsnClientCapabilities element = new global::BradaZa.AsnClientCapabilities();
+				element.Decode(buffer, true, totalLen);
+				vec.Add(element);
+			}
+			elements = new global::BradaZa.AsnClientCapabilities[vec.Count];
+			Asn1Util.ToArray(vec, elements);
+			
+			if (explicitTagging && (totalLen == Asn1Type.INDEFINITE_LENGTH)) 
+			{
+				MatchTag (buffer, Asn1Tag.EOC);
+			}
+		} // Decode
+		
+		/// <summary>
+		/// Encoded in reverse because the buffer is filled from the end, so order on the wire
+		/// matches array order. A null array or element fails here.
+		/// </summary>
+		public override int Encode(Com.Garlabex.Asn1.Runtime.Asn1BerEncodeBuffer buffer, bool explicitTagging)
+		{
+			int totalLen = 0;
+			
+			int i = elements.Length - 1;
+			while (i >= 0)
+			{
+				int len = elements[i].Encode(buffer, true);
+				totalLen += len;
+				i--;
+			}
+			
+			if (explicitTagging)
+			{
+				totalLen += buffer.EncodeTagAndLength(Asn1Tag.SEQUENCE, totalLen);
+			}
+			return totalLen;
+		} // Encode
+		
+		/// <summary>
+		/// Prints each element with an indexed name at the caller's level; a null array prints
+		/// nothing.
+		/// </summary>
+		public override void Print(TextWriter _out, string _varName, int _level)
+		{
+			if (elements != null)
+			{
+				int listlen = elements.Length;
+				for (int i = 0; i < listlen; ++i)
+				{
+					string element_varName;
+					element_varName = _varName + "[" + i.ToString() + "]";
+					elements[i].Print(_out, element_varName, _level);
+				}
+			}
+		} // Print
+	} // AsnClientCapabilitiesList
+} // global::BradaZa

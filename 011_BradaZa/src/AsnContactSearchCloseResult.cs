@@ -1,0 +1,142 @@
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa
+{
+	/// <summary>
+	/// Extensible SEQUENCE holding a required INTEGER result. Extra trailing components are
+	/// preserved in extElem1.
+	/// </summary>
+	[System.Runtime.InteropServices.ComVisible(false)]
+	public class AsnContactSearchCloseResult : Asn1Type
+	{
+		public AsnContactSearchCloseResult()
+		{
+			SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+		}
+
+
+		public AsnContactSearchCloseResult(Asn1Integer iResult_)
+		{
+			iResult = iResult_;
+			SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+		}
+
+
+		public AsnContactSearchCloseResult(long iResult_)
+		{
+			iResult = new Asn1Integer(iResult_);
+			SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+		}
+
+		/**
+		* 
+		* The _Init_ functions initializes (nullify) all 
+		* member variables.
+		* 
+		**/
+
+		public void Init()
+		{
+			iResult = null;
+			extElem1 = null;
+		}
+
+		/**
+		* 
+		* @param buffer - Place to copy data from.
+		* @exception Com.Garlabex.Asn1.Runtime.Asn1Exception
+		* @exception Com.Garlabex.Asn1.Runtime.Asn1IOException
+		* 
+		**/
+		public override void Decode(Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+		{
+			// With explicit tagging the outer SEQUENCE tag is matched here. Otherwise the caller
+			// has read it and passes the length.
+			int tlvLength = explicitTagging ? MatchTag(buffer, Asn1Tag.SEQUENCE) : implicitLength;
+			// Clears both fields so a partial decode cannot mix new and old values.
+			Init();
+			Asn1BerDecodeContext ctxt = new Asn1BerDecodeContext(buffer, tlvLength);
+
+			IntHolder l = new IntHolder();
+			/* decode element iResult */
+			if (ctxt.MatchElemTag(0, 0, 2, l, false))
+			{
+				iResult = new Asn1Integer();
+				iResult.Decode(buffer, true, l.mValue);
+			}
+			else
+				throw new Asn1MissingRequiredException(buffer);
+			if (!ctxt.Expired())
+			{
+				Asn1Tag _tag;
+				_tag = buffer.PeekTag();
+				/* check for extension marker */
+				if (_tag.Equals(0, 0, 2))
+				{
+					throw new Asn1SeqOrderException();
+				}
+				else
+					extElem1 = new Asn1OpenExt();
+				/* decode "..." if present */
+				while (!ctxt.Expired())
+					extElem1.DecodeComponent(buffer);
+			}
+			else
+			{
+				extElem1 = null;
+			}
+
+			if (explicitTagging && tlvLength == Asn1Type.INDEFINITE_LEN)
+				MatchTag(buffer, Asn1Tag.EOC);
+		}
+
+		/**
+		* 
+		* @param buffer - Place to copy data to.
+		* @exception Com.Garlabex.Asn1.Runtime.Asn1Exception
+		* @exception Com.Garlabex.Asn1.Runtime.Asn1IOException
+		* 
+		**/
+		public override int Encode(Asn1BerEncodeBuffer buffer, bool explicitTagging)
+		{
+			int encodedLength = 0;
+
+			int tmpLength; /* for collecting length temporarily */
+			// The extension goes into the buffer first since encoding runs back to front, so it
+			// follows iResult on the wire. iResult must be set.
+			if (extElem1 != null)
+			{
+				tmpLength = extElem1.Encode(buffer, false);
+				encodedLength += tmpLength;
+			}
+			tmpLength = iResult.Encode(buffer, true);
+			encodedLength += tmpLength;
+			if (explicitTagging)
+				encodedLength += buffer.EncodeTagAndLength(Asn1Tag.SEQUENCE, encodedLength);
+			return encodedLength;
+		}
+
+		/**
+		* 
+		* @param _out - Output stream which is to receive the PrintStream
+		* @param _varName - shell to associate with printed value.
+		* 
+		**/
+		public override void Print(System.IO.TextWriter _out, string _varName, int _level)
+		{
+			Indent(_out, _level);
+			_out.WriteLine(_varName + " {");
+
+			if (iResult != null)
+				iResult.Print(_out, "iResult", _level + 1);
+
+			if (extElem1 != null)
+				extElem1.Print(_out, "extElem1", _level + 1);
+			Indent(_out, _level);
+			_out.WriteLine("}");
+		}
+
+		public Asn1Integer iResult;
+		public Asn1OpenExt extElem1;
+	}
+}

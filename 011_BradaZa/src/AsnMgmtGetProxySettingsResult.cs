@@ -1,0 +1,135 @@
+using Com.Garlabex.Asn1.Runtime;
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace BradaZa
+{
+	/// <summary>
+	/// Result of reading the proxy settings: one required settings SEQUENCE followed by optional
+	/// extension elements.
+	/// </summary>
+	[ComVisible(false)]
+	public class AsnMgmtGetProxySettingsResult : Asn1Type
+	{
+		public AsnMgmtProxySettings settings;
+
+		public Asn1OpenExt extElem1;
+
+		public
+		AsnMgmtGetProxySettingsResult () : base ()
+		{
+			SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+		}
+
+		public
+		AsnMgmtGetProxySettingsResult (
+			AsnMgmtProxySettings settings_
+		) {
+			this.settings = settings_;
+			SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+		}
+
+
+		public void
+		Init ()
+		{
+			settings = null;
+
+			extElem1 = null;
+		}
+
+
+		public override void
+		Decode (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+		{
+			// Explicit tagging reads the outer SEQUENCE tag here; implicit decoding takes the
+			// length from the caller.
+			int bufInfo = explicitTagging ?
+				MatchTag (buffer, Asn1Tag.SEQUENCE) : implicitLength;
+
+			Init ();
+
+			Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, bufInfo);
+
+			IntHolder lenInfo = new IntHolder();
+
+			// universal class, constructed form, SEQUENCE
+			if (context.MatchElemTag (0, 32,
+						   16, lenInfo, false)) {
+					
+				settings = new AsnMgmtProxySettings ();
+				
+				settings.Decode (buffer, true, lenInfo.mValue);
+			}
+			else
+				throw new Asn1MissingRequiredException(buffer);
+			// Leftover content becomes extension data, but a repeated settings SEQUENCE is treated
+			// as an ordering error.
+			if (!context.Expired())
+			{
+				Asn1Tag peekedTag;
+				peekedTag = buffer.PeekTag();
+				if (peekedTag.Equals(0, 32,
+							   16))
+				throw new Asn1SeqOrderException();
+				else
+				{
+					extElem1	= new Asn1OpenExt();
+					while (!context.Expired())
+					{
+						extElem1.DecodeComponent(buffer);
+					}
+				}
+			}
+			else
+				extElem1 = null;
+			
+			// -9999 stands for an indefinite length whose end-of-contents marker still has to be
+			// read.
+			if ((explicitTagging) && (bufInfo == -9999))
+				MatchTag (buffer, Asn1Tag.EOC);
+		}
+
+		/// <summary>
+		/// Encoding runs in reverse: extensions first so they follow settings in the output. A null
+		/// settings field throws.
+		/// </summary>
+		public override int
+		Encode (Asn1BerEncodeBuffer buffer, bool explicitTagging)
+		{
+			int encodedLength = 0;
+			int codeLength;
+			if (extElem1 != null)
+			{
+				codeLength = extElem1.Encode(buffer, false);
+				encodedLength += codeLength;
+			}
+					
+			codeLength = settings.Encode (buffer, true);
+			encodedLength += codeLength;
+			
+			if (explicitTagging) {
+				encodedLength +=
+					buffer.EncodeTagAndLength (Asn1Tag.SEQUENCE, encodedLength);
+			}
+			return encodedLength;
+		}
+		
+		public override void
+		Print (TextWriter _out, string _varName, int _level)
+		{
+			Indent (_out, _level);
+			_out.WriteLine (_varName + " {");
+
+			if (settings != null)
+				settings.Print (_out, "settings", _level + 1);
+			
+			if (extElem1 != null) {
+				extElem1.Print (_out, "extElem1", _level + 1);
+			}
+			Indent (_out, _level);
+			_out.WriteLine ("}");
+		}
+	}
+}

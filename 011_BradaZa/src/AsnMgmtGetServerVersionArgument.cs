@@ -1,0 +1,94 @@
+using Com.Garlabex.Asn1.Runtime;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace BradaZa
+{
+	/// <summary>
+	/// Request for the server version; it carries no fields, only optional extensions.
+	/// </summary>
+	[ComVisible(false)]
+	public class AsnMgmtGetServerVersionArgument : Asn1Type
+	{
+		public Asn1OpenExt extElem1;
+
+		public
+		AsnMgmtGetServerVersionArgument () : base ()
+		{
+			SetKey (_UC_Server_Access_Protocol_ManagementValues._rtkey);
+		}
+
+
+		public void
+		Init ()
+		{
+			extElem1 = null;
+		}
+
+
+		public override void
+		Decode (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+		{
+			int bufInfo = explicitTagging ?
+				MatchTag (buffer, Asn1Tag.SEQUENCE) : implicitLength;
+
+			Init ();
+
+			Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, bufInfo);
+
+			IntHolder lenInfo = new IntHolder();
+
+			// Anything inside the SEQUENCE is stored as extension data; an empty body leaves
+			// extElem1 null.
+			if (!context.Expired())
+			{
+				extElem1	= new Asn1OpenExt();
+				while (!context.Expired())
+				{
+					extElem1.DecodeComponent(buffer);
+				}
+			}
+			else
+				extElem1 = null;
+			
+			// Consumes end-of-contents octets for an indefinite length (-9999).
+			if ((explicitTagging) && (bufInfo == -9999))
+				MatchTag (buffer, Asn1Tag.EOC);
+		}
+
+		/// <summary>
+		/// Without extensions the explicit encoding is just a SEQUENCE tag with a zero length, two
+		/// bytes in all.
+		/// </summary>
+		public override int
+		Encode (Asn1BerEncodeBuffer buffer, bool explicitTagging)
+		{
+			int encodedLength = 0;
+			int codeLength;
+			if (extElem1 != null)
+			{
+				codeLength = extElem1.Encode(buffer, false);
+				encodedLength += codeLength;
+			}
+			
+			if (explicitTagging) {
+				encodedLength +=
+					buffer.EncodeTagAndLength (Asn1Tag.SEQUENCE, encodedLength);
+			}
+			return encodedLength;
+		}
+		
+		public override void
+		Print (TextWriter _out, string _varName, int _level)
+		{
+			Indent (_out, _level);
+			_out.WriteLine (_varName + " {");
+			
+			if (extElem1 != null) {
+				extElem1.Print (_out, "extElem1", _level + 1);
+			}
+			Indent (_out, _level);
+			_out.WriteLine ("}");
+		}
+	}
+}

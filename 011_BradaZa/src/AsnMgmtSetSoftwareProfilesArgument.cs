@@ -1,0 +1,142 @@
+using System;
+using Com.Garlabex.Asn1.Runtime;
+using System.Runtime.InteropServices;
+
+namespace BradaZa
+{
+    /// <summary>
+    /// Holds one request to set software profiles as a list of UTF-8 strings, followed by any
+    /// unknown extension data.
+    /// </summary>
+    [ComVisible(false)]
+    public class AsnMgmtSetSoftwareProfilesArgument : Asn1Type
+    {
+
+        public UTF8StringList u8slistSoftwareProfilesAsXML;
+
+        public Asn1OpenExt extElem1;
+
+        public AsnMgmtSetSoftwareProfilesArgument()
+            : base()
+        {
+            SetKey(_UC_Server_Access_Protocol_ManagementValues._rtkey);
+        }
+
+        public AsnMgmtSetSoftwareProfilesArgument(UTF8StringList u8slistSoftwareProfilesAsXML_)
+        {
+            u8slistSoftwareProfilesAsXML = u8slistSoftwareProfilesAsXML_;
+            SetKey(_UC_Server_Access_Protocol_ManagementValues._rtkey);
+        }
+
+
+        public void Init()
+        {
+            u8slistSoftwareProfilesAsXML = null;
+            extElem1 = null;
+        }
+
+
+    	override public void Decode
+        (
+            Asn1BerDecodeBuffer buffer
+            , bool explicitTagging
+            , int implicitLength
+        )
+        {
+            int len;
+            if (explicitTagging)
+                len = MatchTag(buffer, Asn1Tag.SEQUENCE);
+            else
+                len = implicitLength;
+
+            // Fields are cleared before decoding, so a reused instance keeps nothing from a
+            // previous message.
+            Init();
+            Asn1BerDecodeContext subBuffer = new Asn1BerDecodeContext(buffer, len);
+            IntHolder lenHolder = new IntHolder();
+
+            // The string list must arrive as a constructed SEQUENCE; if it is absent, decoding
+            // stops with a missing-required error.
+            if (subBuffer.MatchElemTag(0, 0x20, 16, lenHolder, false))
+            {
+                u8slistSoftwareProfilesAsXML = new UTF8StringList();
+                u8slistSoftwareProfilesAsXML.Decode(buffer, true, lenHolder.mValue);
+            }
+            else
+                throw new Asn1MissingRequiredException(buffer);
+
+            // Decode extension additions
+            if (!subBuffer.Expired())
+            {
+                Asn1Tag nextTag = buffer.PeekTag();
+
+                // A second SEQUENCE tag here would repeat the known element, so it is rejected as
+                // out of order instead of being stored as extension data.
+                if (nextTag.Equals(0, 0x20, 16)) throw new Asn1SeqOrderException();
+                extElem1 = new Asn1OpenExt();
+                while (!subBuffer.Expired())
+                {
+                    extElem1.DecodeComponent(buffer);
+                }
+            }
+
+            if (explicitTagging)
+            {
+                // A length of -9999 marks an indefinite-length encoding, which must be closed by
+                // an end-of-contents tag.
+                if (len == -9999)
+                    MatchTag(buffer, Asn1Tag.EOC);
+            }
+
+        }
+
+        override public int Encode(
+            Asn1BerEncodeBuffer buffer
+            , bool explicitTagging
+        )
+        {
+            int totalEncodedLen = 0;
+            int encodedLen;
+
+            // BER encoding fills the buffer from the end backwards, so extension data is written
+            // first to end up last in the message.
+            if (extElem1 != null) 
+            {
+                encodedLen = extElem1.Encode(buffer, false);
+                totalEncodedLen += encodedLen;
+            }
+
+            // u8slistSoftwareProfilesAsXML must be set before encoding; a null value throws here.
+            encodedLen = u8slistSoftwareProfilesAsXML.Encode(buffer, true);
+            totalEncodedLen += encodedLen;
+
+            if (explicitTagging)
+            {
+                totalEncodedLen += buffer.EncodeTagAndLength
+                    (Asn1Tag.SEQUENCE, totalEncodedLen);
+            }
+
+            return totalEncodedLen;
+        }
+
+
+        override public void Print(
+            System.IO.TextWriter _out
+            , String _varName
+            , int _level
+        )
+        {
+            Indent(_out, _level);
+            _out.WriteLine(_varName + " {");
+
+
+            if (u8slistSoftwareProfilesAsXML != null) u8slistSoftwareProfilesAsXML.Print(_out, "u8slistSoftwareProfilesAsXML", _level + 1);
+            if (extElem1 != null) extElem1.Print(_out, "extElem1", _level + 1);
+
+            Indent(_out, _level);
+            _out.WriteLine("}");
+        }
+
+
+    }
+}

@@ -1,0 +1,97 @@
+namespace BradaZa
+{
+using System.IO;
+using Com.Garlabex.Asn1.Runtime;
+
+    /**
+    * Definition of AsnPhoneControlPrimaryCommonRights.
+    * Enumerated elements:
+    * &nbsp;&nbsp;eBlocked (0)
+    * &nbsp;&nbsp;eCompany (7)
+    * &nbsp;&nbsp;eTeam (519)
+    * &nbsp;&nbsp;ePersonal (775)
+    * <br><br>
+    * @version UC PhoneControl typedefs 
+     *          (UC_PhoneControl_TypeDef.asn1)
+    * Monday, October 7, 2024 14:07:29
+    */
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class AsnPhoneControlPrimaryCommonRights : Asn1Enumerated {
+        public const int eBlocked = 0;
+
+        public const int eCompany = 7;
+
+        /// <summary>
+        /// These values are not a simple sequence: 519 and 775 share the low bits of 7, so each
+        /// broader level includes the bits of the narrower one.
+        /// </summary>
+        public const int eTeam = 519;
+
+        public const int ePersonal = 775;
+
+        /// <summary>
+        /// Default constructor
+        /// </summary>
+        public AsnPhoneControlPrimaryCommonRights() {
+            SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+        }
+
+        /// <summary>
+        /// Overloaded constructor.
+        /// </summary>
+        /// <param name="value_">the value to which this instance is to be
+        /// initialized.</param>
+        public AsnPhoneControlPrimaryCommonRights(int value_): base (value_){
+            SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+        }
+
+        //// Decode
+
+        public override void Decode
+          (Asn1BerDecodeBuffer buffer, bool explicitTagging, int implicitLength)
+        {
+            base.Decode(buffer, explicitTagging, implicitLength);
+        }
+
+        //// Encode
+        public override int Encode(Asn1BerEncodeBuffer buffer, bool explicitTagging)
+        {
+            // The base writes the contents only; the enumerated tag is added afterwards because
+            // the encode buffer grows backwards.
+            int totalLen = base.Encode(buffer, false);
+
+            if (explicitTagging)
+                totalLen += buffer.EncodeTagAndLength (_TAG, totalLen);
+
+            return totalLen;
+        }
+
+        //// ToString
+
+        public override string ToString()
+        {
+            // Only the four listed values have names; any other number, including a combination of
+            // bits, prints as UNDEFINED.
+            switch (mValue) {
+                case eBlocked:
+                    return "eBlocked";
+                case eCompany:
+                    return "eCompany";
+                case eTeam:
+                    return "eTeam";
+                case ePersonal:
+                    return "ePersonal";
+                default:
+                    return "UNDEFINED";
+            }
+        }
+
+        //// Print
+
+        public override void Print (TextWriter _out, string _varName, int _level)
+        {
+            Indent (_out, _level);
+            _out.WriteLine (_varName + " = " + ToString());
+        }
+    }
+}

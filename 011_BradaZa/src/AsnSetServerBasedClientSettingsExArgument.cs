@@ -1,0 +1,108 @@
+using System;
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa {
+
+using System.Runtime.InteropServices;
+
+[ComVisible(false)]
+public class AsnSetServerBasedClientSettingsExArgument : Asn1Type {
+
+	public AsnServerBasedClientSettingsEx clientSettings;
+	public Asn1OpenExt extElem1;
+
+	public AsnSetServerBasedClientSettingsExArgument () {
+		SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+	}
+
+	public AsnSetServerBasedClientSettingsExArgument (AsnServerBasedClientSettingsEx clientSettings_)
+	{
+		clientSettings = clientSettings_;		
+		SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+	}
+
+	public void Init ()
+	{
+
+		clientSettings = null;
+		extElem1 = null;
+	}
+
+	public override void Decode(Asn1BerDecodeBuffer  buffer, bool  explicitTagging, int implicitLength)
+ 	{
+		int sSeqLen;
+
+		sSeqLen = (explicitTagging ? MatchTag(buffer, Asn1Tag.SEQUENCE) : implicitLength);
+
+		Init();
+
+		Asn1BerDecodeContext root = new Asn1BerDecodeContext(buffer, sSeqLen);
+		IntHolder lenHolder_1 = new IntHolder();
+
+		if ( root.MatchElemTag((short)0, (short)32, 16, lenHolder_1, false) ) {
+		clientSettings = new AsnServerBasedClientSettingsEx();
+		clientSettings.Decode(buffer, true, lenHolder_1.mValue);
+}
+		else throw new Asn1MissingRequiredException(buffer);
+
+		// Whatever remains inside the sequence after the settings is treated as extension data.
+		if (!root.Expired()) {
+		Asn1Tag tmpseqtag_0 = buffer.PeekTag ();
+		// A second SEQUENCE tag here would be a root component out of order, so it is rejected
+		// instead of being swallowed as an extension.
+		if (((tmpseqtag_0).Equals((short)0, (short)32, 16))) {
+  			throw new Asn1SeqOrderException();
+		}
+		extElem1 = new Asn1OpenExt();
+		while (!root.Expired())
+		extElem1.DecodeComponent(buffer);
+}
+		else extElem1 = null;
+
+		if (explicitTagging && (sSeqLen == -9999)) {
+			MatchTag(buffer, Asn1Tag.EOC);		
+		}
+
+	}
+
+	public override int Encode(Asn1BerEncodeBuffer  buffer, bool explicitTagging)
+	{
+		int i_1;
+
+		int totalBytes = 0;
+
+		if (extElem1 != null) {
+		// Extension components are stored with their own tags, so they are written without an
+		// extra wrapper.
+		i_1 = extElem1.Encode(buffer, false);
+		totalBytes += i_1;
+}
+
+		i_1 = clientSettings.Encode(buffer, true);
+		totalBytes += i_1;
+
+		if (explicitTagging) {
+			totalBytes += buffer.EncodeTagAndLength(Asn1Tag.SEQUENCE, totalBytes);
+		}
+
+		return totalBytes;
+	}
+
+
+	public override void Print(System.IO.TextWriter _out, string _varName, int _level)
+	{
+  		Indent(_out, _level);
+		_out.WriteLine (_varName + " {");
+
+		if (clientSettings != null) {
+			clientSettings.Print(_out, "clientSettings", _level + 1);
+		}
+		if (extElem1 != null) {
+			extElem1.Print(_out, "extElem1", _level + 1);
+		}
+		Indent(_out, _level);
+		_out.WriteLine ("}");
+	}
+
+}
+} // Namespace

@@ -1,0 +1,23 @@
+using Com.Garlabex.Asn1.Runtime;
+
+namespace BradaZa {
+using System.Runtime.InteropServices;
+
+[ComVisible(false)]
+public class AsnSettingsDynamicRightsChangedArgument : AsnSetSettingsDynamicRightsArgument {
+
+	public AsnSettingsDynamicRightsChangedArgument () {
+		SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+	}
+
+	public AsnSettingsDynamicRightsChangedArgument (Asn1UTF8String u8sContactID_, AsnUserDynamicRightsList seqDynamicRightsList_) : base(u8sContactID_, seqDynamicRightsList_)
+	{
+		SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+	}
+	public AsnSettingsDynamicRightsChangedArgument (string u8sContactID_, AsnUserDynamicRightsList seqDynamicRightsList_) : base(u8sContactID_, seqDynamicRightsList_)
+	{
+		SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
+	}
+
+}
+} // Namespace

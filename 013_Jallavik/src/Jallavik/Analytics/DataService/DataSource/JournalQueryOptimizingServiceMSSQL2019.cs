@@ -1,0 +1,25 @@
+namespace Jallavik.Analytics.DataService.DataSource
+{
+    public class JournalQueryOptimizingServiceMSSQL2019 : IJournalQueryOptimizingService
+    {
+        /// <summary>
+        /// Leaves the SQL unchanged and says every query is supported; the false result means no
+        /// optimization was applied.
+        /// </summary>
+        public bool OptimizedQueryForDbVersion(JounalSourceQuery query, ref string sqlSelect, out bool querySupported)
+        {
+            querySupported = true;
+           
+            bool optimized = false;
+            return optimized;
+        }
+        #region IJournalQueryOptimizingService Member
+
+        public IJournalQueryOptimizingService Create()
+        {
+            return new JournalQueryOptimizingServiceMSSQL2019();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,275 @@
+using System;
+using System.Data;
+using System.Linq;
+using Jallavik.Analytics.DataService;
+using Jallavik.Analytics.DataService.DataSource;
+using Jallavik.Analytics.DataService.Security;
+using MelmeDex;
+using CalteDex;
+using Jallavik.Analytics.Configuration;
+using NLog;
+
+namespace Jallavik.Analytics.Statistics.Journal
+{
+	/// <summary>
+    /// Statistik Modul über die Auslastung von Agenten. 
+    /// </summary>
+    public class AgentDurationCallAnalytics : JallavikCallAnalyticsModule
+    {
+        public override IJallavikAnalyticsModule Create()
+        {
+            return new AgentDurationCallAnalytics();
+        }
+
+        /// <summary>
+        /// Erzeugt ein DataSet welches die Ergebnsimenge dieser Statistik repräsentiert.
+        /// </summary>
+        private DataSet GetDataSet()
+        {
+            DataSet ret = new DataSet("NewDataSet");
+            DataTable data = new DataTable("DATAS");
+
+            data.Columns.Add(new DataColumn("Agent", typeof(string)));
+            data.Columns.Add(new DataColumn("CallDurationTotalCount", typeof(int)));
+
+            data.Columns.Add(new DataColumn("CallDurationOutbound", typeof(int)));
+            data.Columns.Add(new DataColumn("CallDurationInbound", typeof(int)));
+            data.Columns.Add(new DataColumn("AvgDurationTotal", typeof(int)));
+
+            data.Columns.Add(new DataColumn("CallDurationInboundRedirect", typeof(int)));
+            data.Columns.Add(new DataColumn("CallDurationInboundDirect", typeof(int)));
+
+            ret.Tables.Add(data);
+            return ret;
+        }
+
+        public override DataSet Execute(IJallavikAnalyticsUser user, IJallavikAnalyticsCommand command)
+        {
+            try
+            {
+                #region init
+                TimeSpan ts;
+                ParseTimeVariables(ref command, out ts);
+                ParseScopeVariable(ref command, true);
+
+                DataSet ret = GetDataSet();
+                ret.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
+	            bool isAnonymized = ConfigurationManager.IsStatisticAnonymizationActive();
+                var allActiveJallavikUsers = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource().GetTeamMembers(user);
+
+                // hole zuerst alle daten, die sich auf die Security_Users beziehen
+                DataSet raw = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.AgentDurationCallStatistic);
+                // Everything below runs only when the journal query returned rows; with an empty
+                // result the freshly built, empty DataSet from above is returned unchanged.
+                if (raw.Tables[0].Rows.Count > 0)
+                {
+                    // Mittelwert ermitteln
+                    long avg = 0;
+                    // The sum is cast to long, so the query is expected to deliver this column as
+                    // a 64-bit integer; a different column type makes this cast throw.
+                    long total = (long)raw.Tables[0].Compute("sum(callDurationTotalCount)","");
+                    if (raw.Tables[0].Rows.Count > 0)
+                    {
+                        // The average is taken over all raw rows, including agents later dropped
+                        // for having no inbound or outbound duration, and integer division
+                        // truncates: 10 rows totalling 95 give 9.
+                        avg = total / raw.Tables[0].Rows.Count;
+                    }
+
+                    foreach (DataRow row in raw.Tables[0].Rows)
+                    {
+                        var data = ret.Tables[0].NewRow();
+
+                        // determine and set correct display name
+                        var user2 =
+                            allActiveJallavikUsers.FirstOrDefault(
+                                u => u.UserName.ToUpper().Equals(row["LineUserName"].ToString().ToUpper()));
+                        if (user2 != null)
+                            data["Agent"] = user2.DisplayName;
+                        else
+                            data["Agent"] = row["agent"];
+
+                        data["LineUserName"] = row["LineUserName"];
+                        data["CallDurationTotalCount"] = row["callDurationTotalCount"];
+
+                        data["CallDurationOutbound"] = row["outboundCallsDuration"];
+                        data["CallDurationInbound"] = row["inboundCallsDuration"];
+                        data["CallDurationInboundRedirect"] = row["inboundCallsDurationRedirect"];
+
+                        // The direct inbound duration is only copied when there is any inbound
+                        // duration at all, otherwise it is forced to zero.
+                        if ((int)row["inboundCallsDuration"] > 0)
+                        {
+                            data["CallDurationInboundDirect"] = row["inboundCallsDurationDirect"];
+                        }
+                        else {
+                            data["CallDurationInboundDirect"] = 0;
+                        }
+                        data["AvgDurationTotal"] = avg;
+
+                        // Agents without any inbound or outbound duration are left out of the
+                        // result, although they still count toward the average above.
+                        if ((int)row["inboundCallsDuration"]>0 || (int)row["outboundCallsDuration"]>0)
+                            ret.Tables[0].Rows.Add(data);
+                    }
+
+	                // In anonymized mode each agent row is folded into one row per team, keyed by
+	                // the team name stored in Agent; an agent in several selected teams is counted
+	                // in each of them.
+	                if (isAnonymized)
+	                {
+		                var teamNames = command.GetTeamsInSelect();
+		                DataSet ret1 = GetDataSet();
+		                ret1.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
+					   
+		                foreach (DataRow row1 in ret.Tables[0].Rows)
+		                { 
+				               // alle Teams des betreffenden Users ermitteln, wobei diese nochmals gefiltert werden
+				               // und nur die berücksichtigt werden, die im select-scope angegeben sind
+				               string userName = row1["LineUserName"].ToString();
+				               foreach (string team in new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource()
+					                .GetTeamsOfUser(userName))
+				               {
+					               // The selected team names are compared upper-cased, so they are
+					               // expected to be stored upper-case as well.
+					               if (!teamNames.Contains(team.ToUpper())) continue;
+
+					               var data1 = ret1.Tables[0].NewRow();
+					               // Quotes are doubled so a team name containing an apostrophe
+					               // still forms a valid DataTable filter expression.
+					               DataRow[] tmp = ret1.Tables[0].Select("Agent='" + team.Replace("'", "''") + "'");
+
+					               // An existing team row is updated in place; a new one is
+					               // zero-initialized first so the integer additions below never
+					               // meet DBNull.
+					               if (tmp.Length > 0)
+					               {
+						               data1 = tmp[0];
+					               }
+					               else
+					               {
+						               data1["Agent"] = team;
+						               data1["CallDurationTotalCount"] = 0;
+						               data1["CallDurationOutbound"] = 0;
+						               data1["CallDurationInbound"] = 0;
+										   data1["AvgDurationTotal"] = 0;
+										   data1["CallDurationInboundDirect"] = 0;
+										   data1["CallDurationInboundRedirect"] = 0;
+					               }
+					               data1["CallDurationTotalCount"] = (int)data1["CallDurationTotalCount"] + (int)row1["CallDurationTotalCount"];
+					               data1["CallDurationOutbound"] = (int)data1["CallDurationOutbound"] + (int)row1["CallDurationOutbound"];
+					               data1["CallDurationInbound"] = (int)data1["CallDurationInbound"] + (int)row1["CallDurationInbound"];
+					               // The per-agent averages are summed, so a team row carries the
+					               // shared average multiplied by the number of its agents.
+					               data1["AvgDurationTotal"] = (int)data1["AvgDurationTotal"] + (int)row1["AvgDurationTotal"];
+					               data1["CallDurationInboundDirect"] = (int)data1["CallDurationInboundDirect"] + (int)row1["CallDurationInboundDirect"];
+					               data1["CallDurationInboundRedirect"] = (int)data1["CallDurationInboundRedirect"] + (int)row1["CallDurationInboundRedirect"];
+					               // Only a newly created row must be added; a row found by Select
+					               // already belongs to the table.
+					               if (tmp.Length == 0)
+					               {
+						               ret1.Tables[0].Rows.Add(data1);
+					               }
+				               }
+		                }
+		                ret = ret1;
+	                }
+
+                    // The result is rebuilt sorted by Agent; in anonymized mode team rows have no
+                    // LineUserName, so the lookup below finds no user and the team name stays.
+                    DataRow[] tmpResults = ret.Tables[0].Select("", "Agent asc");
+
+                    DataSet result = GetDataSet();
+                    result.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
+                    foreach (DataRow row in tmpResults)
+                    {
+                        var data = result.Tables[0].NewRow();
+                        data["Agent"] = row["Agent"];
+
+                        // if we can find active user that matches the name, change the display name accordingly 
+                        // and use the SIP name instead
+                        var lineUserName = row["LineUserName"].ToString().ToUpper();
+                        var user1 =
+                            allActiveJallavikUsers.FirstOrDefault(
+                                u => u.UserName.ToUpper().Equals(lineUserName));
+                        if (user1 != null)
+                        {
+                            // For a known user the SIP name replaces the LineUserName in the
+                            // output.
+                            data["LineUserName"] = user1.sip;
+                            data["Agent"] = user1.DisplayName;
+                        }
+                        else
+                        {
+                            data["LineUserName"] = row["LineUserName"];
+                        }
+
+                        data["CallDurationTotalCount"] = row["CallDurationTotalCount"];
+                        data["CallDurationOutbound"] = row["CallDurationOutbound"];
+                        data["CallDurationInbound"] = row["CallDurationInbound"];
+						   data["AvgDurationTotal"] = row["AvgDurationTotal"];
+						   data["CallDurationInboundDirect"] = row["CallDurationInboundDirect"];
+						   data["CallDurationInboundRedirect"] = row["CallDurationInboundRedirect"];
+
+						   result.Tables[0].Rows.Add(data);
+                    }
+                    return result;
+                    
+                    
+                }
+                #endregion
+                return ret;
+            }
+            catch (Exception e)
+            {
+                _log.Error("A error occured during execution of statistic {0}, error: {1}", Name, e);
+                throw;
+            }
+        }
+
+        #region private members
+        private static Logger _log = LogManager.GetCurrentClassLogger();
+
+        #endregion
+
+        #region JallavikCallAnalyticsModule implementation
+
+        /// <summary>
+        /// Eindeutige ID des Statistik Moduls.
+        /// </summary>
+        /// <value>Die ID des Moduls</value>
+        public override Guid ID
+        {
+            // A new Guid is produced on every read, so the ID never matches between two calls.
+            get { return Guid.NewGuid(); }
+        }
+
+        /// <summary>
+        /// Eindeutiger Name des Moduls.
+        /// </summary>
+        public override string Name
+        {
+            get { return "AgentDurationCallAnalytics"; }
+        }
+
+        /// <summary>
+        /// Gibt Auskunft über den Zweck des Moduls
+        /// </summary>
+        /// <value>Beschreibung des Moduls</value>
+        public override string Description
+        {
+            get { return "Agenten incoming Auswertung "; }
+        }
+
+        /// <summary>
+        /// Die aktuelle Modulversion.
+        /// </summary>
+        /// <value>Aktuelle Version dieses Moduls</value>
+        public override string Version
+        {
+            get { return "1.0"; }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Data;
+using System.Linq;
+using Jallavik.Analytics.Configuration;
+using Jallavik.Analytics.DataService;
+using Jallavik.Analytics.DataService.DataSource;
+using Jallavik.Analytics.DataService.Filter;
+using CalteDex;
+
+using NLog;
+
+
+namespace Jallavik.Analytics.Statistics.Journal
+{
+    /// <summary>
+    /// Die 5 am häufigsten Anrufe
+    /// </summary>
+    public class CompanyTopCallerDurationCompare : JallavikCallAnalyticsModule
+    {
+        private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+
+        public override IJallavikAnalyticsModule Create()
+        {
+            return new CompanyTopCallerDurationCompare();
+        }
+
+        protected DataSet GetResultDataSet()
+        {
+            DataSet result = new DataSet("NewDataSet");
+            DataTable returnTable = new DataTable("DATAS");
+
+            returnTable.Columns.Add(new DataColumn("CompanyName"));
+            returnTable.Columns.Add(new DataColumn("CallDuration", typeof(int)));
+            returnTable.Columns.Add(new DataColumn("Compare_CallDuration", typeof(int)));
+
+
+
+            result.Tables.Add(returnTable);
+            return result;
+        }
+
+        /// <summary>
+        /// Ausführung
+        /// </summary>
+        public override DataSet Execute(IJallavikAnalyticsUser user, IJallavikAnalyticsCommand command)
+        {
+            try
+            {
+                this.ParseTimeVariables(ref command);
+                this.ParseScopeVariable(ref command, true);
+
+                DateTime startCompareDate;
+                DateTime endCompareDate;
+                bool compareAvailable = false;
+                int? outbound = this.ParseOutboundVariable(command);
+
+                if (this.ParseCompareDateVariables(ref command, out startCompareDate, out endCompareDate))
+                {
+
+                    command.Parameters.Add("CompareStartDate", startCompareDate);
+                    if (endCompareDate == DateTime.MinValue)
+                    {
+                        endCompareDate = DateTime.Now;
+                    }
+                    compareAvailable = true;
+                    command.Parameters.Add("CompareEndDate", endCompareDate);
+                }
+
+
+                DataSet firstQueryResult = this.GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyTopCallsByDuration);
+
+                DataSet totalCallsQuery = this.GetDatasFromJournalDatasource(user, command, JounalSourceQuery.TotalExternalCompanyCallsDuration);
+
+                int undefinedCalls = 0;
+                int compare_undefinedCalls = 0;
+
+                // 1. Ermittle die Anzahl "undefinierter" Anrufe
+                if (totalCallsQuery.Tables[0].Rows.Count > 0
+                    && totalCallsQuery.Tables[0].Rows[0][1] != Convert.DBNull)
+                {
+                    undefinedCalls = (int)totalCallsQuery.Tables[0].Rows[0][1];
+                }
+
+                // 2. Berechne die Informationen für den Compare Zeitraum
+                string companies = "";
+                foreach (DataRow r in firstQueryResult.Tables[0].Rows)
+                {
+                    if (companies.Length > 0)
+                    {
+                        companies += ",";
+                    }
+
+                    companies += "'" + r["company"]?.ToString().Replace("'", "''") + "'";
+                }
+
+                DataSet result = this.GetResultDataSet();
+                if (!string.IsNullOrEmpty(companies))
+                {
+                    // 2. Anrufe
+                    string directionClause = "";
+                    if (outbound == 0)
+                        directionClause = " AND OUTBOUND = 0 ";
+                    else
+                        directionClause = outbound == 1 ? " AND OUTBOUND = 1 " : "";
+
+                    string agentsClause = GetAgents(command);
+                    string compareRange = GetCompareClause(startCompareDate, endCompareDate);
+                    JallavikAnalyticsCommand command2 = new JallavikAnalyticsCommand(Guid.NewGuid(),
+                        "Select * from [CompanyTopCallerByDurationCompare]  where " + compareRange +
+                         " AND ContactCompany in (" + companies + ") "
+                        + directionClause + agentsClause);
+
+                    JallavikAnalyticsCommand command3 = new JallavikAnalyticsCommand(Guid.NewGuid(),
+                        "Select * from [CompanyTopCallerCompare]  where " + compareRange + 
+                        directionClause + agentsClause);
+
+                    if (command.Parameters.ContainsKey("scope"))
+                    {
+                        command2.Parameters.Add("scope", command.Parameters["scope"]);
+                        command3.Parameters.Add("scope", command.Parameters["scope"]);
+                    }
+
+                    DataSet compareResult = null;
+                    if (compareAvailable)
+                    {
+                        compareResult = this.GetDatasFromJournalDatasource(user, command2, JounalSourceQuery.CompanyTopCallerByDurationCompare);
+
+                        DataSet totalCallsQuery2 = this.GetDatasFromJournalDatasource(user, command3, JounalSourceQuery.TotalExternalCompanyCallsDuration);
+                        if (totalCallsQuery2.Tables[0].Rows.Count > 0
+                            && totalCallsQuery2.Tables[0].Rows[0][1] != Convert.DBNull)
+                        {
+                            compare_undefinedCalls = (int)totalCallsQuery2.Tables[0].Rows[0][1];
+                        }
+
+                    }
+
+                    foreach (DataRow r in firstQueryResult.Tables[0].Rows)
+                    {
+                        DataRow newRow = result.Tables[0].NewRow();
+                        newRow["CompanyName"] = r[0];
+                        newRow["CallDuration"] = r[1];
+                        if (compareAvailable)
+                        {
+                            DataRow[] compareRows = compareResult.Tables[0].Select("company='" + newRow["CompanyName"]?.ToString().Replace("'", "''") + "'");
+                            if (compareRows.Length > 0)
+                            {
+                                newRow["Compare_CallDuration"] = compareRows[0]["CallDuration"];
+                            }
+                            else
+                                newRow["Compare_CallDuration"] = 0;
+                        }
+                        else
+                        {
+                            newRow["Compare_CallDuration"] = 0;
+                        }
+
+                        result.Tables[0].Rows.Add(newRow);
+                    }
+
+                    // Wenn weniger als 3 Zeilen vorhanden, dann auffüllen
+                    for (int i = result.Tables[0].Rows.Count; i < 3; i++)
+                    {
+                        DataRow newRow = result.Tables[0].NewRow();
+                        newRow["CompanyName"] = "";
+                        newRow["CallDuration"] = 0;
+                        newRow["Compare_CallDuration"] = 0;
+                        result.Tables[0].Rows.Add(newRow);
+                    }
+
+                    if (undefinedCalls > 0)
+                    {
+                        DataRow newRow = result.Tables[0].NewRow();
+                        newRow["CompanyName"] = "*undefined*";
+                        newRow["CallDuration"] = undefinedCalls;
+                        newRow["Compare_CallDuration"] = compare_undefinedCalls;
+                        result.Tables[0].Rows.Add(newRow);
+                    }
+                }
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                _log.Error("A error occured during execution of statistic {0}, error: {1}", Name, ex);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Liefert den Teil des Where-Clauses, der die Anrufe selektiert, die im ausgewählten Team sind
+        /// </summary>
+        private string GetAgents(IJallavikAnalyticsCommand command)
+        {
+            string[] clauses = command.Statement.ToUpper().Split(new string[] { " AND " }, StringSplitOptions.None);
+            string agentClauses = "";
+            foreach (string c in clauses)
+            {
+                if (c.IndexOf("[TEAMS]") >= 0)
+                {
+                    agentClauses += " AND " + c;
+                }
+                if (c.IndexOf("[TEAMMEMBERS]") >= 0)
+                {
+                    agentClauses += " AND " + c;
+                }
+            }
+
+            return agentClauses;
+        }
+
+        /// <summary>
+        /// Outbound-Wert auslesen
+        /// </summary>
+        private int? ParseOutboundVariable(IJallavikAnalyticsCommand command)
+        {
+            int? result = null;
+            int idx = command.Statement.ToUpper().IndexOf(" OUTBOUND");
+            if (idx >= 0)
+            {
+                int idx1 = command.Statement.IndexOf("=", idx + 1);
+                if (idx1 > 0)
+                {
+                    string outb = command.Statement.Substring(idx1 + 1).Trim();
+                    if (outb[0] == '0')
+                    {
+                        result = 0;
+                    }
+                    else if (outb[0] == '1')
+                    {
+                        result = 1;
+                    }
+                }
+            }
+            return result;
+        }
+
+        public override Guid ID
+        {
+            get { return Guid.NewGuid(); }
+        }
+
+        /// <summary>
+        /// interner Name
+        /// </summary>
+        public override string Name
+        {
+            get { return "CompanyTopCallerByDurationStatistic_Compare"; }
+        }
+
+
+        /// <summary>
+        /// Beschreibung-text
+        /// </summary>
+        public override string Description
+        {
+            get { return "Die 5 am häufigsten Anrufe"; }
+        }
+
+        /// <summary>
+        /// Version
+        /// </summary>
+        public override string Version
+        {
+            get { return "1.0"; }
+        }
+    }
+}

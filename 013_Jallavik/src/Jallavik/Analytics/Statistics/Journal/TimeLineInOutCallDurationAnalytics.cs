@@ -1,0 +1,250 @@
+namespace Jallavik.Analytics.Statistics.Journal
+{
+    using DataService.DataSource;
+
+    using NLog;
+
+    using Services.SDK;
+
+    using System;
+    using System.Data;
+
+    /// <summary>
+    /// This Analytics module is used to gather as comprehensive a list as possible of the telephone usage of the individual 
+    /// users represented in the call center audit. This telephone usage gives an overview over time of which internal and 
+    /// external calls are ongoing and the duration of communication therewith.
+    /// </summary>
+    public class TimeLineInOutCallDurationAnalytics : JallavikCallAnalyticsModule
+    {
+        /// <summary>
+        /// Logging object.
+        /// </summary>
+        private static Logger _log = LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// Creates a new <see cref="TimeLineInOutCallDurationAnalytics"/> object.
+        /// </summary>
+        /// <returns>A new <see cref="TimeLineInOutCallDurationAnalytics"/> instance.</returns>
+        public override IJallavikAnalyticsModule Create()
+        {
+            return new TimeLineInOutCallDurationAnalytics();
+        }
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Executes the query command, which is built by the initially given input parameters. A data set containing the requested information is returned upon completion.
+        /// </summary>
+        /// <param name="user">An authenticated Engage.Analytics user instance.</param>
+        /// <param name="command">Command object built by given input arguments.</param>
+        public override DataSet Execute(IJallavikAnalyticsUser user, IJallavikAnalyticsCommand command)
+        {
+            try
+            {
+                // date is the span between the requested start and end; its Days value picks the
+                // bucket size of the journal query below.
+                ParseTimeVariables(ref command, out var date);
+
+                // Scope must be parsed before the journal query so the command carries the
+                // selected users or teams.
+                ParseScopeVariable(ref command, true);
+
+                // The "DATAS" table in "NewDataSet" holds one row per time bucket, keyed by the
+                // formatted Date string.
+                var dataSet = new DataSet("NewDataSet");
+                var dr = new DataTable("DATAS");
+
+                dr.Columns.Add(new DataColumn("Date", typeof(string)));
+                dr.Columns.Add(new DataColumn("TotalIncomingCalls", typeof(int)));
+                dr.Columns.Add(new DataColumn("TotalOutgoingCalls", typeof(int)));
+                dr.Columns.Add(new DataColumn("TotalMissingCalls", typeof(int)));
+                dr.Columns.Add(new DataColumn("ServiceLevel", typeof(int)));
+                dr.Columns.Add(new DataColumn("IncomingCallsInternal", typeof(int)));
+                dr.Columns.Add(new DataColumn("IncomingCallsExternal", typeof(int)));
+                dr.Columns.Add(new DataColumn("OutgoingCallsInternal", typeof(int)));
+                dr.Columns.Add(new DataColumn("OutgoingCallsExternal", typeof(int)));
+                dr.Columns.Add(new DataColumn("MissingCallsInternal", typeof(int)));
+                dr.Columns.Add(new DataColumn("MissingCallsExternal", typeof(int)));
+
+                dataSet.Tables.Add(dr);
+
+                var queryType = JounalSourceQuery.CallTimlineInOutDurationCalls;
+                // The branches overlap: a span under 3 days always takes the 24-hour query, so the
+                // 7-day branch only covers 3 to 7 days. 8 to 364 days keeps the default query, and
+                // 365 or more takes the yearly one.
+                if (date.Days < 3)
+                {
+                    queryType = JounalSourceQuery.CallTimlineInOutDurationCalls24H;
+                }
+                else if (date.Days > 1 && date.Days < 8)
+                {
+                    queryType = JounalSourceQuery.CallTimlineInOutDurationCalls7D;
+                }
+                else if (date.Days >= 365)
+                {
+                    queryType = JounalSourceQuery.CallTimlineInOutDurationCallsYear;
+                }
+
+                DataSet dataJournal = GetDatasFromJournalDatasource(user, command, queryType);
+
+                foreach (DataRow drJournal in dataJournal.Tables[0].Rows)
+                {
+                    var d = drJournal["datum"].ToString();
+
+                    // The 7-day query returns datum as an integer like 1051430: 1051430 / 10000 =
+                    // 105, the remainder 1430 splits into 14 and 30, and the label becomes "14
+                    // Uhr, 30.105".
+                    if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls7D)
+                    {
+                        var l = Convert.ToInt64(d);
+                        var tag = l / 10000;
+                        var rest = l - tag * 10000;
+                        var boheit = rest / 100;
+                        var boheitremain = rest - boheit * 100;
+
+                        d = string.Format("{2} Uhr, {0}.{1}", boheit, tag, boheitremain);
+
+                    }
+                    else if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls24H)
+                    {
+                        // The 24-hour query returns datum as hour*100+minute, so 930 becomes "9:30
+                        // Uhr"; minutes are padded to two digits.
+                        int i = Convert.ToInt32(d);
+
+                        int stunde = i / 100;
+                        int minute = i - stunde * 100;
+
+                        d = string.Format("{0}:{1:d2} Uhr", stunde, minute);
+                    }
+                    else if (queryType == JounalSourceQuery.CallTimlineInOutDurationCallsYear)
+                    {
+                        // The yearly value is split as i / 100 and i % 100, and the low two digits
+                        // are printed first: 202412 becomes "12KW, 2024".
+                        int i = Convert.ToInt32(d);
+
+                        int woche = i / 100;
+                        int monat = i - woche * 100;
+
+                        d = string.Format("{0}KW, {1}", monat, woche);
+                    }
+
+                    // The default query's datum has its last five characters cut off before
+                    // grouping; a datum shorter than five characters makes Substring throw.
+                    if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls)
+                    {
+                        d = d.Substring(0, d.Length - 5);
+                    }
+
+                    // Rows are matched by Date inside a filter expression, so a label containing a
+                    // single quote would break the filter.
+                    var datas = dataSet.Tables[0].Select("Date='" + d + "'");
+
+                    DataRow dr1;
+                    if (datas.Length == 0)
+                    {
+                        // A new bucket starts every count at zero so the later direction branch
+                        // only overwrites its own three columns.
+                        dr1 = dataSet.Tables[0].NewRow();
+                        dr1["Date"] = d;
+
+                        dr1["TotalIncomingCalls"] = 0;
+                        dr1["IncomingCallsInternal"] = 0;
+                        dr1["IncomingCallsExternal"] = 0;
+                        dr1["OutgoingCallsInternal"] = 0;
+                        dr1["OutgoingCallsExternal"] = 0;
+                        dr1["MissingCallsInternal"] = 0;
+                        dr1["MissingCallsExternal"] = 0;
+                        dr1["TotalOutgoingCalls"] = 0;
+                        dr1["TotalMissingCalls"] = 0;
+                        dataSet.Tables[0].Rows.Add(dr1);
+                    }
+                    else
+                    {
+                        dr1 = datas[0];
+                    }
+
+                    // outbound 1 is outgoing, 0 is incoming, and any other value is treated as
+                    // missed. Each branch assigns rather than adds, so a second journal row for
+                    // the same bucket and direction replaces the first.
+                    if ((int)drJournal["outbound"] == 1)
+                    {
+                        dr1["TotalOutgoingCalls"] = (int)drJournal["duration"];
+                        dr1["OutgoingCallsInternal"] = (int)drJournal["internal"];
+                        // External time is the total minus the internal part, so internal must
+                        // never exceed duration or the result goes negative.
+                        dr1["OutgoingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                    }
+                    else if ((int)drJournal["outbound"] == 0)
+                    {
+                        dr1["TotalIncomingCalls"] = (int)drJournal["duration"];
+                        dr1["IncomingCallsInternal"] = (int)drJournal["internal"];
+                        dr1["IncomingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                    }
+                    else
+                    {
+                        dr1["TotalMissingCalls"] = (int)drJournal["duration"];
+                        dr1["MissingCallsInternal"] = (int)drJournal["internal"];
+                        dr1["MissingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                    }
+                }
+
+                if (dataSet.Tables[0].Columns.Contains("TotalIncomingCalls"))
+                {
+                    foreach (DataRow row in dataSet.Tables[0].Rows)
+                    {
+                        if ((int)row["TotalIncomingCalls"] > 0)
+                        {
+                            // Service level is the percentage of incoming not missed: 40 incoming,
+                            // 6 missed gives 100 - 6 / 0.4 = 85. The double is stored into an int
+                            // column.
+                            row["ServiceLevel"] = 100.0d -
+                                                  ((int)row["TotalMissingCalls"] / ((int)row["TotalIncomingCalls"] / 100d));
+                        }
+                        else
+                        {
+                            // With no incoming traffic in a bucket the level is reported as 100
+                            // rather than dividing by zero.
+                            row["ServiceLevel"] = 100;
+                        }
+                    }
+                }
+
+                return dataSet;
+            }
+            catch (Exception e)
+            {
+                // The error is logged with the module name and rethrown unchanged, so callers
+                // still see the original exception.
+                _log.Error("A error occured during execution of statistic {0}, error: {1}", Name, e);
+                throw;
+            }
+        }
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Gets the ID of this telephone usage analytics module.
+        /// </summary>
+        /// <value>The analytics module ID is returned.</value>
+        public override Guid ID => Guid.NewGuid();
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Gets the name of this telephone usage analytics module.
+        /// </summary>
+        /// <value>The analytics module name is returned.</value>
+        public override string Name => "TimeLineInOutCallDurationAnalytics";
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Gets the German description of this telephone usage analytics module.
+        /// </summary>
+        /// <value>The analytics module description is returned.</value>
+        public override string Description => "Zeitlicher verlauf der telephonie Aktivitäten nach Gesprächszeit";
+
+        /// <inheritdoc />
+        /// <summary>
+        /// Gets the version number of this telephone usage analytics module in X.Y format.
+        /// </summary>
+        /// <value>The analytics module version number is returned.</value>
+        public override string Version => "1.0";
+    }
+}

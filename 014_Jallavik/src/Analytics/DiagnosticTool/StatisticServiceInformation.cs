@@ -1,0 +1,56 @@
+using System;
+using Microsoft.Win32;
+using System.ServiceModel;
+namespace Jallavik.Analytics.DiagnosticTool
+{
+    /// <summary>
+    /// Holds the statistics service endpoint, defaulting to localhost port 8736 until Init reads
+    /// the setup value.
+    /// </summary>
+    public class StatisticServiceInformation
+    {
+        private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+
+        private string _endPointUri = "http://localhost:8736/statisticService/";
+
+        internal StatisticServiceInformation()
+        {
+
+        }
+        /// <summary>
+        /// Init gets the registry entries that are created during setup.
+        /// </summary>
+		internal Boolean Init(RegistryKey myKeyRoot)
+        {
+            try
+            {
+                if (myKeyRoot != null && myKeyRoot.GetValue("EndpointAddress") != null)
+                {
+                    _endPointUri = (String)myKeyRoot.GetValue("EndpointAddress");
+                    _endPointUri = (String)myKeyRoot.GetValue("EndpointAddress");
+
+                    // Building an EndpointAddress checks the URI; a malformed value throws into
+                    // the catch and Init returns false, but _endPointUri already holds the bad
+                    // string.
+                    EndpointAddress address = new EndpointAddress(_endPointUri);
+
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                _log.Error<Exception>("Error during reading of the 'EndpointAddress' registrykey occured: ", ex);
+            }
+            return false;
+        }
+
+        public EndpointAddress EndpointAddress
+        {
+            get
+            {
+                // A new instance on every read, built from the current URI.
+                return new EndpointAddress(_endPointUri);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+
+namespace Jallavik.Analytics.Utilities
+{
+    /*
+     * This class is used for all interactions with a local filesystem
+     */
+    public static class FileAccess
+    {
+        /*
+         * Methods for specific data handling using File Streams.
+         * These methods will read, write, delete file data only.
+         */
+
+        // Method that deletes an existing file from their file system
+        // permanently.
+        public static bool DeleteFile(string filename)
+        {
+            try
+            {
+                FileInfo _fileobj = new FileInfo(filename);
+                _fileobj.Delete();
+                return (true);
+            }
+            catch (Exception _xcep)
+            {
+                throw new FileAccessException("Error accessing disk to remove existing file.",
+                                              _xcep, string.Empty );
+            }
+        }
+    }
+
+    /* 
+     * Generic class for file access exceptions.  These are
+     * used throughout the file system handler.
+     */
+    public class FileAccessException : Exception
+    {
+        #region Variables
+        private string message;
+        private string stacktrace;
+        private System.Exception innerexception;
+        #endregion
+
+        public FileAccessException(string ErrorMessage, Exception OriginalException, string Details)
+        {
+            innerexception = OriginalException;
+            message = ErrorMessage;
+            stacktrace = Details;
+        }
+
+        #region Public
+        public override string Message
+        {
+            get { return message; }
+        }
+
+        public override string StackTrace
+        {
+            get { return stacktrace; }
+        }
+
+        /*
+         * Property to return the original exception cause.  Note
+         * thet this hijacks the InnerException base and returns
+         * a fake object,  This is for reuse of the properties in
+         * a more meaningful manner.  It will have no effect.
+         */
+        public Exception InnerException
+        {
+            get { return (new Exception());}
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,79 @@
+namespace Jallavik.Analytics.Statistics.Journal
+{
+    using System;
+    using System.Collections.Generic;
+    using DataService.DataSource;
+    using Services.SDK;
+
+    /// <summary>
+    /// Calls per hour Statistic
+    /// </summary>
+    public class CompanyCallsPerHourAnalytics : CallsPerHourAnalytics
+    {
+        private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// Creates a new instance of this module
+        /// </summary>
+        /// <returns></returns>
+        public override IJallavikAnalyticsModule Create()
+        {
+            return new CompanyCallsPerHourAnalytics();
+        }
+
+        /// <summary>
+        /// Gets the datasource query
+        /// </summary>
+        /// <returns></returns>
+        protected override JounalSourceQuery GetQuery()
+        {
+            //get data
+            return JounalSourceQuery.CompanyCallsPerHour;
+        }
+
+        /// <summary>
+        /// Gets the ID of this Statistic
+        /// </summary>
+        public override Guid ID
+        {
+            get { return Guid.NewGuid(); }
+        }
+
+        /// <summary>
+        /// Gets the Name
+        /// </summary>
+        public override string Name
+        {
+            // The reported name differs from the class name; callers matching on Name must use
+            // this text.
+            get { return "CustomerCallsPerHourStatistic"; }
+        }
+
+        /// <summary>
+        /// Gets the Description
+        /// </summary>
+        public override string Description
+        {
+            get { return "Gesprächsverteilung auf Stunden"; }
+        }
+
+        /// <summary>
+        /// Gets the version
+        /// </summary>
+        public override string Version
+        {
+            get { return "1.0"; }
+        }
+
+        /// <summary>
+        /// Checks whether the given roles may execute this module
+        /// </summary>
+        /// <param name="roles"></param>
+        /// <returns></returns>
+        public override bool CanExecute(List<IJallavikAnalyticsUserRole> roles)
+        {
+            // Every role may run this module.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using Jallavik.Analytics.DataService.DataSource;
+using Jallavik.Analytics.DataService.JournalStorage;
+using MelmeDex.SDK;
+using NLog;
+using MelmeDex;
+
+namespace Jallavik.Analytics.Statistics.Journal
+{
+    /// <summary>
+    /// Counts the calls by time distribution in steps of one hour
+    /// </summary>
+    public class ManagementSummaryWaitTimeCallAnalytics : WaitTimeCallAnalytics
+    {
+        private static Logger _log = LogManager.GetCurrentClassLogger();
+        public override IJallavikAnalyticsModule Create()
+        {
+            return new ManagementSummaryWaitTimeCallAnalytics();
+        }
+        /// <summary>
+        /// Gets the query.
+        /// </summary>
+        /// <returns></returns>
+        protected override JounalSourceQuery GetQuery()
+        {
+            return JounalSourceQuery.ManagementSummaryWaitTimeCallStatistic;
+        }
+
+        public override Guid ID
+        {
+            get
+            {
+                return Guid.NewGuid();
+            }
+        }
+
+        public override string Name
+        {
+            get
+            {
+                return "ManagementSummaryWaitTimeCallAnalytics";
+            }
+        }
+
+        public override string Description
+        {
+            get { return "Gesprächsverteilung auf Stunden"; }
+        }
+        public override string Version
+        {
+            get { return "1.0"; }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace DrabeRa
+{
+    public delegate void ConfigurationChanged(ConfigurationManager.ConfigurationCategory category);
+
+    public enum enumJallavikAnalyticServicesMode
+    {
+        UNKNOWNED,
+        LICENSED,
+        LESS_LICENSED,
+        TRAIL,
+        TEST
+    }
+}

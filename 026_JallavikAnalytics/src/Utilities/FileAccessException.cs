@@ -1,0 +1,35 @@
+using System;
+
+namespace Jallavik.Analytics.Utilities
+{
+    public class FileAccessException:Exception
+    {
+        #region Properties
+        private string message;
+        private string stacktrace;
+        private Exception innerexception;
+
+        public override string Message
+        {
+            get { return message; }
+        }
+        public override string StackTrace
+        {
+            get { return stacktrace; }
+        }
+
+        public Exception InnerException
+        {
+            get { return new System.Exception() ; }
+        }
+        #endregion
+
+        public FileAccessException(string ErrorMessage, Exception OriginalException, string Details)
+        {
+            this.innerexception = OriginalException;
+            this.message = ErrorMessage;
+            this.stacktrace = Details;
+        }
+
+    }
+}

@@ -215,11 +215,10 @@ public class Asn1GeneralizedTime : Asn1Time {
 
 	    if (derRules || utcFlag) {
 		if (diffHour != 0 || diffMin != 0) {
-		    // DateTime is immutable and the AddMinutes and AddHours results are discarded, so the
-		    // fields written below come from GetTime() as it is.
+		    // The offset is taken off so that the output is in UTC.
 		    DateTime d = GetTime();
-		    d.AddMinutes(-diffMin);
-		    d.AddHours(-diffHour);
+		    d = d.AddMinutes(-diffMin);
+		    d = d.AddHours(-diffHour);
 		    PutInteger (4, d.Year);
 		    PutInteger (2, d.Month);
 		    PutInteger (2, d.Day);

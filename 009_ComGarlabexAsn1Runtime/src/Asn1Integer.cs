@@ -259,6 +259,8 @@ public class Asn1Integer : Asn1Type {
     [NonSerialized]
     public long mValue;
 
+    public const int TAGID = TagTypes.TAG_INTEGER;
+
     public static readonly Asn1Tag _TAG = new Asn1Tag (TagClass.UNIVERSAL_CLASS, TagForm.PRIMITIVE, TagTypes.TAG_INTEGER);
 
     private Asn1RunTime rt = Asn1RunTime.Instance();

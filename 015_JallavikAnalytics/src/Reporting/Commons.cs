@@ -1,5 +1,4 @@
 using NLog;
-using DT.XSD;
 
 namespace Jallavik.Analytics.Reporting
 {

@@ -5,11 +5,8 @@ using System.Net.Sockets;
 using NLog;
 using NLog.Targets;
 using System.IO;
-using DT.XSD;
 using NLog.Config;
 using Jallavik.Analytics;
-using DT.Log;
-using DT.Serialization;
 
 namespace Jallavik.Analytics.Reporting
 {

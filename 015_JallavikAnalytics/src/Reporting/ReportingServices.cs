@@ -532,7 +532,7 @@ namespace Jallavik.Analytics.Reporting
 
       foreach (string file in fileList)
       {
-        string[] typeFilename = file.Replace(path + "\\", "").Split('\\');
+        string[] typeFilename = file.Replace(path + Path.DirectorySeparatorChar, "").Split(Path.DirectorySeparatorChar);
         if (typeFilename.Count() > 2)
         {
           if (string.IsNullOrEmpty(language) || typeFilename[0].ToLower() == language.ToLower())
@@ -598,7 +598,7 @@ namespace Jallavik.Analytics.Reporting
       return fileList2.ToArray();
     }
 
-    public string GetInstalledTemplate(string language, string dashboard, string userName, string[] teams)
+    public string GetInstalledTemplate(string language, string userName, string dashboard, string[] teams)
     {
       string xmlRes = "<Templates>";
 
@@ -611,7 +611,7 @@ namespace Jallavik.Analytics.Reporting
 
       foreach (string file in fileList)
       {
-        string[] typeFilename = file.Replace(path + "\\", "").Split('\\');
+        string[] typeFilename = file.Replace(path + Path.DirectorySeparatorChar, "").Split(Path.DirectorySeparatorChar);
         if (typeFilename.Count() > 2)
         {
           if (string.IsNullOrEmpty(language) || typeFilename[0].ToLower() == language.ToLower())

@@ -185,6 +185,9 @@ namespace Jallavik.Analytics.Reporting
                 // Assumes the first configured endpoint uses WSHttpBinding; any other binding type
                 // makes this cast throw and the start fails.
                 System.ServiceModel.WSHttpBinding wSHttpbinding = (System.ServiceModel.WSHttpBinding)serviceHost.Description.Endpoints[0].Binding;
+                // Mono's WCF cannot apply a wsHttpBinding configuration from app.config; the
+                // security mode None that it would set is set here.
+                wSHttpbinding.Security.Mode = SecurityMode.None;
 
                 // Alles nicht so ganz wichtig
                 wSHttpbinding.ReaderQuotas.MaxStringContentLength = int.MaxValue;

@@ -68,9 +68,10 @@ namespace Com.Garlabex.Asn1.Runtime
 
 		 public override void Encode(Asn1PerOutputStream outs)
 			{
-			// Encoding goes into the stream's own buffer first. WriteBuffer then moves it to the
+			// Encoding goes into the stream's own buffer first, through the type's own buffer
+			// encoder so that a subclass's character set applies. WriteBuffer then moves it to the
 			// stream, so the two calls must stay in this order.
-			Encode(outs.mBuffer, 8, 7, null);
+			Encode(outs.mBuffer);
 			outs.WriteBuffer(false);
 		}
 

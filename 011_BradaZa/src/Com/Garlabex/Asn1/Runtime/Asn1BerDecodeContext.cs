@@ -9,6 +9,8 @@ namespace Com.Garlabex.Asn1.Runtime
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public class Asn1BerDecodeContext
 	{
+		public const int INDEFINITE_LENGTH = -9999, INDEFINITE_LEN = -9999;
+
 		/* Decode buffer */
 		protected internal Asn1BerDecodeBuffer mDecodeBuffer;
 		
@@ -93,7 +95,7 @@ namespace Com.Garlabex.Asn1.Runtime
 		/* the decode buffer is reset to the point where decoding was*/
 		/* before invoking this method.*/
 		/*NOTE: Only used for decoding.*/
-		public virtual bool MatchElemTag(short tagClass, short tagForm, int tagIDCode, IntHolder parsedLen, bool advance)
+		public virtual bool MatchElemTag(short tagClass, short tagForm, int tagIDCode, IntHolder parsedLen, bool deflt = false)
 		{
 			/* Check to see if end of element has been reached.*/
 			if (!Expired())
@@ -116,11 +118,11 @@ namespace Com.Garlabex.Asn1.Runtime
 						throw new Asn1InvalidLengthException();
 					}
 				}
-				/* If advance is false, reset the decode buffer to the point where*/
+				/* If deflt is false, reset the decode buffer to the point where*/
 				/* decoding was before the call to this method.*/
-				if (result && !advance)
+				if (result && !deflt)
 				{
-					// With advance false, a matching tag is only peeked at and is read again by
+					// With deflt false, a matching tag is only peeked at and is read again by
 					// the next call.
 					mDecodeBuffer.Reset();
 				}

@@ -11,6 +11,8 @@ namespace Com.Garlabex.Asn1.Runtime {
 
 public class Asn1BerDecodeBuffer : Asn1DecodeBuffer {
 
+  public const int INDEFINITE_LENGTH = -9999;
+
   /// <summary>The tag parsed last by DecodeTag, MatchTag or DecodeTagAndLength.</summary>
   public Asn1Tag LastTag;
 
@@ -36,12 +38,6 @@ public class Asn1BerDecodeBuffer : Asn1DecodeBuffer {
     }
     tag.mIDCode = id;
     LastTag = tag;
-  }
-
-  public virtual Asn1Tag DecodeTag () {
-    Asn1Tag tag = new Asn1Tag ();
-    DecodeTag (tag);
-    return tag;
   }
 
   /// <summary>Decodes the length octets; the indefinite form gives INDEFINITE_LENGTH.</summary>
@@ -75,14 +71,6 @@ public class Asn1BerDecodeBuffer : Asn1DecodeBuffer {
     return tag;
   }
 
-  /// <summary>True if the next octets are the end-of-contents octets (they are read).</summary>
-  public virtual bool IsEOC () {
-    Mark ();
-    bool eoc = Read () == 0 && Read () == 0;
-    if (!eoc) Reset ();
-    return eoc;
-  }
-
   /// <summary>
   /// Parses a tag and length and compares the tag with the given one. On a match the
   /// buffer stays after the length; otherwise it goes back to where it was. A universal
@@ -100,10 +88,6 @@ public class Asn1BerDecodeBuffer : Asn1DecodeBuffer {
         IsStringType (tagIDCode)));
     if (!match) Reset ();
     return match;
-  }
-
-  public virtual bool MatchTag (Asn1Tag tag, Asn1Tag parsedTag, IntHolder parsedLen) {
-    return MatchTag (tag.mClass, tag.mForm, tag.mIDCode, parsedTag, parsedLen);
   }
 
   private static bool IsStringType (int id) {

@@ -23,7 +23,7 @@ public class Asn1BerEncodeBuffer : Asn1EncodeBuffer {
   /// <summary>Grows the array at the front so that bytesRequired more octets fit.</summary>
   protected internal override void CheckSize (int bytesRequired) {
     if (bytesRequired > mByteIndex) {
-      int grow = Math.Max (mSizeIncrement, bytesRequired - mByteIndex);
+      int grow = Math.Max (Math.Max (mSizeIncrement, mData.Length), bytesRequired - mByteIndex);
       byte[] data = new byte[mData.Length + grow];
       int used = mData.Length - mByteIndex;
       Array.Copy (mData, mByteIndex, data, data.Length - used, used);
@@ -127,10 +127,6 @@ public class Asn1BerEncodeBuffer : Asn1EncodeBuffer {
     for (long id = Asn1Util.URShift (ident, 7); id != 0; id = Asn1Util.URShift (id, 7), count++)
       Copy ((byte) ((id & 0x7F) | 0x80));
     return count;
-  }
-
-  public virtual byte[] Buffer {
-    get { return mData; }
   }
 
   public override byte[] MsgCopy {

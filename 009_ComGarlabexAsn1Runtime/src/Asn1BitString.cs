@@ -120,18 +120,6 @@ public class Asn1BitString : Asn1Type {
     for (int i = 0; i < numbits; i++) sb.Append (IsSet (i) ? '1' : '0');
     return sb.Append ("'B").ToString ();
   }
-
-  public override bool Equals (Object value) {
-    Asn1BitString b = value as Asn1BitString;
-    if (b == null || b.numbits != numbits) return false;
-    for (int i = 0; i < numbits; i++)
-      if (IsSet (i) != b.IsSet (i)) return false;
-    return true;
-  }
-
-  public override int GetHashCode () {
-    return ToString ().GetHashCode ();
-  }
 }
 
 } // namespace Com.Garlabex.Asn1.Runtime

@@ -113,7 +113,7 @@ public abstract class Asn1CharString : Asn1Type {
   }
 
   public override void Encode (Asn1XerEncoder buffer, String elemName, String attribute) {
-    if (elemName == null) elemName = TypeName;
+    if (elemName == null) elemName = TypeName.StartsWith ("Asn1") ? TypeName.Substring (4) : TypeName;
     buffer.EncodeStartElement (elemName, attribute);
     buffer.EncodeData (mValue);
     buffer.EncodeEndElement (elemName);
@@ -130,10 +130,6 @@ public abstract class Asn1CharString : Asn1Type {
   public override bool Equals (Object value) {
     Asn1CharString s = value as Asn1CharString;
     return s != null && mValue == s.mValue;
-  }
-
-  public virtual bool Equals (String value) {
-    return mValue == value;
   }
 
   public override int GetHashCode () {

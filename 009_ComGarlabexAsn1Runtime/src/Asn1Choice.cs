@@ -32,15 +32,6 @@ public abstract class Asn1Choice : Asn1Type {
     element = element_;
   }
 
-  public override bool Equals (Object value) {
-    Asn1Choice c = value as Asn1Choice;
-    return c != null && c.choiceID == choiceID && Object.Equals (c.element, element);
-  }
-
-  public override int GetHashCode () {
-    return choiceID ^ (element == null ? 0 : element.GetHashCode ());
-  }
-
   public override void Print (TextWriter outs, String varName, int level) {
     Indent (outs, level);
     outs.WriteLine (varName + " {");

@@ -151,7 +151,7 @@ namespace Com.Garlabex.Asn1.Runtime
 			// alignment never consumes an octet it does not use.
 			if (mBitOffset < 0)
 			{
-				mCurrOctet = Read();
+				mCurrOctet = base.ReadByte();
 				mBitOffset = 7;
 			}
 			bool value_Renamed = (mCurrOctet & (1 << mBitOffset)) != 0;
@@ -201,7 +201,7 @@ namespace Com.Garlabex.Asn1.Runtime
 			{
 				if (mBitOffset < 0)
 				{
-					mCurrOctet = Read();
+					mCurrOctet = base.ReadByte();
 					mBitOffset = 7;
 				}
 				
@@ -226,13 +226,13 @@ namespace Com.Garlabex.Asn1.Runtime
 					mBitOffset = - 1;
 					while (nbits >= 8)
 					{
-						mCurrOctet = Read();
+						mCurrOctet = base.ReadByte();
 						value_Renamed = (value_Renamed << 8) | (uint) mCurrOctet;
 						nbits -= 8;
 					}
 					if (nbits > 0)
 					{
-						mCurrOctet = Read();
+						mCurrOctet = base.ReadByte();
 						// The last partial octet leaves 8-nbits bits unread. Example: with 3 bits
 						// needed, mBitOffset becomes 4 and the octet is shifted right by 5.
 						mBitOffset = 7 - nbits;
@@ -364,7 +364,7 @@ namespace Com.Garlabex.Asn1.Runtime
 				while (nbits >= 8)
 				{
 					data[j] = (byte) (mCurrOctet << m1);
-					mCurrOctet = Read();
+					mCurrOctet = base.ReadByte();
 					data[j++] |= (byte) (mCurrOctet >> n1);
 					nbits -= 8;
 				}
@@ -376,7 +376,7 @@ namespace Com.Garlabex.Asn1.Runtime
 					int used1 = nbits - n1;
 					if (used1 > 0)
 					{
-						mCurrOctet = Read();
+						mCurrOctet = base.ReadByte();
 						data[j] |= (byte) (mCurrOctet >> n1);
 						mBitOffset = 7 - used1;
 					}

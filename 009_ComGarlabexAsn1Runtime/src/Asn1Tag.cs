@@ -29,7 +29,6 @@ public class Asn1Tag {
   /// <summary>End-of-contents tag (universal, primitive, 0).</summary>
   public static readonly Asn1Tag EOC = new Asn1Tag (UNIVERSAL, PRIMITIVE, 0);
   public static readonly Asn1Tag SEQUENCE = new Asn1Tag (UNIVERSAL, CONSTRUCTED, 16);
-  public static readonly Asn1Tag SET = new Asn1Tag (UNIVERSAL, CONSTRUCTED, 17);
 
   public short mClass;
   public short mForm;
@@ -55,6 +54,11 @@ public class Asn1Tag {
 
   public virtual bool Equals (short tagClass, short tagForm, int tagIDCode) {
     return mClass == tagClass && mForm == tagForm && mIDCode == tagIDCode;
+  }
+
+  /// <summary>Compares with the class, the form and the number of a universal tag.</summary>
+  public virtual bool Equals (short tagClass, short tagForm, Asn1Tag tagID) {
+    return Equals (tagClass, tagForm, tagID.mIDCode);
   }
 
   public override bool Equals (Object tag) {

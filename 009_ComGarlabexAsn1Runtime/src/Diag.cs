@@ -23,10 +23,6 @@ public class Diag {
     return old;
   }
 
-  public virtual bool IsEnabled () {
-    return mEnabled;
-  }
-
   /// <summary>Writes the stream as lines of 16 octets: offset, hex and printable text.</summary>
   public static void HexDump (Stream ins, StreamWriter outs) {
     if (!mInstance.mEnabled) return;

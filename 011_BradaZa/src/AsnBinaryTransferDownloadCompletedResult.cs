@@ -1,7 +1,6 @@
 using Com.Garlabex.Asn1.Runtime;
 using System.IO;
 using System.Runtime.InteropServices;
-using _UC_Server_Access_Protocol_BinaryTransfer;
 
 namespace BradaZa
 {

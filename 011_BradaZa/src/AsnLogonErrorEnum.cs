@@ -3,7 +3,6 @@ using System;
 namespace BradaZa
 {
 	using Com.Garlabex.Asn1.Runtime;
-	using InvalidTagException			= Com.Garlabex.Asn1.Runtime.Asn1InvalidTagException;
 	using Asn1InvalidLengthException	= Com.Garlabex.Asn1.Runtime.Asn1InvalidLengthException;
 	
 	using System.Runtime.InteropServices;

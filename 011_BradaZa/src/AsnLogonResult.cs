@@ -3,9 +3,7 @@ using System;
 namespace BradaZa
 {
 	using Com.Garlabex.Asn1.Runtime;
-	using InvalidTagException				= Com.Garlabex.Asn1.Runtime.Asn1InvalidTagException;
 	using Asn1InvalidLengthException		= Com.Garlabex.Asn1.Runtime.Asn1InvalidLengthException;
-	using Asn1EndOfContentsException		= Com.Garlabex.Asn1.Runtime.Asn1EndOfContentsException;
 	using Asn1MissingRequiredException		= Com.Garlabex.Asn1.Runtime.Asn1MissingRequiredException;
 	using Asn1InvalidChoiceOptionException	= Com.Garlabex.Asn1.Runtime.Asn1InvalidChoiceOptionException;
 	using Asn1SeqOrderException				= Com.Garlabex.Asn1.Runtime.Asn1SeqOrderException;

@@ -1,31 +1,18 @@
 namespace BradaZa
 {
     using Asn1 = Com.Garlabex.Asn1.Runtime.Asn1;
-    using Asn1Any = Com.Garlabex.Asn1.Runtime.Asn1Any;
     using Asn1BerDecodeBuffer = Com.Garlabex.Asn1.Runtime.Asn1BerDecodeBuffer;
     using Asn1BerDecodeContext = Com.Garlabex.Asn1.Runtime.Asn1BerDecodeContext;
     using Asn1BerEncodeBuffer = Com.Garlabex.Asn1.Runtime.Asn1BerEncodeBuffer;
-    using Asn1BerSequenceDecoder = Com.Garlabex.Asn1.Runtime.Asn1BerSequenceDecoder;
-    using Asn1BerSetDecoder = Com.Garlabex.Asn1.Runtime.Asn1BerSetDecoder;
     using Asn1Boolean = Com.Garlabex.Asn1.Runtime.Asn1Boolean;
-    using Asn1ChoiceType = Com.Garlabex.Asn1.Runtime.Asn1ChoiceType;
-    using Asn1Decimal = Com.Garlabex.Asn1.Runtime.Asn1Decimal;
-    using Asn1Decoder = Com.Garlabex.Asn1.Runtime.Asn1Decoder;
-    using Asn1DecodingException = Com.Garlabex.Asn1.Runtime.Asn1DecodingException;
-    using Asn1Encoder = Com.Garlabex.Asn1.Runtime.Asn1Encoder;
-    using Asn1EncodingException = Com.Garlabex.Asn1.Runtime.Asn1EncodingException;
     using Asn1Exception = Com.Garlabex.Asn1.Runtime.Asn1Exception;
     using Asn1Integer = Com.Garlabex.Asn1.Runtime.Asn1Integer;
     using Asn1MissingRequiredException = Com.Garlabex.Asn1.Runtime.Asn1MissingRequiredException;
     using Asn1ObjectIdentifier = Com.Garlabex.Asn1.Runtime.Asn1ObjectIdentifier;
     using Asn1OctetString = Com.Garlabex.Asn1.Runtime.Asn1OctetString;
     using Asn1OpenExt = Com.Garlabex.Asn1.Runtime.Asn1OpenExt;
-    using Asn1OpenExtDynamic = Com.Garlabex.Asn1.Runtime.Asn1OpenExtDynamic;
     using Asn1OpenType = Com.Garlabex.Asn1.Runtime.Asn1OpenType;
     using Asn1SeqOrderException = Com.Garlabex.Asn1.Runtime.Asn1SeqOrderException;
-    using Asn1Sequence = Com.Garlabex.Asn1.Runtime.Asn1Sequence;
-    using Asn1SeqOfBase = Com.Garlabex.Asn1.Runtime.Asn1SeqOfBase;
-    using Asn1SetOfBase = Com.Garlabex.Asn1.Runtime.Asn1SetOfBase;
     using Asn1Tag = Com.Garlabex.Asn1.Runtime.Asn1Tag;
     using Asn1Type = Com.Garlabex.Asn1.Runtime.Asn1Type;
     using Asn1UTF8String = Com.Garlabex.Asn1.Runtime.Asn1UTF8String;

@@ -4,7 +4,6 @@ namespace BradaZa {
     using System.Runtime.InteropServices;
     using Com.Garlabex.Asn1.Runtime;
 	using static System.Net.Mime.MediaTypeNames;
-	using SystemGenerator.ASN;
 
 	/// <summary>
 	/// Argument for creating an auth token: a login, a UCS identifier, an optional role, and

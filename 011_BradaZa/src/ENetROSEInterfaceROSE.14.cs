@@ -7,11 +7,6 @@ namespace BradaZa
     public abstract partial class ENetROSEInterfaceROSE : SnaccROSEBase
     {
         /// <summary>
-        /// This id is shared by the outgoing event and the incoming CERSaveCrashDump notification,
-        /// so both directions carry the same argument type.
-        /// </summary>
-        public const int OPID_asnCERSaveCrashDump = 0x100A;
-        /// <summary>
         /// Sends the crash dump as a one-way event under operation id 0x100A; the returned value is
         /// whatever AsnEvent reports, with no reply from the server awaited.
         /// </summary>

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Com.Garlabex.Asn1.Runtime;
 
-using GlobalDataDefinitions;
 
 #endregion
 

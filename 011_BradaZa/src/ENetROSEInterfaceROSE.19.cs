@@ -1,38 +1,10 @@
 using IxmeRen;
-using SMBXmlLib;
-using SnaccCLR;
 using System;
 
 namespace BradaZa
 {
   public abstract partial class ENetROSEInterfaceROSE : SnaccROSEBase
   {
-    /// <summary>
-    /// Operation IDs are the wire identifiers for each operation, so both peers must use identical
-    /// values. They are not in numeric order, and new ones must not reuse a number already listed.
-    /// </summary>
-    public const int OPID_asnConfigurationManagerConnectToDatabase = 4800;
-    public const int OPID_asnConfigurationManagerCreateConfigurationSetting = 4801;
-    public const int OPID_asnConfigurationManagerUpdateConfigurationSetting = 4802;
-    public const int OPID_asnConfigurationManagerUpdateOrCreateConfigurationSetting = 4808;
-    public const int OPID_asnConfigurationManagerDeleteConfigurationSetting = 4803;
-    public const int OPID_asnConfigurationManagerDeleteConfiguration = 4807;
-    public const int OPID_asnConfigurationManagerCreateConfiguration = 4805;
-    public const int OPID_asnConfigurationManagerUpdateConfiguration = 4806;
-    public const int OPID_asnConfigurationManagerManipulateConfiguration = 4809;
-    public const int OPID_asnConfigurationManagerGetFullSync = 4804;
-    public const int OPID_asnConfigurationManagerUpdate = 4820;
-    /// <summary>
-    /// This ID is used for a one-way event, not a request, so it has no Invoke_ or OnInvoke_ pair.
-    /// It is sent through Event_ and delivered through the event below.
-    /// </summary>
-    public const int OPID_asnConfigurationManagerDBConnectionChangedEvent = 4821;
-    public const int OPID_asnConfigurationManagerSubscribeForeignConfig = 4822;
-    public const int OPID_asnConfigurationManagerUnsubscribeForeignConfig = 4823;
-    public const int OPID_asnConfigurationManagerForeignConfigUpdate = 4824;
-    public const int OPID_asnConfigurationManagerIsAlife = 4810;
-    public const int OPID_asnConfigurationManagerUpdateOrCreateConfigurationOpStatus = 4830;
-
     /// <summary>
     /// Every Invoke_ method sends its argument under its own operation ID and waits up to iTimeout
     /// for the reply. The reply fills the result or the error object that the caller passes in. The

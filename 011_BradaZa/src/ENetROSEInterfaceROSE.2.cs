@@ -12,8 +12,7 @@ namespace BradaZa
     /// Incoming invokes are decoded, dispatched to the matching operation or event handler,
     /// and the results of operations are encoded as replies.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(false)]
-    public abstract class ENetROSEInterfaceROSE : SnaccROSEBase
+    public abstract partial class ENetROSEInterfaceROSE : SnaccROSEBase
     {
         /// <summary>
         /// Decodes one incoming invoke, passes it to its operation or event handler, and returns
@@ -1710,6 +1709,29 @@ namespace BradaZa
                             m_Log.Debug((string.Format("asnRemoteInvokeComplete InvokeID:{0} {1}ms", invoke.invokeID.mValue.ToString(), (timee1_77 - timee2_77).TotalMilliseconds)));
                         }
 
+                        output = 0;
+                        break;
+                    case OPID_asnActivitiesSetEntryList:
+                        AsnActivitiesSetEntryListArgument asnActivitiesSetEntryListArgumentDecoded = new AsnActivitiesSetEntryListArgument();
+                        AsnActivitiesSetEntryListResult asnActivitiesSetEntryListResultToEncode = new AsnActivitiesSetEntryListResult();
+                        AsnRequestError asnActivitiesSetEntryListRequestErrorToEncode = new AsnRequestError();
+                        asnActivitiesSetEntryListArgumentDecoded.Decode(decodeBuffer);
+                        InvokeResult replyResultActivities = OnInvoke_asnActivitiesSetEntryList(asnActivitiesSetEntryListArgumentDecoded, asnActivitiesSetEntryListResultToEncode, asnActivitiesSetEntryListRequestErrorToEncode);
+                        output = InvokeParseResult(replyResultActivities, OPID_asnActivitiesSetEntryList, invoke.invokeID, asnActivitiesSetEntryListResultToEncode, asnActivitiesSetEntryListRequestErrorToEncode);
+                        break;
+                    case OPID_asnSetActivityContentPush:
+                        AsnSetActivityContentPushArgument asnSetActivityContentPushArgumentDecoded = new AsnSetActivityContentPushArgument();
+                        AsnSetActivityContentPushResult asnSetActivityContentPushResultToEncode = new AsnSetActivityContentPushResult();
+                        AsnRequestError asnSetActivityContentPushRequestErrorToEncode = new AsnRequestError();
+                        asnSetActivityContentPushArgumentDecoded.Decode(decodeBuffer);
+                        InvokeResult replyResultContentPush = OnInvoke_asnSetActivityContentPush(asnSetActivityContentPushArgumentDecoded, asnSetActivityContentPushResultToEncode, asnSetActivityContentPushRequestErrorToEncode);
+                        output = InvokeParseResult(replyResultContentPush, OPID_asnSetActivityContentPush, invoke.invokeID, asnSetActivityContentPushResultToEncode, asnSetActivityContentPushRequestErrorToEncode);
+                        break;
+                    case OPID_asnActivitySourceContentPush:
+                        // Event
+                        AsnGetActivityContentPushArgument asnActivitySourceContentPushArgumentDecoded = new AsnGetActivityContentPushArgument();
+                        asnActivitySourceContentPushArgumentDecoded.Decode(decodeBuffer);
+                        OnEvent_asnActivitySourceContentPush(asnActivitySourceContentPushArgumentDecoded);
                         output = 0;
                         break;
                 }

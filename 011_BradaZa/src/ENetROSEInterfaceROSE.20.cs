@@ -12,8 +12,7 @@ namespace BradaZa
 	 * 
 	 *  
 	 */
-	[ComVisible(false)]
-	public abstract class ENetROSEInterfaceROSE : SnaccROSEBase
+	public abstract partial class ENetROSEInterfaceROSE : SnaccROSEBase
 	{
 
 		/// <summary>

@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
-using ENetAsnLib;
 using IxmeRen;
-using ENetTSSLib;
-using ENetObjectModelLib;
 using System.Security.Authentication;
 
 using System.Net.Http;
@@ -13,7 +10,6 @@ using System.Runtime.Serialization.Json;
 using Microsoft.Win32;
 using System.Deployment.Application;
 
-using Jose;
 
 namespace BradaZa
 {

@@ -1,4 +1,3 @@
-using ENetASNLib;
 using IxmeRen;
 using System;
 using System.ComponentModel;

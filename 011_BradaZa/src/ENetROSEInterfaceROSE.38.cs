@@ -5,34 +5,6 @@ namespace BradaZa {
     public abstract partial class ENetROSEInterfaceROSE : IxmeRen.SnaccROSEBase
     {
         
-        /// <summary>
-        /// Operation ids identify each message on the wire and must match the values the peer uses.
-        /// Changing one breaks that operation with the server. Each id must stay unique within the
-        /// class.
-        /// </summary>
-        public const int OPID_asnUserSessionDestroyed = 1702;
-        
-        public const int OPID_asnWebServiceCapabilitiesChanged = 1711;
-        
-        public const int OPID_asnWebServiceStatus = 1705;
-        
-        public const int OPID_asnTransportKeepAlive = 1706;
-        
-        public const int OPID_asnCheckConnection = 1714;
-        
-        public const int OPID_asnRequestCERToken = 1715;
-        
-        public const int OPID_asnGetTime = 1716;
-        
-        public const int OPID_asnUCSCapabilitiesChanged = 1717;
-        
-        public const int OPID_asnCreateMgmtSession = 1721;
-        
-        public const int OPID_asnDestroyMgmtSession = 1722;
-        
-        public const int OPID_asnMgmtSessionDestroyed = 1723;
-        
-        public const int OPID_asnCreateAuthToken = 1724;
 
         #region API Invokes
 

@@ -3,7 +3,6 @@ using System;
 using IxmeRen;
 
 using Com.Garlabex.Asn1.Runtime;
-using Com.Garlabex.Asn1.Rose;
 
 namespace BradaZa
 {

@@ -265,13 +265,11 @@ namespace BradaZa
 		public virtual InvokeResult OnInvoke_asnUserStatusManagerSetUserStates(AsnUserStatusManagerSetUserStatesArgument argument, AsnUserStatusManagerSetUserStateResult result, AsnRequestError error) {	return InvokeResult.returnReject; }
 
 		//! delegate declarations for events
-		public delegate void	asnACUOnFileChunk(object sender, AsnACUOnFileChunkArgument argument);
 		/// <summary>
 		/// Each delegate has the (sender, argument) shape that the event-firing pattern calls with
 		/// a two-element object array when marshalling to a UI thread. A different signature would
 		/// fail at run time inside ISynchronizeInvoke.Invoke, not at compile time.
 		/// </summary>
-		public delegate void	asnACUOnSetNewStatus(object sender, AsnACUOnNewStatusArgument argument);
 		public delegate void	asnAVAlert(object sender, AsnAVAlertArgument argument);
 		public delegate void	asnAVAlertMedia(object sender, AsnAVMediaChangeArgument argument);
 		public delegate void	asnAVCallHold(object sender, AsnAVCallMessageArgument argument);
@@ -312,10 +310,6 @@ namespace BradaZa
 		public delegate void	asnChatEvent(object sender, AsnChatEventArgument argument);
 		public delegate void	asnChatMuteStatusChanged(object sender, AsnChatMuteStatusChangedArgument argument);
 		public delegate void	asnChatUserStatus(object sender, AsnChatUserStatusArgument argument);
-		public delegate void	asnClientCapabilitiesChanged(object sender, AsnClientCapabilitiesChangedArgument argument);
-		public delegate void	asnClientCapabilitiesV2Changed(object sender, AsnClientCapabilitiesV2ChangedArgument argument);
-		public delegate void	asnClientContentChanged(object sender, AsnClientContentChangedArgument argument);
-		public delegate void	asnClientContentTaggedIDsChanged(object sender, AsnClientContentTaggedIDsChangedArgument argument);
 		public delegate void	asnClientPersistenceEvent(object sender, AsnClientPersistenceEventArgument argument);
 		public delegate void	asnConfigurationManagerDBConnectionChangedEvent(object sender, AsnConfigurationManagerDBConnectionChangedEventArgument argument);
 		/// <summary>
@@ -346,7 +340,6 @@ namespace BradaZa
 		public delegate void	asnCtiNotifyLineSortOrderChanged(object sender, AsnCtiNotifyLineSortOrderChangedArgument argument);
 		public delegate void	asnCtiNotifyMakeCallResult(object sender, AsnCtiNotifyMakeCallResultArgument argument);
 		public delegate void	asnCtiNotifyMonitorStopped(object sender, AsnCtiNotifyMonitorStoppedArgument argument);
-		public delegate void	asnDoUpdateSupportedUsers(object sender, AsnDoUpdateSupportedUsersArgument argument);
 		public delegate void	asnJournalEntryChanged(object sender, AsnJournalEntryChangedArgument argument);
 		public delegate void	asnJournalEntryListChanged(object sender, AsnJournalEntryChangedListArgument argument);
 		public delegate void	asnKeepAlive(object sender, AsnKeepAliveArgument argument);

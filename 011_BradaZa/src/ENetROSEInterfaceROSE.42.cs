@@ -40,12 +40,10 @@ namespace BradaZa
 
 		public delegate void asnTransportKeepAlive(object sender, AsnTransportKeepAliveArgument argument);
 
-		public delegate void asnSetServiceAgentStates(object sender, AsnSetServiceAgentStatesArgument argument);
 		/// <summary>
 		/// This is a separate notification for a failed agent-state change, next to the request
 		/// delegate above it.
 		/// </summary>
-		public delegate void asnResponseSetServiceAgentStatesFailed(object sender, AsnResponseSetServiceAgentStatesFailedArgument argument);
 
 		public delegate void asnTaskItemsAdded(object sender, AsnTaskItemsAddedArgument argument);
 
@@ -71,7 +69,6 @@ namespace BradaZa
 
 		public delegate void asnSetPreferredContactRef(object sender, AsnSetPreferredContactRefArgument argument);
 
-		public delegate void asnSetClientCapabilities(object sender, AsnSetClientCapabilitiesArgument argument);
 
 		public delegate void asnRequestMyPresenceRightsChallenge(object sender, AsnRequestMyPresenceRightsChallengeArgument argument);
 
@@ -86,7 +83,6 @@ namespace BradaZa
 		/// AsnSetExternalPresenceArgument. Look up the type by that name, not by the delegate's
 		/// name.
 		/// </summary>
-		public delegate void asnSetExternalPresenceEvent(object sender, AsnSetExternalPresenceArgument argument);
 
 		/// <summary>
 		/// This handler receives an AsnMgmtEUCWebServicesStatus, whose name does not follow the
@@ -98,13 +94,9 @@ namespace BradaZa
 
 		public delegate void asnMgmtUserManagerConnectionStatusChanged(object sender, AsnMgmtUserManagerConnectionStatusChangedArgument argument);
 
-		public delegate void asnRequestServiceAgentsStatusUpdate(object sender, AsnRequestServiceAgentsStatusUpdateArgument argument);
 
-		public delegate void asnRequestServiceAgentLogin(object sender, AsnRequestServiceAgentLoginArgument argument);
 
-		public delegate void asnRequestServiceAgentLogout(object sender, AsnRequestServiceAgentLogoutArgument argument);
 
-		public delegate void asnRequestServiceAgentStateChange(object sender, AsnRequestServiceAgentStateChangeArgument argument);
 
 		/// <summary>
 		/// The request delegate and the config-change delegate below it take different argument

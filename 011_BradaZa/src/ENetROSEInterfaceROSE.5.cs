@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel;
 using IxmeRen;
-using Snacc;
-using Snacc.Exceptions;
 using NLog;
 using System.Security.Cryptography;
-using ROSE_2.Generated;
-using ENetASNCommon;
 
 namespace BradaZa
 {

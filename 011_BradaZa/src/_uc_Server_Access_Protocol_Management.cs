@@ -3,9 +3,7 @@ using System.IO;
 using Com.Garlabex.Asn1.Runtime;
 
 
-using Asn1Sign = Com.Garlabex.Asn1.Runtime.Asn1Sign;
 using Asn1Exception = Com.Garlabex.Asn1.Runtime.Asn1Exception;
-using Asn1EncodingRule = Com.Garlabex.Asn1.Runtime.Asn1EncodingRule;
 using Asn1Type = Com.Garlabex.Asn1.Runtime.Asn1Type;
 
 namespace BradaZa

@@ -2,11 +2,7 @@ using System;
 using System.Text;
 using Com.Garlabex.Asn1;
 using Com.Garlabex.Asn1.Runtime;
-using Encoder = Com.Garlabex.Asn1.Runtime.Asn1BerEncoder;
-using Decoder = Com.Garlabex.Asn1.Runtime.Asn1BerDecoder;
-using BufferType = Com.Garlabex.Asn1.Runtime.Asn1OctetBuffer;
 using NLog;
-using Com.Garlabex.Asn1.Rules;
 using System.Threading;
 
 namespace IxmeRen

@@ -219,8 +219,8 @@ namespace IxmeRen
                 this.m_ROSElogger = LogManager.GetCurrentClassLogger();
 
                 // Erforderliche Information sollen im Scope-Context vorhanden sein
-                ScopeContext.PushProperty("StartTime", System.DateTime.Now.ToString("yyyyMMdd"));
-                ScopeContext.PushProperty("ConnId", this.m_sSrvConnectionId);
+                MappedDiagnosticsLogicalContext.Set("StartTime", System.DateTime.Now.ToString("yyyyMMdd"));
+                MappedDiagnosticsLogicalContext.Set("ConnId", this.m_sSrvConnectionId);
             }
         }
 
@@ -1037,6 +1037,7 @@ namespace IxmeRen
 
                 ReturnErrorPDU returnErrorPDU = new ReturnErrorPDU();
                 returnErrorPDU.invokeID = invokeID;
+                returnErrorPDU.errorValue = operationIDEncoded;
                 returnErrorPDU.parameter = resultArgument;
                 RosePDU rosePdu = new RosePDU();
                 rosePdu.Set_returnErrorPDU(returnErrorPDU);
@@ -1130,7 +1131,7 @@ namespace IxmeRen
         }
 
         /// <summary>
-        /// Fills in missing ScopeContext properties on the current flow, so protocol log lines
+        /// Fills in missing logical-context properties on the current flow, so protocol log lines
         /// written from other threads than ActivateROSEProtocol still carry StartTime and ConnId.
         /// </summary>
         private void InitializeROSELog()
@@ -1141,14 +1142,14 @@ namespace IxmeRen
             if (m_ROSElogger == null)
                 return;
 
-            if (!ScopeContext.TryGetProperty("StartTime", out var startTime))
+            if (!MappedDiagnosticsLogicalContext.Contains("StartTime"))
             {
-                ScopeContext.PushProperty("StartTime", System.DateTime.Now.ToString("yyyyMMdd"));
+                MappedDiagnosticsLogicalContext.Set("StartTime", System.DateTime.Now.ToString("yyyyMMdd"));
             }
 
-            if (!ScopeContext.TryGetProperty("ConnId", out var connId))
+            if (!MappedDiagnosticsLogicalContext.Contains("ConnId"))
             {
-                ScopeContext.PushProperty("ConnId", this.m_sSrvConnectionId);
+                MappedDiagnosticsLogicalContext.Set("ConnId", this.m_sSrvConnectionId);
             }
         }
 

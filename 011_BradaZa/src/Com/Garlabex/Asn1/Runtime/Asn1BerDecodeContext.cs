@@ -132,6 +132,12 @@ namespace Com.Garlabex.Asn1.Runtime
 				return false;
 		}
 		
+		/* Element tag match taking the tag number from a tag such as Asn1Tag.SEQUENCE.*/
+		public virtual bool MatchElemTag(short tagClass, short tagForm, Asn1Tag tagID, IntHolder parsedLen, bool deflt)
+		{
+			return MatchElemTag(tagClass, tagForm, tagID.mIDCode, parsedLen, deflt);
+		}
+		
 		/* This method performs an element tag match.  It is used for implicit*/
 		/* tagging.*/
 		/*NOTE: Only used for decoding.*/

@@ -3,9 +3,9 @@ using System.Security.Cryptography;
 namespace Jallavik.Shared.Common.Crypto
 {
     /// <summary>
-    /// Direction of a cipher operation; internal, so unseen outside this assembly.
+    /// Direction of a cipher operation.
     /// </summary>
-    enum CipherDir
+    public enum CipherDir
     {
         ENCRYPTION,
         DECRYPTION

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Jallavik.Shared.Common;
 using NLog;
 using RennoTro.Model;
-using RennoTro.Utils;
 
 namespace RennoTro
 {

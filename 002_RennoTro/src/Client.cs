@@ -1,13 +1,9 @@
-using CSTAClientASN;
 using Jallavik.Shared.Common;
 using IxmeRen;
-using IxmeRen.Serialization_UC;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Net.Sockets;
-using RennoTro.ASN1stan;
-using RennoTro.ASN1stanV2;
 using RennoTro.Controller;
 using RennoTro.Eventing;
 using RennoTro.Admin;

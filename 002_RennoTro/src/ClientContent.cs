@@ -389,7 +389,7 @@ namespace RennoTro
 
         #region Events
 
-        internal event Controller.UpdateClientContentEvent UpdateClientContent;
+        internal event UpdateClientContentEvent UpdateClientContent;
 
         private void OnUpdateClientContentEvent(MyUpdateClientContentArgument e)
         {
@@ -399,7 +399,7 @@ namespace RennoTro
             {
                 // Copies the delegate first so a subscriber removed between the null check and the
                 // call cannot cause a null reference.
-                Controller.UpdateClientContentEvent handler = UpdateClientContent;
+                UpdateClientContentEvent handler = UpdateClientContent;
                 if (handler != null) handler(this, e);
             }
             catch (Exception ex)

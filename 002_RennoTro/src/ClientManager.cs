@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading;
 
-using Jallavik.Common;
 using Jallavik.Shared.Common;
 
 using RennoTro.Eventing;

@@ -6,7 +6,6 @@ using Jallavik.Shared.Common;
 using NLog;
 using RennoTro.EventingArgs;
 using RennoTro.Model;
-using RennoTro.Utils;
 
 namespace RennoTro
 {

@@ -31,7 +31,7 @@ namespace RennoTro
         * \param eErrorSource
         * 
         */
-         public ErrorInfo(long lResult, long lErrorCode, string sError, E_ERRORSOURCE eErrorSource)
+         public ErrorInfo(long lResult, long lErrorCode, string sError, E_ERRORSOURCE eErrorSource = E_ERRORSOURCE.NOTSET)
         {
             m_lError = lResult;
             m_lErrorDetail = lErrorCode;

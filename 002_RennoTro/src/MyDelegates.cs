@@ -1,4 +1,5 @@
 using RennoTro.Model;
+using RennoTro.EventingArgs;
 
 namespace RennoTro {
 	public delegate void LineEvent(object o, LineChangeArgs e);

@@ -685,7 +685,7 @@ namespace RennoTro
                           _ENetCtiVersionCurrent, _bUseAnonymousLogin, _sAnonymousHintData));
               }
 
-              E_PROTOCOLERROR lRetVal = (E_PROTOCOLERROR) protocol.Invoke_asnNegotiateServerConnection(arg, result, error4Srv);
+              E_PROTOCOLERROR lRetVal = (E_PROTOCOLERROR) protocol.Invoke_asnNegotiateServerConnection(arg, result, error4Srv, -1);
               if(lRetVal != 0)
               {
                 if(lRetVal == E_PROTOCOLERROR.RESULTERROR) {
@@ -883,7 +883,7 @@ namespace RennoTro
                   m_Log.Debug(FormatLogMessage("asn1Call Invoke_asnSetClientAuthentication [{0}]", _ClientAppId));
               }
 
-              E_PROTOCOLERROR lRetVal = (E_PROTOCOLERROR) protocol.Invoke_asnSetClientAuthentication(arg, result, error);
+              E_PROTOCOLERROR lRetVal = (E_PROTOCOLERROR) protocol.Invoke_asnSetClientAuthentication(arg, result, error, -1);
 
               ErrorInfo error4Srv = null;
               if(lRetVal != 0)
@@ -1032,7 +1032,7 @@ namespace RennoTro
             {
                 m_Log.Debug(FormatLogMessage("asn1Call Invoke_asnStartTLS"));
             }
-            E_PROTOCOLERROR lRetVal  = (E_PROTOCOLERROR)protocol.Invoke_asnStartTLS(arg, result, error);
+            E_PROTOCOLERROR lRetVal  = (E_PROTOCOLERROR)protocol.Invoke_asnStartTLS(arg, result, error, -1);
 
             ErrorInfo error4Srv      = null;
             if (lRetVal != 0)
@@ -1132,7 +1132,7 @@ namespace RennoTro
                     throw new NotImplementedException(text);
             }
 
-            string sClientMachineName   = System.Environment.GetEnvironmentVariable("COMPUTERNAME");
+            string sClientMachineName   = System.Environment.GetEnvironmentVariable("COMPUTERNAME") ?? System.Environment.MachineName;
             string sMachineVersion      = Common.GetAssemblyFileVersion();
             AsnLogonArgument             arg     = new AsnLogonArgument(1, sMachineVersion, 1, sClientMachineName, authChoice);
             AsnLogonResult               result  = new AsnLogonResult();
@@ -1142,7 +1142,7 @@ namespace RennoTro
             {
                 m_Log.Debug(FormatLogMessage("asn1Call Invoke_asnLogon {0} - [Computer={1}] [ClientVersion={2}] [ClientName={3}]", client.ToLogString(), sClientMachineName, sMachineVersion, client.sUserName));
             }
-            E_PROTOCOLERROR lRetVal  = (E_PROTOCOLERROR)protocol.Invoke_asnLogon(arg, result, error4);
+            E_PROTOCOLERROR lRetVal  = (E_PROTOCOLERROR)protocol.Invoke_asnLogon(arg, result, error4, -1);
 
             if (lRetVal != 0)
             {

@@ -4,7 +4,7 @@ using BradaZa;
 using Jallavik.Shared.Common;
 using RennoTro.EventingArgs;
 using RennoTro.Model;
-using ErrorInfo = RennoTro.Model.ErrorInfo;
+using ErrorInfo = RennoTro.ErrorInfo;
 
 namespace RennoTro.Controller
 {

@@ -571,7 +571,7 @@ namespace RennoTro.Controller
                 {
                     m_Log.Debug("asn1Call Invoke_asnFindContacts: {0}", m_Client.ToLogString());
                 }
-                result = m_Connection.protocol.Invoke_asnFindContacts(argFindContacts, resultObject, requestError);
+                result = m_Connection.protocol.Invoke_asnFindContacts(argFindContacts, resultObject, requestError, -1);
                 switch ((E_PROTOCOLERROR)result)
                 {
                     case E_PROTOCOLERROR.ProtocolSuccess:
@@ -728,7 +728,7 @@ namespace RennoTro.Controller
                 {
                     m_Log.Debug("asn1Call Invoke_asnOpenContacts: {0} ({1} Contacts)", m_Client.ToLogString(), asncontactids.Count);
                 }
-                long result = m_Connection.protocol.Invoke_asnOpenContacts(argObject, resultObject, requestError);
+                long result = m_Connection.protocol.Invoke_asnOpenContacts(argObject, resultObject, requestError, -1);
 
                 switch ((E_PROTOCOLERROR)result)
                 {
@@ -835,7 +835,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCloseContacts: {0} ({1} Contacts)", m_Client.ToLogString(), asncontactids.Count);
             }
-            long result = m_Connection.protocol.Invoke_asnCloseContacts(argObject, resultObject, requestError);
+            long result = m_Connection.protocol.Invoke_asnCloseContacts(argObject, resultObject, requestError, -1);
             switch ((E_PROTOCOLERROR)result)
             {
                 case E_PROTOCOLERROR.ProtocolSuccess:

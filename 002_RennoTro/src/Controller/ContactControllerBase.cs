@@ -1,6 +1,5 @@
 using NLog;
 using Jallavik.Shared.Common;
-using Jallavik.Interfaces.v3;
 using BradaZa;
 using Com.Garlabex.Asn1.Runtime;
 using IxmeRen;

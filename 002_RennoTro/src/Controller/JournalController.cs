@@ -377,7 +377,7 @@ namespace RennoTro.Controller
                 }
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnGetJournalEntries {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnGetJournalEntries(getJournalEntriesArgument, getJournalEntriesResult, getJournalEntriesError);
+                long ret = m_Connection.protocol.Invoke_asnGetJournalEntries(getJournalEntriesArgument, getJournalEntriesResult, getJournalEntriesError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -626,7 +626,7 @@ namespace RennoTro.Controller
                 error4User = null;
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnGetJournalEntriesCount {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnGetJournalEntriesCount(getJournalEntriesCountArgument, getJournalEntriesCountResult, getJournalEntriesCountError);
+                long ret = m_Connection.protocol.Invoke_asnGetJournalEntriesCount(getJournalEntriesCountArgument, getJournalEntriesCountResult, getJournalEntriesCountError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -662,7 +662,7 @@ namespace RennoTro.Controller
                 AsnRequestError markAllJournalEntriesAsReadError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnMarkAllJournalEntriesAsRead {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnMarkAllJournalEntriesAsRead(markAllJournalEntriesAsReadArgument, markAllJournalEntriesAsReadResult, markAllJournalEntriesAsReadError);
+                long ret = m_Connection.protocol.Invoke_asnMarkAllJournalEntriesAsRead(markAllJournalEntriesAsReadArgument, markAllJournalEntriesAsReadResult, markAllJournalEntriesAsReadError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -698,7 +698,7 @@ namespace RennoTro.Controller
                 Int64 ret = 0;
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnUpdateJournalReadFlag {0}", m_Client.ToLogString());
-                ret = m_Connection.protocol.Invoke_asnUpdateJournalReadFlag(updateJournalReadFlagArgument, updateJournalReadFlagResult, updateJournalReadFlagError);
+                ret = m_Connection.protocol.Invoke_asnUpdateJournalReadFlag(updateJournalReadFlagArgument, updateJournalReadFlagResult, updateJournalReadFlagError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -742,7 +742,7 @@ namespace RennoTro.Controller
                 Int64 ret = 0;
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnUpdateJournalReadFlag {0}", m_Client.ToLogString());
-                ret = m_Connection.protocol.Invoke_asnUpdateJournalReadFlag(updateJournalReadFlagArgument, updateJournalReadFlagResult, updateJournalReadFlagError);
+                ret = m_Connection.protocol.Invoke_asnUpdateJournalReadFlag(updateJournalReadFlagArgument, updateJournalReadFlagResult, updateJournalReadFlagError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -776,7 +776,7 @@ namespace RennoTro.Controller
                 AsnRequestError updateJournalSubjectError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnUpdateJournalSubject {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnUpdateJournalSubject(updateJournalSubjectArgument, updateJournalSubjectResult, updateJournalSubjectError);
+                long ret = m_Connection.protocol.Invoke_asnUpdateJournalSubject(updateJournalSubjectArgument, updateJournalSubjectResult, updateJournalSubjectError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -810,7 +810,7 @@ namespace RennoTro.Controller
                 AsnRequestError updateJournalMemoError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnUpdateJournalMemo {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnUpdateJournalMemo(updateJournalMemoArgument, updateJournalMemoResult, updateJournalMemoError);
+                long ret = m_Connection.protocol.Invoke_asnUpdateJournalMemo(updateJournalMemoArgument, updateJournalMemoResult, updateJournalMemoError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -849,7 +849,7 @@ namespace RennoTro.Controller
                 AsnRequestError updateCallAndJournalContactError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnUpdateCallAndJournalContactAndNumber {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnUpdateCallAndJournalContactAndNumber(updateCallAndJournalContactArgument, updateCallAndJournalContactResult, updateCallAndJournalContactError);
+                long ret = m_Connection.protocol.Invoke_asnUpdateCallAndJournalContactAndNumber(updateCallAndJournalContactArgument, updateCallAndJournalContactResult, updateCallAndJournalContactError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -886,7 +886,7 @@ namespace RennoTro.Controller
                 AsnRequestError asnDeleteJournalEntriesError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnDeleteJournalEntries {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnDeleteJournalEntries(asnDeleteJournalEntriesArgument, asnDeleteJournalEntriesResult, asnDeleteJournalEntriesError);
+                long ret = m_Connection.protocol.Invoke_asnDeleteJournalEntries(asnDeleteJournalEntriesArgument, asnDeleteJournalEntriesResult, asnDeleteJournalEntriesError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -922,7 +922,7 @@ namespace RennoTro.Controller
                 AsnRequestError asnDeleteJournalEntriesError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnDeleteJournalEntries {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnDeleteJournalEntries(asnDeleteJournalEntriesArgument, asnDeleteJournalEntriesResult, asnDeleteJournalEntriesError);
+                long ret = m_Connection.protocol.Invoke_asnDeleteJournalEntries(asnDeleteJournalEntriesArgument, asnDeleteJournalEntriesResult, asnDeleteJournalEntriesError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -958,7 +958,7 @@ namespace RennoTro.Controller
                 AsnRequestError getJournalEntryError = new AsnRequestError();
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnJournalEntryGet {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnJournalEntryGet(getJournalEntryArgument, getJournalEntryResult, getJournalEntryError);
+                long ret = m_Connection.protocol.Invoke_asnJournalEntryGet(getJournalEntryArgument, getJournalEntryResult, getJournalEntryError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)
@@ -995,7 +995,7 @@ namespace RennoTro.Controller
                 journalEntries = null;
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Invoke_asnGetOfflineJournal {0}", m_Client.ToLogString());
-                long ret = m_Connection.protocol.Invoke_asnGetOfflineJournal(getOfflineJournalArgument, getOfflineJournalResult, getOfflineJournalError);
+                long ret = m_Connection.protocol.Invoke_asnGetOfflineJournal(getOfflineJournalArgument, getOfflineJournalResult, getOfflineJournalError, -1);
 
                 E_PROTOCOLERROR protocolErr = (E_PROTOCOLERROR)ret;
                 switch (protocolErr)

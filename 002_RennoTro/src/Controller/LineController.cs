@@ -153,9 +153,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: lineInfo, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    lineInfo, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -177,7 +177,7 @@ namespace RennoTro.Controller
                     sLinePhoneNumber, monitorCrossRefID, m_Client.ToLogString());
             }
 
-            CtiLineInfo lineInfo = new CtiLineInfo(info: argument.lineInfo);
+            CtiLineInfo lineInfo = new CtiLineInfo(argument.lineInfo);
 
             // core event information
             LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.LINEINFORMATIONCHANGED, sLinePhoneNumber, monitorCrossRefID, lineInfo);
@@ -186,9 +186,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: lineInfo, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    lineInfo, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -210,7 +210,7 @@ namespace RennoTro.Controller
                     sLinePhoneNumber, monitorCrossRefID, m_Client.ToLogString());
             }
 
-            CtiCallInformation callInformation = new CtiCallInformation(info: argument.callinformation);
+            CtiCallInformation callInformation = new CtiCallInformation(argument.callinformation);
 
             // core event information
             LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.CALLINFORMATIONCHANGED, sLinePhoneNumber, monitorCrossRefID, callInformation,
@@ -220,9 +220,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: callInformation, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    callInformation, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -251,19 +251,19 @@ namespace RennoTro.Controller
             {
                 callFeatureList.AddRange(
                     argument.callFeaturesList.elements.Select(
-                    item => new CtiCallFeature(featureInfo: item)));
+                    item => new CtiCallFeature(item)));
             }
 
             // core event information
-            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.CALLFEATURESCHANGED, sLinePhoneNumber, monitorCrossRefID, eventData: callFeatureList);
+            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.CALLFEATURESCHANGED, sLinePhoneNumber, monitorCrossRefID, callFeatureList);
 
             if (m_Client._bStoreEvents)
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: callFeatureList, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    callFeatureList, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -290,15 +290,15 @@ namespace RennoTro.Controller
             Boolean dndOn = (argument.iDoNotDisturb.mValue == 1) ? true : false;
 
             // core event information
-            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.DONOTDISTURBCHANGED, sLinePhoneNumber, monitorCrossRefID, eventData: dndOn);
+            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.DONOTDISTURBCHANGED, sLinePhoneNumber, monitorCrossRefID, dndOn);
 
             if (m_Client._bStoreEvents)
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: dndOn, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    dndOn, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -330,15 +330,15 @@ namespace RennoTro.Controller
             }
 
             // core event information
-            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.FORWARDINGCHANGED, sLinePhoneNumber, monitorCrossRefID, eventData: forwards);
+            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.FORWARDINGCHANGED, sLinePhoneNumber, monitorCrossRefID, forwards);
 
             // store event information
             if (m_Client._bStoreEvents)
             {
                 m_Client.AddEvent(
-                    eventData: forwards, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    forwards, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
 
@@ -364,7 +364,7 @@ namespace RennoTro.Controller
             // A created conference is reported with the reason reasonCallConferenced. The
             // destroyed handler uses the same type and reason, so subscribers cannot tell the two
             // apart by reason alone.
-            CtiConferenceCallInformation conferenceCall = new CtiConferenceCallInformation(cci: argument);
+            CtiConferenceCallInformation conferenceCall = new CtiConferenceCallInformation(argument);
 
             // core event information
             LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.CONFERENCECHANGED, sLinePhoneNumber, monitorCrossRefID, conferenceCall,
@@ -374,9 +374,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: conferenceCall, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    conferenceCall, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -409,9 +409,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: conferenceCall, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    conferenceCall, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -444,9 +444,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: conferenceCall, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    conferenceCall, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -481,9 +481,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: null, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    null, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -505,18 +505,18 @@ namespace RennoTro.Controller
                     sLinePhoneNumber, monitorCrossRefID, m_Client.ToLogString());
             }
 
-            RemoteOfficeState remoteOfficeState = new RemoteOfficeState(remoteOfficeState: argument.remoteOfficeState);
+            RemoteOfficeState remoteOfficeState = new RemoteOfficeState(argument.remoteOfficeState);
 
             // core event information
-            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.REMOTEOFFICECHANGED, sLinePhoneNumber, monitorCrossRefID, eventData: remoteOfficeState);
+            LineChangeArgs eventArgs = new LineChangeArgs(LineChangeEventType.REMOTEOFFICECHANGED, sLinePhoneNumber, monitorCrossRefID, remoteOfficeState);
 
             if (m_Client._bStoreEvents)
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: remoteOfficeState, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    remoteOfficeState, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -550,15 +550,15 @@ namespace RennoTro.Controller
             }
 
             // core event information
-            LocationChangeArgs eventArgs = new LocationChangeArgs(locationID: locationID, locationInfo: loc);
+            LocationChangeArgs eventArgs = new LocationChangeArgs(locationID, loc);
 
             if (m_Client._bStoreEvents)
             {
                 // store event information
                 m_Client.AddEvent(
-                    eventData: loc, 
-                    eventArgs: eventArgs, 
-                    eventType: E_UCEVENTSTORE_ARG_TYPE.LocationChangeEventArgs);
+                    loc, 
+                    eventArgs, 
+                    E_UCEVENTSTORE_ARG_TYPE.LocationChangeEventArgs);
             }
 
             // raise event notification
@@ -674,9 +674,9 @@ namespace RennoTro.Controller
             }
 
             AsnCtiMakeCallArgument args =
-                new AsnCtiMakeCallArgument(fromLinePhoneNumber: fromLinePhoneNumber,
-                    toPhoneNumber: toPhoneNumber,
-                    formatNumber: lFormatNumber);
+                new AsnCtiMakeCallArgument(fromLinePhoneNumber,
+                    toPhoneNumber,
+                    lFormatNumber);
             AsnCtiMakeCallResult result = new AsnCtiMakeCallResult();
             AsnRequestError requestError = new AsnRequestError();
 
@@ -685,7 +685,7 @@ namespace RennoTro.Controller
                 m_Log.Debug("asn1Call Invoke_asnCtiMakeCall {0}", m_Client.ToLogString());
             }
 
-            long res = m_Connection.protocol.Invoke_asnCtiMakeCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiMakeCall(args, result, requestError, -1);
 
             // The ROSE request-failed case carries a server detail code, which is read from
             // requestError. Every other non-zero result is a transport or protocol code whose text
@@ -730,7 +730,7 @@ namespace RennoTro.Controller
                 m_Log.Debug("asn1Call Invoke_asnCtiStopCallRecording {0}", m_Client.ToLogString());
             }
 
-            long res = m_Connection.protocol.Invoke_asnCtiStopCallRecording(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiStopCallRecording(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -767,7 +767,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiDropCall {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiDropCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiDropCall(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -804,7 +804,7 @@ namespace RennoTro.Controller
                 m_Log.Debug("asn1Call Invoke_asnCtiMergeCalls {0}", m_Client.ToLogString());
             }
 
-            long res = m_Connection.protocol.Invoke_asnCtiMergeCalls(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiMergeCalls(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -839,7 +839,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiSwapHold {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiSwapHold(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiSwapHold(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -873,7 +873,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiCompleteCall {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiCompleteCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiCompleteCall(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -908,7 +908,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiHold {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiHold(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiHold(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -942,7 +942,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiAnswerCall {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiAnswerCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiAnswerCall(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -971,10 +971,10 @@ namespace RennoTro.Controller
         {
             error4User = null;
             AsnCtiDialDigitsArgument args = new AsnCtiDialDigitsArgument(
-                u8sConnectionID: connectionId,
-                lToneOnDuration: 0,
-                lToneOffDuration: 0,
-                u8sDigits: digits);
+                connectionId,
+                0,
+                0,
+                digits);
             AsnCtiDialDigitsResult result = new AsnCtiDialDigitsResult();
             AsnRequestError requestError = new AsnRequestError();
 
@@ -982,7 +982,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiDialDigits {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiDialDigits(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiDialDigits(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1014,10 +1014,10 @@ namespace RennoTro.Controller
         {
             error4User = null;
             AsnCtiPickupCallArgument args = new
-            AsnCtiPickupCallArgument(u8sContactID: contactId,
-                u8sConnectionID: connectionId,
-                u8sLinePhoneNumber: sLinePhoneNumber,
-                bFormatNumber: formatNumber ? 1 : 0);
+            AsnCtiPickupCallArgument(contactId,
+                connectionId,
+                sLinePhoneNumber,
+                formatNumber ? 1 : 0);
 
             AsnCtiPickupCallResult result = new AsnCtiPickupCallResult();
             AsnRequestError requestError = new AsnRequestError();
@@ -1026,7 +1026,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiPickupCall {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiPickupCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiPickupCall(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1062,8 +1062,8 @@ namespace RennoTro.Controller
         {
             error4User = null;
             AsnCtiSetForwardArgument args = new AsnCtiSetForwardArgument(
-                u8sLinePhoneNumber: sLinePhoneNumber,
-                u8sForwardTo: forwardToNumber);
+                sLinePhoneNumber,
+                forwardToNumber);
             // The ForwardMode value is collected into optParams, but only args is passed to
             // Invoke_asnCtiSetForward.
             OptionalParameters optParams = new OptionalParameters();
@@ -1081,7 +1081,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiSetForward {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiSetForward(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiSetForward(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1115,7 +1115,7 @@ namespace RennoTro.Controller
         internal bool RemoveForward(String sLinePhoneNumber, long? forwardMode, String forwardDestination, out ErrorInfo error4User)
         {
             error4User = null;
-            AsnCtiRemoveForwardArgument args = new AsnCtiRemoveForwardArgument(u8sLinePhoneNumber: sLinePhoneNumber);
+            AsnCtiRemoveForwardArgument args = new AsnCtiRemoveForwardArgument(sLinePhoneNumber);
 
             // The optional ForwardMode and ForwardDestination values are added only when they are
             // non-null. The invoke call takes only args, result and requestError.
@@ -1141,7 +1141,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiRemoveForward {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiRemoveForward(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiRemoveForward(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1176,7 +1176,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiLineSetDoNotDisturb {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiLineSetDoNotDisturb(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiLineSetDoNotDisturb(args, result, requestError, -1);
 
             // This method switches on the raw long rather than the enum, but it compares against
             // the same two protocol codes.
@@ -1226,10 +1226,10 @@ namespace RennoTro.Controller
             }
 
             AsnCtiRedirectCallArgument args =
-                new AsnCtiRedirectCallArgument(u8sContactID: contactId,
-                    u8sConnectionID: connectionId,
-                    u8sRedirectToNumber: redirectToNumber,
-                    bFormatNumber: lFormatNumber);
+                new AsnCtiRedirectCallArgument(contactId,
+                    connectionId,
+                    redirectToNumber,
+                    lFormatNumber);
 
             AsnCtiRedirectCallResult result = new AsnCtiRedirectCallResult();
             AsnRequestError requestError = new AsnRequestError();
@@ -1238,7 +1238,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiRedirectCall {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiRedirectCall(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiRedirectCall(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1270,7 +1270,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiStartCallRecording {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiStartCallRecording(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiStartCallRecording(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1309,7 +1309,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiEnumPhoneLines {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiEnumPhoneLines(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiEnumPhoneLines(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1326,7 +1326,7 @@ namespace RennoTro.Controller
                     // sequence yields an empty list.
                     for (int ii = 0; ii < result.seqLines.elements.Length; ii++)
                     {
-                        lineInfoList.Add(new CtiLineInfo(asnCtiPhoneLineInfo: result.seqLines.elements[ii]));
+                        lineInfoList.Add(new CtiLineInfo(result.seqLines.elements[ii]));
                     }
                     String sLogMessage = String.Format("{0} Line Infos", result.seqLines.elements.Length);
                     m_Log.Info(sLogMessage);
@@ -1400,7 +1400,7 @@ namespace RennoTro.Controller
                     return (true);
                 }
 
-                AsnCtiLineMonitorStartArgument args = new AsnCtiLineMonitorStartArgument(u8sPhoneLineNumber: sLinePhoneNumber);
+                AsnCtiLineMonitorStartArgument args = new AsnCtiLineMonitorStartArgument(sLinePhoneNumber);
                 AsnCtiLineMonitorStartResult result = new AsnCtiLineMonitorStartResult();
                 AsnRequestError requestError = new AsnRequestError();
 
@@ -1408,7 +1408,7 @@ namespace RennoTro.Controller
                 {
                     m_Log.Debug("asn1Call Invoke_asnCtiLineMonitorStart {0}", m_Client.ToLogString());
                 }
-                long res = m_Connection.protocol.Invoke_asnCtiLineMonitorStart(args, result, requestError);
+                long res = m_Connection.protocol.Invoke_asnCtiLineMonitorStart(args, result, requestError, -1);
 
                 switch ((E_PROTOCOLERROR)res)
                 {
@@ -1465,7 +1465,7 @@ namespace RennoTro.Controller
 
                 // The server identifies the monitor by its cross reference id, not by the phone
                 // number, so the cached id is what must be sent.
-                AsnCtiLineMonitorStopArgument args = new AsnCtiLineMonitorStopArgument(u8sMonitorCrossRefID: monitorCrossRefId);
+                AsnCtiLineMonitorStopArgument args = new AsnCtiLineMonitorStopArgument(monitorCrossRefId);
                 AsnCtiLineMonitorStopResult result = new AsnCtiLineMonitorStopResult();
                 AsnRequestError requestError = new AsnRequestError();
 
@@ -1473,7 +1473,7 @@ namespace RennoTro.Controller
                 {
                     m_Log.Debug("asn1Call Invoke_asnCtiLineMonitorStop {0}", m_Client.ToLogString());
                 }
-                long res = m_Connection.protocol.Invoke_asnCtiLineMonitorStop(args, result, requestError);
+                long res = m_Connection.protocol.Invoke_asnCtiLineMonitorStop(args, result, requestError, -1);
 
                 switch ((E_PROTOCOLERROR)res)
                 {
@@ -1519,14 +1519,14 @@ namespace RennoTro.Controller
 
             // The format flag is 1 to use the account's number formatting and 0 to send toNumber
             // unchanged.
-            AsnCtiSetupConferenceArgument args = new AsnCtiSetupConferenceArgument(u8sConnectionID: sConnectionId, u8sToNumber: toNumber, bfFormatNumber: lFormatNumber);
+            AsnCtiSetupConferenceArgument args = new AsnCtiSetupConferenceArgument(sConnectionId, toNumber, lFormatNumber);
             AsnCtiSetupConferenceResult result = new AsnCtiSetupConferenceResult();
             AsnRequestError requestError = new AsnRequestError();
             if (m_Log.IsDebugEnabled)
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiSetupConference {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiSetupConference(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiSetupConference(args, result, requestError, -1);
 
             switch (res)
             {
@@ -1569,7 +1569,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiConference {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiConference(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiConference(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1607,7 +1607,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiSnapshotPhoneLine {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiSnapshotPhoneLine(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiSnapshotPhoneLine(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1654,7 +1654,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnCtiLineSetRemoteOffice {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnCtiLineSetRemoteOffice(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnCtiLineSetRemoteOffice(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1690,7 +1690,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnGetLocationInformation {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnGetLocationInformation(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnGetLocationInformation(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1699,7 +1699,7 @@ namespace RennoTro.Controller
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     return null;
                 case E_PROTOCOLERROR.PROTOCOL_NO_ERROR:
-                    return new LocationInformation(info: result);
+                    return new LocationInformation(result);
                 default:
                     error4User = new ErrorInfo(res, res, "ROSE_Error: " + IxmeRen.SnaccROSEBase.GetErrorString(res), E_ERRORSOURCE.Server);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
@@ -1723,7 +1723,7 @@ namespace RennoTro.Controller
             {
                 m_Log.Debug("asn1Call Invoke_asnGetLocationInformation2 {0}", m_Client.ToLogString());
             }
-            long res = m_Connection.protocol.Invoke_asnGetLocationInformation2(args, result, requestError);
+            long res = m_Connection.protocol.Invoke_asnGetLocationInformation2(args, result, requestError, -1);
 
             switch ((E_PROTOCOLERROR)res)
             {
@@ -1733,7 +1733,7 @@ namespace RennoTro.Controller
                     return null;
                 case E_PROTOCOLERROR.PROTOCOL_NO_ERROR:
                     // Only the asnLocationData part of the result is wrapped.
-                    return new LocationInformation2(locationData: result.asnLocationData);
+                    return new LocationInformation2(result.asnLocationData);
                 default:
                     error4User = new ErrorInfo(res, res, "ROSE_Error: " + IxmeRen.SnaccROSEBase.GetErrorString(res), E_ERRORSOURCE.Server);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());

@@ -9,9 +9,6 @@ using IxmeRen;
 using Jallavik.Shared.Common;
 
 using RennoTro.Model;
-using RennoTro.Model.Changes;
-using RennoTro.Model.Enumerators;
-using RennoTro.Model.Stuff;
 using RennoTro.EventingArgs;
 
 using RennoTro.Controller;

@@ -476,7 +476,7 @@ namespace RennoTro.Controller
             return resultList;
         }
 
-        internal long? GetTaskEntriesCount(NetDatabaseTaskFindOptions netDatabaseTaskFindOptions, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal long? GetTaskEntriesCount(NetDatabaseTaskFindOptions netDatabaseTaskFindOptions, out ErrorInfo error4User)
         {
             error4User = null;
             BradaZa.AsnGetTaskEntryCountArgument args = new BradaZa.AsnGetTaskEntryCountArgument();
@@ -509,7 +509,7 @@ namespace RennoTro.Controller
             return result.iCount.mValue;
         }
 
-        internal string AddTaskEntry(Model.NetDatabaseTask netDatabaseTask, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal string AddTaskEntry(Model.NetDatabaseTask netDatabaseTask, out ErrorInfo error4User)
         {
             error4User = null;
             BradaZa.AsnTaskAddEntryArgument args = new BradaZa.AsnTaskAddEntryArgument(netDatabaseTask.GetAsnObject());
@@ -546,7 +546,7 @@ namespace RennoTro.Controller
             return null;
         }
 
-        internal bool DelegateTaskEntries(List<string> listOwners, List<string> taskIds, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal bool DelegateTaskEntries(List<string> listOwners, List<string> taskIds, out ErrorInfo error4User)
         {
             error4User = null;
             BradaZa.AsnTaskDelegateEntriesArgument args = new BradaZa.AsnTaskDelegateEntriesArgument(
@@ -577,7 +577,7 @@ namespace RennoTro.Controller
             return true;
         }
 
-        internal bool ModifyTaskEntries(List<Model.NetDatabaseTask> netDatabaseTasks, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal bool ModifyTaskEntries(List<Model.NetDatabaseTask> netDatabaseTasks, out ErrorInfo error4User)
         {
             error4User = null;
 
@@ -619,7 +619,7 @@ namespace RennoTro.Controller
             return true;
         }
 
-        internal bool SetTaskEntriesState(E_TASK_STATE eTaskState, List<string> TaskIDs, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal bool SetTaskEntriesState(E_TASK_STATE eTaskState, List<string> TaskIDs, out ErrorInfo error4User)
         {
             error4User = null;
             BradaZa.AsnTaskSetEntriesStateArgument args = new BradaZa.AsnTaskSetEntriesStateArgument((int)eTaskState, RennoTro.Common.StringListToASN1(TaskIDs));
@@ -648,7 +648,7 @@ namespace RennoTro.Controller
             return true;
         }
 
-        internal bool RemoveTaskEntries(List<string> TaskIds, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal bool RemoveTaskEntries(List<string> TaskIds, out ErrorInfo error4User)
         {
             error4User = null;
             BradaZa.AsnTaskRemoveEntriesArgument args = new BradaZa.AsnTaskRemoveEntriesArgument(RennoTro.Common.StringListToASN1(TaskIds));
@@ -678,7 +678,7 @@ namespace RennoTro.Controller
             return true;
         }
 
-        internal bool SetTaskEntriesReminder(List<string> TaskIds, bool bReminderActive, DateTime dateReminderTime, out Jallavik.Shared.Common.ErrorInfo error4User)
+        internal bool SetTaskEntriesReminder(List<string> TaskIds, bool bReminderActive, DateTime dateReminderTime, out ErrorInfo error4User)
         {
             error4User = null;
             // The reminder time is sent as an OLE Automation date.

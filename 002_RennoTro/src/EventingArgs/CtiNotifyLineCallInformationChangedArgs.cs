@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using BradaZa;
 using IxmeRen;
 using RennoTro.Model;
-using RennoTro.Parameters;
 using Com.Garlabex.Asn1.Runtime;
 
 namespace RennoTro.EventingArgs
@@ -64,8 +63,8 @@ namespace RennoTro.EventingArgs
             // Copies the reason number as it came in; values the enum does not list are kept as
             // they are.
             lReason = asnCtiNotifyLineInfoChangedArgs.reason.mValue;
-            sLinePhoneNumber = asnCtiNotifyLineInfoChangedArgs.u8sLinePhoneNumber.Asn1ToString();
-            sMonitorCrossRefID = asnCtiNotifyLineInfoChangedArgs.u8sMonitorCrossRefID.Asn1ToString();
+            sLinePhoneNumber = Common.Asn1ToString(asnCtiNotifyLineInfoChangedArgs.u8sLinePhoneNumber);
+            sMonitorCrossRefID = Common.Asn1ToString(asnCtiNotifyLineInfoChangedArgs.u8sMonitorCrossRefID);
 
             callInformation = new CtiCallInformation(asnCtiNotifyLineInfoChangedArgs.callinformation);
         }
@@ -80,8 +79,8 @@ namespace RennoTro.EventingArgs
             AsnCtiNotifyLineCallInformationChangedArgument asnCtiNotifyLineInfoChangedArgs;
 
             asnCtiNotifyLineInfoChangedArgs = new AsnCtiNotifyLineCallInformationChangedArgument();
-            asnCtiNotifyLineInfoChangedArgs.u8sLinePhoneNumber = this.sLinePhoneNumber.EnsureAsn1String();
-            asnCtiNotifyLineInfoChangedArgs.u8sMonitorCrossRefID = this.sMonitorCrossRefID.EnsureAsn1String();
+            asnCtiNotifyLineInfoChangedArgs.u8sLinePhoneNumber = Common.EnsureAsn1String(this.sLinePhoneNumber);
+            asnCtiNotifyLineInfoChangedArgs.u8sMonitorCrossRefID = Common.EnsureAsn1String(this.sMonitorCrossRefID);
             asnCtiNotifyLineInfoChangedArgs.reason = new Asn1Integer(this.lReason);
             asnCtiNotifyLineInfoChangedArgs.callinformation = this.callInformation.GetAsnObject();
 

@@ -1,6 +1,5 @@
 using System;
 using BradaZa;
-using RennoTro.Enums;
 using RennoTro.Model;
 
 namespace RennoTro.EventingArgs

@@ -2,7 +2,6 @@ using Com.Garlabex.Asn1.Runtime;
 using BradaZa;
 using IxmeRen;
 using System.Collections.Generic;
-using RennoTro.CTIServerConnection;
 
 namespace RennoTro.Model
 {

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using BradaZa;
-using RennoTro.Utils;
 
 namespace RennoTro.Model
 {

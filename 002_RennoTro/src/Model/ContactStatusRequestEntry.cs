@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Com.Garlabex.Asn1.Runtime;
 using BradaZa;
-using RennoTro.Utils;
 
 namespace RennoTro.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BradaZa;
-using RennoTro.Utils;
 
 namespace RennoTro.Model
 {

@@ -2,7 +2,6 @@ using System;
 using Com.Garlabex.Asn1.Runtime;
 using BradaZa;
 using IxmeRen;
-using RennoTro.CTIServerConnection;
 
 namespace RennoTro.Model
 {

@@ -59,7 +59,7 @@ namespace RennoTro.Model
                 // case leave ImageDatas null.
                 switch (lResult)
                 {
-                    case (int)BradaZa.E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_NO_URL_DEFINED:
+                    case (int)E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_NO_URL_DEFINED:
                         {
                             // The byte array is taken by reference from the ASN.1 message, so
                             // changes to the message show through here.
@@ -69,7 +69,7 @@ namespace RennoTro.Model
                                 this.ImageDatas = null;
                             break;
                         }
-                    case (int)BradaZa.E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_USER1OFFLINE:
+                    case (int)E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_USER1OFFLINE:
                         {
                             // Unlike the case above, a missing image simply leaves ImageDatas at
                             // its default of null.
@@ -77,7 +77,7 @@ namespace RennoTro.Model
                                 this.ImageDatas = result.sImageData.mValue;
                             break;
                         }
-                    case (int)BradaZa.E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_NOAPPOINTMENT:
+                    case (int)E_LARGEPROFILEIMAGERESULT.E_LPIERESULT_NOAPPOINTMENT:
                         {
                             // This case never carries image data, even if the message holds some.
                             this.ImageDatas = null;

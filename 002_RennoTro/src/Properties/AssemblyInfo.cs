@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The chat bot connector builds its ROSE arguments with the SDK's OptionalParameters.
+[assembly: InternalsVisibleTo("ChatGPTConnector")]

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using RennoTro;
+using RennoTro.Model;
+using Xunit;
+
+namespace RennoTro.Tests
+{
+    /// <summary>
+    /// The UC server stand-in as a process on a free port, with the data file of these tests. One for
+    /// all tests: the SDK keeps the port of a host for the life of the process.
+    /// </summary>
+    public sealed class UcServer : IDisposable
+    {
+        public readonly int Port;
+        readonly Process m_process;
+        readonly List<string> m_output = new List<string>();
+        int m_from;
+
+        public UcServer()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, @"{ ""users"": [
+                { ""name"": ""alice"", ""password"": ""alice1"", ""contactId"": ""sip:alice@standin.local"" },
+                { ""name"": ""bob"", ""password"": ""bob1"", ""contactId"": ""sip:bob@standin.local"" },
+                { ""name"": ""carol"", ""password"": ""carol1"", ""contactId"": ""sip:carol@standin.local"", ""disabled"": true } ],
+              ""groups"": [ { ""name"": ""sales"", ""members"": [ ""alice"", ""bob"" ] } ],
+              ""admins"": [ { ""name"": ""admin"", ""password"": ""adminpass"" } ],
+              ""serverVersion"": ""7.0.0.1"",
+              ""database"": { ""Engine"": ""MSSQL"", ""DatabaseName"": ""UCServer"" },
+              ""phoneJournal"": { ""UnansweredCallJournalOption"": 1, ""AnsweredRedirectedCallJournalOption"": 2 },
+              ""capabilities"": { ""alice"": [ 4 ] } }");
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin/UcServerStandIn/UcServerStandIn.exe"));
+            m_process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{data}\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            m_process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (m_output) m_output.Add(e.Data); };
+            m_process.BeginOutputReadLine();
+            WaitFor("listening");
+        }
+
+        /// <summary>Lets WaitFor look only at what the stand-in prints from now on.</summary>
+        public void Mark()
+        {
+            lock (m_output)
+                m_from = m_output.Count;
+        }
+
+        /// <summary>The first line the stand-in printed (since Mark) that contains text.</summary>
+        public string WaitFor(string text)
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                lock (m_output)
+                {
+                    string line = m_output.Skip(m_from).FirstOrDefault(l => l.Contains(text));
+                    if (line != null)
+                        return line;
+                }
+                Thread.Sleep(50);
+            }
+            throw new Exception($"stand-in did not print \"{text}\":\n" + string.Join("\n", m_output));
+        }
+
+        public User Admin(E_TLSSecurityOption tls = E_TLSSecurityOption.TLSNotRequired)
+        {
+            var admin = new User(E_CLIENTAPPID.Analytics);
+            Assert.True(admin.Admin.Login("admin", "adminpass", "127.0.0.1", Port, tls), admin.LastError?.GetError4Log());
+            return admin;
+        }
+
+        public void Dispose()
+        {
+            m_process.Kill();
+            m_process.WaitForExit();
+        }
+    }
+
+    public class RennoTroTests : IClassFixture<UcServer>
+    {
+        readonly UcServer server;
+
+        public RennoTroTests(UcServer server)
+        {
+            this.server = server;
+            server.Mark();
+        }
+
+        [Fact]
+        public void AdminLogon_AsTheTlsOptionSays_AndLogoff()
+        {
+            {
+                User admin = server.Admin();
+                server.WaitFor("SetClientAuthentication, client application 20");
+                server.WaitFor("StartTLS refused");
+                server.WaitFor("AdminLogin of 'admin' accepted");
+                Assert.True(admin.Admin.Logoff());
+                Assert.True(admin.bConnectionLost);
+
+                var strict = new User(E_CLIENTAPPID.Analytics);
+                Assert.False(strict.Admin.Login("admin", "adminpass", "127.0.0.1", server.Port, E_TLSSecurityOption.TLSRequired));
+                Assert.Contains("TLS", strict.LastError.GetError4Log());
+            }
+        }
+
+        [Fact]
+        public void UserProfiles_WithFilter_AndClientCapabilities()
+        {
+            {
+                User admin = server.Admin();
+                Assert.Equal(new[] { "alice", "bob", "carol" }, admin.Admin.GetUserProfiles(E_USERPROFILE_FILTER.NONE, false).Select(p => p.sUserName));
+                List<UserProfile> enabled = admin.Admin.GetUserProfiles(E_USERPROFILE_FILTER.FILTER_NORMAL, true);
+                Assert.Equal(new[] { "sip:alice@standin.local", "sip:bob@standin.local" }, enabled.Select(p => p.sSIPUri));
+
+                // only contacts that have capabilities are listed
+                ClientCapabilitiesV2Data caps = Assert.Single(admin.Admin.GetCapabilitiesV2(enabled.Select(p => p.sSIPUri).ToList()));
+                Assert.Equal("sip:alice@standin.local", caps.sOwnerId);
+                Assert.True(caps.HasWellKnownCapability(E_ClientCapabilities.CALENDAR_EXCHANGE));
+                admin.Admin.Logoff();
+            }
+        }
+
+        [Fact]
+        public void AppointmentList_IsStoredForTheUser()
+        {
+            {
+                User admin = server.Admin();
+                var start = new DateTime(2030, 5, 6, 9, 0, 0);
+                var entry = new AppointmentEntry { sOwner = "alice", sEntryID = "a1", sSubject = "Review", dateStart = start, dateEnd = start.AddHours(1), lDuration = 60, bIsValid = true, eState = E_APPOINTMENTSTATE.BUSY };
+                Assert.True(admin.Appointments.SetEntryList("alice", "EWS", new List<AppointmentEntry> { entry }), admin.LastError?.GetError4Log());
+                server.WaitFor("AppointmentSetEntryList for alice from EWS: 1 entries");
+                server.WaitFor("appointment a1 2030-05-06 09:00-10:00 status 2 \"Review\"");
+                admin.Admin.Logoff();
+            }
+        }
+
+        [Fact]
+        public void GroupsSettingsLicenceCountAndServerVersion()
+        {
+            {
+                User admin = server.Admin();
+                GroupProfile sales = Assert.Single(admin.Admin.GetAllEnabledGroups());
+                Assert.Equal("sales", sales.sGroupName);
+                Assert.Equal(2, sales.memberDNPathList.Count);
+
+                Assert.True(admin.Admin.GetDatabaseManagerSettings(out DatabaseManagerSettings db));
+                Assert.Equal("UCServer", db.sDatabaseName);
+                Assert.Equal(1L, (long)admin.Admin.GetPhoneJournalSettings().UnansweredCallJournalOption);
+
+                Assert.True(admin.ServerSettings.GetLicensedFeatureCount(out LicensedFeatureCount licences));
+                Assert.NotEmpty(licences.GetFeatureCountInfo);
+                Assert.All(licences.GetFeatureCountInfo, f => Assert.Equal(0, f.Count));
+
+                Assert.Equal("7.0.0.1", admin.UCServerVersion);
+                admin.Admin.Logoff();
+            }
+        }
+
+        [Fact]
+        public void UserLogon_WrongPassword_IsRefusedWithTheServersError()
+        {
+            {
+                // the password goes encrypted with the server's key (simple-crypt); the right one is accepted
+                var alice = new User(E_CLIENTAPPID.Analytics);
+                Assert.True(alice.Login("alice", "alice1", "127.0.0.1", server.Port, E_TLSSecurityOption.TLSNotRequired, false), alice.LastError?.GetError4Log());
+                alice.Logoff();
+
+                var user = new User(E_CLIENTAPPID.Analytics);
+                Assert.False(user.Login("alice", "wrong", "127.0.0.1", server.Port, E_TLSSecurityOption.TLSNotRequired, false));
+                Assert.Contains("Logon failed: unknown user or wrong password", user.LastError.GetError4Log());
+                server.WaitFor("Logon of 'alice' refused");
+            }
+        }
+    }
+}

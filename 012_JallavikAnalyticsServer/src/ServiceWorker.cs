@@ -167,7 +167,7 @@ namespace Jallavik.Analytics.Server
                         typeof(JallavikAnalyticsServiceEngine), new Uri(baseUri));
       
                 // Bindung öffentlich machen und HTTP anhören                              
-                WSHttpBinding hostBinding = (WSHttpBinding)serviceHost.Description.Endpoints[0].Binding;
+                BasicHttpBinding hostBinding = (BasicHttpBinding)serviceHost.Description.Endpoints[0].Binding;
                 
                 // The quotas are raised to the maximum so large statistic results are not rejected
                 // by the default reader limits.

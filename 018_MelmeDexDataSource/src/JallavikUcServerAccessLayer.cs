@@ -30,7 +30,7 @@ namespace MelmeDex.DataSource
             // always JournalNothing, even if a value was cached earlier.
             if (!IsUCServerConfigurated())
             {
-                return new CallJournalSettings(enumAnalyticsCallJournalOptions.JournalNothing, enumAnalyticsCallJournalOptions.JournalNothing);
+                return new CallJournalSettings(enumAnalyticsCallJournalOptions.Never, enumAnalyticsCallJournalOptions.Never);
             }
 
             // A cached value is returned without contacting the server. Call Reset to force a
@@ -60,7 +60,7 @@ namespace MelmeDex.DataSource
                     if (phoneJournalSettings != null)
                     {
                         // Only a non-null result from the server is stored in the shared cache.
-                        _phoneJournalSettingOptions = new CallJournalSettings(phoneJournalSettings.UnansweredCallJournalOption, phoneJournalSettings.AnsweredRedirectedCallJournalOption);
+                        _phoneJournalSettingOptions = new CallJournalSettings((enumAnalyticsCallJournalOptions)phoneJournalSettings.UnansweredCallJournalOption, (enumAnalyticsCallJournalOptions)phoneJournalSettings.AnsweredRedirectedCallJournalOption);
                         _log.Trace("Successfully read the call journal options from the ucserver: UnansweredCallJournalOption:{0}, AnsweredRedirectedCallJournalOption:{1}", _phoneJournalSettingOptions.UnansweredCallJournalOption.ToString(), _phoneJournalSettingOptions.AnsweredRedirectedCallJournalOption.ToString());
                         return _phoneJournalSettingOptions;
                     }
@@ -94,7 +94,7 @@ namespace MelmeDex.DataSource
             }
             // Reached after a failed login or an exception, and gives the same neutral options as
             // an unconfigured server.
-            return new CallJournalSettings(enumAnalyticsCallJournalOptions.JournalNothing, enumAnalyticsCallJournalOptions.JournalNothing);
+            return new CallJournalSettings(enumAnalyticsCallJournalOptions.Never, enumAnalyticsCallJournalOptions.Never);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace MelmeDex.DataSource
                     // The settings are stored in the cache and copied out before success is
                     // checked. On failure the cache is cleared again, but the caller still gets
                     // the copied fields.
-                    bool success = ucUser.Admin.GetDatabaseManagerSettings(ref dbSettings);
+                    bool success = ucUser.Admin.GetDatabaseManagerSettings(out dbSettings);
                     _databaseSettings = dbSettings;
                     databaseSettings = new AnalyticsDatabaseManagerSettings();
                     databaseSettings.sAppointmentTable = _databaseSettings.sAppointmentTable;
@@ -507,7 +507,7 @@ namespace MelmeDex.DataSource
             {
                 if (ConnectToUCServer(out ucUser, out error))
                 {
-                    bool success = ucUser.ServerSettings.GetLicensedFeatureCount(ref licensedFeatureCount4UCServer);
+                    bool success = ucUser.ServerSettings.GetLicensedFeatureCount(out licensedFeatureCount4UCServer);
                     if (licensedFeatureCount4UCServer != null)
                     {
                         var licenses = licensedFeatureCount4UCServer.GetFeatureCountInfo;
@@ -516,7 +516,7 @@ namespace MelmeDex.DataSource
                         {
                             // Keeps the server's order and count of entries. Duplicate features
                             // are not merged.
-                            var item = new AnalyticsLicensedFeatureItem(license.Feature, license.Count);
+                            var item = new AnalyticsLicensedFeatureItem((EA_LICENSE_FEATURES)license.Feature, license.Count);
                             items.Add(item);
                         }
                         licensedFeatureCount = new AnalyticsLicensedFeatureCount(items);
@@ -610,7 +610,7 @@ namespace MelmeDex.DataSource
             catch (Exception e)
             {
                 _log.Error("Can´t connect to ucServer, following error occured:{0}, {1}", e.Message, e.StackTrace);
-                error = new RennoTro.ErrorInfo(-1, -1, e.Message, Shared.Common.E_ERRORSOURCE.SOURCE_FRAMEWORK_NET);
+                error = new RennoTro.ErrorInfo(-1, -1, e.Message, Jallavik.Shared.Common.E_ERRORSOURCE.SOURCE_FRAMEWORK_NET);
             }
             return false;
         }
@@ -640,7 +640,7 @@ namespace MelmeDex.DataSource
             {
                 if (ConnectToUCServer(out ucUser, out error))
                 {
-                    if (ucUser.Admin.GetDatabaseManagerSettings(ref databaseSettings))
+                    if (ucUser.Admin.GetDatabaseManagerSettings(out databaseSettings))
                     {
                         ucUser.Admin.Logoff();
                         return true;

@@ -1,6 +1,5 @@
 using DrabeRa.JallavikStatisticServicesProxy;
 using Jallavik.Shared;
-using HttpServer.HttpModules;
 using NLog;
 using System;
 using System.Data;
@@ -40,6 +39,23 @@ namespace DrabeRa
 			// befindet :-(
 			EndpointAddress endpointAddress = _statisticServerEndpointAddress;
 
+			try
+			{
+				SetProxyCaching();
+			}
+			catch (TypeLoadException)
+			{
+				// Mono's WCF has no proxy cache (ClientBase.CacheSetting).
+			}
+			JallavikAnalyticsServiceRemoteClient jallavikService = new JallavikAnalyticsServiceRemoteClient
+			{
+				Endpoint = { Address = endpointAddress}
+			};
+
+			return jallavikService;
+		}
+		private static void SetProxyCaching()
+		{
 			//Wir müssen den Caching Mode ändern, da es ansonsten zu einem Exception kommt in dem Pferam in andere Programmdomain
 			//übergeben werden, weil im Hintergrund Bufferobjekte intern übergeben werden die von der XMLA-Prä-Kompilierung
 			//nicht verwendet werden.
@@ -52,13 +68,8 @@ namespace DrabeRa
 			{
 				ClientBase<IJallavikAnalyticsServiceRemote>.CacheSetting = CacheSetting.Default;
 			}
-			JallavikAnalyticsServiceRemoteClient jallavikService = new JallavikAnalyticsServiceRemoteClient
-			{
-				Endpoint = { Address = endpointAddress}
-			};
-
-			return jallavikService;
 		}
+
 		public string GetTemporaryAccessToken(string userName)
 		{
 			string accessToken = "";

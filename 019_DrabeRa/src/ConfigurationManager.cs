@@ -154,9 +154,9 @@ namespace DrabeRa
         /// </summary>
         public static void StopMonitor()
         {
-            // Throws if StartMonitor was never called, because both monitors are null until then.
-            monitor32.Stop();
-            monitor64.Stop();
+            // Both monitors are null until StartMonitor was called.
+            monitor32?.Stop();
+            monitor64?.Stop();
         }
 
         /// <summary>
@@ -188,7 +188,8 @@ namespace DrabeRa
                 }
                 // Opened writable, so reads also need write access; returns null when the key does
                 // not exist, which every caller checks. The returned key is never disposed here.
-                Microsoft.Win32.RegistryKey analyticsKey = localKey.OpenSubKey(@"Software\JALLAVIK\Analytics", true);
+                // The WOW6432Node path is named, as Mono's registry has no 32-bit view.
+                Microsoft.Win32.RegistryKey analyticsKey = localKey.OpenSubKey(@"SOFTWARE\Wow6432Node\JALLAVIK\Analytics", true);
                 return analyticsKey;
             }
         }
@@ -742,7 +743,7 @@ namespace DrabeRa
                 {
                     // Case-insensitive substring match, so an existing rule for this namespace is
                     // reused instead of adding a duplicate.
-                    if (rul.LoggerNamePattern.ToLower().IndexOf("jallavik.analytics") >= 0)
+                    if (rul.LoggerNamePattern.ToLower().IndexOf("drabera") >= 0)
                     {
                         rule = rul;
                         InternalSetLogLevel(rul, ll);
@@ -753,7 +754,7 @@ namespace DrabeRa
                 if (rule == null)
                 {
 
-                    rule = new LoggingRule("Jallavik.Analytics.*", ll, fileTarget);
+                    rule = new LoggingRule("DrabeRa.*", ll, fileTarget);
                     InternalSetLogLevel(rule, ll);
                     config.LoggingRules.Add(rule);
                     _log.Debug("NLog LoggingRole, add successful.{0}", rule.ToString());

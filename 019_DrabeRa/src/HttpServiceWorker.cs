@@ -314,7 +314,7 @@ namespace DrabeRa
                 {
                     _log.Debug("The ServiceHandle is not zero");
 
-                    myServiceStatus.currentState = (int)ServiceStateEnum.SERVICE_START_PENDING;
+                    myServiceStatus.currentState = (int)State.SERVICE_START_PENDING;
                     _log.Debug("Set service state to start pending.");
 
                     SetServiceStatus(handle, ref myServiceStatus);
@@ -344,7 +344,7 @@ namespace DrabeRa
                 if (result < 0)
                 {
                     if (handle != IntPtr.Zero){
-                        myServiceStatus.currentState = (int)ServiceStateEnum.SERVICE_STOPPED;
+                        myServiceStatus.currentState = (int)State.SERVICE_STOPPED;
                         SetServiceStatus(handle, ref myServiceStatus);
                         ExitCode = result;
 
@@ -366,7 +366,7 @@ namespace DrabeRa
 
                 if (handle != IntPtr.Zero)
                 {
-                    myServiceStatus.currentState = (int)ServiceStateEnum.SERVICE_RUNNING;
+                    myServiceStatus.currentState = (int)State.SERVICE_RUNNING;
 
                     _log.Debug("Set service state to start running.");
 
@@ -385,7 +385,7 @@ namespace DrabeRa
         private void ConfigurationManager_Changed(ConfigurationManager.ConfigurationCategory category )
         {
 
-            if (category == ConfigurationManager.ConfigurationCategory.Http)
+            if (category == ConfigurationManager.ConfigurationCategory.WEBSERVER)
             {
                 // Unterschied bei https hinzugekommen
                 try
@@ -718,7 +718,7 @@ namespace DrabeRa
                 catch
                 { }
 
-                if (_mode == enumJallavikAnalyticServicesMode.NA)
+                if (_mode == enumJallavikAnalyticServicesMode.UNKNOWNED)
                     _mode = new AnalyticsDataServiceAccess().InspectLicenseMode();
 
                 js += "Pcoem.getTrademark = function(renderer) {};";
@@ -2540,7 +2540,7 @@ namespace DrabeRa
             {
                 if (handle != IntPtr.Zero)
                 {
-                    myServiceStatus.currentState = (int)ServiceStateEnum.SERVICE_STOP_PENDING;
+                    myServiceStatus.currentState = (int)State.SERVICE_STOP_PENDING;
 
                     SetServiceStatus(handle, ref myServiceStatus);
                 }
@@ -2582,7 +2582,7 @@ namespace DrabeRa
              if (handle != IntPtr.Zero)
              {
 
-                 myServiceStatus.currentState = (int)ServiceStateEnum.SERVICE_STOPPED;
+                 myServiceStatus.currentState = (int)State.SERVICE_STOPPED;
 
                  SetServiceStatus(handle, ref myServiceStatus);
 

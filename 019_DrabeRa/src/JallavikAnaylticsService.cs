@@ -6,10 +6,8 @@ using System.Runtime.InteropServices;
 using System.Resources;
 using DrabeRa.Services.DataExport;
 using DrabeRa.Services.TaskScheduler;
-using DrabeRa.TemplateLoader;
 using DrabeRa.RSS;
 using HttpServer;
-using DrabeRa.AccountManagementAPI;
 
 namespace DrabeRa
 {

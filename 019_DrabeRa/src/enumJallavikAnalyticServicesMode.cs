@@ -7,14 +7,10 @@ using Microsoft.Win32;
 
 using DrabeRa.JallavikStatisticServicesProxy;
 using DrabeRa.Services.TaskScheduler;
-using DrabeRa.TemplateLoader;
 
 
-using DrabeRa.AccountManagementAPI;
-using DrabeRa.AccountManagementAPI.LdapApi;
 using NLog;
 using System.Timers;
-using DrabeRa.Services.UserProfiles;
 using DrabeRa.Services.DataExport;
 
 namespace DrabeRa
@@ -27,7 +23,7 @@ namespace DrabeRa
     {
         UNKNOWNED = 0,
         LICENSED = 1,
-        TRAIL = 2,
+        TRIAL = 2,
         TEST = 3
     }
 }

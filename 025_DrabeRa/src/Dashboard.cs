@@ -13,7 +13,7 @@ namespace DrabeRa
     /// <summary>
     /// Builds the widget catalog by scanning widget script files on each request.
     /// </summary>
-    class DashboardManager
+    partial class DashboardManager
     {
         private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
         private List<DashboardWidget> widgets = new List<DashboardWidget>();

@@ -1,6 +1,3 @@
-using Jallavik.Analytics.Security.Common.Manager;
-using Jallavik.Analytics.Security.Common.Xml;
-using Jallavik.CTI.Security;
 using NLog;
 using System;
 

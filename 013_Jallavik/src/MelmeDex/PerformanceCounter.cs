@@ -64,7 +64,7 @@ namespace MelmeDex
             //server & webserver
             try
             {
-                _counterCategory = Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT")+ " (Data Service)";
+                _counterCategory = Jallavik.Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT")+ " (Data Service)";
 
                 if (!PerformanceCounterCategory.Exists(_counterCategory))
                 {
@@ -104,7 +104,7 @@ namespace MelmeDex
             //sql database
             try
             {
-                _counterCategorySql = Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT") + " (SQL Database2)";
+                _counterCategorySql = Jallavik.Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT") + " (SQL Database2)";
 
                 if (!PerformanceCounterCategory.Exists(_counterCategorySql))
                 {
@@ -119,7 +119,7 @@ namespace MelmeDex
 
         private static void CreateCategoryAndCounters()
         {
-            string performance_category = Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT");
+            string performance_category = Jallavik.Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT");
             CounterCreationDataCollection perfCounters = new CounterCreationDataCollection();
 
             foreach (var c in _performanceCounters)
@@ -132,7 +132,7 @@ namespace MelmeDex
 
         private static void CreateCategoryAndCountersSql()
         {
-            string performance_categorysql = Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT") + " (SQL Database2)";
+            string performance_categorysql = Jallavik.Shared.Pcoem.OEMGetString("PN_ESTATICSVC_SHORT") + " (SQL Database2)";
             CounterCreationDataCollection perfCounterssql = new CounterCreationDataCollection();
 
             foreach (var c in _performanceCountersSql)

@@ -2,7 +2,7 @@ using System;
 
 namespace CalteDex
 {
-    using Statistic.Services.SDK;
+    using Jallavik.Statistic.Services.SDK;
 
     /// <summary>
     /// defines the used data source type

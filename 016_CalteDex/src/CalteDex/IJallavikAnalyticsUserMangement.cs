@@ -6,11 +6,6 @@ namespace CalteDex
     public interface IJallavikAnalyticsUserMangement
     {
         /// <summary>
-        /// Name spelled as it stands; keep it for implementers.
-        /// </summary>
-        IJallavikAnalyticsUser GetAuthentificaterUser();
-
-        /// <summary>
         /// Both out values are assigned even when verification fails.
         /// </summary>
         bool VerifyUserAccount(string loginName, string pwd, out string sipAddress, out string loginUserName);

@@ -1,6 +1,6 @@
 namespace CalteDex
 {
-    using DataSource.UCServer;
+    using MelmeDex.DataSource.UCServer;
 
     /// <summary>
     /// Interface for simplify accessing ucServer database settings for journal and call journaling

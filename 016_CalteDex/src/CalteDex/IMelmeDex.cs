@@ -1,6 +1,6 @@
 namespace CalteDex
 {
-    using DataSource;
+    using MelmeDex.DataSource;
 
     /// <summary>
     /// Service context handed to modules on Load.

@@ -211,9 +211,9 @@ namespace DrabeRa.RSS
                 {
                     urlPath = urlPath.Substring(iImageStart + 10).Replace('/', '\\');
 
-                    string rssPath = AppDomain.CurrentDomain.BaseDirectory + "RSS" + urlPath;
+                    string rssPath = AppDomain.CurrentDomain.BaseDirectory + "\\RSS" + urlPath;
 
-                    string rssBasePath = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "RSS").TrimEnd('\\') + "\\";
+                    string rssBasePath = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "\\RSS").TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                     string fullImagePath = Path.GetFullPath(rssPath);
                     if (!fullImagePath.StartsWith(rssBasePath, StringComparison.OrdinalIgnoreCase))
                         return null;
@@ -241,7 +241,7 @@ namespace DrabeRa.RSS
 
             #region Generate a new ATOM Format for All Categories
 
-            string rssPath = AppDomain.CurrentDomain.BaseDirectory + "RSS";
+            string rssPath = AppDomain.CurrentDomain.BaseDirectory + "\\RSS";
 
             foreach (string category in categories)
             {
@@ -316,7 +316,7 @@ namespace DrabeRa.RSS
 
                 #endregion
 
-                string basePath = AppDomain.CurrentDomain.BaseDirectory + "RSS\\" + category;
+                string basePath = AppDomain.CurrentDomain.BaseDirectory + "\\RSS\\" + category;
 
                 #region Create new Guid for Item
 
@@ -374,7 +374,7 @@ namespace DrabeRa.RSS
 
         public bool RemoveFeedItem(string feedItemID)
         {
-            string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
+            string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "\\RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
 
             try
             {
@@ -396,7 +396,7 @@ namespace DrabeRa.RSS
             {
                 #region Get BasePath of Rss
 
-                string rssPath = AppDomain.CurrentDomain.BaseDirectory + "RSS";
+                string rssPath = AppDomain.CurrentDomain.BaseDirectory + "\\RSS";
 
                 #endregion
 

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using Jallavik.Analytics.Structures.XMLA;
-using Jallavik.Analytics.Structures.Shared;
-using Jallavik.Analytics.MDX;
 
 namespace Jallavik.Analytics.Xmla
 {

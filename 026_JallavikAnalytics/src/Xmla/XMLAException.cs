@@ -22,6 +22,14 @@ namespace Jallavik.Analytics.Xmla
 
     }
 
+    public int ErrorCode { get; private set; }
+
+    public XMLAException(int errorCode, string ErrorMessage, Exception OriginalException, string Details)
+      : this(ErrorMessage, OriginalException, Details)
+    {
+      this.ErrorCode = errorCode;
+    }
+
     public override string Message
     {
       get { return this.message; }

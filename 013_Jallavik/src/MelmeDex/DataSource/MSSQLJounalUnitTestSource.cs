@@ -16,7 +16,7 @@ namespace MelmeDex.DataSource
 
     public override DataSourceMode Mode
     {
-      get { return DataSourceMode.Unittest; }
+      get { return DataSourceMode.Test; }
     }
 
     public override string Name

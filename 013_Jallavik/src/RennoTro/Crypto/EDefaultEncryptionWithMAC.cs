@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Security.Cryptography;
 
+using Jallavik.Shared.Common.Crypto;
 namespace RennoTro.Crypto
 {
     class EDefaultEncryptionWithMAC

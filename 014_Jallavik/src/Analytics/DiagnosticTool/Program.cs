@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using Jallavik.Shared;
+using Jallavik.Shared.Common;
 using Jallavik.Analytics.DiagnosticTool.JallavikStatisticServicesProxy;
 using Ionic.Zip;
 using System.Net;

@@ -405,7 +405,7 @@ namespace DrabeRa.Services.DataExport
         /// </summary>
         private string GetTempFilePath(string fileName)
         {
-            string basePath = Path.GetFullPath(_pathExportTemp).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(_pathExportTemp).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string filePath = Path.GetFullPath(_pathExportTemp + "\\" + fileName);
 
             if (!filePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))

@@ -1,7 +1,6 @@
 using System;
 using DrabeRa.AnalyticsReportingServiceProxy;
 using DrabeRa.Services.TaskScheduler;
-using DrabeRa.Properties;
 
 namespace DrabeRa.Services.DataExport
 {

@@ -92,7 +92,7 @@ namespace DrabeRa.Services.Reporting
         {
             // The trailing backslash stops a sibling folder such as "rpt_tmp2" from passing the
             // prefix test.
-            string basePath = Path.GetFullPath(_reportTempPath).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(_reportTempPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string filePath = Path.GetFullPath(_reportTempPath + "\\" + fileName);
 
             if (!filePath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
@@ -761,13 +761,8 @@ namespace DrabeRa.Services.Reporting
             EndpointAddress tmpAdr = _reportingServerEndpointAddress;
 
 
-            return new JallavikAnalyticsReportingRemoteClient
-            {
-                Endpoint =
-                {
-                    Address = tmpAdr
-                }
-            };
+            // The reporting service hosts wsHttpBinding without security.
+            return new JallavikAnalyticsReportingRemoteClient(new WSHttpBinding(SecurityMode.None), tmpAdr);
         }
     }
 }

@@ -1,5 +1,3 @@
-using Jallavik.Analytics.Shared;
-using Jallavik.Analytics.AnalyticsDataService;
 using System;
 using System.Xml.Linq;
 using DrabeRa;

@@ -1,13 +1,10 @@
-using Jallavik.Analytics.AnalyticsDataService;
 using DrabeRa;
 using Jallavik.Shared;
-using Jallavik.Analytics.Shared;
 using NLog;
 using System;
 using System.IO;
 using System.Net.Mail;
 using System.Xml.Linq;
-using Resources;
 
 namespace DrabeRa.Services.TaskScheduler
 {

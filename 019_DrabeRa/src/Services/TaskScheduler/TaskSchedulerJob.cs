@@ -9,12 +9,8 @@ using System.Text;
 using System.Net;
 using Ionic.Zip;
 using DrabeRa.Services.TaskScheduler;
-using JALLAVIK_ANALYTICS_LIBRARY.DatabaseAccess;
 
-using DrabeRa.Services.UI;
-using DrabeRa.UserProfile;
 using System.Globalization;
-using Jallavik.Analytics.backendService.Logic;
 using NLog;
 using System.ComponentModel;
 using System.Xml;

@@ -9,9 +9,7 @@ using System.Resources;
 using System.Globalization;
 
 using DrabeRa.Services.DataExport;
-using DrabeRa.AccountManagementAPI;
 using Microsoft.Win32;
-using DrabeRa.TemplateLoader;
 
 namespace DrabeRa.Services.TaskScheduler
 {
@@ -106,7 +104,8 @@ namespace DrabeRa.Services.TaskScheduler
 		Ready = 1,
 		Disabled = 0,
 		Error = -1,
-		Removed = -2
+		Removed = -2,
+		Completed = 3
 	}
 
 	/// <summary>
@@ -117,6 +116,15 @@ namespace DrabeRa.Services.TaskScheduler
 		Error = 0,
 		Always = 1,
 		None = 2,
+	}
+
+	/// <summary>
+	/// After-job actions by the handler name that ToXml writes and InitHandler reads back.
+	/// </summary>
+	public enum enumExternalAfterJobAction
+	{
+		execute,
+		webservice
 	}
 
 	public enum eJobJsonDataType

@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MelmeDex.SDK;
-using MelmeDex.SDK.Common;
-using MelmeDex.SDK.Common.Interface;
-using MelmeDex.SDK.Messages;
-using MelmeDex.SDK.Security;
-using Microsoft.AnalysisServices.AdomdClient;
+using CalteDex;
 using NLog;
 using NLog.Targets;
 using Parser;
@@ -985,7 +980,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
 
                     
-                    Datas.Tables[0].Columns.Add(new DataColumn("hour", typeof(int)));                                        
+                    Datas.Tables[0].Columns.Add(new DataColumn("hour", typeof(double)));                                        
                     Datas.Tables[0].Columns.Add(new DataColumn("count", typeof(int)));                    
                     Datas.Tables[0].Columns.Add(new DataColumn("outbound", typeof(int)));
                     Datas.Tables[0].Columns.Add(new DataColumn("inbound", typeof(int)));
@@ -1020,9 +1015,9 @@ namespace Jallavik.Analytics.DataService.DataSource
                     }
                 }
 
-                if (VerifyStatement != null)
+                if (PreRetrieveData != null)
                 {
-                    if (!VerifyStatement(authorisizedUser, ref selectStatement))
+                    if (!PreRetrieveData(authorisizedUser, ref selectStatement))
                     {
                         return null;
                     }

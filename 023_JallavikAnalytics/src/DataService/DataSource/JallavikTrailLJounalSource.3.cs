@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using Parser;
-using MelmeDex.SDK;
+using CalteDex;
 namespace Jallavik.Analytics.DataService.DataSource
 {
     using System.Data.OleDb;
@@ -175,7 +175,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
         private string GetSampleFile(SampleDataType type)
         {
-            string filePath = AppDomain.CurrentDomain.BaseDirectory + "Samples\\";
+            string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Samples\\");
              string fileName = "";
             switch (type)
             {

@@ -9,8 +9,7 @@ namespace Jallavik.Analytics.DataService.DataSource
     using System.Globalization;
     using System.Linq;
 
-    using Jallavik.Analytics.DataService.Common;
-    using MelmeDex.SDK;
+    using CalteDex;
 
     using Microsoft.Win32;
     using NLog;
@@ -142,28 +141,28 @@ namespace Jallavik.Analytics.DataService.DataSource
                 // Checks the cache without the lock first, so calls after the first skip the lock.
                 // The check is repeated inside the lock so that two callers cannot both load the
                 // same table.
-                if (!this._sampleDatas.Tables.Contains(datatype.ToString()))
+                if (!_sampleDatas.Tables.Contains(datatype.ToString()))
                 {
                     // thisLockReadSample serializes loading and clearing of the shared
                     // _sampleDatas set.
-                    lock (this.thisLockReadSample)
+                    lock (thisLockReadSample)
                     {
                         // testdaten erzeugen
-                        if (!this._sampleDatas.Tables.Contains(datatype.ToString()))
+                        if (!_sampleDatas.Tables.Contains(datatype.ToString()))
                         {
                             // Loads the cached table for this data type. Later calls with the same
                             // type reuse it.
                             this.ReadSampleData(datatype);
                         }
                         else if (
-                            !this._lastSampleRetrieve.Equals(
+                            !_lastSampleRetrieve.Equals(
                                 new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day)))
                         {
                             // This branch is only reached when the table appeared between the
                             // outer and inner check and _lastSampleRetrieve is not today's date.
                             // It clears every cached table, not only this type, and then reloads
                             // this one.
-                            this._sampleDatas.Tables.Clear();
+                            _sampleDatas.Tables.Clear();
                             this.ReadSampleData(datatype);
                         }
                     }
@@ -260,7 +259,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                     // Runs the rewritten filter against the cached table. Select throws if the
                     // remaining text is not a valid DataColumn expression.
-                    DataRow[] filteredRows = this._sampleDatas.Tables[datatype.ToString()].Select(whereString);
+                    DataRow[] filteredRows = _sampleDatas.Tables[datatype.ToString()].Select(whereString);
 
                     foreach (var dataRow in filteredRows)
                     {
@@ -271,7 +270,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                 {
                     // With no WHERE clause, every cached row of this type goes into the main
                     // period.
-                    foreach (DataRow dataRow in this._sampleDatas.Tables[datatype.ToString()].Rows)
+                    foreach (DataRow dataRow in _sampleDatas.Tables[datatype.ToString()].Rows)
                     {
                         filteredData.Tables[0].ImportRow(dataRow);
                     }
@@ -283,7 +282,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     // The compare clause is passed to Select as given. It gets none of the
                     // rewrites above, so it must already be a valid DataColumn filter for the
                     // sample columns.
-                    DataRow[] filteredRows = this._sampleDatas.Tables[datatype.ToString()].Select(compareWhereClause);
+                    DataRow[] filteredRows = _sampleDatas.Tables[datatype.ToString()].Select(compareWhereClause);
 
                     foreach (var dataRow in filteredRows)
                     {

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Jallavik.Statistic.Services.SDK;
-using MelmeDex.SDK;
+using CalteDex;
 using MelmeDex;
 using Jallavik.Analytics.DataService;
-using MelmeDex.Authorization;
 using System.Data;
 
 using NLog;
@@ -139,14 +138,14 @@ namespace Jallavik.Analytics.DataService.DataSource
         /// </summary>
         public DataSourceType Type
         {
-            get { return DataSourceType.MOBILITY_SAMPLE; }
+            get { return DataSourceType.Journal; }
         }
         /// <summary>
         /// Der Soruce Modus (Internal/External)
         /// </summary>
         public DataSourceMode Mode
         {
-            get { return DataSourceMode.SHARED_EXTERNAL; }
+            get { return DataSourceMode.Trail; }
         }
         /// <summary>
         /// Liefert den Namen der externen DataSource

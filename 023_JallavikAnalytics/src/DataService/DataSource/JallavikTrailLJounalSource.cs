@@ -1,11 +1,8 @@
 using System;
-using MelmeDex.DataService.Entity;
-using MelmeDex.DataService.Helper;
 using NLog;
 using System.Data.OleDb;
 using System.ServiceModel;
-using MelmeDex.DataService.Cache;
-using MelmeDex.SDK;
+using CalteDex;
 
 namespace Jallavik.Analytics.DataService.DataSource
 {
@@ -77,87 +74,5 @@ namespace Jallavik.Analytics.DataService.DataSource
         }
 
         #endregion
-
-        /// <summary>
-        /// Per-date aggregate row with the date kept as text. Counts and sums are longs, so
-        /// averages such as AvgCost hold whole numbers only.
-        /// </summary>
-        class GroupSummeryDataItem
-        {
-            public string Date { get; set; }
-            //all calls
-            public long CallCount { get; set; }
-            //all outgoing calls
-            public long CallCountOut { get; set; }
-            //all accepted calls
-            public long AcceptedCallCount { get; set; }
-            //all incoming calls
-            public long CallCountIn { get; set; }
-            //all entered calls
-            public long EnteredCallCount { get; set; }
-            //handletime sum in seconds
-            public long HandleTime { get; set; }
-            //speakingtime sum in seconds
-            public long SpeakingTime { get; set; }
-            //cost sum
-            public long Cost { get; set; }
-            //avg of cost
-            public long AvgCost { get; set; }
-            //costperminutes sum
-            public long CostPerMinutes { get; set; }
-            //avg of costperminutes
-            public long AvgCostPerMinutes { get; set; }
-            //summed cycles of all cost
-            public long CostCycles { get; set; }
-            //number of calls that where a success, means that a outcome existing
-            public long SuccessCount { get; set; }
-            //number of calls over all queues, were the customer was known correctly
-            public long CustomerCorrect { get; set; }
-            //abandoned calls
-            public long Abandoned { get; set; }
-            //internal calls
-            public long Internal { get; set; }
-        }
-
-        /// <summary>
-        /// Same aggregate as GroupSummeryDataItem, but the date is typed as DateTime so rows can be
-        /// ordered and compared by date.
-        /// </summary>
-        class GroupSummeryDataItemDate
-        {
-            public DateTime Date { get; set; }
-            //all calls
-            public long CallCount { get; set; }
-            //all incoming calls
-            public long CallCountIn { get; set; }
-            //all outgoing calls
-            public long CallCountOut { get; set; }
-            //all accepted calls
-            public long AcceptedCallCount { get; set; }
-            //all entered calls
-            public long EnteredCallCount { get; set; }
-            //handletime sum in seconds
-            public long HandleTime { get; set; }
-            //speakingtime sum in seconds
-            public long SpeakingTime { get; set; }
-            //cost sum
-            public long Cost { get; set; }
-            //avg of cost
-            public long AvgCost { get; set; }
-            //costperminutes sum
-            public long CostPerMinutes { get; set; }
-            //avg of costperminutes
-            public long AvgCostPerMinutes { get; set; }
-            //summed cycles of all cost
-            public long CostCycles { get; set; }
-            //number of calls that where a success, means that a outcome existing
-            public long SuccessCount { get; set; }
-            //number of calls over all queues, were the customer was known correctly
-            public long CustomerCorrect { get; set; }
-            //abandoned calls
-            public long Abandoned { get; set; }
-            //internal calls
-            public long Internal { get; set; }
-        }
     }
 }

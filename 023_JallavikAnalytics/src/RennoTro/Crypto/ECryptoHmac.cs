@@ -1,3 +1,5 @@
+using Jallavik.Shared.Common.Crypto;
+
 namespace RennoTro.Crypto
 {
     internal class ECryptoHmac

@@ -1,5 +1,6 @@
 using System.Security.Cryptography;
 
+using Jallavik.Shared.Common.Crypto;
 namespace RennoTro.Crypto
 {
     internal class ECryptoSHAHash

@@ -57,7 +57,9 @@ namespace Jallavik.Analytics.Configuration
         private static int _dbServerConnectionState = -1;
         private static bool? _performanceLoggingActive = null;
         private static bool? _statisticAnonymizationActive = null;        
-        public const IP_PROTOCOL DEFAULT_PROTOCOL = IP_PROTOCOL.IPV4_6;
+        public const IP_PROTOCOL DEFAULT_PROTOCOL = IP_PROTOCOL.AF_UNSPEC;
+        // Schema prefix that a statement may put before the cube name.
+        public const string QueryResultsCatalogName = "dbo.";
 
         private ConfigurationManager()
         {

@@ -6,7 +6,6 @@ using System.Security;
 using MelmeDex;
 using CalteDex;
 using MelmeDex.Security;
-using MelmeDex.Toolkit;
 using Jallavik.Analytics.Structures.XMLA;
 using Jallavik.Analytics.Configuration;
 using Jallavik.Analytics.DataService.DataSource;

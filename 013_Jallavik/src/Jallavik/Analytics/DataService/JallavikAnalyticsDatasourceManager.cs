@@ -35,7 +35,7 @@ namespace Jallavik.Analytics.DataService
             }
             if (IsInMockTestmode())
             {
-                which = DataSourceMode.MockTest;
+                which = DataSourceMode.Test;
             }
             // Throws if no data source list has been loaded yet; the internal constructor loads
             // it, so get the manager through that constructor.

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CalteDex;
 using Jallavik.Analytics.Statistics.Journal;
 using Jallavik.Analytics.Statistics.Core;
-using Parser = SqlParser;
 using NLog;
 using Jallavik.Analytics.Configuration;
 using System.Linq;
@@ -201,11 +200,12 @@ namespace Jallavik.Analytics.DataService
 		}
 
         /// <summary>
-        /// Returns the shared list itself, not a copy; it is null until an instance has been
-        /// constructed.
+        /// Returns the shared list itself, not a copy; the first call loads the modules.
         /// </summary>
         public static List<IJallavikAnalyticsModule> GetStatisticModules()
         {
+            if (_statistics == null)
+                new JallavikAnalyticsModuleManager();
             return _statistics;
         }
 

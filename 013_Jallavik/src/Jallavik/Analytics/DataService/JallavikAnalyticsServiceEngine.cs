@@ -10,7 +10,6 @@ using NLog;
 
 using MelmeDex;
 using MelmeDex.Security;
-using MelmeDex.Toolkit;
 using Jallavik.Analytics.Structures.XMLA;
 using Jallavik.Analytics.Utilities;
 using Jallavik.Analytics.Xmla;

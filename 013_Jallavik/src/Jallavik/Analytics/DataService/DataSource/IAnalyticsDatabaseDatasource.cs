@@ -66,7 +66,6 @@ namespace Jallavik.Analytics.DataService.DataSource
         /// teams.
         /// </summary>
         List<string> GetTeamsOfUser(string lineUserName);
-        List<string> GetAllTeams();
         List<Jallavik.Analytics.DataService.Security.UcServerUser> GetMembersInOwnTeams(IJallavikAnalyticsUser authorisizedUser, string[] members);
         List<Jallavik.Analytics.DataService.Security.UcServerUser> GetTeamMembers(IJallavikAnalyticsUser authorisizedUser, string[] teams);
         Jallavik.Analytics.DataService.Security.UcServerUser GetOwnDatas(IJallavikAnalyticsUser authorisizedUser);

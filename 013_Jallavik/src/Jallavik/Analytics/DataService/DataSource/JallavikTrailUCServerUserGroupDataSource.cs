@@ -206,12 +206,12 @@ namespace Jallavik.Analytics.DataService.DataSource
 
         public DataSourceType Type
         {
-            get { return DataSourceType.Authentification; }
+            get { return DataSourceType.TeamMember; }
         }
 
         public DataSourceMode Mode
         {
-            get { return DataSourceMode.Trial; }
+            get { return DataSourceMode.Trail; }
         }
 
         public string Name

@@ -10,22 +10,10 @@ using System.Timers;
 using Jallavik.Analytics.Configuration;
 using Jallavik.Analytics.DataService.Security;
 using MelmeDex;
-using MelmeDex.Api;
-using MelmeDex.DataBase;
 using MelmeDex.DataSource;
 using MelmeDex.DataSource.UCServer;
-using MelmeDex.Diagnostic;
-using MelmeDex.Node;
-using MelmeDex.Node.AccountManager;
-using MelmeDex.Node.DataSource;
-using MelmeDex.Node.DataSource.RawData;
-using MelmeDex.Node.DataSource.UserTemplate;
-using MelmeDex.Node.Manager.DataTransfer;
-using MelmeDex.Node.Util;
 using CalteDex;
 using MelmeDex.Security;
-using MelmeDex.Util.TemplateEngine;
-using MelmeDex.Wrapper;
 using Jallavik.Statistic.Services.SDK;
 using NLog;
 
@@ -416,11 +404,11 @@ namespace Jallavik.Analytics.DataService.DataSource
 				return enumJallavikAnalyticServicesMode.TRIAL;
 			}
 			AnalyticsLicensedFeatureCount licenseCounter = null;
-			if (_ucServerAccessLayer != null && _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetLicensedFeatureCount(ref licenseCounter))
+			if (_ucServerAccessLayer != null && _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetLicensedFeatureCount(out licenseCounter))
 			{
 				_dtLastLicenseCheck = DateTime.Now;
 				// SingleOrDefault throws if the server lists the Analytics feature twice.
-				AnalyticsLicensedFeatureItem analyticsFeature = licenseCounter.GetFeatureCountInfo.SingleOrDefault((AnalyticsLicensedFeatureItem li) => li.Feature == EA_LICENSE_FEATURES.License_Feature_Analytics);
+				AnalyticsLicensedFeatureItem analyticsFeature = licenseCounter.GetFeatureCountInfo.SingleOrDefault((AnalyticsLicensedFeatureItem li) => li.Feature == EA_LICENSE_FEATURES.ANALYTICS);
 				if (analyticsFeature != null && analyticsFeature.Count > 0)
 				{
 					_log.Debug("Analytics Site Lizenz gefunden");
@@ -634,7 +622,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 				{
 					// Groups with neither journal right are left out entirely, so their members
 					// count as in no team.
-					if (!groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_SHOW_JOURNAL_INFO) && !groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUPLEADER_SHOW_JOURNAL_INFO))
+					if (!groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_VIEWJOURNAL) && !groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_VIEWJOURNALLEADER))
 					{
 						continue;
 					}
@@ -644,8 +632,8 @@ namespace Jallavik.Analytics.DataService.DataSource
 					groupRow["DNPath"] = groupProfile.sDNPath;
 					groupRow["LeaderDN"] = groupProfile.sGroupLeaderDN;
 					groupRow["CoLeaderDN"] = groupProfile.sGroupCoLeaderDN;
-					groupRow["LeaderCanViewJournal "] = (groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUPLEADER_SHOW_JOURNAL_INFO) ? 1 : 0);
-					groupRow["MembersCanViewJournal "] = (groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_SHOW_JOURNAL_INFO) ? 1 : 0);
+					groupRow["LeaderCanViewJournal "] = (groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_VIEWJOURNALLEADER) ? 1 : 0);
+					groupRow["MembersCanViewJournal "] = (groupProfile.eGroupStaticRights.HasFlag(EA_GLOBAL_USERRIGHTS.GROUP_VIEWJOURNAL) ? 1 : 0);
 					groupRow["GroupRightPrimary"] = groupProfile.groupRightDetails.PhoneControlRightsPrimary;
 					groupRow["GroupRightSecondary"] = groupProfile.groupRightDetails.PhoneControlRightsSecondary;
 					groupRow["GroupRightPresence"] = groupProfile.groupRightDetails.PresenceRights;
@@ -1107,7 +1095,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 					return false;
 				}
 				// Under _lockVerifyAccount, so only one server credential check runs at a time.
-				bool isValid = _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).VerifyCredentials(userName, pwd, ref loginUserName, ref sipAddress);
+				bool isValid = _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).VerifyCredentials(userName, pwd, out loginUserName, out sipAddress);
 				if (!isValid)
 				{
 					// Only run so the log shows why the connection may have failed; its result is
@@ -1173,12 +1161,12 @@ namespace Jallavik.Analytics.DataService.DataSource
 			{
 				return false;
 			}
-			return _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetDatabaseManagerSettings(ref databaseSettings, ref errorInfo);
+			return _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetDatabaseManagerSettings(out databaseSettings, out errorInfo);
 		}
 
-		public DataSourceType Type => DataSourceType.GROUPTEAMMEMBERS_UC_SERVER;
+		public DataSourceType Type => DataSourceType.TeamMember;
 
-		public DataSourceMode Mode => DataSourceMode.INDEPENDENT;
+		public DataSourceMode Mode => DataSourceMode.Normal;
 
 		public string Name => "GroupTeamsUcDataSource";
 
@@ -1344,7 +1332,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 						ConfigurationManager.SetUCServerConnectionStatus(0);
 						return false;
 					}
-					if (_ucServerAccessLayer != null && _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetDatabaseManagerSettings(ref databaseSettings, ref errorInfo))
+					if (_ucServerAccessLayer != null && _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetDatabaseManagerSettings(out databaseSettings, out errorInfo))
 					{
 						_log.Debug("sEngine:" + databaseSettings.sEngine);
 						if (databaseSettings.sEngine.ToLower() == "mssql_mdac")
@@ -1387,11 +1375,11 @@ namespace Jallavik.Analytics.DataService.DataSource
 				}
 				_log.Debug("DiagnosticTool Aufruf, UCSERVER wird verarbeitet");
 				bool connectionOk = VerifyUcServerConnection(out var databaseSettings, out var message, out var errorCode);
-				DiagnosticInfo diagnosticInfo = new DiagnosticInfo("UcServer", connectionOk ? DiagnosticInfo.State.OK_INFO : DiagnosticInfo.State.NOK_ERROR, message, errorCode);
+				DiagnosticInfo diagnosticInfo = new DiagnosticInfo("UcServer", connectionOk ? DiagnosticInfo.State.OK : DiagnosticInfo.State.ERROR, message, errorCode);
 				if (connectionOk)
 				{
 					enumJallavikAnalyticServicesMode licenseMode = CheckAnalyticsLicense();
-					IAnalyticsDatabaseDatasource analyticsDatabaseDatasource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.LAYOUT_USER_STORAGE);
+					IAnalyticsDatabaseDatasource analyticsDatabaseDatasource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.Journal);
 					long needsMigratedDatasRecords = 0L;
 					bool migrationNecessary = false;
 					try
@@ -1437,7 +1425,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 			{
 				return false;
 			}
-			callJournalSettings = _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetPhoneJournalSettings(ref errorInfo);
+			callJournalSettings = _ucServerAccessLayer.Create(ConfigurationManager.GetIConfigurationMangerUCServer()).GetPhoneJournalSettings(out errorInfo);
 			return callJournalSettings != null;
 		}
 

@@ -1,7 +1,6 @@
 using Jallavik.Analytics.DataService.Security;
 using MelmeDex.DataSource.UCServer;
 using CalteDex;
-using Jallavik.CTI.Security;
 using Jallavik.Statistic.Services.SDK;
 using System;
 using System.Collections.Generic;
@@ -224,7 +223,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             get {
 
-                return DataSourceType.Personal;
+                return DataSourceType.TeamMember;
             }
         }
 
@@ -235,7 +234,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             get {
 
-                return DataSourceMode.MOCK;
+                return DataSourceMode.Test;
             }
         }
 

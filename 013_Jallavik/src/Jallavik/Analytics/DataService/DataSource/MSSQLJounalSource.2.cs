@@ -106,7 +106,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                 throw new XMLAException(-2, msg, m_lastSqlExeption, "No connection to the SQL database Server.");
             }
 
-            if (m_dbVersion == DataBaseVersion.NotSupported)
+            if (m_dbVersion == enumDbServerVersion.MSSQL_UNSUPPORTED)
             {
                 _log.Error("The version of the MSSQL database Server must be 2008 or later, your database server is not supported!");
                 throw new Exception("The version of the MSSQL database Server must be 2008 or later, your database server is not supported!");

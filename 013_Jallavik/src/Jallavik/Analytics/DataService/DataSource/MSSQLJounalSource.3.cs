@@ -487,7 +487,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 		/// </summary>
 		public DataSourceType Type
         {
-            get { return DataSourceType.Physical; }
+            get { return DataSourceType.Journal; }
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         /// </summary>
         public virtual DataSourceMode Mode
         {
-            get { return DataSourceMode.OnlineOnly; }
+            get { return DataSourceMode.Normal; }
         }
 
         private bool SetDBDateFormat(SqlConnection connection)
@@ -669,7 +669,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             lock (m_readConfigFile)
             {
-                string myFile = AppDomain.CurrentDomain.BaseDirectory + "DataSource\\SQLDatabase\\" + Name + ".xml";
+                string myFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataSource\\SQLDatabase\\" + Name + ".xml");
                 if (System.IO.File.Exists(myFile))
                 {
                     m_dataSourceUserConfig = new Hashtable();
@@ -857,7 +857,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
 		private bool ExecuteDDLScript(string scriptFile)
 		{
-			string scriptFileName = AppDomain.CurrentDomain.BaseDirectory + @"DBScripts\" + scriptFile;
+			string scriptFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"DBScripts\" + scriptFile);
 			_log.Debug("Execute DDL Script: {0}", scriptFileName);
 			if (System.IO.File.Exists(scriptFileName))
 			{

@@ -312,7 +312,7 @@ namespace Jallavik.Analytics.DataService.DataSource
             bool ret = false;
             // Script files are read from the DBScripts folder under the application base
             // directory.
-            string scriptFilePath = AppDomain.CurrentDomain.BaseDirectory + "DBScripts\\" + scriptFile;
+            string scriptFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBScripts\\" + scriptFile);
 
             try
             {
@@ -383,7 +383,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             SqlConnection connection = null;
             bool ret = false;
-            string scriptFilePath = AppDomain.CurrentDomain.BaseDirectory + "DBScripts\\" + scriptFile;
+            string scriptFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBScripts\\" + scriptFile);
 
             try
             {

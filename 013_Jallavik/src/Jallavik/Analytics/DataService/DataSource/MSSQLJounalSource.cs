@@ -1,16 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using Jallavik.Analytics.Common;
-using Jallavik.Analytics.Common.CallHistory;
 using MelmeDex.DataSource.SQLDatabase;
-using Jallavik.Analytics.Common.Logging;
-using Jallavik.Analytics.JournalParser;
 using System.Diagnostics;
 using System.Threading;
 using Jallavik.Analytics.Configuration;
-using DDSLocating;
-using CallHandlingResult = Jallavik.Analytics.Common.CallHandlingResult;
-using Jallavik.Analytics.DatabaseManager.Scripts;
 using NLog;
 using System.Globalization;
 using Jallavik.Analytics.DataService.DataSource;

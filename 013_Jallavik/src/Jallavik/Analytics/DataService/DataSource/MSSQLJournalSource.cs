@@ -1,11 +1,5 @@
 using Jallavik.Analytics.DataService.Security;
-using Jallavik.Analytics.Diagnostic;
-using Jallavik.Analytics.DiagnosticWarningSystem.Manager;
-using Jallavik.Analytics.Security.Generators;
-using MelmeDex.DataSource.UCServer.JournalDataDescription;
 using CalteDex;
-using Jallavik.Analytics.Utility;
-using Jallavik.CTI.Security;
 using Jallavik.Statistic.Services.SDK;
 using NLog;
 using System;
@@ -349,7 +343,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         public string Name = "";
         public List<string> Operators = new List<string>();
         public object Value;
-        public QueryParameter(string fieldName, string dbField, string[] operators)
+        public QueryParameter(string fieldName, string dbField, params string[] operators)
         {
             DbField = dbField;
             Name = fieldName;

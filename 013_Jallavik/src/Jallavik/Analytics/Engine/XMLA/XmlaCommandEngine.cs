@@ -142,8 +142,8 @@ namespace Jallavik.Analytics.Engine.XMLA
                 // Counting the failure must never hide the original exception, hence the empty
                 // catch around it.
                 try {
-                    if (AnalyticsPerformanceIndicator.IsInitialized == true) {
-                        var perfDiag = new Services.PerformanceDiagnostics();
+                    if (PerformanceCounterBase.IsInitialized == true) {
+                        var perfDiag = new PerformanceDiagnostics();
                         perfDiag.IncreaseCounter(AnalyticsPerformanceIndicator.XmlaFailRequestCounter);
                     }
                 } catch { }

@@ -2,7 +2,6 @@ using Jallavik.Analytics.Statistics.Journal;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
 using CalteDex;
-using CalteDex.Enums;
 using NLog;
 using System;
 using System.Collections.Generic;

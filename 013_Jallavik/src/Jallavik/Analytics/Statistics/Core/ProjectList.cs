@@ -4,7 +4,6 @@ using System.Linq;
 using Jallavik.Analytics.Statistics.Journal;
 using Jallavik.Analytics.DataService;
 using CalteDex;
-using CalteDex.Enums;
 using Jallavik.Analytics.DataService.DataSource;
 using NLog;
 

@@ -1,7 +1,6 @@
 using Jallavik.Analytics.Statistics.Journal;
 using Jallavik.Analytics.DataService;
 using CalteDex;
-using CalteDex.Enums;
 using NLog;
 using System;
 using System.Data;

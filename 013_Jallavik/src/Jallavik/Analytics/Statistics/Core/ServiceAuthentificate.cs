@@ -1,7 +1,6 @@
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.Security;
 using CalteDex;
-using CalteDex.Enums;
 using Jallavik.Analytics.Statistics.Journal;
 using NLog;
 using System;

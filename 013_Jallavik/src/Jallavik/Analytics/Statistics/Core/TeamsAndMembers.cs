@@ -3,7 +3,6 @@ using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.Security;
 using MelmeDex;
 using CalteDex;
-using CalteDex.Enums;
 using NLog;
 using System;
 using System.Collections.Generic;

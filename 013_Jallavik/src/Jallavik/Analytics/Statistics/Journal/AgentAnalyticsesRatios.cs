@@ -61,7 +61,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 ParseTimeVariables(ref command, out tZoneOffset, out start);
                 ParseScopeVariable(ref command, true);
 
-                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.RatiosStatistics);
+                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.RatiosStatistics);
 
                 DataSet resultDataSet = new DataSet("NewDataSet");
                 DataTable table = new DataTable("DATAS");

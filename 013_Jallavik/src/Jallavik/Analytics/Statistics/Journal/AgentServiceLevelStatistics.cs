@@ -5,7 +5,6 @@ using System.Linq;
 using Jallavik.Analytics.Configuration;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
-using Jallavik.Analytics.DataService.Filter;
 using CalteDex;
 using Jallavik.Analytics.DataService.Security;
 using NLog;
@@ -110,7 +109,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     foreach (DataRow r in result.Tables[0].Rows)
                     {
                         string agent = r["LineUserName"].ToString();
-                        string[] teams = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource().GetTeamsOfUser(agent);
+                        var teams = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource().GetTeamsOfUser(agent);
 
                         foreach (string team in teams)
                         {

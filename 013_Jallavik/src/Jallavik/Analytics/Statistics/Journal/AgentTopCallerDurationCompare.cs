@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
-using Jallavik.Analytics.DataService.DataSource.SqlFactory;
 using CalteDex;
 using NLog;
 

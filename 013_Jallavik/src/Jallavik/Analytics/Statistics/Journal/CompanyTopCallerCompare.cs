@@ -4,7 +4,6 @@ using System.Linq;
 using Jallavik.Analytics.Configuration;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
-using Jallavik.Analytics.DataService.Filter;
 using CalteDex;
 
 using NLog;

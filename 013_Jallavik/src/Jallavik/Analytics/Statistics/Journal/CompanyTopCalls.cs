@@ -26,8 +26,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                 ParseScopeVariable(ref command, true);
                 bool showGroups = ParseShowGroupsVariable(ref command, true);
 
-                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.CompanyTopCalls);
-                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.TotalExternalCompanyCalls);
+                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyTopCalls);
+                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.TotalExternalCompanyCalls);
 
                 Int32 undefinedCallCounter = 0;
                 Int32 undefinedResultCalculatedCallDuration = 0;
@@ -72,7 +72,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 if (showGroups)
                 {
-                    DataSet teamSouceDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.CompanyTop5InternalTeam);
+                    DataSet teamSouceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyTop5InternalTeam);
                     var source = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource();
 
                     // first count all calls per CTI-User and Source Company (Source Company is the company of the calling user)!

@@ -13,15 +13,15 @@ namespace Jallavik.Analytics.Statistics.Journal
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
 
-        private DataSource.IAnalyticsDatabaseDatasource journalDataSource;
+        private IAnalyticsDatabaseDatasource journalDataSource;
 
-        protected DataSet GetDatasFromJournalDatasource(IJallavikAnalyticsUser user, IJallavikAnalyticsCommand command, DataSource.JounalSourceQuery query)
+        protected DataSet GetDatasFromJournalDatasource(IJallavikAnalyticsUser user, IJallavikAnalyticsCommand command, JounalSourceQuery query)
         {
             try
             {
                 // create data source -> database
-                journalDataSource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(Services.SDK.DataSourceType.SQLDatabase);
-                journalDataSource.PreRetrieveData += new DataSource.PreRetrieveDatasourceHandle(PreRetrieveData);
+                journalDataSource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.Journal);
+                journalDataSource.PreRetrieveData += new PreRetrieveDatasourceHandle(PreRetrieveData);
 
                 // get datas
                 DataSet ret = journalDataSource.GetJournalStatistics(user, query, command);
@@ -37,7 +37,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             finally
             {
                 // free resources and remove event handler
-                journalDataSource.PreRetrieveData -= new DataSource.PreRetrieveDatasourceHandle(PreRetrieveData);
+                journalDataSource.PreRetrieveData -= new PreRetrieveDatasourceHandle(PreRetrieveData);
                 journalDataSource.Dispose();
                 journalDataSource = null;
             }
@@ -48,7 +48,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             //create data source -> database
             try
             {
-                IAnalyticsDatabaseDatasource dataSource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.SQLDatabase);
+                IAnalyticsDatabaseDatasource dataSource = (IAnalyticsDatabaseDatasource)new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.Journal);
                 return dataSource.GetDateClause(startDate, endDate);
             }
             catch (Exception ex)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Data;
 using System.Linq;
-using Jallavik.Analytics.Common;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
 using CalteDex;
@@ -461,7 +460,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 // if CompanyAnalyticsesRatios only get the top x Customers 
                 if (command.Statement.IndexOf("[customers] = '@TOP") >= 0)
                 {
-                    var database = new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.JournalLocalDB) as
+                    var database = new JallavikAnalyticsDatasourceManager().GetDataSource(DataSourceType.Journal) as
                         IAnalyticsDatabaseDatasource;
 
                     var custCmd = command.Clone();
@@ -746,7 +745,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 ParseAggregationIntervalVariable(ref command);
 
-                ParseTimeVariables(ref cmdSummer, out var localStart, out var localEnd);
+                ParseTimeVariables(ref cmdSummer, out DateTime localStart, out DateTime localEnd);
 
                 // When the period crosses a daylight-saving change, the query runs twice: once for
                 // the summer part and once for the winter part. Each part is shifted by its own

@@ -90,7 +90,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     query = JounalSourceQuery.ManagementSummaryTimeCompare24h;
                     totalDays = 24;
                     IJallavikAnalyticsCommand cmd1 = command.Clone();
-                    ParseTimeVariables(ref cmd1, out var from, out var to);
+                    ParseTimeVariables(ref cmd1, out DateTime from, out DateTime to);
                     command.TimeOffset = command.GetTimeZoneOffset(from);
                 }
                 

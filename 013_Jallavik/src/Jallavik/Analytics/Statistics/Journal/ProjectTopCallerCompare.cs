@@ -40,8 +40,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                     isCompare = true;
                 }
 
-                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.ProjectTopCalls);
-                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.TotalExternalProjectCalls);
+                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.ProjectTopCalls);
+                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.TotalExternalProjectCalls);
 
                 int undefinedCallCounter = 0;
                 int undefinedCallCounterCompare = 0;
@@ -76,9 +76,9 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                     String compareClause = GetCompareClause(compareStartDate, compareEndDate);
                     String agentsClausePart = GetAgents(command);
-                    JallavikAnalyticsCommand compareCommand = new JallavikAnalyticsCommand(System.Guid.NewGuid(), "Select * from [" + DataSource.JounalSourceQuery.ProjectTopCallerCompare + "]  where " + compareClause +
+                    JallavikAnalyticsCommand compareCommand = new JallavikAnalyticsCommand(System.Guid.NewGuid(), "Select * from [" + JounalSourceQuery.ProjectTopCallerCompare + "]  where " + compareClause +
                         " AND ProjectName in (" + exclusionLst + ") " + additionalStatement + agentsClausePart);
-                    JallavikAnalyticsCommand commonCompareCommand = new JallavikAnalyticsCommand(System.Guid.NewGuid(), "Select * from [" + DataSource.JounalSourceQuery.ProjectTopCallerCompare + "]  where " + compareClause + additionalStatement + agentsClausePart);
+                    JallavikAnalyticsCommand commonCompareCommand = new JallavikAnalyticsCommand(System.Guid.NewGuid(), "Select * from [" + JounalSourceQuery.ProjectTopCallerCompare + "]  where " + compareClause + additionalStatement + agentsClausePart);
 
                     if (command.Parameters.ContainsKey("scope"))
                     {
@@ -89,8 +89,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                     DataSet sourceCompareDataSet = null;
                     if (isCompare)
                     {
-                        sourceCompareDataSet = GetDatasFromJournalDatasource(user, compareCommand, DataSource.JounalSourceQuery.ProjectTopCallerCompare);
-                        DataSet commonCompareDataSet = GetDatasFromJournalDatasource(user, commonCompareCommand, DataSource.JounalSourceQuery.TotalExternalProjectCalls);
+                        sourceCompareDataSet = GetDatasFromJournalDatasource(user, compareCommand, JounalSourceQuery.ProjectTopCallerCompare);
+                        DataSet commonCompareDataSet = GetDatasFromJournalDatasource(user, commonCompareCommand, JounalSourceQuery.TotalExternalProjectCalls);
                         if (commonCompareDataSet.Tables[0].Rows.Count > 0 && commonCompareDataSet.Tables[0].Rows[0][1] != Convert.DBNull)
                         {
                             undefinedCallCounterCompare = (int)commonCompareDataSet.Tables[0].Rows[0][1];

@@ -51,8 +51,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                     isCompare = true;
                 }
 
-                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.ProjectTopCallsByDuration);
-                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, DataSource.JounalSourceQuery.TotalExternalProjectCallsDuration);
+                DataSet sourceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.ProjectTopCallsByDuration);
+                DataSet commonDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.TotalExternalProjectCallsDuration);
 
                 int undefinedResultCalculatedCallDuration = 0;
                 int undefinedResultCalculatedCallDurationCompare = 0;
@@ -95,9 +95,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                 {
                     if (!String.IsNullOrEmpty(exclusionLst))
                     {
-                        compareDataSet = GetDatasFromJournalDatasource(user, additionalCommand, DataSource.JounalSourceQuery.ProjectTopCallsByDurationCompare);
+                        compareDataSet = GetDatasFromJournalDatasource(user, additionalCommand, JounalSourceQuery.ProjectTopCallsByDurationCompare);
                     }
-                    DataSet commonDataSet2 = GetDatasFromJournalDatasource(user, additionalCommand2, DataSource.JounalSourceQuery.TotalExternalProjectCallsDuration);
+                    DataSet commonDataSet2 = GetDatasFromJournalDatasource(user, additionalCommand2, JounalSourceQuery.TotalExternalProjectCallsDuration);
                     if (commonDataSet2.Tables[0].Rows.Count > 0 && commonDataSet2.Tables[0].Rows[0][1] != Convert.DBNull)
                     {
                         undefinedResultCalculatedCallDurationCompare = (int)commonDataSet2.Tables[0].Rows[0][1];

@@ -4,7 +4,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
     using NLog;
 
-    using Services.SDK;
+    using CalteDex;
 
     using System;
     using System.Data;

@@ -1,0 +1,1 @@
+CREATE NONCLUSTERED INDEX IX_Analytics_JournalIndexForTrigger ON journal (TrackerID, StartTime)

@@ -1,0 +1,1 @@
+var agentsDashboard = { name: 'agents', widgets: ['timeline'] };

@@ -1,0 +1,1 @@
+var managementSummaryDashboard = { name: 'management_summary', widgets: ['timeline'] };

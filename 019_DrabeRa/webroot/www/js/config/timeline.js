@@ -1,0 +1,1 @@
+var timelineWidgetConfig = { kpi: 'TotalCalls', period: '[THIS_WEEK]' };

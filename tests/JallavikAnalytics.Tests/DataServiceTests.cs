@@ -1,0 +1,229 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Text;
+using System.Threading;
+using CalteDex;
+using Jallavik.Analytics.DataService;
+using Jallavik.Analytics.DataService.DataSource;
+using Jallavik.Analytics.Server;
+using Microsoft.Win32;
+using Xunit;
+
+namespace JallavikAnalytics.Tests
+{
+    /// <summary>
+    /// Starts the data service as mono-service would, on a port range whose first port is taken, with
+    /// the UC server stand-in (which refuses every licence) and an SMTP sink on free ports.
+    /// </summary>
+    public class ServiceFixture : IDisposable
+    {
+        public readonly RegistryKey Key = Registry.LocalMachine.CreateSubKey(Environment.Is64BitOperatingSystem ? @"SOFTWARE\Wow6432Node\JALLAVIK\Analytics" : @"SOFTWARE\JALLAVIK\Analytics");
+        public readonly int TakenPort;
+        public readonly ServiceWorker Worker = new ServiceWorker();
+        public readonly StringBuilder Mails = new StringBuilder(), UcServerLog = new StringBuilder();
+        private readonly TcpListener _taken = new TcpListener(IPAddress.Loopback, 0);
+        private readonly Process _smtp, _ucServer;
+        private readonly string[] _names = { "FreePortScanningVal", "EndpointAddress", "CtiServerHostname", "CtiServerPortnumber", "CtiServerAdminUser", "CtiServerAdminPwd", "SmtpServer", "SmtpServerPort", "LogDirLevel" };
+        private readonly object[] _old;
+
+        public ServiceFixture()
+        {
+            _old = Array.ConvertAll(_names, n => Key.GetValue(n));
+            _taken.Start();
+            TakenPort = ((IPEndPoint)_taken.LocalEndpoint).Port;
+            int smtpPort = FreePort(), ucPort = FreePort();
+            _smtp = Start("python3", "-u -m smtpd -n -c DebuggingServer 127.0.0.1:" + smtpPort, Mails);
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+            _ucServer = Start("mono", $"\"{root}bin/UcServerStandIn/UcServerStandIn.exe\" {ucPort} \"{root}stubs/AnalyticsDataServiceSetup/ucserver.json\"", UcServerLog);
+            Thread.Sleep(1500);
+            Key.SetValue("FreePortScanningVal", TakenPort);
+            Key.SetValue("CtiServerHostname", "127.0.0.1");
+            Key.SetValue("CtiServerPortnumber", ucPort);
+            Key.SetValue("CtiServerAdminUser", "admin");
+            Key.SetValue("CtiServerAdminPwd", "adminpass");
+            Key.SetValue("SmtpServer", "127.0.0.1");
+            Key.SetValue("SmtpServerPort", smtpPort);
+            Key.SetValue("LogDirLevel", "Debug");
+            // As Startup.Main does before the worker starts.
+            JallavikAnalyticsDatasourceManager.SetTestMode(false);
+            Jallavik.Analytics.Configuration.ConfigurationManager.ConfigurateLogger();
+            Worker.Start(new string[0]);
+            for (int i = 0; i < 100 && !Worker.StartedThreadFinished(); i++) Thread.Sleep(100);
+        }
+
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static Process Start(string file, string args, StringBuilder output)
+        {
+            var p = new Process { StartInfo = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true } };
+            p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+            p.Start();
+            p.BeginOutputReadLine();
+            return p;
+        }
+
+        public void Dispose()
+        {
+            Worker.Stop();
+            _taken.Stop();
+            foreach (var p in new[] { _smtp, _ucServer }) { try { p.Kill(); } catch (InvalidOperationException) { } }
+            for (int i = 0; i < _names.Length; i++)
+            {
+                if (_old[i] != null) Key.SetValue(_names[i], _old[i]); else Key.DeleteValue(_names[i], false);
+            }
+            Key.Flush();
+        }
+    }
+
+    public class DataServiceTests : IClassFixture<ServiceFixture>
+    {
+        private readonly ServiceFixture _f;
+        private readonly JallavikAnalyticsServiceEngine _engine = new JallavikAnalyticsServiceEngine();
+        private static readonly string Alice = Convert.ToBase64String(Encoding.UTF8.GetBytes("alice:alice1"));
+
+        public DataServiceTests(ServiceFixture f) { _f = f; }
+
+        private string Xmla(string body)
+        {
+            return _engine.ProcessXmlaRequest(new Uri("http://localhost/statisticService/"), Alice,
+                "<Envelope xmlns=\"http://schemas.xmlsoap.org/soap/envelope/\"><Body>" + body + "</Body></Envelope>", "en");
+        }
+
+        private string Execute(string statement)
+        {
+            return Xmla("<Execute xmlns=\"urn:schemas-microsoft-com:xml-analysis\"><Command><Statement>" + statement +
+                "</Statement></Command><Properties><PropertyList><Catalog>CommunicationStatistic</Catalog><Format>Multidimensional</Format></PropertyList></Properties></Execute>");
+        }
+
+        private static int Rows(string response)
+        {
+            return response.Split(new[] { "<row>" }, StringSplitOptions.None).Length - 1;
+        }
+
+        [Fact]
+        public void StartHostsOnFirstFreePortAndWritesEndpointAddress()
+        {
+            string uri = "http://localhost:" + (_f.TakenPort + 1) + "/statisticService/";
+            Assert.Equal(_f.TakenPort + 1, _f.Worker.UsedPort());
+            Assert.Equal(uri, _f.Key.GetValue("EndpointAddress"));
+            var client = new ChannelFactory<IJallavikAnalyticsServiceRemote>(new BasicHttpBinding(), uri).CreateChannel();
+            Assert.Equal("TRIAL", client.GetMode());
+        }
+
+        [Fact]
+        public void LicenceRefusedByUcServerGivesTrialMode()
+        {
+            Assert.Equal("TRIAL", _engine.GetMode());
+            lock (_f.UcServerLog) Assert.Contains("GetLicensedFeatureCount -> no licences", _f.UcServerLog.ToString());
+        }
+
+        [Fact]
+        public void TrialAcceptsAccountsAndTokenNeedsTheVersionKey()
+        {
+            Assert.True(_engine.VerifyAccount(Alice));
+            _engine.Logoff(Alice);
+            string key = ("" + "$" + "alice").GetHashCode().ToString();
+            Assert.StartsWith("T!§!$", _engine.GetTemporaryAccessToken("alice", key));
+            Assert.Throws<UnauthorizedAccessException>(() => _engine.GetTemporaryAccessToken("alice", "1" + key));
+        }
+
+        [Fact]
+        public void XmlaListsCubesAndComputesRowsFromSamplesInTheTimeRange()
+        {
+            string discover = Xmla("<Discover xmlns=\"urn:schemas-microsoft-com:xml-analysis\"><RequestType>DISCOVER_DATASOURCES</RequestType><Restrictions><RestrictionList/></Restrictions><Properties><PropertyList/></Properties></Discover>");
+            Assert.Contains("<DataSourceName>ProjectCountCallAnalytics</DataSourceName>", discover);
+            string range = " WHERE (starttime &gt;= '{0:yyyy-MM-dd} 00:00:00' AND starttime &lt;= '{1:yyyy-MM-dd} 23:59:59')";
+            string week = string.Format(range, DateTime.Today.AddDays(-6), DateTime.Today);
+            string old = string.Format(range, new DateTime(2001, 1, 1), new DateTime(2001, 1, 31));
+            Assert.Equal(3, Rows(Execute("SELECT * FROM [ProjectCountCallAnalytics]" + week)));
+            Assert.Equal(0, Rows(Execute("SELECT * FROM [ProjectCountCallAnalytics]" + old)));
+            Assert.Equal(4, Rows(Execute("SELECT * FROM [CompanyCountCallAnalytics]" + week)));
+            Assert.Equal(17, Rows(Execute("SELECT * FROM [ProjectCallsPerHourAnalytics]" + week)));
+            Assert.Contains("<faultstring>Can´t find Statistic NOSUCHCUBE", Execute("SELECT * FROM [NoSuchCube]" + week));
+        }
+
+        [Fact]
+        public void TeamsFeaturesAndTimeVariablesInTrialMode()
+        {
+            Assert.Empty(_engine.GetTeams("alice"));
+            Assert.Empty(_engine.GetSupportedFeatures());
+            DateTime[] lastWeek = _engine.ResolveTimeVariables("[LAST_WEEK]", "en");
+            Assert.Equal(new TimeSpan(6, 23, 59, 59), lastWeek[1] - lastWeek[0]);
+            Assert.True(lastWeek[1] < DateTime.Today);
+        }
+
+        [Fact]
+        public void NotificationsReachTheSmtpSink()
+        {
+            Assert.True(_engine.SendNotificationConfigurated());
+            Assert.Equal("", _engine.SendNotification("bob@standin.local,carol@standin.local", "High", "Weekly report", "see attachment", "report.txt", Convert.ToBase64String(Encoding.UTF8.GetBytes("calls"))));
+            Assert.Equal("", _engine.SendNotificationToUser("alice@standin.local", "Normal", "Hello alice", "text"));
+            Thread.Sleep(500);
+            string mails;
+            lock (_f.Mails) mails = _f.Mails.ToString();
+            Assert.Contains("Subject: Weekly report", mails);
+            Assert.Contains("filename=report.txt", mails);
+            Assert.Contains("To: alice@standin.local", mails);
+        }
+
+        [Fact]
+        public void DiagnosticAndDataSetRequest()
+        {
+            Assert.Contains("UcServer", _engine.GetDiagnosticContextValues());
+            Assert.Contains("<Context>UcServer</Context>", _engine.Diagnostic(new[] { "UCSERVER" }));
+            var ds = new DataSet("NewDataSet");
+            ds.Tables.Add("Datas").Columns.Add("Agent");
+            ds.Tables[0].Rows.Add("alice");
+            Assert.Contains("<row>\r\n    <Agent>alice</Agent>", _engine.CreateDataXmlaRequest(new Uri("http://localhost/"), Alice, ds).Replace("\r\n", "\n").Replace("\n", "\r\n"));
+        }
+
+        [Fact]
+        public void ConnectorPlugInReadsGroupsAndSettingsFromUcServer()
+        {
+            JallavikAnalyticsDatasourceManager.SetTrailMode(false);
+            try
+            {
+                var source = (JallavikUCServerUserGroupDataSource)new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.TeamMember);
+                // The stand-in's group carries no journal rights, so alice is only in her own team.
+                var team = Assert.Single(source.GetMyTeams(new JallavikAnalyticsUser("alice", "", "alice@standin.local", "alice")));
+                Assert.Equal("alice@standin.local", Assert.Single(team.Members).sip);
+                Assert.True(source.GetDatabaseSettings(out var database));
+                Assert.Equal("UCServer", database.sDatabaseName);
+                Assert.True(source.GetPhoneJournalSettings(out var journal));
+                Assert.Equal(enumAnalyticsCallJournalOptions.All, journal.UnansweredCallJournalOption);
+            }
+            finally
+            {
+                JallavikAnalyticsDatasourceManager.SetTrailMode(true);
+            }
+        }
+
+        [Fact]
+        public void SqlJournalSourceIsChosenOutsideTrialMode()
+        {
+            var services = new JallavikAnalyticServices();
+            Assert.IsType<JallavikTrailLJounalSource>(services.GetStatisticDataSource(DataSourceType.Journal));
+            JallavikAnalyticsDatasourceManager.SetTrailMode(false);
+            try
+            {
+                Assert.IsType<MSSQLJounalSource>(services.GetStatisticDataSource(DataSourceType.Journal));
+            }
+            finally
+            {
+                JallavikAnalyticsDatasourceManager.SetTrailMode(true);
+            }
+        }
+    }
+}

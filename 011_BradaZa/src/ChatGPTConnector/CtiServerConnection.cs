@@ -478,9 +478,9 @@ namespace ChatGPTConnector
                 {
                     m_Log.Warn($"api failure, '{qry}' -> {apiReqException}");
                     var errMsg = apiReqException.Message;
-                    if (errMsg.Contains("\r\n\r\nContent:"))
+                    if (errMsg.Contains(Environment.NewLine + Environment.NewLine + "Content:"))
                     {
-                        errMsg = errMsg.Substring(0, errMsg.IndexOf("\r\n\r\nContent:"));
+                        errMsg = errMsg.Substring(0, errMsg.IndexOf(Environment.NewLine + Environment.NewLine + "Content:"));
                     }
                     if (!string.IsNullOrEmpty(sender))
                     {
@@ -600,7 +600,7 @@ namespace ChatGPTConnector
             AsnChatTextMessageArgument args = new AsnChatTextMessageArgument();
             args.u8sMessage = new Asn1UTF8String(msg);
             args.u8sEventCrossRefID = new Asn1UTF8String(Guid.NewGuid().ToString());
-            args.u8sRecipientURIs = new UTF8StringList(new Asn1UTF8String(recipient));
+            args.u8sRecipientURIs = new UTF8StringList(new[] { new Asn1UTF8String(recipient) });
             if (conversationID != null)
             {
                 args.iConversationType = new Asn1Integer(2L);
@@ -704,7 +704,7 @@ namespace ChatGPTConnector
             AsnChatBinaryMessageArgument args = new AsnChatBinaryMessageArgument();
             args.u8sTransferID = new Asn1UTF8String(transferID);
             args.u8sEventCrossRefID = new Asn1UTF8String(Guid.NewGuid().ToString());
-            args.u8sRecipientURIs = new UTF8StringList(new Asn1UTF8String(recipient));
+            args.u8sRecipientURIs = new UTF8StringList(new[] { new Asn1UTF8String(recipient) });
             if (conversationID != null)
             {
                 args.iConversationType = new Asn1Integer(2L);

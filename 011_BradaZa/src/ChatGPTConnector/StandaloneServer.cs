@@ -14,8 +14,6 @@ using NLog.Config;
 using NLog.Targets;
 using Microsoft.Rest.TransientFaultHandling;
 
-using CSTA;
-
 namespace ChatGPTConnector
 {
     /// <summary>
@@ -29,7 +27,7 @@ namespace ChatGPTConnector
         private static CtiServerConnection _connection;
 
 
-        private void _connection_OnDisconnect(object sender, EventArgs e)
+        private static void _connection_OnDisconnect(object sender, EventArgs e)
         {
             m_Log.Info("disconnected");
         }
@@ -138,6 +136,7 @@ namespace ChatGPTConnector
 
             // new connection
             _connection = new CtiServerConnection();
+            _connection.OnDisconnect += _connection_OnDisconnect;
 
 
             // Test mode
@@ -162,7 +161,7 @@ namespace ChatGPTConnector
                 {
                     // .Result blocks until the reply arrives and wraps any failure in an
                     // AggregateException, which is why that type is caught below.
-                    List<string> chatGPTresponse = _connection.GetChatCompletion(completionsOptions).Result;
+                    IEnumerable<string> chatGPTresponse = _connection.GetChatCompletion(completionsOptions, null, null).Result;
 
                     // print out response to console
                     foreach (var resp in chatGPTresponse)

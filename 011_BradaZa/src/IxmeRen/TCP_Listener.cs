@@ -148,6 +148,12 @@ namespace IxmeRen
 
                     m_DataSink.OnData(dataCopy);
                 }
+                else if (!m_StopReceiveThread)
+                {
+                    // 0 bytes: the remote side closed the connection
+                    RaiseOnDisconnect(m_TcpSocket);
+                    return;
+                }
 
                 // Wait for the Next Incoming Message
                 if (!m_StopReceiveThread)

@@ -64,7 +64,9 @@ namespace JallavikAnalyticsDiagnosticTool.Tests
         public static string ReadValue(string reg, string name)
         {
             string file = Path.Combine(KeyDir(reg), "values.xml");
-            return File.Exists(file) ? XDocument.Load(file).Root.Elements().FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value : null;
+            try { return File.Exists(file) ? XDocument.Load(file).Root.Elements().FirstOrDefault(e => (string)e.Attribute("name") == name)?.Value : null; }
+            catch (System.Xml.XmlException) { return null; } // the service is writing the file just now
+            catch (IOException) { return null; }
         }
 
         public static Process Start(string file, string args, string workDir, StringBuilder output, string reg)

@@ -262,8 +262,8 @@ namespace Jallavik.Client.CalendarReplicator
             }
 
             // Unlike the XML path, a missing ctiserver subkey makes the whole general read fail,
-            // and so Init.
-            return key.OpenSubKey("replicatorsvc-ctiserver") != null && m_ConfigurationDataUcServer.ReadFromRegistry(key.OpenSubKey("replicatorsvc-ctiserver"));
+            // and so Init. The subkey is opened writable: a plain password is written back encrypted.
+            return key.OpenSubKey("replicatorsvc-ctiserver") != null && m_ConfigurationDataUcServer.ReadFromRegistry(key.OpenSubKey("replicatorsvc-ctiserver", true));
         }
     }
 }

@@ -201,6 +201,8 @@ namespace Jallavik.Client.CalendarReplicator
                                 try
                                 {
                                     key.SetValue(sValue, m_password);
+                                    // This run connects with the plain password.
+                                    m_password = RennoTro.Common.DecryptString(m_password.Substring(3), Jallavik.Client.CalendarReplicator.Common.MStatusString);
                                 }
                                 catch (Exception ex)
                                 {

@@ -136,6 +136,9 @@ namespace IxmeRen
             try
             {
                 var dataLength = ReceiveCallback(asyn);
+                // Read before the data is handed on: the answer handed on may wake a caller that
+                // suspends listening for StartTLS, and that applies only to the next answer.
+                bool bSuspendListen = m_SuspendListen;
 
                 if (m_Log.IsDebugEnabled)
                     m_Log.Debug("Reveiving {0} bytes {1}", dataLength, GetLogInfo());
@@ -158,7 +161,7 @@ namespace IxmeRen
                 // Wait for the Next Incoming Message
                 if (!m_StopReceiveThread)
                 {
-                    if (!m_SuspendListen)
+                    if (!bSuspendListen)
                         Listen();
                 }
                 else

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml;
 using System.Xml.XPath;
+using static MSTeamsPresenceProvider.MSTeamsPresenceProvider;
 
 namespace MSTeamsPresenceProvider
 {
@@ -139,8 +140,8 @@ namespace MSTeamsPresenceProvider
             argument.u8sToken = new Asn1UTF8String(token);
             var result = new AsnExternalServiceProviderAuthenticationResult();
             var error = new AsnRequestError();
-            // Sign-in uses a 3 ms wait, not Timeout; true only when the invoke returns 0.
-            return protocol.Invoke_asnExternalServiceProviderAuthentication(argument, result, error, 3) == 0;
+            // True only when the invoke returns 0.
+            return protocol.Invoke_asnExternalServiceProviderAuthentication(argument, result, error, Timeout) == 0;
         }
 
         public string[] DispatchSupportedUsers(IEnumerable<string> users)

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using Microsoft.Identity.Client;
+using static MSTeamsPresenceProvider.MSTeamsPresenceProvider;
+using LogLevel = NLog.LogLevel;
 
 namespace MSTeamsPresenceProvider
 {
@@ -267,6 +269,8 @@ namespace MSTeamsPresenceProvider
             m_provider = null;
 
             m_usersToPoll = null;
+
+            m_lastDispatch.Clear();
 
             if (!m_bQuitting)
             {

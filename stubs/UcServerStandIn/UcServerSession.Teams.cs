@@ -4,6 +4,7 @@
 // without "sip:" is a user here) and the presences it sends (printed). Typed commands push to it:
 //   teams presence <address> <state>   SetExternalPresenceEvent, e.g. teams presence alice@standin.local 0x04000000
 //   teams users                         DoUpdateSupportedUsers: the provider sends its supported users again
+//   teams drop                          closes the provider's connection
 using System;
 using System.Globalization;
 using System.Linq;
@@ -45,6 +46,13 @@ namespace UcServerStandIn
                     long state = w[3].StartsWith("0x") ? long.Parse(w[3].Substring(2), NumberStyles.HexNumber) : long.Parse(w[3]);
                     s.Event_asnSetExternalPresenceEvent(new AsnSetExternalPresenceArgument(w[2], state));
                     Print($"{s.Name}: SetExternalPresenceEvent {w[2]} -> 0x{state:x}");
+                }
+                else if (w[1] == "drop")
+                {
+                    lock (Sessions)
+                        Sessions.Remove(s);
+                    s.m_transport.Disconnect();
+                    Print($"{s.Name}: connection closed");
                 }
                 else
                 {

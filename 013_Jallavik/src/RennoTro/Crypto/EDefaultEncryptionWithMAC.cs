@@ -6,7 +6,7 @@ using System.Security.Cryptography;
 using Jallavik.Shared.Common.Crypto;
 namespace RennoTro.Crypto
 {
-    class EDefaultEncryptionWithMAC
+    public class EDefaultEncryptionWithMAC
     {
         public static bool Encode(string plaintext, string password, ref string encodeddata)
         {

@@ -1,4 +1,3 @@
-using System;
 using Jallavik.Shared.Common;
 
 namespace RennoTro
@@ -6,20 +5,10 @@ namespace RennoTro
     /// <summary>
     /// The lock that ClientManager keeps for one client identifier.
     /// </summary>
-    internal sealed class ClientLockObject
+    internal sealed class ClientLockObject : LockObjectAutoDispose
     {
-        private readonly LockObject m_lockObject = new LockObject();
-
-        internal string sLockIdentifier { get; }
-
-        internal ClientLockObject(string sLockIdentifier)
+        internal ClientLockObject(string sLockIdentifier) : base(0, sLockIdentifier)
         {
-            this.sLockIdentifier = sLockIdentifier;
-        }
-
-        internal IDisposable GetLock()
-        {
-            return m_lockObject.GetLock();
         }
     }
 }

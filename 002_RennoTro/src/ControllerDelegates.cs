@@ -1,14 +1,15 @@
+// The controllers name the delegates of MyDelegates.cs by these names.
+global using TaskControllerEvent = RennoTro.TaskEvent;
+global using JournalControllerEvent = RennoTro.JournalEvent;
+global using CtiLineControllerEvent = RennoTro.LineEvent;
+global using CtiLocationEvent = RennoTro.LocationEvent;
+global using MyContactControllerEvent = RennoTro.MyContactEvent;
 using IxmeRen;
 using RennoTro.EventingArgs;
 using RennoTro.Model;
 
 namespace RennoTro
 {
-    public delegate void TaskControllerEvent(object o, TaskChangeArgs e);
-    public delegate void JournalControllerEvent(object o, JournalChangeArgs e);
-    public delegate void CtiLineControllerEvent(object o, LineChangeArgs e);
-    public delegate void CtiLocationEvent(object o, LocationChangeArgs e);
-    public delegate void MyContactControllerEvent(Contact o, MyContactChangeArgs e);
     public delegate void ContactStatusControllerEvent(object o, ContactStatusChangeEventArgs e);
     public delegate void ContactControllerEvent(object o, ContactChangeArgs e);
     public delegate void ActivitySourceContentPushEvent(object o, GetActivityContentPushArgs e);

@@ -17,12 +17,6 @@ public class AsnGetAdministrativeMonitorContentResult : Asn1Type
     SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
   }
 
-  public AsnGetAdministrativeMonitorContentResult(AsnAdministrativeMonitorGroupList listGroups_)
-  {
-    listGroups = listGroups_;
-    SetKey(_UC_Server_Access_Protocol_MainValues._rtkey);
-  }
-
   public void Init()
   {
     listGroups = null;

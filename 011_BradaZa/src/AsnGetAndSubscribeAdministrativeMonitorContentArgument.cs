@@ -17,18 +17,6 @@ public class AsnGetAndSubscribeAdministrativeMonitorContentArgument : Asn1Type
     SetKey(_UC_Server_Access_Protocol_ClientContentValues._rtkey);
   }
 
-  public AsnGetAndSubscribeAdministrativeMonitorContentArgument(Asn1Integer iEventFlagsToSubscribe_)
-  {
-    iEventFlagsToSubscribe = iEventFlagsToSubscribe_;
-    SetKey(_UC_Server_Access_Protocol_ClientContentValues._rtkey);
-  }
-
-  public AsnGetAndSubscribeAdministrativeMonitorContentArgument(long iEventFlagsToSubscribe_)
-  {
-    iEventFlagsToSubscribe = new Asn1Integer(iEventFlagsToSubscribe_);
-    SetKey(_UC_Server_Access_Protocol_ClientContentValues._rtkey);
-  }
-
   public void Init()
   {
     iEventFlagsToSubscribe = null;

@@ -17,12 +17,6 @@ public class AsnGetAndSubscribeAdministrativeMonitorContentResult : Asn1Type
     SetKey(_UC_Server_Access_Protocol_ClientContentValues._rtkey);
   }
 
-  public AsnGetAndSubscribeAdministrativeMonitorContentResult(AsnAdministrativeMonitorGroupList listGroups_)
-  {
-    listGroups = listGroups_;
-    SetKey(_UC_Server_Access_Protocol_ClientContentValues._rtkey);
-  }
-
   public void Init()
   {
     listGroups = null;

@@ -18,20 +18,6 @@ public class AsnGetAndSubscribePresenceArgument : Asn1Type
     SetKey(_UC_Server_Access_Protocol_PresenceV2Values._rtkey);
   }
 
-  public AsnGetAndSubscribePresenceArgument(UTF8StringList seqContactIDs_, Asn1Integer iEventFlagsToSubscribe_)
-  {
-    seqContactIDs = seqContactIDs_;
-    iEventFlagsToSubscribe = iEventFlagsToSubscribe_;
-    SetKey(_UC_Server_Access_Protocol_PresenceV2Values._rtkey);
-  }
-
-  public AsnGetAndSubscribePresenceArgument(UTF8StringList seqContactIDs_, long iEventFlagsToSubscribe_)
-  {
-    seqContactIDs = seqContactIDs_;
-    iEventFlagsToSubscribe = new Asn1Integer(iEventFlagsToSubscribe_);
-    SetKey(_UC_Server_Access_Protocol_PresenceV2Values._rtkey);
-  }
-
   public void Init()
   {
     seqContactIDs = null;

@@ -17,12 +17,6 @@ public class AsnGetAndSubscribePresenceResult : Asn1Type
     SetKey(_UC_Server_Access_Protocol_PresenceV2Values._rtkey);
   }
 
-  public AsnGetAndSubscribePresenceResult(AsnPresenceList seqPresenceList_)
-  {
-    seqPresenceList = seqPresenceList_;
-    SetKey(_UC_Server_Access_Protocol_PresenceV2Values._rtkey);
-  }
-
   public void Init()
   {
     seqPresenceList = null;

@@ -26,12 +26,6 @@ namespace BradaZa
             return iRet;
         }
 
-        public long Event_asnActivitySourceContentPush(AsnGetActivityContentPushArgument argument)
-        {
-            long iRet = AsnEvent(argument, OPID_asnActivitySourceContentPush);
-            return iRet;
-        }
-
         public virtual InvokeResult OnInvoke_asnActivitiesSetEntryList(AsnActivitiesSetEntryListArgument argument, AsnActivitiesSetEntryListResult result, AsnRequestError error)
         {
             return InvokeResult.returnReject;

@@ -118,13 +118,11 @@ namespace MSTeamsPresenceProvider
             m_transport.StartProcessing();
 
             var negotiateArgument = new AsnNegotiateServerConnectionArgument();
-            // Announces client protocol version 70; the negotiate result is not checked, so
-            // Connect returns 0 once TCP is up.
+            // Announces client protocol version 70; Connect returns the negotiate result.
             negotiateArgument.iClientProtocolVersion = new Asn1Integer(70);
             var negotiateResult = new AsnNegotiateServerConnectionResult();
             var negotiateError = new AsnNegotiateServerConnectionError();
-            protocol.Invoke_asnNegotiateServerConnection(negotiateArgument, negotiateResult, negotiateError, Timeout);
-            return 0;
+            return protocol.Invoke_asnNegotiateServerConnection(negotiateArgument, negotiateResult, negotiateError, Timeout);
         }
 
         private void CtiServerProxy_DisconnectEvent(object sender, ConnectionStateEventArgs argument)

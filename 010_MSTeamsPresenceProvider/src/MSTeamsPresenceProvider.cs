@@ -643,8 +643,7 @@ namespace MSTeamsPresenceProvider
                 asn.iPollingRate = new Com.Garlabex.Asn1.Runtime.Asn1Integer(PollingRate);
                 asn.bSendToTeams = new Com.Garlabex.Asn1.Runtime.Asn1Integer((bSendToTeams) ? 1 : 0);
                 asn.bGetFromTeams = new Com.Garlabex.Asn1.Runtime.Asn1Integer((bGetFromTeams) ? 1 : 0);
-                // The log level is always stored as 0, whatever iLogLevel holds.
-                asn.iLogLevel = new Com.Garlabex.Asn1.Runtime.Asn1Integer(0);
+                asn.iLogLevel = new Com.Garlabex.Asn1.Runtime.Asn1Integer(iLogLevel);
                 // Empty id, secret or proxy fields are left unset so the optional ASN.1 members
                 // stay absent.
                 if (!string.IsNullOrEmpty (clientID))

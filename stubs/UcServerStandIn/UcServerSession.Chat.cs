@@ -9,6 +9,12 @@ using Com.Garlabex.Asn1.Runtime;
 
 namespace UcServerStandIn
 {
+    public partial class UcUser
+    {
+        /// <summary>False for a user without chat: ChatSubscribeEvents is refused.</summary>
+        public bool chat = true;
+    }
+
     public partial class UcServerSession
     {
         /// <summary>True after ChatSubscribeEvents: the session gets chat events.</summary>
@@ -52,6 +58,11 @@ namespace UcServerStandIn
 
         public override InvokeResult OnInvoke_asnChatSubscribeEvents(AsnChatSubscribeEventsArgument argument, AsnChatSubscribeEventsResult result, AsnRequestError error)
         {
+            if (User?.chat == false)
+            {
+                Print($"{Name}: ChatSubscribeEvents refused (no chat)");
+                return Refuse(error, "chat not enabled for this user");
+            }
             ChatSubscribed = argument.bReceiveChatEvents?.mValue == true;
             Print($"{Name}: ChatSubscribeEvents {ChatSubscribed}");
             Complete(result);

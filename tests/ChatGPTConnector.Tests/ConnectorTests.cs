@@ -40,13 +40,15 @@ namespace ChatGPTConnector.Tests
             }
         }
 
-        [Fact]
-        public void TestMode_WrongPassword_ExitsWithServerError()
+        [Theory]
+        [InlineData("wrong", true, "Logon failed: unknown user or wrong password")]
+        [InlineData("botpass", false, "ChatSubscribeEvents: (4096): chat not enabled for this user")]
+        public void TestMode_LogonOrSubscriptionRefused_ExitsWithServerError(string password, bool botChat, string error)
         {
-            using (var s = new StandIns())
+            using (var s = new StandIns(botChat: botChat))
             {
-                Assert.Equal(-1, RunMain(s, s.Settings(password: "wrong"), out string output));
-                Assert.Contains("Logon failed: unknown user or wrong password", output);
+                Assert.Equal(-1, RunMain(s, s.Settings(password: password), out string output));
+                Assert.Contains(error, output);
             }
         }
 
@@ -130,7 +132,22 @@ namespace ChatGPTConnector.Tests
                 s.Type($"chat bob {Bob} second message");
                 s.WaitFor("You said \"second message\"");
                 s.Type($"chat bob {Bob} third");
-                Assert.Contains("it began with \"second message\"", s.WaitFor("You said \"third\""));
+                Assert.Contains("holds 3 messages; it began with \"second message\"", s.WaitFor("You said \"third\""));
+            }
+        }
+
+        [Fact]
+        public void ContextTooLong_MessageAloneTooLong_GivenUpAfterOneRetry()
+        {
+            using (var s = new StandIns(maxContext: 300))
+            {
+                s.Connector(s.Settings());
+                s.WaitFor("ChatGetConversationOverview -> 1 messages");
+                s.Type($"chat alice {Alice} {string.Concat(Enumerable.Repeat("long ", 80))}");
+                for (int i = 0; i < 300 && s.ContextErrors < 2; i++)
+                    System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(2, s.ContextErrors);
             }
         }
 

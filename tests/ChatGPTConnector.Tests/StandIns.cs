@@ -17,14 +17,17 @@ namespace ChatGPTConnector.Tests
         public readonly int UcPort = FreePort(), OaiPort = FreePort();
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "chatgpt-test-" + Guid.NewGuid().ToString("N"));
         readonly Process m_uc, m_oai;
-        readonly List<string> m_ucOut = new List<string>();
+        readonly List<string> m_ucOut = new List<string>(), m_oaiOut = new List<string>();
 
-        public StandIns(int maxContext = 4000)
+        /// <summary>botChat false: the bot's user has no chat, so the UC server refuses its ChatSubscribeEvents.</summary>
+        public StandIns(int maxContext = 4000, bool botChat = true)
         {
             Directory.CreateDirectory(Dir);
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
-            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey", null);
-            m_uc = Start(Path.Combine(bin, "UcServerStandIn/UcServerStandIn.exe"), UcPort.ToString(), m_ucOut);
+            string data = Path.Combine(Dir, "ucserver.json");
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(bin, "UcServerStandIn/ucserver.json")).Replace("\"botpass\",", botChat ? "\"botpass\"," : "\"botpass\", \"chat\": false,"));
+            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey", m_oaiOut);
+            m_uc = Start(Path.Combine(bin, "UcServerStandIn/UcServerStandIn.exe"), $"{UcPort} \"{data}\"", m_ucOut);
             WaitFor("listening");
         }
 
@@ -98,6 +101,9 @@ namespace ChatGPTConnector.Tests
         }
 
         public string[] Output { get { lock (m_ucOut) return m_ucOut.ToArray(); } }
+
+        /// <summary>How many chat requests the OpenAI stand-in refused as longer than its context.</summary>
+        public int ContextErrors { get { lock (m_oaiOut) return m_oaiOut.Count(l => l.Contains("context_length_exceeded")); } }
 
         public void Dispose()
         {

@@ -28,7 +28,9 @@ namespace MSTeamsPresenceProvider.Tests
             Assert.Equal(0, s.AuthExit);
             Assert.Contains("Signed in", s.SignIn);
             s.Graph.WaitFor("sign-in of 'admin@standin.local' for teams-provider");
-            Assert.DoesNotContain("token cache 0 chars", s.Uc.WaitFor("SetExternalPresencesSettings tenant standin-tenant"));
+            string saved = s.Uc.WaitFor("SetExternalPresencesSettings tenant standin-tenant");
+            Assert.DoesNotContain("token cache 0 chars", saved);
+            Assert.Contains("log level 4,", saved);
         }
 
         [Fact]

@@ -469,6 +469,7 @@ namespace ChatGPTConnector
                             opts.Messages.RemoveAt(0);
                             deleted++;
                         }
+                        opts.Messages.RemoveAt(opts.Messages.Count - 1); // the current qry msg, added again by the retry
                     }
 
                     m_Log.Info($"deleted '{deleted}' msgs from context, retry");
@@ -581,7 +582,7 @@ namespace ChatGPTConnector
             long lRes = protocol.Invoke_asnChatSubscribeEvents(args, result, errors, Timeout);
             m_Log.Info("ChatSubscribeEvents: " + LResToString(lRes, errors.u8sErrorString));
 
-            return 0;
+            return lRes;
         }
 
         public void CreateClients()

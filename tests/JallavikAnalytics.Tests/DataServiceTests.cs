@@ -1,16 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.ServiceModel;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using CalteDex;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
 using Jallavik.Analytics.Server;
+using Jallavik.Statistic.Services.SDK;
 using Microsoft.Win32;
 using Xunit;
 
@@ -207,6 +212,80 @@ namespace JallavikAnalytics.Tests
             finally
             {
                 JallavikAnalyticsDatasourceManager.SetTrailMode(true);
+            }
+        }
+
+        /// <summary>A second start in a fresh domain, as after a restart: the registry now holds the encrypted password.</summary>
+        [Fact]
+        public void RestartLogsOnWithTheEncryptedPasswordAndReadsGroups()
+        {
+            Assert.StartsWith("!§!", (string)_f.Key.GetValue("CtiServerAdminPwd"));
+            _f.Key.Flush();
+            int from;
+            lock (_f.UcServerLog) from = _f.UcServerLog.Length;
+            var domain = AppDomain.CreateDomain("restart", null, AppDomain.CurrentDomain.SetupInformation);
+            try { domain.DoCallBack(StartAndReadTeams); } finally { AppDomain.Unload(domain); }
+            Thread.Sleep(500);
+            string log;
+            lock (_f.UcServerLog) log = _f.UcServerLog.ToString().Substring(from);
+            Assert.DoesNotContain("AdminLogin of 'admin' refused", log);
+            Assert.Contains("AdminFindGroupProfiles", log);
+        }
+
+        private static void StartAndReadTeams()
+        {
+            JallavikAnalyticsDatasourceManager.SetTestMode(false);
+            Jallavik.Analytics.Configuration.ConfigurationManager.ConfigurateLogger();
+            var worker = new ServiceWorker();
+            worker.Start(new string[0]);
+            for (int i = 0; i < 100 && !worker.StartedThreadFinished(); i++) Thread.Sleep(100);
+            new JallavikAnalyticsServiceEngine().GetTeams("alice");
+            worker.Stop();
+        }
+
+        /// <summary>In place of the SQL journal source (no SQL Server here; the trial source has no wait-time queries): rows as its weekly wait-time query gives them (week, total, one count per limiter); week 2 has no calls.</summary>
+        private class WeeklyJournal : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
+        {
+            public DataSourceType Type => DataSourceType.Journal;
+            public DataSourceMode Mode => DataSourceMode.Trail;
+            public string Name => "WeeklyJournal";
+            public string Description => "";
+            public IJallavikAnalyticsDataSource Create() => this;
+            public void Initialize() { }
+            public string[] GetDiagnosticContextValues() => new string[0];
+            public IDiagnosticInfo[] Diagnostic(string[] values) => null;
+            public bool MigrateOfDatasNecessary(out long rows) { rows = 0; return false; }
+            public void Dispose() { }
+            public string GetDateClause(DateTime startDate, DateTime endDate) => "";
+            public event PreRetrieveDatasourceHandle PreRetrieveData { add { } remove { } }
+
+            public DataSet GetJournalStatistics(IJallavikAnalyticsUser user, JounalSourceQuery query, IJallavikAnalyticsCommand command)
+            {
+                var table = new DataTable();
+                foreach (string column in new[] { "datum", "totalCalls", "l10", "l20", "l30", "l30b" }) table.Columns.Add(column, typeof(int));
+                table.Rows.Add(1, 4, 1, 1, 1, 1);
+                table.Rows.Add(3, 2, 1, 1, 0, 0);
+                var ds = new DataSet();
+                ds.Tables.Add(table);
+                return ds;
+            }
+        }
+
+        [Fact]
+        public void WeeklyWaitTimeDatesMissingWeeksByWeek()
+        {
+            new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.Journal);
+            var sources = (List<IJallavikAnalyticsDataSource>)typeof(JallavikAnalyticsDatasourceManager).GetField("_statisticsDataSource", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            sources.Insert(0, new WeeklyJournal());
+            try
+            {
+                string response = Execute("SELECT * FROM [ManagementSummaryTimeWaitTime] WHERE (starttime &gt;= '2024-01-01 00:00:00' AND starttime &lt;= '2024-06-30 23:59:59')");
+                var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => DateTime.Parse(m.Groups[1].Value)).ToArray();
+                Assert.Equal(new[] { dates[0], dates[0].AddDays(7), dates[0].AddDays(14) }, dates);
+            }
+            finally
+            {
+                sources.RemoveAt(0);
             }
         }
 

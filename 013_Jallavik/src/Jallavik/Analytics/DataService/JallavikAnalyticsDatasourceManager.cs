@@ -16,10 +16,10 @@ namespace Jallavik.Analytics.DataService
         private static IJallavikAnalyticsDataSource _userGroupSource = null;
 
         /// <summary>
-        /// Both modes start switched on, so until SetTestMode or SetTrailMode turns them off, every
-        /// source is chosen in MockTest mode.
+        /// Test mode starts off and trail mode on, so until SetTestMode or SetTrailMode switches one,
+        /// every source is chosen in Trail mode.
         /// </summary>
-        private static bool _testMode = true;
+        private static bool _testMode = false;
         private static bool _trailMode = true;
 
         /// <summary>

@@ -228,9 +228,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                             var emptyHourRow = result.Tables[0].NewRow();
                             emptyHourRow["DayCounter"] = hour;
                             emptyHourRow["TotalCalls"] = 0;
-                            // This date follows the daily formula even in weekly mode, so gap rows
-                            // in KW mode get dates that are days apart instead of weeks.
-                            emptyHourRow["Date"] = endTime.AddDays(hour - 1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                            emptyHourRow["Date"] = endTime.AddDays(queryType == JounalSourceQuery.ManagementSummaryWaitTimeKW ? (hour - 1) * 7 + offsetDays : hour - 1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
                             if (firstHour == 1)
                             {

@@ -37,10 +37,9 @@ namespace RennoTro
 
                 if (socketError == System.Net.Sockets.SocketError.Success)
                 {
-                    // Every endpoint is tried, and later attempts overwrite earlier results. The
-                    // returned address is the last one that succeeded, but the error fields
-                    // reflect the last attempt. So bHasError can be true while the method returns
-                    // true.
+                    // Endpoints are tried in order until one connects; the first that connects is
+                    // returned with bHasError false, and a failed attempt before it leaves its error
+                    // only in sLastError and socketError.
                     foreach (IPEndPoint item in neIPEndPoints)
                     {
                         Socket testSocket = new Socket(item.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
@@ -75,6 +74,7 @@ namespace RennoTro
                             AddressInformation.sIPAddress = item.Address.ToString();
                             AddressInformation.iPort = item.Port;
                             bRetValue = true;
+                            break;
                         }
                         catch (SocketException ex)
                         {

@@ -18,9 +18,7 @@ namespace Jallavik.Shared.Common
         return string.Empty;
       }
 
-      // The check runs on the untrimmed input, so leading or trailing spaces fail the regex and
-      // give an empty result.
-      if (!IsSIPAddress(sSipAddress))
+      if (!IsSIPAddress(sSipAddress.Trim()))
       {
         return string.Empty;
       }

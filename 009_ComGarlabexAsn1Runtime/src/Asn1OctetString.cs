@@ -30,6 +30,11 @@ public class Asn1OctetString : Asn1Type {
     Array.Copy (data, offset, mValue, 0, nbytes);
   }
 
+  /// <summary>From text: the UTF-8 octets of value.</summary>
+  public Asn1OctetString (String value) {
+    mValue = Encoding.UTF8.GetBytes (value);
+  }
+
   public override int Length {
     get { return mValue.Length; }
   }

@@ -151,8 +151,8 @@ public override void Flush ()
 {
   try
   {
-    // WriteBuffer ignores forceFlush, so this only writes data once the byte threshold is reached;
-    // a trailing partial byte stays in the buffer.
+    // Whole bytes are written whatever the byte threshold; a trailing partial byte stays in the
+    // buffer.
     WriteBuffer (true);
   }
   catch (Asn1Exception e)
@@ -185,13 +185,13 @@ public override void Close ()
 }
 
   /// <summary>
-  /// Called after every encode step. Once the buffer holds at least mBufferSize bytes, whole bytes
-  /// are sent to the stream and any bits of a partial last byte are carried into the emptied
-  /// buffer.
+  /// Called after every encode step. Once the buffer holds at least mBufferSize bytes, or when
+  /// forceFlush is set, whole bytes are sent to the stream and any bits of a partial last byte are
+  /// carried into the emptied buffer.
   /// </summary>
   internal void WriteBuffer (bool forceFlush)
   {
-    if (mBuffer.MsgByteCnt >= mBufferSize)
+    if (forceFlush || mBuffer.MsgByteCnt >= mBufferSize)
     {
       // Read before Reset, which clears the count.
       int nbits = mBuffer.MsgBitCnt;               // save number of bits encoded

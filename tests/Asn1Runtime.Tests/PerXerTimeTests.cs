@@ -53,8 +53,8 @@ namespace Asn1Runtime.Tests
             var ms = new MemoryStream();
             var outs = new Asn1PerOutputStream(ms, true);
             new Asn1NumericString("12 5").Encode(outs);
-            outs.Close();
-            // Length 4, then 4-bit indexes into " 0123456789" (X.691 30.5.4).
+            outs.Flush();
+            // Length 4, then 4-bit indexes into " 0123456789" (X.691 30.5.4); Flush writes them below the byte threshold.
             Assert.Equal(new byte[] { 0x04, 0x23, 0x06 }, ms.ToArray());
         }
 

@@ -22,4 +22,13 @@ namespace Jallavik.Shared.Common.Tests
             Assert.Null(ECryptoManager.DecryptString("$notHex", ""));
         }
     }
+
+    public class SIPManagerTests
+    {
+        [Fact]
+        public void ContactIdIsTrimmedAndGetsItsPrefix()
+        {
+            Assert.Equal("sip:alice@standin.local", SIPManager.GetSIPAddressFromString(" Alice@standin.local "));
+        }
+    }
 }

@@ -6,7 +6,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using BradaZa;
+using Com.Garlabex.Asn1.Runtime;
 using RennoTro;
+using RennoTro.Caching;
 using RennoTro.Model;
 using Xunit;
 
@@ -162,6 +165,29 @@ namespace RennoTro.Tests
                 Assert.Equal("7.0.0.1", admin.UCServerVersion);
                 admin.Admin.Logoff();
             }
+        }
+
+        [Fact]
+        public void StatusSearch_RequestCarriesItsDeactivateEntries_AndClosingOneKeepsTheOthers()
+        {
+            // the request as it goes on the wire (the stand-in rejects contact-status requests)
+            var request = new ContactStatusRequestArgument();
+            request.AddEntryToRequestList(new ContactStatusRequestEntry { listSearchParameter = new List<ContactStatusParameter>(), listDeactivateNotify = new List<int> { 3, 7 } });
+            var buffer = new Asn1BerEncodeBuffer();
+            request.GetAsnObject().Encode(buffer, true);
+            var sent = new AsnContactStatusRequestArgument();
+            sent.Decode(new Asn1BerDecodeBuffer(buffer.MsgCopy), true, 0);
+            Assert.Equal(new long[] { 3, 7 }, sent.request.elements[0].listDeactivateNotify.elements.Select(i => i.mValue));
+
+            // closing a search drops its cached result only
+            var cache = new CacheManager();
+            Guid user = Guid.NewGuid(), a = Guid.NewGuid(), b = Guid.NewGuid();
+            cache.AddOrUpdateCache(user, a, new ContactStatusRequestCacheResult(null));
+            cache.AddOrUpdateCache(user, b, new ContactStatusRequestCacheResult(null));
+            cache.RemoveCacheDatas(user, a);
+            Assert.Null(cache.GetCacheResultDatas(user, a));
+            Assert.NotNull(cache.GetCacheResultDatas(user, b));
+            cache.Dispose();
         }
 
         [Fact]

@@ -132,9 +132,8 @@ namespace RennoTro.Caching
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
-                    // The whole user entry is cleared first, so all of this user's results go
-                    // away, not just the eTag. The user key itself stays in the dictionary.
-                    _DataCache[userGuid].Dispose();
+                    // Only the result of this eTag goes; the user's other results and the user key
+                    // stay in the dictionary.
                     _DataCache[userGuid].RemoveItem(eTag);
                 }                    
             }

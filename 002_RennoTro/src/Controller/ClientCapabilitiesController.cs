@@ -70,7 +70,7 @@ namespace RennoTro.Controller
             error4User = null;
 
             var m_Args = new AsnSetClientCapabilitiesArgument();
-            m_Args.osXMLContent = new Com.Garlabex.Asn1.Runtime.Asn1OctetString(System.Text.Encoding.UTF8.GetBytes(xmlCapabilityDatas));
+            m_Args.osXMLContent = new Com.Garlabex.Asn1.Runtime.Asn1OctetString(xmlCapabilityDatas);
             if (m_Log.IsDebugEnabled) m_Log.Debug("asn1Call Event_asnSetClientCapabilities: {0}", m_Client.ToLogString());
             long error = m_Client._Connection.protocol.Event_asnSetClientCapabilities(m_Args);
             if (error == (long)E_PROTOCOLERROR.ERR_SUCCESS) return true;

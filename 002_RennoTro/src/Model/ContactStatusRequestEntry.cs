@@ -33,9 +33,7 @@ namespace RennoTro.Model
 				}
 				asnStatusRequestEntry.listSearchParameter = new SEQContactStatusParameter(parameter);
 			}
-			// The deactivate list always goes out as one element of value 0, whatever
-			// listDeactivateNotify holds.
-			SEQInteger asnIntegers = new SEQInteger(new Asn1Integer[] { new Asn1Integer(0L) });
+			SEQInteger asnIntegers = new SEQInteger(listDeactivateNotify.ConvertAll(n => new Asn1Integer(n)).ToArray());
 			asnStatusRequestEntry.listDeactivateNotify = asnIntegers;
 
 			return (asnStatusRequestEntry);

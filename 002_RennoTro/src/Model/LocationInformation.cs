@@ -27,9 +27,6 @@ namespace RennoTro.Model
         public string sTKLocalAccessCode;
         public string sTKLongDistanceAccessCode;
         public string sTKInternationalAccessCode;
-        /// <summary>
-        /// This field is never set by the constructor below, so it stays null.
-        /// </summary>
         public string sTKpublicAccessCode;
         public string sTKAnschlussNr;
         public long lTKMaxLenInternalNumbers;
@@ -106,9 +103,7 @@ namespace RennoTro.Model
             this.sTKLocalAccessCode = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKLocalAccessCode);
             this.sTKLongDistanceAccessCode = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKLongDistanceAccessCode);
             this.sTKInternationalAccessCode = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKInternationalAccessCode);
-            // This repeats the assignment to the local access code, so the public access code
-            // field is left unset.
-            this.sTKLocalAccessCode = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKLocalAccessCode);
+            this.sTKpublicAccessCode = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKPrivateAccessCode);
             this.sTKAnschlussNr = IxmeRen.Common.Asn1ToString(asnLocationInformation.u8sTKAnschlussNr);
             this.lTKMaxLenInternalNumbers = asnLocationInformation.iTKMaxLenInternalNumbers.mValue;
             this.lUseAdvancedLCR = asnLocationInformation.iUseAdvancedLCR.mValue;

@@ -209,16 +209,7 @@ namespace RennoTro.Model
             asnUserProfile.iMonitorLineRights = new Asn1Integer(this.lMonitorLineRights);
             asnUserProfile.iUserStaticRights = new Asn1Integer(this.lUserStaticRights);
 
-            // iUserStaticRights2 is always null on a new object, so this always sends 6, never
-            // lUserStaticRights2.
-            if (asnUserProfile.iUserStaticRights2 != null)
-            {
-                asnUserProfile.iUserStaticRights2 = new Asn1Integer(this.lUserStaticRights2);
-            }
-            else
-            {
-                asnUserProfile.iUserStaticRights2 = new Asn1Integer(6L);
-            }
+            asnUserProfile.iUserStaticRights2 = new Asn1Integer(this.lUserStaticRights2);
             asnUserProfile.u8sCallRecordingNumber = Common.EnsureAsn1String(this.sCallRecordingNumber);
             asnUserProfile.u8sDNPath = Common.EnsureAsn1String(this.sDNPath);
             asnUserProfile.u8sHomeServer = Common.EnsureAsn1String(this.sHomeServer);
@@ -242,8 +233,7 @@ namespace RennoTro.Model
                     asnDynamicRights[counter] = right.GetAsnObject();
                     counter++;
                 }
-                // The converted array is never attached, so dynamic rights are never sent.
-                asnUserProfile.userDynamicRights = new AsnUserDynamicRightsList();
+                asnUserProfile.userDynamicRights = new AsnUserDynamicRightsList(asnDynamicRights);
             }
 
             asnUserProfile.userMonitorLineList = new AsnUserMonitorLineList();

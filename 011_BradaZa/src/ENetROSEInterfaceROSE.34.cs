@@ -328,6 +328,10 @@ namespace BradaZa
         }
         #endregion
         #region asnResponseSetServiceAgentStatesFailed
+        /// <summary>
+        /// This is a separate notification for a failed agent-state change, next to the request
+        /// delegate above it.
+        /// </summary>
         public delegate void asnResponseSetServiceAgentStatesFailed(ENetROSEInterfaceROSE sender, AsnResponseSetServiceAgentStatesFailedArgument argument);
         public event asnResponseSetServiceAgentStatesFailed ResponseSetServiceAgentStatesFailed;
         /// <summary>

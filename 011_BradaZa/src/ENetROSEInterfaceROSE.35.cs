@@ -424,6 +424,9 @@ namespace BradaZa
         /// <summary>
         /// Subscribers get the dispatching instance as sender and the decoded argument. They should
         /// treat the argument as read-only, since every subscriber receives the same object.
+        /// The delegate name ends in "Event", but the argument type is
+        /// AsnSetExternalPresenceArgument. Look up the type by that name, not by the delegate's
+        /// name.
         /// </summary>
         public delegate void asnSetExternalPresenceEvent(ENetROSEInterfaceROSE sender, AsnSetExternalPresenceArgument argument);
         public event asnSetExternalPresenceEvent SetExternalPresenceEvent;

@@ -40,11 +40,6 @@ namespace BradaZa
 
 		public delegate void asnTransportKeepAlive(object sender, AsnTransportKeepAliveArgument argument);
 
-		/// <summary>
-		/// This is a separate notification for a failed agent-state change, next to the request
-		/// delegate above it.
-		/// </summary>
-
 		public delegate void asnTaskItemsAdded(object sender, AsnTaskItemsAddedArgument argument);
 
 		public delegate void asnTaskItemsRemoved(object sender, AsnTaskItemsRemovedArgument argument);
@@ -79,12 +74,6 @@ namespace BradaZa
 		public delegate void asnReloadAdministrativeMonitorContent(object sender, AsnReloadAdministrativeMonitorContentArgument argument);
 
 		/// <summary>
-		/// The delegate name ends in "Event", but the argument type is
-		/// AsnSetExternalPresenceArgument. Look up the type by that name, not by the delegate's
-		/// name.
-		/// </summary>
-
-		/// <summary>
 		/// This handler receives an AsnMgmtEUCWebServicesStatus, whose name does not follow the
 		/// delegate's own name.
 		/// </summary>
@@ -93,10 +82,6 @@ namespace BradaZa
 		public delegate void asnMgmtUpgradeProgress(object sender, AsnMgmtUpgradeProgressArgument argument);
 
 		public delegate void asnMgmtUserManagerConnectionStatusChanged(object sender, AsnMgmtUserManagerConnectionStatusChangedArgument argument);
-
-
-
-
 
 		/// <summary>
 		/// The request delegate and the config-change delegate below it take different argument

@@ -6,6 +6,8 @@ using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceProcess;
 using System.Threading;
 using System.Xml.Linq;
 using Jallavik.Client.CalendarReplicator;
@@ -114,13 +116,22 @@ namespace JallavikCalendarReplicator.Tests
             standIns.Mark();
         }
 
-        /// <summary>Starts the service as OnStart does, waits for the stand-ins to print text count times, stops it.</summary>
+        /// <summary>
+        /// Starts the service as mono-service does: Main with the command line, whose ServiceBase.Run hands the
+        /// service to OnStart; waits for the stand-ins to print text count times, stops it.
+        /// </summary>
         string Run(string configFolder, string text, int count = 1)
         {
-            // the key of the encrypted passwords, as Main and the command line parsing leave it
-            Common.MStatusString = "ewscal";
-            var service = new ReplicationService();
-            service.Start(NLog.LogLevel.Debug, configFolder);
+            // empty as in a new process: Main, the constructor and OnStart add to it
+            Common.MStatusString = "";
+            ReplicationService service = null;
+            string[] args = { "configfilepath=" + configFolder };
+            // the hook through which mono-service gets the services of ServiceBase.Run and calls their OnStart
+            Action<ServiceBase[]> onRun = services => typeof(ReplicationService).GetMethod("OnStart", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(service = (ReplicationService)services[0], new object[] { args });
+            FieldInfo runService = typeof(ServiceBase).GetField("RunService", BindingFlags.Static | BindingFlags.NonPublic);
+            runService.SetValue(null, Delegate.CreateDelegate(runService.FieldType, onRun.Target, onRun.Method));
+            typeof(ReplicationService).Assembly.EntryPoint.Invoke(null, new object[] { args });
             try { return standIns.WaitFor(text, count); }
             // a run still going on when the service stops ends before the next test connects
             finally { service.Stop(); Thread.Sleep(1000); }

@@ -613,7 +613,7 @@ namespace DrabeRa
         private void m_licenseTime_Elapsed(object sender, ElapsedEventArgs e)
         {
             _mode = new AnalyticsDataServiceAccess().InspectLicenseMode();
-            if (_mode ==  enumJallavikAnalyticServicesMode.LICENSED && m_dataMigrationNecessary == false)
+            if (_mode ==  enumJallavikAnalyticServicesMode.LICENSED && m_dataMigrationNecessary != false)
                 m_dataMigrationNecessary = new AnalyticsDataServiceAccess().InspectDataMigrated();
             else
                 m_dataMigrationNecessary = false;
@@ -855,7 +855,7 @@ namespace DrabeRa
                 var resfiles = Directory.GetFiles(strruntimepath, "*.xaml", SearchOption.AllDirectories);
                 foreach (var resfile in resfiles)
                 {
-                    var parts = resfile.Split('\\');
+                    var parts = resfile.Split(Path.DirectorySeparatorChar);
                     var language = parts[parts.Length - 2].Split('-')[0];
 
                     var jsfile = string.Format("resources_{0}.json", language);
@@ -2064,15 +2064,15 @@ namespace DrabeRa
                         var reportLanguage = e.Request.QueryString["reportLanguage"].Value;
 
                         
-                        // der user kann in mehreren teams Mitglied sein. Über diese Angabe werden alle teams ermittelt, die ihm auch in der Datenbank zugewiesen sind.
-                        var userTeams = new AnalyticsDataServiceAccess().GetTeams(strUserId);
-
                         var dashboard = "";
                         if (e.Request.QueryString.Contains("dashboard"))
                             dashboard = e.Request.QueryString["dashboard"].Value;
                         string userAuth = e.Request.Headers["Authorization"];
 
                         strUserId = GetAuthUser(userAuth.Substring(6));
+
+                        // der user kann in mehreren teams Mitglied sein. Über diese Angabe werden alle teams ermittelt, die ihm auch in der Datenbank zugewiesen sind.
+                        var userTeams = new AnalyticsDataServiceAccess().GetTeams(strUserId);
 
                         var templates = new ReportingService(_basewwwPath).GetInstalledTemplates(reportLanguage, strUserId, dashboard, userTeams);
 

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -14,7 +16,7 @@ namespace DrabeRa.Tests
         private readonly WebServerFixture _f;
         private const string Png = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==";
         private const string Discover = "<Envelope xmlns=\"http://schemas.xmlsoap.org/soap/envelope/\"><Body><Discover xmlns=\"urn:schemas-microsoft-com:xml-analysis\"><RequestType>DISCOVER_DATASOURCES</RequestType><Restrictions><RestrictionList/></Restrictions><Properties><PropertyList/></Properties></Discover></Body></Envelope>";
-        private const string Report = "<REPORT language=\"en\" dashboard=\"AGENTS\"><VARIABLES><VAR name=\"REPORT_TIMESPAN\" value=\"May 2026\"/></VARIABLES><COVERPAGE template=\"analytics_export_coverPage.htm\"/><MAINCONTENT template=\"{0}\"><CHARTS><CHART><TITLE>Calls per hour</TITLE></CHART></CHARTS></MAINCONTENT><LASTPAGE template=\"analytics_lastPage.htm\"/></REPORT>";
+        private const string Report = "<REPORT language=\"en\" dashboard=\"AGENTS\"><VARIABLES><VAR name=\"REPORT_TIMESPAN\" value=\"[LAST_MONTH]\"/></VARIABLES><COVERPAGE template=\"analytics_export_coverPage.htm\"/><MAINCONTENT template=\"{0}\"><CHARTS><CHART><TITLE>Calls per hour</TITLE></CHART></CHARTS></MAINCONTENT><LASTPAGE template=\"analytics_lastPage.htm\"/></REPORT>";
 
         public WebServerTests(WebServerFixture f) { _f = f; }
 
@@ -72,11 +74,13 @@ namespace DrabeRa.Tests
         }
 
         [Fact]
-        public void ReportPdfLandsInRptTmp()
+        public void ReportPdfLandsInRptTmpWithTheTimeSpanInTheBrowserLanguage()
         {
             string name = Tag(_f.Text("POST", "/analyticsreport", B64(string.Format(Report, "analytics_exportPage.htm"))), "FILENAME");
             Assert.StartsWith("Report_Employee_" + DateTime.Now.ToString("yyyy-MM-dd"), name);
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(_f.Base, "www/rpt_tmp", name)));
+            var text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + Path.Combine(_f.Base, "www/rpt_tmp", name) + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            Assert.Contains(DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1).ToString("M/d/yyyy - ", CultureInfo.InvariantCulture), text.StandardOutput.ReadToEnd());
         }
 
         [Fact]
@@ -129,6 +133,7 @@ namespace DrabeRa.Tests
             Assert.StartsWith("{\"logo\":\"data:image/png;base64,iVBOR", _f.Text("GET", "/client/reportlogo.json?reportLanguage=en"));
             Assert.Contains("\"fileName\":\"analytics_exportPage.htm\"", _f.Text("GET", "/client/reporttemplates.json?reportLanguage=en&dashboard=AGENTS"));
             Assert.Contains(".divHelpMenuClass{width:200px;", _f.Text("GET", "/client/oem.css"));
+            Assert.True(File.GetLastWriteTime(Path.Combine(_f.Base, "www/languages/resources_en.json")) > Process.GetCurrentProcess().StartTime);
             _f.Text("GET", "/languages/resources_de.json");
             Assert.Equal("{\"resources\": [{ \"key\":\"ID_LOGIN\" , \"val\":\"Anmelden\" }, { \"key\":\"ID_LOGOFF\" , \"val\":\"Abmelden\" }, { \"key\":\"ID_DASHBOARDS\" , \"val\":\"Dashboards\" }]}",
                 File.ReadAllText(Path.Combine(_f.Base, "www/languages/resources_de.json")));

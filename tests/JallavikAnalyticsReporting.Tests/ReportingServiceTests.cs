@@ -86,11 +86,13 @@ namespace ReportingService.Tests
         }
 
         [Fact]
-        public void CreateReportWithMissingTemplateReturnsTheError()
+        public void CreateReportWithMissingOrUndefinedTemplateReturnsTheError()
         {
             byte[] pdf = _svc.CreateReport(out string error, string.Format(Report, "missing.htm"));
             Assert.Empty(pdf);
             Assert.StartsWith("-3|", error);
+            _svc.CreateReport(out error, string.Format(Report, "analytics_exportPage.htm").Replace("analytics_lastPage.htm", ""));
+            Assert.StartsWith("-7|", error);
         }
 
         [Fact]

@@ -971,7 +971,7 @@ namespace Jallavik.Analytics.Reporting
         }
         else
         {
-          SetProcessingError(enReportCreationError.FoundLastPageTemplateNotFound, "", "No last page template for report defined.");
+          SetProcessingError(enReportCreationError.LastPageTemplateNotDefined, "", "No last page template for report defined.");
         }
         throw;
       }

@@ -457,8 +457,8 @@ namespace DrabeRa.Services.Reporting
         }
 
         /// <summary>
-        /// Returns only REPORT_TIMESPAN even though EXPORT_TIMESPAN is patched too; "" when the
-        /// variable is absent or the XML does not parse.
+        /// Returns the first REPORT_TIMESPAN or EXPORT_TIMESPAN; "" when neither is present or the
+        /// XML does not parse.
         /// </summary>
         private string GetReportOrExportTimeSpan(string xmlDefinition)
         {
@@ -477,7 +477,7 @@ namespace DrabeRa.Services.Reporting
                         string name = varElement.Attribute("name").Value;
                         string value = varElement.Attribute("value").Value;
 
-                        if (name == "REPORT_TIMESPAN")
+                        if (name == "REPORT_TIMESPAN" || name == "EXPORT_TIMESPAN")
                         {
                             return value;
                         }
@@ -537,9 +537,9 @@ namespace DrabeRa.Services.Reporting
         }
 
         /// <summary>
-        /// Replaces a VAR value that holds a "[" token with dates in the German short date pattern,
-        /// e.g. "31.01.2024 - 29.02.2024"; values that cannot be resolved and invalid XML are
-        /// returned unchanged.
+        /// Replaces a VAR value that holds a "[" token with dates in the short date pattern of the
+        /// report language, e.g. "31.01.2024 - 29.02.2024" for "de"; values that cannot be resolved
+        /// and invalid XML are returned unchanged.
         /// </summary>
         private string PatchVarReportTimeSpan(string xmlDefinition, string variableName)
         {
@@ -567,9 +567,7 @@ namespace DrabeRa.Services.Reporting
                                 new AnalyticsDataServiceAccess().ResolveTimeVariable(value.ToUpper(), _language, out fromDate,
                                     out toDate))
                             {
-                                // A fixed culture keeps the date text independent of the server
-                                // culture and of _language.
-                                var dif = new System.Globalization.CultureInfo("de");
+                                var dif = new System.Globalization.CultureInfo(_language);
                                 System.Globalization.DateTimeFormatInfo formatInfo = dif.DateTimeFormat;
                                 string shortPattern = formatInfo.ShortDatePattern;
 

@@ -85,9 +85,9 @@ namespace Jallavik.Analytics.Structures.XMLA
         }
 
         /// <summary>
-        /// Flattens the result into one table. Column 0 holds row captions, followed by one double
-        /// column per axis-0 member. With fewer than two axes the result is one empty, unnamed
-        /// table.
+        /// Flattens the result into one table. Column 0 holds row captions, with three or more axes
+        /// column 1 the axis-2 captions, followed by one double column per axis-0 member. With
+        /// fewer than two axes the result is one empty, unnamed table.
         /// </summary>
         public DataSet ToDataSet()
         {
@@ -103,6 +103,10 @@ namespace Jallavik.Analytics.Structures.XMLA
             ds.Tables.Add(OlapInfo.CubeInfo.MDDataSetCube.Name);
 
             ds.Tables[0].Columns.Add(OlapInfo.CubeInfo.MDDataSetCube.Name, typeof(string));
+            if (Axes.Count > 2)
+            {
+                ds.Tables[0].Columns.Add(Axes[2].Name, typeof(string));
+            }
 
             for (int column = 0; column < Axes[0].Members.Count; column++)
             {

@@ -17,30 +17,56 @@ namespace DrabeRa.Tests
     /// Starts the data and reporting services under mono-service on a registry of their own
     /// (MONO_REGISTRY_PATH), then the web server as Program does; after it stopped at its
     /// signature check, the request handler it registers serves a listener on a free port.
+    /// An SMTP sink (Python's smtpd) takes the data service's mails; Mail holds what it printed.
+    /// All test classes share one server, started with the first and stopped when the tests' domain
+    /// unloads: the web server keeps its state in statics, and Mono reads MONO_REGISTRY_PATH once.
     /// </summary>
-    public class WebServerFixture : IDisposable
+    public class WebServerFixture
     {
         public readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin/"));
         public readonly string Registry = Path.Combine(Path.GetTempPath(), "drabera-tests-" + Guid.NewGuid());
+        private static readonly object Sync = new object();
+        private static WebServerFixture _started;
         public readonly int WebserverPort = FreePort(), Port = FreePort();
         public readonly HttpServiceWorker Worker = new HttpServiceWorker();
+        public readonly StringBuilder Mail = new StringBuilder();
         private readonly List<Process> _services = new List<Process>();
-        private readonly HttpServer.HttpListener _listener;
+        private HttpServer.HttpListener _listener;
 
         public WebServerFixture()
         {
+            lock (Sync)
+            {
+                if (_started == null)
+                {
+                    EventHandler stop = (s, e) => { lock (Sync) { _started?.Stop(); _started = null; } };
+                    AppDomain.CurrentDomain.DomainUnload += stop;
+                    AppDomain.CurrentDomain.ProcessExit += stop;
+                    Start();
+                }
+            }
+            WebserverPort = _started.WebserverPort; Port = _started.Port; Worker = _started.Worker; Mail = _started.Mail;
+        }
+
+        private void Start()
+        {
+            _started = this;
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Registry);
             using (var key = OpenKey())
             {
                 key.SetValue("FreePortScanningVal", FreePort());
                 key.SetValue("InstallationLanguage", "en");
                 key.SetValue("LogDirLevel", "Debug");
+                key.SetValue("SmtpServer", "127.0.0.1");
+                key.SetValue("SmtpServerPort", StartSmtpSink());
+                key.SetValue("SmtpSenderAddress", "analytics@standin.local");
             }
             Process.Start("ln", "-sf /usr/bin/wkhtmltopdf \"" + Bin + "JallavikAnalyticsReporting/wkhtmltopdf.exe\"").WaitForExit();
             StartService("JallavikAnalyticsDataService", "JallavikAnalyticsDataService.exe", "\"EndpointAddress\"");
             StartService("JallavikAnalyticsReporting", "AnalyticsReportingService.exe", "\"Rpt_EndpointAddress\"");
             using (var key = OpenKey()) key.SetValue("WebserverPort", WebserverPort);
+            if (Directory.Exists(Base + "/config/jobs/users")) Directory.Delete(Base + "/config/jobs/users", true);
             Worker.Start(new[] { Base + "/" });
             _listener = HttpServer.HttpListener.Create(IPAddress.Loopback, Port);
             var handler = typeof(HttpServiceWorker).GetMethod("RequestReceived", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -60,6 +86,16 @@ namespace DrabeRa.Tests
             Thread.Sleep(500);
         }
 
+        private int StartSmtpSink()
+        {
+            int port = FreePort();
+            var sink = Process.Start(new ProcessStartInfo("python3", "-u -m smtpd -n -c DebuggingServer 127.0.0.1:" + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            sink.OutputDataReceived += (s, e) => { lock (Mail) Mail.AppendLine(e.Data); };
+            sink.BeginOutputReadLine();
+            _services.Add(sink);
+            return port;
+        }
+
         public static RegistryKey OpenKey()
         {
             return Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\JALLAVIK\Analytics");
@@ -74,10 +110,13 @@ namespace DrabeRa.Tests
             return port;
         }
 
-        public void Dispose()
+        private void Stop()
         {
-            _listener.Stop();
+            _listener?.Stop();
             foreach (var p in _services) { try { p.Kill(); p.WaitForExit(); } catch (InvalidOperationException) { } }
+            // The phantomjs stand-in that the job scheduler started from this process.
+            foreach (var p in Process.GetProcessesByName("phantomjs"))
+                if (File.ReadAllText("/proc/" + p.Id + "/stat").Split(' ')[3] == Process.GetCurrentProcess().Id.ToString()) p.Kill();
             Directory.Delete(Registry, true);
         }
 

@@ -332,8 +332,7 @@ namespace DrabeRa.Services.DataExport
                         DateTime toTime;
                         if (timespan.IndexOf("[") >= 0)
                         {
-                            // Uses "de" here, whereas the report path passes the request language.
-                            if (new AnalyticsDataServiceAccess().ResolveTimeVariable(timespan.ToUpper(), "de", out fromTime,
+                            if (new AnalyticsDataServiceAccess().ResolveTimeVariable(timespan.ToUpper(), (string)exportElement.Attribute("language") ?? reportLanguage, out fromTime,
                                 out toTime))
                             {
                                 var timeText = "_from_" + fromTime.ToString("yyyy-MM-dd");

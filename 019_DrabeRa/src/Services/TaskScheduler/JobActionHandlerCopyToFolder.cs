@@ -62,9 +62,8 @@ namespace DrabeRa.Services.TaskScheduler
                 _archivPath = GetAttribute(config, "archivPath");
                 _log.Trace("ArchivPath:{0}", _archivPath);
                 _compressionArchivFile =GetAttribute(config, "zipArchivFile");
-                // GetAttribute returns "" for a missing attribute, so this block always runs. A
-                // missing or fully invalid name ends up as "Archiv.zip".
-                if (_compressionArchivFile != null)
+                // A name made only of invalid characters ends up as "Archiv.zip".
+                if (!string.IsNullOrEmpty(_compressionArchivFile))
                 {
                     // Drops every character that is invalid in a file name, so "a/b.zip" becomes
                     // "ab.zip".

@@ -229,9 +229,8 @@ namespace DrabeRa.Services.TaskScheduler
                 recipientList = recipientList.Substring(0, recipientList.Length - 1);
             }
 
-            // The fileName attribute is written as a fixed literal. _fileName is not emitted.
-            string xmlProt = String.Format(@"<JOBACTION handler=""mailto"" recipientList=""{0}"" subject=""{1}"" body=""{2}"" fileName=""BerichtKontake.pdf""/>", 
-                recipientList, _subject, _body);
+            string xmlProt = String.Format(@"<JOBACTION handler=""mailto"" recipientList=""{0}"" subject=""{1}"" body=""{2}"" fileName=""{3}""/>", 
+                recipientList, _subject, _body, _fileName);
             _log.Trace("JobActionHandlerSendMail:xml -> {0}", xmlProt);
             return xmlProt;
         }

@@ -546,7 +546,7 @@ namespace DrabeRa.Services.TaskScheduler
                     return false;
                 }
 
-                jsPhantomProcessStartInfo.FileName = "\"" + phantomJsPath + "\"";
+                jsPhantomProcessStartInfo.FileName = phantomJsPath;
                 jsPhantomProcessStartInfo.Arguments = "\"" + phantomJavaScriptPath + "\" " + phantomJsPort.ToString();
 
                 if (useHtts)
@@ -827,7 +827,7 @@ namespace DrabeRa.Services.TaskScheduler
             RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();
             // Import the RSA Key information. This needs 
             // to include the private key information.
-            rsa.FromXmlString("<RSAKeyValue><Modulus>RSA_MODULUS_PLACEHOLDER</Modulus><Exponent>AQAB</Exponent><P>RSA_P_PLACEHOLDER</P><Q>RSA_Q_PLACEHOLDER</Q><DP>RSA_DP_PLACEHOLDER</DP><DQ>RSA_DQ_PLACEHOLDER</DQ><InverseQ>RSA_INVERSEQ_PLACEHOLDER</InverseQ><D>RSA_D_PLACEHOLDER</D></RSAKeyValue>");
+            rsa.FromXmlString("<RSAKeyValue><Modulus>hyC7PNkfqYFo9C9SkF4PUeGPEsxKS8PmsMNCzMOlgozgv63kl09qtDGAv1Qqd599oFK/q5ifKayZ3wuFCCG4CQW3SOBfldi5QGmIbcyFb2tGg5zjavkEcyNeEiJjHXXMJPYYCvH3ZvATamZf6upBxDIBykDexSKcdf0yj7cOMP1VMVuEO7j7i96adXyrVXc24uZFxwqZPWRdJJoSYe5x2BUgGgFfraEZNfwVF/6Qg7P0YoEiG9iRbSpzlX5nZCQ+N+wqaXpeEbCO4qy7xyf0WsQD31s+VM03dF10M6OKevLs/LB69UizpTmBjyPqF73Ib0urnNhIpxA3l0gQPhtenQ==</Modulus><Exponent>AQAB</Exponent><P>rza2rf2/No9u2sKEj6pz9o6Xzo2iDInU9b5XpfGN2DWb8HZYFuJZ71urk6KxusLumUcZS4wuaEAb7DaSmqLLMiQkIQccHz4EZWL6V7+mFW5lsm+LIzd3LDnLnCMGs2B3cDN88xk3NTwPAWSkjpbZEMU1M3ciBwNDdAYMz/F+sEE=</P><Q>xW5/VTUKgDSLyovKH5UuOlHnjZVPnAL+nF8C+asPtxRuUmFstmfNpWogFRlnRqQ+wxWhV+eKyAnow22+WgxB9Ejbj/a3WPqUQeMm2ksodwsMGEF/o+X50giz2f1nNkNBLelNsPuYzmMbO8hRcb5vOYTFD7uNhe1g56FwWCFfl10=</Q><DP>cg32qpoD75s8uRBoRDDb3cKClUVjGDBcvT8TRQVRpU14XfZbb0IW8xXEQY1ljkI4GPTMRX5R8zDQPFpl4l1YUiJulkVPjBLNv8XHWnl5vnenoZi0hM8lN1fD77ZpNTj1ZsdNbd2bL38R8YE3EU6mrCEDeaXyM4hvT0Zk7rOwGUE=</DP><DQ>cXXqCW69BSate45Qb0wNUAjH2I8JPDBgYD8d95t+IYnFSOSiVEVdYoWVwGpj9q3nP7fLjDgNgp5nPQBxl1BaCuhf/eEcRy9iSmcfae4taBRaNApYLzm4EyNbMJi3WvDVoWvlcSN2Eo3UFcwuOf7l7plFop/3WhMsUJFvfcZYKCU=</DQ><InverseQ>Wme3knPtaAI9qTG5B+7wd82TNqE1ClxvKQpWAla6GK9VPBD3FZjAvxxt376a/OSc9GNYFDz5S9Icv0cWOQFF5uQbOA/wSwNGIpPP785tkWgTI6RR7rQAk06Y2PNSoIxNJOTleQdlmdgU+ZKpYlMBxWPFMqOD5bZoGD0ONM5HRvc=</InverseQ><D>PJb2neAVjGHUd7lIYidq4yIqjxk/Lx3WMOg86afIbPNSS2BjoV0g0U9pFWFd8Wl4YQz5mK3EoGEeVZ7Ktcy4woLnnivNcFlPJ4yqeeE866rEYXtVlb+2uRHgumzk2G7bbK9UNIQulN+NNSZWV/VWK+zoVJIl0WslkNpJc5t3J4upMe4XH7R5uM+EO18pK3jrSuRuWwA73E/wWX2frs4H5/0DHRIf6a6xLcTosYQLWZUYUW6hmC0J10K1y0y/pGeIaZsDDrw1T9SiK9V9mxDTvXqq3RODgTU/CBcsN9zSE++3MjnS0bAL7Yum9Ab2TBV2zLDmCsPc930Bj1ICLHEmAQ==</D></RSAKeyValue>");
 
             return rsa;
         }
@@ -849,6 +849,10 @@ namespace DrabeRa.Services.TaskScheduler
             // This method can only decrypt documents
             // that present the specified key name.
             exml.AddKeyNameMapping(KeyName, Alg);
+
+            // DecryptDocument creates the cipher by its XML encryption name, which .NET Framework's
+            // CryptoConfig knows and Mono's does not.
+            CryptoConfig.AddAlgorithm(typeof(RijndaelManaged), EncryptedXml.XmlEncAES256Url);
 
             // Decrypt the element.
             exml.DecryptDocument();

@@ -132,6 +132,7 @@ namespace DrabeRa.Services.TaskScheduler
                            
                             ITaskSchedulerJob job = _taskJobList[jobId];                            
                                     _jobExecutionStartTime = DateTime.Now;
+                                    _jobExecutionComplete = false;
                                     _jobExecutionCounter++;
                                     Guid.TryParse(job.GetJobId(), out _currentExecutedJob);
                                     if (_jobExecutionCounter > 2)
@@ -847,7 +848,7 @@ namespace DrabeRa.Services.TaskScheduler
         {
             KillPhantomJs();
             _jobExecutionComplete = true;
-            _log.Error("A error is reported by execution of the javascript code in PhantomJs.exe. Error:{0}, execution user: {1}",new LogSecurity().LogXml(xmlDatas),GetUserName(authentifiedUser));
+            _log.Error("A error is reported by execution of the javascript code in PhantomJs.exe. Error:{0}, execution user: {1}",new LogSecurity().LogXml(xmlDatas),authentifiedUser == "PHANTOMJS" ? authentifiedUser : GetUserName(authentifiedUser));
             
             XDocument doc = XDocument.Parse(xmlDatas);
             string jobId = "";
@@ -882,7 +883,7 @@ namespace DrabeRa.Services.TaskScheduler
             if (_taskJobList.ContainsKey(jobId))
             {
                 ITaskSchedulerJob job = _taskJobList[jobId];
-                if ((job.IsOwner(GetUserName(authentifiedUser)) || authentifiedUser == "PHANTOMJS"))
+                if ((authentifiedUser == "PHANTOMJS" || job.IsOwner(GetUserName(authentifiedUser))))
                 {                    
                     _log.Error("A error occured during Phantomjs Job execution ***ErrCode: {0},errMessage:{1},debugDatas:{2}",errCode,err,debug);
                     job.SetWebClientExecuteError(errCode, err);

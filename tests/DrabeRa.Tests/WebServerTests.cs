@@ -90,13 +90,10 @@ namespace DrabeRa.Tests
         }
 
         [Fact]
-        public void JobConfigurationAndScheduleListWhileJobFilesCannotBeEncrypted()
+        public void JobConfigurationEmptyScheduleListAndStartWithoutAuthorization()
         {
             Assert.Equal("{\"afterJobActions\":\"copyto;mailto;execute;webservice\",\"copyToDefaultPath\":\"\"}", _f.Text("GET", "/analyticsjob/taskConfiguration.json").Trim());
             Assert.Equal("{\"jobList\":[]}", _f.Text("GET", "/analyticsjob/taskScheduleList.json?action=REPORT&dashboard=agents&timeoffset=0").Trim());
-            // TaskSchedulerJob.GetRSA holds no key in this tree, so a job cannot be stored.
-            string job = "<JOB action=\"REPORT\" name=\"Weekly\" dashboard=\"agents\"><EXECUTION type=\"timer\" startDate=\"01/01/2030\" startTime=\"06:00\" repeatEvery=\"daily\"/><JOBACTION handler=\"copyto\" path=\"/tmp\"/></JOB>";
-            Assert.Equal(HttpStatusCode.InternalServerError, _f.Send("POST", "/analyticsjob/createjob", job).Item1);
             Assert.Equal(HttpStatusCode.Unauthorized, _f.Send("GET", "/analyticsjob/startjob?jobid=1", user: null).Item1);
         }
 

@@ -23,22 +23,22 @@ namespace JallavikAnalytics.Tests
 {
     /// <summary>
     /// Starts the data service as mono-service would, on a port range whose first port is taken, with
-    /// the UC server stand-in (which refuses every licence) and an SMTP sink on free ports.
+    /// the UC server stand-in (which refuses every licence) and an SMTP sink on free ports, on a Mono
+    /// registry of its own (MONO_REGISTRY_PATH, which Mono reads at the first registry access).
     /// </summary>
     public class ServiceFixture : IDisposable
     {
+        private static readonly string RegistryPath = Path.Combine(Path.GetTempPath(), "analytics-tests-" + Guid.NewGuid());
+        static ServiceFixture() { Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryPath); }
         public readonly RegistryKey Key = Registry.LocalMachine.CreateSubKey(Environment.Is64BitOperatingSystem ? @"SOFTWARE\Wow6432Node\JALLAVIK\Analytics" : @"SOFTWARE\JALLAVIK\Analytics");
         public readonly int TakenPort;
         public readonly ServiceWorker Worker = new ServiceWorker();
         public readonly StringBuilder Mails = new StringBuilder(), UcServerLog = new StringBuilder();
         private readonly TcpListener _taken = new TcpListener(IPAddress.Loopback, 0);
         private readonly Process _smtp, _ucServer;
-        private readonly string[] _names = { "FreePortScanningVal", "EndpointAddress", "CtiServerHostname", "CtiServerPortnumber", "CtiServerAdminUser", "CtiServerAdminPwd", "SmtpServer", "SmtpServerPort", "LogDirLevel" };
-        private readonly object[] _old;
 
         public ServiceFixture()
         {
-            _old = Array.ConvertAll(_names, n => Key.GetValue(n));
             _taken.Start();
             TakenPort = ((IPEndPoint)_taken.LocalEndpoint).Port;
             int smtpPort = FreePort(), ucPort = FreePort();
@@ -84,11 +84,7 @@ namespace JallavikAnalytics.Tests
             Worker.Stop();
             _taken.Stop();
             foreach (var p in new[] { _smtp, _ucServer }) { try { p.Kill(); } catch (InvalidOperationException) { } }
-            for (int i = 0; i < _names.Length; i++)
-            {
-                if (_old[i] != null) Key.SetValue(_names[i], _old[i]); else Key.DeleteValue(_names[i], false);
-            }
-            Key.Flush();
+            Directory.Delete(RegistryPath, true);
         }
     }
 

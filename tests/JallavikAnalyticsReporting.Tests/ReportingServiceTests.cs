@@ -10,14 +10,16 @@ using Xunit;
 
 namespace ReportingService.Tests
 {
-    /// <summary>Starts the reporting service once, as mono-service would, on a port range whose first port is taken.</summary>
+    /// <summary>Starts the reporting service once, as mono-service would, on a port range whose first port is taken,
+    /// on a Mono registry of its own (MONO_REGISTRY_PATH, which Mono reads at the first registry access).</summary>
     public class ServiceFixture : IDisposable
     {
+        private static readonly string RegistryPath = Path.Combine(Path.GetTempPath(), "reporting-tests-" + Guid.NewGuid());
+        static ServiceFixture() { Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryPath); }
         public readonly RegistryKey Key = Registry.LocalMachine.CreateSubKey(Environment.Is64BitOperatingSystem ? @"SOFTWARE\Wow6432Node\JALLAVIK\Analytics" : @"SOFTWARE\JALLAVIK\Analytics");
         public readonly string Base = AppDomain.CurrentDomain.BaseDirectory;
         public readonly int TakenPort;
         public readonly ServiceWorker Worker = new ServiceWorker();
-        private readonly object _oldScan, _oldAddress;
         private readonly TcpListener _taken = new TcpListener(IPAddress.Loopback, 0);
 
         public ServiceFixture()
@@ -25,8 +27,6 @@ namespace ReportingService.Tests
             Process.Start("ln", "-sf /usr/bin/wkhtmltopdf \"" + Path.Combine(Base, "wkhtmltopdf.exe") + "\"").WaitForExit();
             _taken.Start();
             TakenPort = ((IPEndPoint)_taken.LocalEndpoint).Port;
-            _oldScan = Key.GetValue("FreePortScanningVal");
-            _oldAddress = Key.GetValue("Rpt_EndpointAddress");
             Key.SetValue("FreePortScanningVal", TakenPort);
             Worker.Start(new string[0]);
         }
@@ -35,14 +35,7 @@ namespace ReportingService.Tests
         {
             Worker.Stop();
             _taken.Stop();
-            Restore("FreePortScanningVal", _oldScan);
-            Restore("Rpt_EndpointAddress", _oldAddress);
-            Key.Flush();
-        }
-
-        private void Restore(string name, object value)
-        {
-            if (value != null) Key.SetValue(name, value); else Key.DeleteValue(name, false);
+            Directory.Delete(RegistryPath, true);
         }
     }
 

@@ -12,10 +12,10 @@ namespace Com.Garlabex.Asn1.Runtime {
 public class Asn1Tag {
 
   public const short UNIVERSAL = 0, UNIV = 0, CLASS_UNIVERSAL = 0, CLS_UNIV = 0, vUNIVERSAL = 0;
-  public const short APPLICATION = 0x40, APPL = 0x40;
+  public const short APPLICATION = 0x40;
   public const short CONTEXT = 0x80, CTXT = 0x80, CONTEXT_SPECIFIC = 0x80, CONTEXT_CLASS = 0x80,
     CLASS_CONTEXT = 0x80, CLS_CONT = 0x80, CNTX = 0x80, vCONTEXT = 0x80;
-  public const short PRIVATE = 0xC0, PRIV = 0xC0;
+  public const short PRIVATE = 0xC0;
   public const short PRIMITIVE = 0, PRIM = 0, vIMPLICIT = 0;
   public const short CONSTRUCTED = 0x20, CONS = 0x20, CONSTRUCTED_FLAG = 0x20, CONSTRUCTOR = 0x20,
     vCONSTRUCTED = 0x20;

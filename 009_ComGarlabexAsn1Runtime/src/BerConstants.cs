@@ -3,8 +3,7 @@ namespace Com.Garlabex.Asn1.Runtime {
 /// <summary>Indefinite BER length marker.</summary>
 
 public class BerConstants {
-  public const int INDEFINITE = -9999, INDEFINITE_LEN = -9999, INDEFINITE_LENGTH = -9999,
-    UNDEFINED_LENGTH = -9999;
+  public const int INDEFINITE = -9999, UNDEFINED_LENGTH = -9999;
 }
 
 } // namespace Com.Garlabex.Asn1.Runtime

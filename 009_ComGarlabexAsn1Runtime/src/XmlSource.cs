@@ -1,24 +1,10 @@
-using System.IO;
-
 namespace Com.Garlabex.Asn1.Runtime
 {
     /// <summary>
-    /// Source of an XML document or external entity: a byte stream or a system identifier (URI).
+    /// Source of an XML document or external entity, as XmlSaxDefaultHandler.ResolveEntity returns
+    /// it (null there: the parser resolves entities itself).
     /// </summary>
     public class XmlSource
     {
-        public XmlSource(Stream byteStream)
-        {
-            ByteStream = byteStream;
-        }
-
-        public XmlSource(string systemId)
-        {
-            SystemId = systemId;
-        }
-
-        public Stream ByteStream { get; set; }
-
-        public string SystemId { get; set; }
     }
 }

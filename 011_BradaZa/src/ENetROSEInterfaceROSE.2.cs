@@ -1711,22 +1711,6 @@ namespace BradaZa
 
                         output = 0;
                         break;
-                    case OPID_asnActivitiesSetEntryList:
-                        AsnActivitiesSetEntryListArgument asnActivitiesSetEntryListArgumentDecoded = new AsnActivitiesSetEntryListArgument();
-                        AsnActivitiesSetEntryListResult asnActivitiesSetEntryListResultToEncode = new AsnActivitiesSetEntryListResult();
-                        AsnRequestError asnActivitiesSetEntryListRequestErrorToEncode = new AsnRequestError();
-                        asnActivitiesSetEntryListArgumentDecoded.Decode(decodeBuffer);
-                        InvokeResult replyResultActivities = OnInvoke_asnActivitiesSetEntryList(asnActivitiesSetEntryListArgumentDecoded, asnActivitiesSetEntryListResultToEncode, asnActivitiesSetEntryListRequestErrorToEncode);
-                        output = InvokeParseResult(replyResultActivities, OPID_asnActivitiesSetEntryList, invoke.invokeID, asnActivitiesSetEntryListResultToEncode, asnActivitiesSetEntryListRequestErrorToEncode);
-                        break;
-                    case OPID_asnSetActivityContentPush:
-                        AsnSetActivityContentPushArgument asnSetActivityContentPushArgumentDecoded = new AsnSetActivityContentPushArgument();
-                        AsnSetActivityContentPushResult asnSetActivityContentPushResultToEncode = new AsnSetActivityContentPushResult();
-                        AsnRequestError asnSetActivityContentPushRequestErrorToEncode = new AsnRequestError();
-                        asnSetActivityContentPushArgumentDecoded.Decode(decodeBuffer);
-                        InvokeResult replyResultContentPush = OnInvoke_asnSetActivityContentPush(asnSetActivityContentPushArgumentDecoded, asnSetActivityContentPushResultToEncode, asnSetActivityContentPushRequestErrorToEncode);
-                        output = InvokeParseResult(replyResultContentPush, OPID_asnSetActivityContentPush, invoke.invokeID, asnSetActivityContentPushResultToEncode, asnSetActivityContentPushRequestErrorToEncode);
-                        break;
                     case OPID_asnActivitySourceContentPush:
                         // Event
                         AsnGetActivityContentPushArgument asnActivitySourceContentPushArgumentDecoded = new AsnGetActivityContentPushArgument();

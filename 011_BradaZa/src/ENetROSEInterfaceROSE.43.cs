@@ -26,16 +26,6 @@ namespace BradaZa
             return iRet;
         }
 
-        public virtual InvokeResult OnInvoke_asnActivitiesSetEntryList(AsnActivitiesSetEntryListArgument argument, AsnActivitiesSetEntryListResult result, AsnRequestError error)
-        {
-            return InvokeResult.returnReject;
-        }
-
-        public virtual InvokeResult OnInvoke_asnSetActivityContentPush(AsnSetActivityContentPushArgument argument, AsnSetActivityContentPushResult result, AsnRequestError error)
-        {
-            return InvokeResult.returnReject;
-        }
-
         public delegate void asnActivitySourceContentPush(object sender, AsnGetActivityContentPushArgument argument);
         public event asnActivitySourceContentPush ActivitySourceContentPush;
         void OnEvent_asnActivitySourceContentPush(AsnGetActivityContentPushArgument argument)

@@ -50,7 +50,6 @@ namespace Jallavik.Shared.Common.DNS
         public List<AnswerRR> Answers = new List<AnswerRR>();
         public List<AuthorityRR> Authorities = new List<AuthorityRR>();
         public List<AdditionalRR> Additionals = new List<AdditionalRR>();
-        public string Error = "";
 
         public Response()
         {
@@ -120,7 +119,6 @@ namespace Jallavik.Shared.Common.DNS
             ushort id = ++m_Id;
             List<byte> request = new List<byte> { (byte)(id >> 8), (byte)id, 0x01, 0x00, 0, 1, 0, 0, 0, 0, 0, 0 };
             request.AddRange(new Question(name, qtype, QClass.IN).Data);
-            Response response = new Response();
             foreach (IPEndPoint server in DnsServers)
             {
                 using (UdpClient udp = new UdpClient(server.AddressFamily))
@@ -136,13 +134,13 @@ namespace Jallavik.Shared.Common.DNS
                             return new Response(data);
                         }
                     }
-                    catch (SocketException ex)
+                    catch (SocketException)
                     {
-                        response.Error = ex.Message;
+                        // no answer from this server: the next one is asked
                     }
                 }
             }
-            return response;
+            return new Response();
         }
     }
 }

@@ -57,17 +57,12 @@ public class BerRoundTripTests
     }
 
     [Fact]
-    public void TruncatedBufferThrowsAsn1Exception()
+    public void TruncatedOrWronglyTaggedBufferThrowsAsn1Exception()
     {
         byte[] bytes = Encode(Logon());
-        Array.Resize(ref bytes, bytes.Length - 5);
-        Assert.ThrowsAny<Asn1Exception>(() => new AsnLogonArgument().Decode(new Asn1BerDecodeBuffer(bytes)));
-    }
-
-    [Fact]
-    public void WronglyTaggedBufferThrowsAsn1Exception()
-    {
-        byte[] bytes = Encode(Logon());
+        byte[] truncated = bytes;
+        Array.Resize(ref truncated, bytes.Length - 5);
+        Assert.ThrowsAny<Asn1Exception>(() => new AsnLogonArgument().Decode(new Asn1BerDecodeBuffer(truncated)));
         bytes[0] = 0x31; // SET instead of SEQUENCE
         Assert.ThrowsAny<Asn1Exception>(() => new AsnLogonArgument().Decode(new Asn1BerDecodeBuffer(bytes)));
     }

@@ -1167,13 +1167,13 @@ namespace RennoTro
         /// <summary>
         /// Events are discarded, and the method returns false, unless event storing is enabled.
         /// </summary>
-        internal bool AddEvent(object eventObject, EventArgs eventArgument, E_UCEVENTSTORE_ARG_TYPE type)
+        internal bool AddEvent(object eventData, EventArgs eventArgs, E_UCEVENTSTORE_ARG_TYPE eventType)
         {
             if (_bStoreEvents == false)
             {
                 return false;
             }
-            return _ClientEventStore.AddEvent(eventObject, eventArgument, type);
+            return _ClientEventStore.AddEvent(eventData, eventArgs, eventType);
         }
         #endregion
 

@@ -153,9 +153,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    lineInfo, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: lineInfo, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -186,9 +186,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    lineInfo, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: lineInfo, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -220,9 +220,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    callInformation, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: callInformation, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -261,9 +261,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    callFeatureList, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: callFeatureList, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -296,9 +296,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    dndOn, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: dndOn, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -336,9 +336,9 @@ namespace RennoTro.Controller
             if (m_Client._bStoreEvents)
             {
                 m_Client.AddEvent(
-                    forwards, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: forwards, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
 
@@ -374,9 +374,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    conferenceCall, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: conferenceCall, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -409,9 +409,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    conferenceCall, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: conferenceCall, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -444,9 +444,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    conferenceCall, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: conferenceCall, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -481,9 +481,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    null, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: null, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -514,9 +514,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    remoteOfficeState, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
+                    eventData: remoteOfficeState, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.MonitoredCtiLineChangeEventArgs);
             }
 
             // raise event notification
@@ -556,9 +556,9 @@ namespace RennoTro.Controller
             {
                 // store event information
                 m_Client.AddEvent(
-                    loc, 
-                    eventArgs, 
-                    E_UCEVENTSTORE_ARG_TYPE.LocationChangeEventArgs);
+                    eventData: loc, 
+                    eventArgs: eventArgs, 
+                    eventType: E_UCEVENTSTORE_ARG_TYPE.LocationChangeEventArgs);
             }
 
             // raise event notification

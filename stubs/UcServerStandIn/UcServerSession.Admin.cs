@@ -48,7 +48,7 @@ namespace UcServerStandIn
         AsnOptionalParameters ServerParameters()
         {
             var p = new AsnOptionalParameters();
-            p.elements = new[] { "ServerVersion", "ProductVersion" }.Select(k =>
+            p.elements = new[] { "ServerVersion" }.Select(k =>
             {
                 var v = new AsnOptionalParam_value_();
                 v.Set_stringdata(new Asn1UTF8String(UcServerData.Current.serverVersion));

@@ -21,7 +21,7 @@ namespace Azure.Identity
 
     public class TokenCredentialOptions : ClientOptions
     {
-        public Uri AuthorityHost { get; set; } = AzureAuthorityHosts.AzurePublicCloud;
+        public Uri AuthorityHost { get; set; }
     }
 
     public class AuthenticationFailedException : Exception
@@ -41,7 +41,7 @@ namespace Azure.Identity
             m_tenantId = tenantId;
             m_clientId = clientId;
             m_clientSecret = clientSecret;
-            m_options = options ?? new TokenCredentialOptions();
+            m_options = options;
             m_pipeline = HttpPipelineBuilder.Build(m_options);
         }
 

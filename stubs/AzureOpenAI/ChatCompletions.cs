@@ -92,19 +92,15 @@ namespace Azure.AI.OpenAI
         }
     }
 
-    public class StreamingResponse<T> : IDisposable
+    public class StreamingResponse<T>
     {
-        private readonly Response _response;
         private readonly IAsyncEnumerable<T> _values;
 
-        internal StreamingResponse(Response response, IAsyncEnumerable<T> values)
+        internal StreamingResponse(IAsyncEnumerable<T> values)
         {
-            _response = response;
             _values = values;
         }
 
         public IAsyncEnumerable<T> EnumerateValues() => _values;
-
-        public void Dispose() => _response.Dispose();
     }
 }

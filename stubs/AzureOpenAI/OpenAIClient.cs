@@ -57,7 +57,7 @@ namespace Azure.AI.OpenAI
             });
             message.BufferResponse = false;
             Response response = await SendAsync(message, cancellationToken).ConfigureAwait(false);
-            return new StreamingResponse<StreamingChatCompletionsUpdate>(response, StreamingChatCompletionsUpdate.ReadAll(response));
+            return new StreamingResponse<StreamingChatCompletionsUpdate>(StreamingChatCompletionsUpdate.ReadAll(response));
         }
 
         public async Task<Response<ImageGenerations>> GetImageGenerationsAsync(ImageGenerationOptions imageGenerationOptions, CancellationToken cancellationToken = default)

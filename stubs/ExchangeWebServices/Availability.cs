@@ -6,7 +6,7 @@ namespace Microsoft.Exchange.WebServices.Data
 {
     public enum ExchangeVersion { Exchange2007_SP1, Exchange2010, Exchange2010_SP1, Exchange2010_SP2, Exchange2013, Exchange2013_SP1 }
 
-    public enum AvailabilityData { FreeBusy, Suggestions, FreeBusyAndSuggestions }
+    public enum AvailabilityData { FreeBusyAndSuggestions }
 
     public enum LegacyFreeBusyStatus { Free, Tentative, Busy, OOF, WorkingElsewhere, NoData }
 

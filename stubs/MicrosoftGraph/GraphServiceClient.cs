@@ -44,10 +44,10 @@ namespace Microsoft.Graph
         readonly TokenCredential m_credential;
         readonly string[] m_scopes;
 
-        public TokenCredentialAuthProvider(TokenCredential tokenCredential, IEnumerable<string> scopes = null)
+        public TokenCredentialAuthProvider(TokenCredential tokenCredential, IEnumerable<string> scopes)
         {
             m_credential = tokenCredential;
-            m_scopes = (scopes ?? new[] { "https://graph.microsoft.com/.default" }).ToArray();
+            m_scopes = scopes.ToArray();
         }
 
         public async Task AuthenticateRequestAsync(HttpRequestMessage request)
@@ -95,12 +95,7 @@ namespace Microsoft.Graph
 
     public class ServiceException : Exception
     {
-        public HttpStatusCode StatusCode { get; }
-
-        public ServiceException(HttpStatusCode statusCode, string body) : base($"Code: {(int)statusCode} {statusCode}\nMessage: {body}")
-        {
-            StatusCode = statusCode;
-        }
+        public ServiceException(HttpStatusCode statusCode, string body) : base($"Code: {(int)statusCode} {statusCode}\nMessage: {body}") { }
     }
 
     public class Entity

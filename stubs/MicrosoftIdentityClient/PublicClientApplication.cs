@@ -21,7 +21,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Microsoft.Identity.Client
 {
-    public enum LogLevel { Always = -1, Error = 0, Warning = 1, Info = 2, Verbose = 3 }
+    public enum LogLevel { Warning = 1, Info = 2, Verbose = 3 }
 
     public delegate void LogCallback(LogLevel level, string message, bool containsPii);
 
@@ -43,10 +43,7 @@ namespace Microsoft.Identity.Client
         HttpClient GetHttpClient();
     }
 
-    public interface IAccount
-    {
-        string Username { get; }
-    }
+    public interface IAccount { }
 
     public interface ITokenCache
     {
@@ -74,12 +71,7 @@ namespace Microsoft.Identity.Client
 
     public class MsalServiceException : Exception
     {
-        public string ErrorCode { get; }
-
-        public MsalServiceException(string errorCode, string errorMessage) : base(errorCode + ": " + errorMessage)
-        {
-            ErrorCode = errorCode;
-        }
+        public MsalServiceException(string errorCode, string errorMessage) : base(errorCode + ": " + errorMessage) { }
     }
 
     /// <summary>The token cannot be had without the user: no account, or the refresh token was refused.</summary>
@@ -92,13 +84,11 @@ namespace Microsoft.Identity.Client
     {
         public string AccessToken { get; }
         public DateTimeOffset ExpiresOn { get; }
-        public IAccount Account { get; }
 
         internal AuthenticationResult(CacheAccount account)
         {
             AccessToken = account.AccessToken;
             ExpiresOn = account.ExpiresOn;
-            Account = account;
         }
     }
 
@@ -108,7 +98,6 @@ namespace Microsoft.Identity.Client
         public string TenantId { get; set; }
         public string RedirectUri { get; set; }
         public LogLevel LogLevel { get; set; } = LogLevel.Info;
-        public string Instance { get; set; }
     }
 
     public class PublicClientApplicationBuilder
@@ -205,7 +194,7 @@ namespace Microsoft.Identity.Client
             m_options = options;
             m_log = log;
             m_http = http;
-            string instance = options.Instance ?? ConfigurationManager.AppSettings["MicrosoftCloud"] ?? "https://login.microsoftonline.com/";
+            string instance = ConfigurationManager.AppSettings["MicrosoftCloud"] ?? "https://login.microsoftonline.com/";
             m_authority = instance.TrimEnd('/') + "/" + (string.IsNullOrEmpty(options.TenantId) ? "common" : options.TenantId) + "/oauth2/v2.0/";
         }
 

@@ -54,7 +54,7 @@ namespace Microsoft.Identity.Client
     public interface ITokenCacheSerializer
     {
         byte[] SerializeMsalV3();
-        void DeserializeMsalV3(byte[] msalV3State, bool shouldClearExistingCache = false);
+        void DeserializeMsalV3(byte[] msalV3State);
     }
 
     public class TokenCacheNotificationArgs
@@ -206,7 +206,7 @@ namespace Microsoft.Identity.Client
 
         public byte[] SerializeMsalV3() => Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(m_accounts));
 
-        public void DeserializeMsalV3(byte[] msalV3State, bool shouldClearExistingCache = false)
+        public void DeserializeMsalV3(byte[] msalV3State)
         {
             m_accounts = msalV3State == null || msalV3State.Length == 0 ? new List<CacheAccount>()
                 : JsonConvert.DeserializeObject<List<CacheAccount>>(Encoding.UTF8.GetString(msalV3State));

@@ -104,12 +104,12 @@ namespace BradaZa
                 throw new Asn1MissingRequiredException(buffer);
     
             // Bytes left inside the sequence length are treated as extension additions, but only
-            // when the first leftover tag is one of the root component tags. Any other tag throws
+            // when the first leftover tag is not one of the root component tags. A root tag throws
             // a sequence order exception.
             if (!context.Expired())
             {
                 Asn1Tag peekedTag = buffer.PeekTag();
-                if (!(peekedTag.Equals ((short)0, (short)0, 12) || peekedTag.Equals ((short)0, (short)0, 2) || peekedTag.Equals ((short)0, (short)32, (short)16) ))
+                if (peekedTag.Equals ((short)0, (short)0, 12) || peekedTag.Equals ((short)0, (short)0, 2) || peekedTag.Equals ((short)0, (short)32, (short)16) )
                 {
                     throw new Asn1SeqOrderException();
                 }

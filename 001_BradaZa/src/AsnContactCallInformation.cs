@@ -425,12 +425,12 @@ namespace BradaZa
                 }
             }
     
-            // Leftover bytes are accepted as extensions only if they begin with a root component
-            // tag. An unexpected tag throws a sequence order exception instead of being skipped.
+            // Leftover bytes are accepted as extensions only if they do not begin with a root component
+            // tag. A root component tag here throws a sequence order exception instead of being skipped.
             if (!context.Expired())
             {
                 Asn1Tag peekedTag = buffer.PeekTag();
-                if (!(peekedTag.Equals ((short)0, (short)0, 12) || peekedTag.Equals ((short)0, (short)0, 2) || peekedTag.Equals ((short)0, (short)0, 1) || peekedTag.Equals ((short)128, (short)32, 0) || peekedTag.Equals ((short)128, (short)32, 1) ))
+                if (peekedTag.Equals ((short)0, (short)0, 12) || peekedTag.Equals ((short)0, (short)0, 2) || peekedTag.Equals ((short)0, (short)0, 1) || peekedTag.Equals ((short)128, (short)32, 0) || peekedTag.Equals ((short)128, (short)32, 1) )
                 {
                     throw new Asn1SeqOrderException();
                 }

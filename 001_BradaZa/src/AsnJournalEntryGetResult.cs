@@ -29,14 +29,14 @@ public class AsnJournalEntryGetResult : Asn1Type {
     Init ();
     Asn1BerDecodeContext  _context = new Asn1BerDecodeContext (buffer, s_len);
     IntHolder elemLen = new IntHolder ();
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
       journalEntry = new AsnNetDatabaseJournal ();
       journalEntry.Decode (buffer, true, elemLen.mValue);
     } else  throw new Asn1MissingRequiredException (buffer);
     if (!_context.Expired()) {
       Asn1Tag _tag = buffer.PeekTag ();
       // A repeated journal-entry tag is a sequence-order error, not an extension.
-      if (_tag.Equals ((short)ClassTypes.CONTEXT_SPECIFIC, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
+      if (_tag.Equals (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
         throw new Asn1SeqOrderException ();
       }
       // Decode OpenType components

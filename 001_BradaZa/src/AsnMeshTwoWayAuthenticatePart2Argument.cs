@@ -226,10 +226,10 @@ public class AsnMeshTwoWayAuthenticatePart2Argument : Asn1Type {
     int enclen_u8sMeshID = u8sMeshID.Encode (buffer, true);
 
 
-    // The SEQUENCE header covers everything written since reverseOffset; adding its size makes the
-    // returned length include the header.
+    // The SEQUENCE header covers everything written since reverseOffset; measuring from
+    // reverseOffset makes the returned length include the header.
     if (explicitTagging) {
-      reverseOffset += buffer.EncodeTagAndLength (Asn1Tag.SEQUENCE,
+      buffer.EncodeTagAndLength (Asn1Tag.SEQUENCE,
         buffer.GetLength() - reverseOffset);
     }
     return (buffer.GetLength() - reverseOffset);

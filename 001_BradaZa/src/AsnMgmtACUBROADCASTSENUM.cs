@@ -34,7 +34,7 @@ public class AsnMgmtACUBROADCASTSENUM : Asn1Enumerated {
     int encodedLength = base.Encode (buffer, false);
 
     if (explicitTagging) {
-      reverseOffset += buffer.EncodeTagAndLength ( _TAG, buffer.GetLength() - reverseOffset);
+      buffer.EncodeTagAndLength ( _TAG, buffer.GetLength() - reverseOffset);
     }
     return (buffer.GetLength() - reverseOffset);
   } /*Encode*/

@@ -42,9 +42,9 @@ namespace BradaZa
 			Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, totalLen);
 			IntHolder lenHolder = new IntHolder();
   
-			// The rights set is required; decoding throws if the first element does not carry this
-			// constructed tag.
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
+			// The rights set is required; decoding throws if the first element does not carry the
+			// universal SEQUENCE tag that Encode writes.
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
 			{
 				globalDynamicRights = new AsnUserDynamicRights();
 				globalDynamicRights.Decode(buffer, true, lenHolder.mValue);
@@ -60,7 +60,7 @@ namespace BradaZa
 				tag = buffer.PeekTag(); 
 				// A second rights tag after the first is rejected as out of order instead of being
 				// taken as an extension.
-				if (tag.Equals((short)(Asn1Tag.CLASS_CONTEXT), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
+				if (tag.Equals((short)(Asn1Tag.UNIV), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
 				 (int)(16)))
 				{
 					throw new Asn1SeqOrderException();

@@ -226,7 +226,7 @@ namespace BradaZa {
 	        	// A leftover element carrying one of the root field tags means the fields arrived
 	        	// out of order or repeated, not an extension, so it is rejected instead of being
 	        	// swallowed as unknown data.
-	        	if (!((tag = buffer.PeekTag()).Equals(0, 0, 9) || tag.Equals(0, 0, 2)  || tag.Equals(0, 0, 0xc) || tag.Equals(0, 0x20, 0x10))) {
+	        	if ((tag = buffer.PeekTag()).Equals(0, 0, 9) || tag.Equals(0, 0, 2)  || tag.Equals(0, 0, 0xc) || tag.Equals(0, 0x20, 0x10)) {
 	        		throw new Asn1SeqOrderException();
 	        	}
 	

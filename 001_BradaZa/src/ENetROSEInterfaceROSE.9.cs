@@ -12,7 +12,7 @@ namespace BradaZa
     /// dispatch switch and the outgoing calls both use these constants. For example, 0x11F8 is
     /// 4600.
     /// </summary>
-    public const int OPID_asnGetClientContent = 0x462;// 1126;
+    public const int OPID_asnGetClientContent = 0x466;// 1126;
     public const int OPID_asnSubscribeClientContent = 0x11F8;// 4600;
     public const int OPID_asnUnsubscribeClientContent = 0x11F9;// 4601;
     public const int OPID_asnChangeClientContent = 0x11FE;// 4606;

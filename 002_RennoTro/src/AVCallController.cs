@@ -109,8 +109,8 @@ namespace RennoTro
 
         /// <summary>
         /// Delivers one call event to each subscriber in turn. A target that implements
-        /// ISynchronizeInvoke and reports InvokeRequired is called through Invoke on its own
-        /// thread, which blocks until it returns. All other targets run on the protocol thread.
+        /// ISynchronizeInvoke and reports InvokeRequired is called through BeginInvoke on its own
+        /// thread, which queues the call without waiting for it. All other targets run on the protocol thread.
         /// </summary>
         private void OnAVConversationChangedEvent(AVCallEventArgs e)
         {
@@ -126,11 +126,11 @@ namespace RennoTro
                             callback.Target as System.ComponentModel.ISynchronizeInvoke;
                         try
                         {
-                            // Invoke runs while _syncroot is held; if the target thread is itself
-                            // waiting on _syncroot, neither side can continue.
+                            // BeginInvoke does not wait while _syncroot is held, so a target thread
+                            // that is itself waiting on _syncroot can still continue.
                             if (obj != null && obj.InvokeRequired)
                             {
-                                obj.Invoke(callback, new object[] {this, e});
+                                obj.BeginInvoke(callback, new object[] {this, e});
                             }
                             else
                             {
@@ -348,7 +348,7 @@ namespace RennoTro
                         {
                             if (obj != null && obj.InvokeRequired)
                             {
-                                obj.Invoke(callback, new object[] {this, e});
+                                obj.BeginInvoke(callback, new object[] {this, e});
                             }
                             else
                             {

@@ -74,7 +74,7 @@ namespace RennoTro
                 DisableCleanupTimer();
                 if (m_DataCache != null)
                 {
-                    lock (((ICollection)_DataCache).SyncRoot)
+                    lock (_syncroot)
                     {
                         m_Log.Debug("Cleaning CacheUserItem Count={0}", _DataCache.Count);
                         foreach (KeyValuePair<Guid, CacheUserItem> itemPair in _DataCache)
@@ -83,9 +83,8 @@ namespace RennoTro
                         _DataCache.Clear();
 
                     }
-                    // The dictionary is dropped only after the lock on its own SyncRoot is
-                    // released. Callers that still hold the old instance keep locking on that old
-                    // object.
+                    // The dictionary is dropped while _syncroot is still held. The cache members
+                    // all lock on _syncroot, so they see the new instance afterwards.
                     m_DataCache = null;
                     m_Log.Debug("_DataCache CleanUp END");
                 }
@@ -99,7 +98,7 @@ namespace RennoTro
 
         internal void RemoveCacheDatas(Guid userGuid, Guid eTag)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -117,7 +116,7 @@ namespace RennoTro
             // later and then every fifteen minutes until CleanUp disposes it.
             EnableCleanupTimer();
 
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (!_DataCache.ContainsKey(userGuid))
                 {
@@ -135,7 +134,7 @@ namespace RennoTro
         {
             EnableCleanupTimer();
 
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // Unlike AddCacheResult, an update for an unknown user does nothing and never
                 // creates a user entry.
@@ -160,7 +159,7 @@ namespace RennoTro
         /// </summary>
         internal CacheUserItem GetAllCacheResults(Guid userGuid)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -172,7 +171,7 @@ namespace RennoTro
 
         internal Dictionary<Guid, CacheUserItem> GetAllCacheResults()
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // The live dictionary is returned. The lock covers only fetching the reference,
                 // not later use by the caller.
@@ -182,7 +181,7 @@ namespace RennoTro
 
         internal ICacheResult GetCacheResultDatas(Guid userGuid, Guid eTag)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -255,7 +254,7 @@ namespace RennoTro
             // for up to about twenty minutes.
             DateTime usedTime = now.Subtract(new TimeSpan(0, 0, cacheCleanUpTimeInMinutes, 0));
 
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 List<Guid> guidsRemove = new List<Guid>();
                 // Keys are collected first and removed in a second loop, because removing from a
@@ -282,7 +281,7 @@ namespace RennoTro
 
         public IEnumerator GetEnumerator()
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // The enumerator is returned after the lock is released, so enumeration itself
                 // runs unlocked.
@@ -292,7 +291,7 @@ namespace RennoTro
 
         public void CopyTo(Array array, int index)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // The entries are written as KeyValuePair values starting at index. The array must
                 // have Count free slots from that position.
@@ -309,7 +308,7 @@ namespace RennoTro
             get
             {
 
-                lock (((ICollection)_DataCache).SyncRoot)
+                lock (_syncroot)
                 {
                     return _DataCache.Count;
                 }
@@ -319,9 +318,9 @@ namespace RennoTro
         {
             get
             {
-                lock (((ICollection)_DataCache).SyncRoot)
+                lock (_syncroot)
                 {
-                    return _DataCache;
+                    return _syncroot;
                 }
             }
         }

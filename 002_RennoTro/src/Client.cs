@@ -473,6 +473,15 @@ namespace RennoTro
                     {
                         m_Log.Debug("Remove/User [{0}]", nfoldid.ToString());
                     }
+                    User oRemovedUser = m_ActiveUsersById[nfoldid];
+                    lock (((System.Collections.ICollection)m_ActiveUsersByObjRef).SyncRoot)
+                    {
+                        User oMappedUser;
+                        if (m_ActiveUsersByObjRef.TryGetValue(oRemovedUser.ObjectIdentifier, out oMappedUser) && oMappedUser == oRemovedUser)
+                        {
+                            m_ActiveUsersByObjRef.Remove(oRemovedUser.ObjectIdentifier);
+                        }
+                    }
                     m_ActiveUsersById.Remove(nfoldid);
                     bUpdateClientLifeTime = true;
                 }
@@ -802,12 +811,8 @@ namespace RennoTro
                                     m_Log.Debug("Server Connect Client {0}", ToLogString());
                                 }
 
-                                // SrvConnectTransportLayer already attached this handler and
-                                // raised ConnectionEstablish. After a full Connect the handler is
-                                // therefore attached twice and the event fires twice. Disconnect
-                                // detaches only one of the two.
-                                _Connection.SrvDisconnect += new SrvDisconnectHandler(connectionState_Disconnect);
-                                OnConnectionEstablish();
+                                // SrvConnectTransportLayer already attached the disconnect
+                                // handler and raised ConnectionEstablish, so neither is repeated.
                             }
                             else
                             {

@@ -129,7 +129,8 @@ namespace RennoTro
                         else _clientCapabilityList.Add(clientCapabilities);
                     }
                     // Listeners receive the whole pushed list, including entries that replaced
-                    // cached ones. They run while both locks are still held.
+                    // cached ones. Listeners not queued to a UI thread run while both locks are
+                    // still held.
                     OnCapabilitiesChanged(eventArgs);
                 }
             }
@@ -137,10 +138,9 @@ namespace RennoTro
 
         /// <summary>
         /// Each listener is called on its own. A handler whose target implements ISynchronizeInvoke
-        /// (such as a WinForms control) is marshalled to its own UI thread with a blocking Invoke.
-        /// Others run on the calling thread. Because _syncroot stays held across the Invoke, a
-        /// UI-thread handler that calls back into this controller waits on that lock while this
-        /// thread waits on the UI thread.
+        /// (such as a WinForms control) is queued to its own UI thread with BeginInvoke and not
+        /// waited for, so this thread never blocks on the UI thread while holding _syncroot.
+        /// Others run on the calling thread.
         /// </summary>
         private void OnCapabilitiesChanged(ClientCapabilitiesList e)
         {
@@ -158,7 +158,7 @@ namespace RennoTro
                         {
                             if (target != null && target.InvokeRequired)
                             {
-                                target.Invoke(invoke, new object[] { this, e });
+                                target.BeginInvoke(invoke, new object[] { this, e });
                             }
                             else
                             {
@@ -194,7 +194,7 @@ namespace RennoTro
                         {
                             if (target != null && target.InvokeRequired)
                             {
-                                target.Invoke(invoke, new object[] { this, xmlCapabilitiesContent });
+                                target.BeginInvoke(invoke, new object[] { this, xmlCapabilitiesContent });
                             }
                             else
                             {

@@ -343,6 +343,7 @@ namespace RennoTro
         /// </summary>
         private void Init()
         {
+            lock (m_asnXMLGetSetObject)
             lock (m_favoriteCacheLockObject)
             {
                 if (bInitDone)
@@ -568,6 +569,10 @@ namespace RennoTro
                     // The structure is repaired before the flag is cleared and the dictionaries
                     // are filled. Readers therefore never see a document that lacks the content,
                     // contactlist or favourites grouplist elements.
+                    if (m_XmlContent == null)
+                    {
+                        m_XmlContent = new XDocument();
+                    }
                     CheckXmlData(ref m_XmlContent);
                     m_reloadXML = false;
                     FillDatastructure(m_XmlContent);
@@ -599,7 +604,7 @@ namespace RennoTro
 
         internal bool ModifyContact(NetDatabaseContact contact, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 XDocument xmlContentDoc = GetXmlContent(out error4User);
@@ -629,7 +634,7 @@ namespace RennoTro
 
         internal bool ModifyGroup(ContactGroupList contactGroupList, ContactGroup contactGroup, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 XDocument xmlContentDoc = GetXmlContent(out error4User);
@@ -654,7 +659,7 @@ namespace RennoTro
 
         internal bool RemoveGroup(ContactGroupList groupList, ContactGroup contactGroup, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 XDocument xmlContentDoc = GetXmlContent(out error4User);
@@ -681,7 +686,7 @@ namespace RennoTro
         /// </summary>
         internal Boolean AddGroup(ContactGroupList groupList, ref ContactGroup contactGroup, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 Boolean bModified = false;
                 error4User = null;
@@ -891,6 +896,7 @@ namespace RennoTro
             String newContactID = "";
             error4User = null;
             List<ClientContentContact> lCachedContacts = new List<ClientContentContact>();
+            List<String> lNewContactIDs = new List<String>();
 
             if (contactGroup != null && !contactGroup.IsEditable)
             {
@@ -900,7 +906,7 @@ namespace RennoTro
                 return null;
             }
 
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 XDocument xmlContentDoc = GetXmlContent(out error4User);
@@ -939,6 +945,7 @@ namespace RennoTro
                 foreach (NetDatabaseContact contact in contactList)
                 {
                     bool contactElementOk = true;
+                    newContactID = "";
 
                     XElement elementContact = GetContactElement(xmlContentDoc, contact);
                     if (elementContact != null)
@@ -956,6 +963,7 @@ namespace RennoTro
                         elementContacts.Add(contact.GetXmlContent(ref newContactID));
                         bModified = true;
                     }
+                    lNewContactIDs.Add(newContactID);
                     if (contactElementOk)
                     {
                         XElement contactItemGroupElement = GetItemInGroup(contactGroup.GroupClusterId, contactGroup.GroupId, newContactID, out error4User);
@@ -997,6 +1005,7 @@ namespace RennoTro
                 // already made to the in-memory document are then not sent.
                 if (error4User != null)
                 {
+                    m_reloadXML = true;
                     return lCachedContacts;
                 }
 
@@ -1010,10 +1019,11 @@ namespace RennoTro
                             ccCachedClientContentContact = (ClientContentContact)m_CachedFavorites[newContactID].Clone();
                         }
                     }
+                    int iContactIndex = 0;
                     foreach (NetDatabaseContact contact in contactList)
                     {
                         ClientContentContact newContact = new ClientContentContact((NetDatabaseContact)contact.Clone());
-                        newContact.SetNewStoreId(newContactID);
+                        newContact.SetNewStoreId(lNewContactIDs[iContactIndex++]);
                         if (ccCachedClientContentContact != null)
                         {
                             newContact.groupIDs.AddRange(ccCachedClientContentContact.groupIDs);
@@ -1038,7 +1048,7 @@ namespace RennoTro
         /// </summary>
         internal ClientContentContact ModifyContact(NetDatabaseContact contact, ContactGroup contactGroup, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 Boolean bModified = false;
                 String contactID = "";
@@ -1063,9 +1073,20 @@ namespace RennoTro
                     bContactUpdateOk = ModifyContact(contact, out error4User);
                     bModified = true;
                 }
+                else
+                {
+                    error4User = new ErrorInfo(-11, -2404, "Der Favorit konnte nicht gefunden werden!", E_ERRORSOURCE.CLIENT);
+                    m_Log.Debug(error4User.GetError4Log());
+                    return null;
+                }
 
                 if (bContactUpdateOk)
                 {
+                    xmlContentDoc = GetXmlContent(out error4User);
+                    if (error4User != null)
+                    {
+                        return null;
+                    }
                     XElement groupItemElement = GetItemInGroup(contactGroup.GroupClusterId, contactGroup.GroupId, contactID, out error4User);
                     if (groupItemElement == null)
                     {
@@ -1121,7 +1142,7 @@ namespace RennoTro
         /// </summary>
         internal bool RemoveContacts(List<ClientContentContact> contacts, List<ContactGroup> contactGroups, out ErrorInfo error4User)
         {
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 bool bModified = false;
                 XDocument xmlContentDoc = GetXmlContent(out error4User);
@@ -1390,9 +1411,10 @@ namespace RennoTro
                         ClientContentContact ccClientContact = new ClientContentContact(contact);
                         lock (((ICollection)m_CachedFavorites).SyncRoot)
                         {
-                            if (m_CachedFavorites.ContainsKey(contactId))
+                            ClientContentContact cachedFavorite = m_CachedFavorites.Values.FirstOrDefault(f => f.sContactId == contactId);
+                            if (cachedFavorite != null)
                             {
-                                ccClientContact.DynamicRights = (DynamicRights)m_CachedFavorites[contactId].DynamicRights.Clone();
+                                ccClientContact.DynamicRights = (DynamicRights)cachedFavorite.DynamicRights.Clone();
                             }
                         }
                         

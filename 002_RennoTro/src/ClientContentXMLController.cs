@@ -307,9 +307,10 @@ namespace RennoTro
 
         private void protocol_MyUpdateClientContent(object sender, AsnMyUpdateClientContentArgument argument)
         {
-            // Server pushes take the ASN lock and then _syncroot inside
-            // PerformMyUpdateClientContentAction, and that path makes another ASN get call on the
+            // Server pushes take _syncroot and then the ASN lock, the same order as commit and
+            // fetch, and PerformMyUpdateClientContentAction makes another ASN get call on the
             // same thread.
+            lock (_syncroot)
             lock (m_asnXMLGetSetObject)
             {
                 PerformMyUpdateClientContentAction(argument);
@@ -321,6 +322,8 @@ namespace RennoTro
             // sent clientcontent to UCServer
             lock (_syncroot)
             {
+                if ((m_GroupClusters == null || m_ClientContacts == null) && !GetClientContentFromUCServer(out error4User))
+                    return false;
                 // The new revision id is the current UTC time as a Unix timestamp, converted to
                 // its string form.
                 string sRevisionId = Common.ConvertToUnixTimestamp(DateTime.UtcNow).ToString();
@@ -479,10 +482,13 @@ namespace RennoTro
                     groupCluster.AddOrUpdateGroup(ref contactGroup);
                 }
 
-                // The rebuilt cluster is appended to content even when a "100" grouplist already
-                // exists, so the document may hold two; GetGroupClusterElement returns the first
-                // match, and FillDataModelGroupCluster keeps only the first cluster per id.
-                xContent.Add(groupCluster.GetXmlContent(true, false));
+                // The rebuilt cluster is appended to content when no "100" grouplist exists, and
+                // replaces the existing one, with its group items, when an editable group had to
+                // be added.
+                if (xGroupCluster == null)
+                    xContent.Add(groupCluster.GetXmlContent(true, false));
+                else if (bAddElement)
+                    xGroupCluster.ReplaceWith(groupCluster.GetXmlContent(true, true));
 
                 xGroupCluster = GetGroupClusterElement(xmlDocument, "100");
                 if (xGroupCluster == null)
@@ -801,9 +807,9 @@ namespace RennoTro
             // checks OldContacts.All(c => NewContacts.Contains(c))
             foreach (var oldContactItem in contactListOld)
             {
-                // SingleOrDefault throws if the new list holds two contacts with the same store
-                // id.
-                var newContactItem = contactListNew.SingleOrDefault(c => c.sStoreID == oldContactItem.sStoreID);
+                // Store id and contact id together match the dictionary key, so at most one new
+                // contact matches.
+                var newContactItem = contactListNew.SingleOrDefault(c => c.sStoreID == oldContactItem.sStoreID && c.sContactId == oldContactItem.sContactId);
 
                 if (newContactItem == null)
                     return false;

@@ -149,6 +149,7 @@ namespace RennoTro
         public void RemoveETagAndEvent(List<Guid> eTags)
         {
             m_Log.Debug( "RemoveETagAndEvent" );
+            lock ( this._syncroot )
             lock ( ((ICollection)this.m_EventId2ETag).SyncRoot )
             {
                 foreach ( var item in eTags )

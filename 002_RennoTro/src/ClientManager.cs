@@ -422,6 +422,7 @@ namespace RennoTro
 				{
 					error4User = new ErrorInfo(-13, -1003, "Invalid password", E_ERRORSOURCE.CONNECTOR);
 					m_Log.Error("CreateNewClient Failed: invalid password {0} {1}", user.ToLogString(), client.ToLogString());
+					client.Disconnect();
 					client = null;
 					return false;
 				}

@@ -328,9 +328,7 @@ namespace RennoTro
                         // Disposal der entfernten Appointments
                         blAppChanged = true;
                         contact.actualAppointments.RemoveAll(c => c.sEntryID == entry.sEntryID);
-                        // Stops after the first missing entry, so at most one stale appointment is
-                        // removed per notification. With stale ids A and B, only A goes.
-                        break;
+                        // Every appointment missing from the notification is removed.
                     }
                 }
 
@@ -559,10 +557,10 @@ namespace RennoTro
                     // presenceState.remoteContact is cloned without a null check.
                     contact.remoteContact = (NetDatabaseContact)presenceState.remoteContact.Clone();
                     contact.lContactFeatureSet = presenceState.lContactFeatureSet;
-                    // Appointments are appended, not replaced, so repeated presence notifications
-                    // can accumulate duplicate next appointments.
+                    // Next appointments are replaced when the notification carries them.
                     if (presenceState.nextAppointments != null)
                     {
+                        contact.nextAppointments.Clear();
                         foreach (AppointmentEntry entry in presenceState.nextAppointments)
                             contact.nextAppointments.Add((AppointmentEntry)entry.Clone());
                     }

@@ -133,10 +133,10 @@ namespace RennoTro
                 if (m_SearchContactStatusEntrys.ContainsKey(clientSearchGuid))
                 {
                     var contacts = m_SearchContactStatusEntrys[clientSearchGuid];
-                    // The stored ids are sent again only when adding is requested and the
-                    // controller did not ask for deactivation; otherwise the stored set is
-                    // replaced.
-                    if (bAddContactIDs && !bForceDeactivate)
+                    // The stored ids are kept and sent again only when adding is requested;
+                    // otherwise the stored set is replaced. TryGetSearchId never sets
+                    // bForceDeactivate back to false, so it cannot decide this.
+                    if (bAddContactIDs)
                     {
                         foreach (var seqContactId in contacts)
                         {
@@ -274,7 +274,7 @@ namespace RennoTro
             List<string> seqContactIDs = new List<string>();
 
             return GetStatusRequest(seqContactIDs, clientSearchGuid, out contactsStateList, bActivateNotify,
-                false);
+                true);
         }
 
         public bool GetStatusRequest(List<string> seqContactIDs,

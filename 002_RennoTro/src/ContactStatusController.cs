@@ -66,8 +66,11 @@ namespace RennoTro
 
             // The search ID mapping is shared with the target user before the cache data is
             // copied, so status events reach both users.
-            m_ContactStatusSearchIds.CloneSearchID4User(toUserGuid, clientSearchGuid);
-            bClone = base.CloneCacheDatas(toUserGuid, fromUserGuid, clientSearchGuid);
+            lock (_syncroot)
+            {
+                m_ContactStatusSearchIds.CloneSearchID4User(toUserGuid, clientSearchGuid);
+                bClone = base.CloneCacheDatas(toUserGuid, fromUserGuid, clientSearchGuid);
+            }
 
             return bClone;
         }
@@ -118,12 +121,11 @@ namespace RennoTro
                         ISynchronizeInvoke target = invoker.Target as ISynchronizeInvoke;
                         try
                         {
-                            // Handlers on a synchronizing target, such as a UI control, run on its
-                            // thread through Invoke; others run on this thread. Invoke blocks
-                            // while _syncroot is held.
+                            // Handlers on a synchronizing target, such as a UI control, are queued
+                            // to its thread through BeginInvoke; others run on this thread.
                             if (target != null && target.InvokeRequired)
                             {
-                                target.Invoke(invoker, new object[] { this, e });
+                                target.BeginInvoke(invoker, new object[] { this, e });
                             }
                             else
                             {

@@ -186,6 +186,7 @@ namespace RennoTro
         {
             List<long> lIDS = new List<long>();
 
+            lock (((ICollection)this.m_UcServerSearchIds).SyncRoot)
             lock (((ICollection)this.m_gSearch2gUser).SyncRoot)
             {
                 foreach (KeyValuePair<Guid, List<Guid>> entry in this.m_gSearch2gUser)
@@ -197,8 +198,8 @@ namespace RennoTro
                     {
                         if (gUser == gCheckUser)
                         {
-                            // GetId takes the search-id lock while the user-map lock is already
-                            // held.
+                            // GetId takes the search-id lock again. It is already held, and
+                            // Monitor locks are re-entrant.
                             long lID = this.GetId(gSearch);
 
                             if (lID != -1)
@@ -222,7 +223,7 @@ namespace RennoTro
         /// Acquire a new id. It will try and find already deleted Ids. If none is found, we assign a new one.
         /// It also adds the user id to the Id setIds thus linking the user owning numbers.
         /// If the search already holds an Id, the old Id is put onto the removed list and the
-        /// search entry is dropped.
+        /// search entry is mapped to the new Id.
         /// </summary>
         /// <param name="gSearch"></param>
         /// <param name="gUser"></param>
@@ -256,11 +257,6 @@ namespace RennoTro
                         // an empty instance returns 0 and leaves the counter at 1.
                         tID = this.m_LastID;
                         this.m_LastID++;
-                        if (this.m_UcServerSearchIds.ContainsKey(gSearch))
-                        {
-                            this.m_UcServerSearchIds.Remove(gSearch);
-                        }
-                        this.m_UcServerSearchIds.Add(gSearch, tID);
                     }
 
                     // If it is valid put it onto the list to be deleted.
@@ -268,8 +264,13 @@ namespace RennoTro
                     {
                         this.m_deletedIDs.Add(clId);
                         this.m_UcServerSearchIds.Remove(gSearch);
-                        return tID;
                     }
+
+                    if (this.m_UcServerSearchIds.ContainsKey(gSearch))
+                    {
+                        this.m_UcServerSearchIds.Remove(gSearch);
+                    }
+                    this.m_UcServerSearchIds.Add(gSearch, tID);
                 }
             }
 

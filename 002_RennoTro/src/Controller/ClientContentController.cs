@@ -134,7 +134,8 @@ namespace RennoTro.Controller
                     MemoryStream fileToRead = new MemoryStream(xmlContentValue);
                     xDocument = XDocument.Load(fileToRead);
                 }
-                // A successful call with no content bytes returns true while xDocument stays null.
+                // A successful call with no content bytes returns true with an empty document.
+                if (xDocument == null) xDocument = new XDocument();
                 return true;
             }
             else if (iRetError == E_PROTOCOLERROR.PROTERR_ROSE_REJECTEDRESPONSE)
@@ -144,14 +145,17 @@ namespace RennoTro.Controller
                 requestError.u8sErrorString = getError.u8sErrorString;
                 error4User = new ErrorInfo(iRetError, requestError);
                 // A missing file on the server is expected for a user who has never stored
-                // content. It is logged at debug level only, but the method still returns false
-                // with error4User set.
+                // content. It is logged at debug level only, and an empty document is returned so
+                // that the skeleton can be created.
                 if (getError.iErrorDetail != null && getError.iErrorDetail.mValue == ENETERR_FILEMISSING)
                 {
                     if (m_Log.IsDebugEnabled)
                     {
                         m_Log.Debug("GetClientXmlContent for user [{0}] Error: {1}", m_Client.sUserName, error4User.GetError4Log());
                     }
+                    xDocument = new XDocument();
+                    error4User = null;
+                    return true;
                 }
                 else
                 {
@@ -311,15 +315,16 @@ namespace RennoTro.Controller
         private void Init()
         {
             // The favorites lock makes loading happen once even when several callers hit an
-            // uninitialised controller at the same time.
+            // uninitialised controller at the same time. The get/set lock is taken first, in the
+            // same order as the update handler.
+            lock (m_asnXMLGetSetObject)
             lock (m_favoriteCacheLockObject)
             {
                 if (bInitDone) return;
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("Init");
                 
-                // The dictionary may be null after CleanFavoriteCache, so it is recreated before
-                // filling.
+                // The dictionary is recreated before filling if it is null.
                 if (m_CachedFavorites == null)
                 {
                     m_CachedFavorites = new Dictionary<string, ClientContentContact>();
@@ -365,6 +370,7 @@ namespace RennoTro.Controller
                 base.CleanUp();
                 // Cleared last, so the next use after CleanUp loads everything again.
                 bInitDone = false;
+                m_reloadXML = true;
             }
         }
 
@@ -393,8 +399,8 @@ namespace RennoTro.Controller
                 // Set the reload flag before Init runs, so the next GetXmlContent fetches a fresh
                 // copy from the server instead of returning the document already held in memory.
                 m_reloadXML = true;
-                // This clears the favorites dictionary, sets the field to null and also sets
-                // m_XmlContent to null. Init recreates the dictionary, and the server fetch
+                // This clears the favorites dictionary and also sets m_XmlContent to null. Init
+                // refills the dictionary, and the server fetch
                 // repopulates the document.
                 this.CleanFavoriteCache();
                 // Reset the flag here because Init returns at once while bInitDone is true.
@@ -468,7 +474,7 @@ namespace RennoTro.Controller
             List<ContactGroup> contactGroups = new List<ContactGroup>();
 
             
-            foreach (ContactGroupList contactGroupList in GetGroupList(out error4User))
+            foreach (ContactGroupList contactGroupList in GetGroupList(out error4User) ?? new List<ContactGroupList>())
             {
                 ContactGroupCluster contactGroupCluster = new ContactGroupCluster(contactGroupList.ID, contactGroupList.Name);
 
@@ -502,7 +508,7 @@ namespace RennoTro.Controller
             List<ContactGroupCluster> contactGroupClusters = new List<ContactGroupCluster>();
             List<ContactGroup> contactGroups = new List<ContactGroup>();
 
-            foreach (ContactGroupList contactGroupList in GetGroupList(out error4User))
+            foreach (ContactGroupList contactGroupList in GetGroupList(out error4User) ?? new List<ContactGroupList>())
             {
                 ContactGroupCluster contactGroupCluster = new ContactGroupCluster(contactGroupList.ID, contactGroupList.Name);
 
@@ -582,7 +588,7 @@ namespace RennoTro.Controller
         internal bool ModifyContact(NetDatabaseContact contact, out ErrorInfo error4User)
         {
             bool retval = false;
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 XDocument xmlContentDoc = this.GetXmlContent(out error4User);
@@ -613,7 +619,7 @@ namespace RennoTro.Controller
         internal bool ModifyGroup(ContactGroupList contactGroupList, ContactGroup contactGroup, out ErrorInfo error4User)
         {
             bool retval = false;
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 var xmlContentDoc = this.GetXmlContent(out error4User);
@@ -639,7 +645,7 @@ namespace RennoTro.Controller
         internal bool RemoveGroup(ContactGroupList groupList, ContactGroup contactGroup, out ErrorInfo error4User)
         {
             bool retval = false;
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 error4User = null;
                 var xmlContentDoc = this.GetXmlContent(out error4User);
@@ -662,7 +668,7 @@ namespace RennoTro.Controller
         internal bool AddGroup(ContactGroupList groupList, ref ContactGroup contactGroup, out ErrorInfo error4User)
         {
             bool retval = false;
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             { 
                 error4User = null;
                 var xmlContentDoc = this.GetXmlContent(out error4User);
@@ -736,7 +742,12 @@ namespace RennoTro.Controller
             bool retval = false;
             string sCurrentId = "";
 
-            // A null group passes this check, but later steps use its ids.
+            // A null group is rejected first, because later steps use its ids.
+            if (contactGroup == null)
+            {
+                error4User = new ErrorInfo(-11L, -2408L, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.ERRSOURCE_WEDGE);
+                return null;
+            }
             if ((contactGroup != null) && (!contactGroup.IsEditable))
             {
                 string msg = string.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.",
@@ -872,7 +883,13 @@ namespace RennoTro.Controller
             string sCurrentId = "";
             error4User = null;
             List<ClientContentContact> returnValues = new List<ClientContentContact>();
+            List<string> contactIds = new List<string>();
 
+            if (contactGroup == null)
+            {
+                error4User = new ErrorInfo(-11L, -2408L, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.ERRSOURCE_WEDGE);
+                return null;
+            }
             if ((contactGroup != null) && (!contactGroup.IsEditable))
             {
                 string msg = string.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.",
@@ -884,7 +901,7 @@ namespace RennoTro.Controller
                 return null;
             }
 
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
                 bool hasEditableGroups = true;
 
@@ -925,6 +942,7 @@ namespace RennoTro.Controller
 
                     foreach (NetDatabaseContact contact in contactList)
                     {
+                        sCurrentId = "";
                         XElement editItem = GetContactElement(xmlContentDoc, contact);
 
                         if (editItem != null)
@@ -943,6 +961,8 @@ namespace RennoTro.Controller
                             xmlContactData.Add(contact.GetXmlContent(ref sCurrentId));
                             retval = true;
                         }
+
+                        contactIds.Add(sCurrentId);
 
                         if (hasEditableGroups)
                         {
@@ -987,17 +1007,19 @@ namespace RennoTro.Controller
 
                 if (this.SetClientXmlContent(retval, out error4User))
                 {
-                    ClientContentContact storeClientContent = null;
-                    lock (((ICollection)m_CachedFavorites).SyncRoot)
-                    {
-                        if (m_CachedFavorites.ContainsKey(sCurrentId))
-                        {
-                            storeClientContent = (ClientContentContact)m_CachedFavorites[sCurrentId].Clone();
-                        }
-                    }
-
+                    int contactIndex = 0;
                     foreach (NetDatabaseContact contact in contactList)
                     {
+                        sCurrentId = contactIds[contactIndex++];
+                        ClientContentContact storeClientContent = null;
+                        lock (((ICollection)m_CachedFavorites).SyncRoot)
+                        {
+                            if (m_CachedFavorites.ContainsKey(sCurrentId))
+                            {
+                                storeClientContent = (ClientContentContact)m_CachedFavorites[sCurrentId].Clone();
+                            }
+                        }
+
                         ClientContentContact clientContent = new ClientContentContact(sCurrentId, (NetDatabaseContact)contact.Clone());
 
                         if (storeClientContent != null)
@@ -1022,7 +1044,7 @@ namespace RennoTro.Controller
         {
             bool retval = false;
             string sCurrentId = "";
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             {
 
                 bool contentModified = true;
@@ -1046,6 +1068,11 @@ namespace RennoTro.Controller
                     // The nested call saves on its own, which also triggers a reload. Its result
                     // decides whether a group item is added.
                     contentModified = this.ModifyContact(contact, out error4User);
+                    if (contentModified)
+                    {
+                        xmlContentDoc = this.GetXmlContent(out error4User);
+                        if (error4User != null) return null;
+                    }
                     retval = true;
                 }
 
@@ -1101,7 +1128,7 @@ namespace RennoTro.Controller
         internal bool RemoveContacts(List<ClientContentContact> contacts, List<ContactGroup> contactGroups, out ErrorInfo error4User)
         {
             bool retval = false;
-            lock (m_XmlContent)
+            lock (m_asnXMLGetSetObject)
             { 
                 XDocument xmlContentDoc = this.GetXmlContent(out error4User);
                 if (error4User != null) return false;
@@ -2105,8 +2132,8 @@ namespace RennoTro.Controller
         }
 
         /// <summary>
-        /// After this, m_CachedFavorites is null until Init runs again, and the get and remove
-        /// helpers return null or false in the meantime.
+        /// After this, m_CachedFavorites is empty until Init fills it again. The dictionary itself
+        /// stays, so other threads can still lock its SyncRoot.
         /// </summary>
         private void CleanFavoriteCache()
         {
@@ -2117,7 +2144,6 @@ namespace RennoTro.Controller
                     this.m_CachedFavorites.Clear();
                     this.m_XmlContent = null;
                 }
-                this.m_CachedFavorites = null;
                 if (m_Log.IsDebugEnabled) m_Log.Debug("FavoriteCache geleert und zurückgesetzt.");
             }
         }

@@ -713,8 +713,8 @@ namespace RennoTro.Controller
             // initiate the ResetEvent => Komplettvorgänge!
             OSThreading.AutoResetEvent AsynOpenWait = new OSThreading.AutoResetEvent(false);
             // The wait handle is registered before the request is sent, so a completion arriving
-            // during or right after the invoke can already find it. Entries added here are never
-            // removed, so each call leaves one entry in m_mapOpenCompletions.
+            // during or right after the invoke can already find it. The entry is removed and the
+            // handle disposed once this call no longer waits on it.
             lock (((ICollection)m_mapOpenCompletions).SyncRoot)
                 m_mapOpenCompletions[completionid] = AsynOpenWait;
  
@@ -785,6 +785,12 @@ namespace RennoTro.Controller
                     // and wait for the complete Operation-Event!
                     AsynOpenWait.WaitOne(10000);
                 }
+            }
+
+            lock (((ICollection)m_mapOpenCompletions).SyncRoot)
+            {
+                m_mapOpenCompletions.Remove(completionid);
+                AsynOpenWait.Dispose();
             }
 
             // This sleep runs only when contacts were opened and no completion wait took place. A

@@ -66,6 +66,7 @@ namespace RennoTro.Controller
 
         private void protocol_SettingsGlobalDynamicRightsChanged(object sender, AsnSettingsGlobalDynamicRightsChangedArgument argument)
         {
+            ContactChangeArgs changeArgs = null;
             lock (_syncroot)
             {
                 // The snapshot must be cloned before the replace call below; without the clone the
@@ -95,13 +96,18 @@ namespace RennoTro.Controller
                         ContactChangeArgs4Store args4Store = new ContactChangeArgs4Store(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, oldContacts, newContacts, currentRightsData, newRightsData);
                         m_Client.AddEvent(null, args4Store, E_UCEVENTSTORE_ARG_TYPE.ContactChangeEventArgs);
                     }
-                    OnDynamicRightsChanges(new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts));
+                    changeArgs = new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts);
                 }
+            }
+            if (changeArgs != null)
+            {
+                OnDynamicRightsChanges(changeArgs);
             }
         }
 
         private void protocol_SettingsDynamicGroupRightsChanged(object sender, AsnSettingsDynamicGroupRightsChangedArgument argument)
         {
+            ContactChangeArgs changeArgs = null;
             lock (_syncroot)
             {
                 // A missing list or missing elements ends the handler without touching stored
@@ -138,13 +144,18 @@ namespace RennoTro.Controller
                         ContactChangeArgs4Store args4Store = new ContactChangeArgs4Store(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, oldContacts, newContacts, currentRightsData, newRightsData);
                         m_Client.AddEvent(null, args4Store, E_UCEVENTSTORE_ARG_TYPE.ContactChangeEventArgs);
                     }
-                    OnDynamicRightsChanges(new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts));
+                    changeArgs = new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts);
                 }
+            }
+            if (changeArgs != null)
+            {
+                OnDynamicRightsChanges(changeArgs);
             }
         }
 
         private void protocol_SettingsDynamicRightsChanged(object sender, AsnSettingsDynamicRightsChangedArgument argument)
         {
+            ContactChangeArgs changeArgs = null;
             lock (_syncroot)
             {
                 if (argument.seqDynamicRightsList == null) { return; }
@@ -161,20 +172,19 @@ namespace RennoTro.Controller
                 List<ClientContentContact> oldContacts = new List<ClientContentContact>();
                 List<ClientContentContact> newContacts = new List<ClientContentContact>();
 
-                // Individual rights are only collected for contacts that are currently opened;
-                // entries for other contacts are left out of the replacement list below.
+                // Individual rights are collected for every received entry; change lists are
+                // only built for contacts that are currently opened.
                 foreach (AsnUserDynamicRights dynamicRight in argument.seqDynamicRightsList.elements)
                 {
                     string oId = Common.Asn1ToString(dynamicRight.u8sObjectID);
+                    UserDynamicRights newDynRight = new UserDynamicRights(dynamicRight);
+                    newIndividualRights.Add(newDynRight);
 
                     Contact contactObj = m_Client._ContactController.GetOpenedContact(oId);
                     if (contactObj != null)
                     {
                         // get the old values
                         UserDynamicRights oldDynRight = this.GetEffectivUserRights(oId, currentRightsData, null);
-
-                        UserDynamicRights newDynRight = new UserDynamicRights(dynamicRight);
-                        newIndividualRights.Add(newDynRight);
 
                         if (!newDynRight.Equals(oldDynRight))
                         {
@@ -220,8 +230,12 @@ namespace RennoTro.Controller
                         ContactChangeArgs4Store args4Store = new ContactChangeArgs4Store(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, oldContacts, newContacts, currentRightsData, newRightsData);
                         m_Client.AddEvent(null, args4Store, E_UCEVENTSTORE_ARG_TYPE.ContactChangeEventArgs);
                     }
-                    OnDynamicRightsChanges(new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts));
+                    changeArgs = new ContactChangeArgs(ContactChangeEventType.UPDATE_DYNAMICRIGHTS, newContacts);
                 }
+            }
+            if (changeArgs != null)
+            {
+                OnDynamicRightsChanges(changeArgs);
             }
         }
 
@@ -229,7 +243,6 @@ namespace RennoTro.Controller
 
         private void OnDynamicRightsChanges(ContactChangeArgs e)
         {
-            lock (_syncroot)
             {
                 m_Log.Trace("OnDynamicRightsChanges: [{0}] {1}", e.EventType, m_Client.ToLogString());
                 // Copying the delegate first means a handler removed concurrently cannot turn the
@@ -242,7 +255,7 @@ namespace RennoTro.Controller
                     {
                         // Handlers whose target implements ISynchronizeInvoke (for example a
                         // WinForms control) are marshalled to the target's thread with a blocking
-                        // Invoke; others run on the protocol thread while _syncroot is still held.
+                        // Invoke; others run on the protocol thread.
                         ISynchronizeInvoke syncer = handler.Target as ISynchronizeInvoke;
                         try
                         {

@@ -78,8 +78,7 @@ namespace RennoTro.Controller
             }
 
             // The two locks are taken in the order list, then counters. GetMissedCalls takes them
-            // the other way round on its cached path (counters, then list), so changing either
-            // order needs care.
+            // in the same order on both of its paths, so changing either order needs care.
             lock (((System.Collections.ICollection)m_missingCallJournalList).SyncRoot)
             {
                 lock (((System.Collections.ICollection)m_JournalCounters).SyncRoot)
@@ -361,12 +360,15 @@ namespace RennoTro.Controller
                         && findOptions.newSearch == false
                         && findOptions.eTag != Guid.Empty)
                 {
-                    // A cache hit returns the cached list object itself, not a copy. Changes made
-                    // later by journal events show up in it.
+                    // A cache hit returns a copy of the cached list, taken under the cache lock.
+                    // Changes made later by journal events do not show up in it.
                     JournalCacheResult journalCacheResult = (JournalCacheResult)m_cacheManager.GetCacheResultDatas(userGuid, findOptions.eTag);
                     if (journalCacheResult != null)
                     {
-                        journalEntries = journalCacheResult.JournalEntries;
+                        lock (((System.Collections.ICollection)m_cacheManager).SyncRoot)
+                        {
+                            journalEntries = new List<NetDatabaseJournal>(journalCacheResult.JournalEntries);
+                        }
                         return true;
                     }
                     else
@@ -470,13 +472,13 @@ namespace RennoTro.Controller
                 // Answer from "cache"
                 if (!bForceRequest)
                 {
-                    lock (((System.Collections.ICollection)m_JournalCounters).SyncRoot)
+                    lock (((System.Collections.ICollection)m_missingCallJournalList).SyncRoot)
                     {
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetMissedCalls [Forced={0}] {1}", bForceRequest, m_Client.ToLogString());
 
                         journalCounters = new Dictionary<E_JOURNAL_COUNTER_TYPES,long>();
 
-                        lock (((System.Collections.ICollection)m_missingCallJournalList).SyncRoot)
+                        lock (((System.Collections.ICollection)m_JournalCounters).SyncRoot)
                         {
                             // Missing categories are filled in with 0, so the result always holds
                             // all four keys and callers can index them directly.
@@ -507,7 +509,7 @@ namespace RennoTro.Controller
 
                         // The cached path also updates the PBX counter, keeping it in step with
                         // the event-driven counters.
-                        m_nMissingCallCounter = m_JournalCounters[E_JOURNAL_COUNTER_TYPES.PBXCalls];
+                        m_nMissingCallCounter = journalCounters[E_JOURNAL_COUNTER_TYPES.PBXCalls];
                     }
                     if (m_Log.IsDebugEnabled) m_Log.Debug("GetMissedCalls [Forced={0}] [Counter={1}] {2}", bForceRequest, m_nMissingCallCounter, m_Client.ToLogString());
 

@@ -188,6 +188,8 @@ namespace RennoTro.Controller
                 if (m_Log.IsDebugEnabled)
                     m_Log.Debug("asn1Call Invoke_asnSetSettingsDynamicRights {0}", m_Client.ToLogString());
                 iResult = m_Connection.protocol.Invoke_asnSetSettingsDynamicRights(asnSetDynRightArg, asnSetDynRightsResult, requestError, -1);
+                if (iResult == 0)
+                    reloadDynamicRights = true;
 
                 if (iResult != 0)
                 {

@@ -389,9 +389,12 @@ namespace RennoTro.Controller
             if (netDatabaseTaskFindOptions.newSearch == false && netDatabaseTaskFindOptions.eTag != Guid.Empty)
             {
 
-                var oEntry = (RennoTro.Caching.TaskCacheResult)m_cacheManager.GetCacheResultDatas(userGuid, netDatabaseTaskFindOptions.eTag);
-                if (oEntry != null)
-                    return oEntry.Tasks;
+                lock (((System.Collections.ICollection)m_cacheManager).SyncRoot)
+                {
+                    var oEntry = (RennoTro.Caching.TaskCacheResult)m_cacheManager.GetCacheResultDatas(userGuid, netDatabaseTaskFindOptions.eTag);
+                    if (oEntry != null)
+                        return new List<NetDatabaseTask>(oEntry.Tasks);
+                }
 
                 error4User = new ErrorInfo(-6, -2016, "Der ETag ist ungültig.", E_ERRORSOURCE.LOCAL);
                 return null;

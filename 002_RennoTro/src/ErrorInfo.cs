@@ -109,7 +109,10 @@ namespace RennoTro
                     if (asn1Error != null)
                     {
                         //Specific Asn1 error
-                        m_lErrorDetail = asn1Error.iErrorDetail.mValue;
+                        if (asn1Error.iErrorDetail != null)
+                        {
+                            m_lErrorDetail = asn1Error.iErrorDetail.mValue;
+                        }
                         m_sError = IxmeRen.Common.Asn1ToString(asn1Error.u8sErrorString);
                     }
                     else

@@ -458,18 +458,21 @@ namespace RennoTro.Eventing
             }
 
             bool HasAdded = false;
-            // Enumerates m_EventSessions without its lock; a session added or removed at the same
-            // time makes the enumeration throw.
-            foreach (Guid eventQueueKey in m_EventSessions.Keys)
+            // Enumerates m_EventSessions under its lock, so sessions cannot be added or removed
+            // during the enumeration.
+            lock (((ICollection)m_EventSessions).SyncRoot)
             {
-                ClientEventSession SimpleSession = null;
-                if (m_EventSessions.TryGetValue(eventQueueKey, out SimpleSession))
+                foreach (Guid eventQueueKey in m_EventSessions.Keys)
                 {
-                    HasAdded = SimpleSession.AddEvent(eventObject, eventArgument, type);
-                    if (m_Log.IsDebugEnabled)
+                    ClientEventSession SimpleSession = null;
+                    if (m_EventSessions.TryGetValue(eventQueueKey, out SimpleSession))
                     {
-                        m_Log.Debug("AddEvent [Session={0}] [Arg={1}] [Type={2}] [Added={3}] {4}",
-                            eventQueueKey, eventArgument, type, HasAdded, m_sClientLogIdentifier);
+                        HasAdded = SimpleSession.AddEvent(eventObject, eventArgument, type);
+                        if (m_Log.IsDebugEnabled)
+                        {
+                            m_Log.Debug("AddEvent [Session={0}] [Arg={1}] [Type={2}] [Added={3}] {4}",
+                                eventQueueKey, eventArgument, type, HasAdded, m_sClientLogIdentifier);
+                        }
                     }
                 }
             }

@@ -998,7 +998,7 @@ namespace RennoTro {
 
                 // Returns true when nothing is monitored under that number, so stopping a line
                 // that is not open counts as success.
-                if (!IsLineAlreadyMonitored(sLine.sPhoneNumber)) {
+                if (!IsLineAlreadyMonitored(sLine.sLinePhoneNumber)) {
                     return true;
                 }
 

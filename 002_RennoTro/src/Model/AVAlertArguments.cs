@@ -863,9 +863,13 @@ namespace RennoTro.Model
         /// <returns></returns>
         internal AsnAVNewCallArgument GetAsnObject()
         {
-            // CallAndConnectionId is not written back, so a parse-then-encode round trip drops it.
+            // CallAndConnectionId is written back when set, so a parse-then-encode round trip keeps it.
             AsnAVNewCallArgument asnStrc = new AsnAVNewCallArgument();
             asnStrc.callType = new Com.Garlabex.Asn1.Runtime.Asn1Integer(lCallType);
+            if (CallAndConnectionId != null)
+            {
+                asnStrc.callAndConnectionID = CallAndConnectionId.GetAsnObject();
+            }
             asnStrc.endpointIDFrom = Common.EnsureAsn1String(endpointIdFrom);
             asnStrc.u8sUriFrom = Common.EnsureAsn1String(sUriFrom);
             asnStrc.u8sUriTo = Common.EnsureAsn1String(sUriTo);

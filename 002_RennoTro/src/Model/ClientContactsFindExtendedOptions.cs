@@ -79,7 +79,7 @@ namespace RennoTro.Model
                 result.contactGroupId = string.Copy(this.contactGroupId);
             if (this.contactGroupClusterId != null)
                 result.contactGroupClusterId = string.Copy(this.contactGroupClusterId);
-            // storeID is not carried over to the clone.
+            result.storeID = this.storeID;
             result.ignoreLineContacts = ignoreLineContacts;
             return result;
         }

@@ -273,11 +273,11 @@ namespace RennoTro.Model
             ContactGroup group = new ContactGroup
             {
                 IsEditable = IsEditable,
-                GroupId = string.Copy(GroupId),
-                GroupName = string.Copy(GroupName),
-                OrderBy = string.Copy(OrderBy),
+                GroupId = GroupId == null ? null : string.Copy(GroupId),
+                GroupName = GroupName == null ? null : string.Copy(GroupName),
+                OrderBy = OrderBy == null ? null : string.Copy(OrderBy),
                 Autorefresh = Autorefresh,
-                GroupClusterId = string.Copy(GroupClusterId)
+                GroupClusterId = GroupClusterId == null ? null : string.Copy(GroupClusterId)
             };
 
 

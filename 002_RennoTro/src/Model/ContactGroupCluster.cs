@@ -250,9 +250,12 @@ namespace RennoTro.Model
 			ContactGroupCluster result = new ContactGroupCluster (ClusterId, ClusterName);
 			result.IsEditable = IsEditable;
 			result.m_ContactGroups = new Dictionary<string, ContactGroup> ();
-			foreach (ContactGroup group in m_ContactGroups.Values)
+			lock (((System.Collections.ICollection)m_ContactGroups).SyncRoot)
 			{
-				result.m_ContactGroups.Add (group.GroupId, group);
+				foreach (ContactGroup group in m_ContactGroups.Values)
+				{
+					result.m_ContactGroups.Add (group.GroupId, group);
+				}
 			}
 			return result;
 		}
@@ -260,9 +263,11 @@ namespace RennoTro.Model
 
         public override bool Equals(object obj)
         {
-            // The cast throws on objects of another type, and a null argument throws on member
-            // access. The contained groups are not compared.
-            ContactGroupCluster contactGroupCluster = (ContactGroupCluster)obj;
+            // Null and objects of another type are never equal. The contained groups are not
+            // compared.
+            ContactGroupCluster contactGroupCluster = obj as ContactGroupCluster;
+            if (contactGroupCluster == null)
+                return false;
             if ((contactGroupCluster.ClusterId != this.ClusterId) ||
                 (contactGroupCluster.ClusterName != this.ClusterName) ||
                 (contactGroupCluster.IsEditable != this.IsEditable))

@@ -170,9 +170,12 @@ namespace RennoTro.Model
 
 		public override bool Equals(object obj)
 		{
-			// The direct cast throws InvalidCastException for other types, and comparing with null
-			// throws NullReferenceException; contained groups are not compared.
-			ContactGroupList compareClone = (ContactGroupList)obj;
+			// Null or an object of another type gives false; contained groups are not compared.
+			ContactGroupList compareClone = obj as ContactGroupList;
+			if (compareClone == null)
+			{
+				return (false);
+			}
 
 			if ((compareClone.ID != ID) ||
 			    (compareClone.Name != Name) || 

@@ -70,8 +70,7 @@ namespace RennoTro.Model
         
 
         /// <summary>
-        /// Outgoing times are written with ToOADate, which is not the seconds-since-1970 form read
-        /// in the constructor, so a round trip changes their meaning.
+        /// Outgoing times are written as seconds since 1970, the same form read in the constructor.
         /// </summary>
         internal AsnConversationLog GetAsnObject()
         {
@@ -98,10 +97,10 @@ namespace RennoTro.Model
             asnConversationLog.listLastConversationParties = new AsnConversationParties(asnConversationParties);
 
             // optionalParams is only set by the ASN constructor; a log built with new
-            // ConversationLog() throws a NullReferenceException here.
-            asnConversationLog.optionalParams = optionalParams.GetAsnObject();
-            asnConversationLog.stUTCTimeEnd = new SystemTime(dateUTCTimeEnd.ToOADate());
-            asnConversationLog.stUTCTimeStart = new SystemTime(dateUTCTimeStart.ToOADate());
+            // ConversationLog() leaves it null, and it is then sent as null.
+            asnConversationLog.optionalParams = optionalParams == null ? null : optionalParams.GetAsnObject();
+            asnConversationLog.stUTCTimeEnd = new SystemTime((double)(long)(dateUTCTimeEnd - new DateTime(1970, 1, 1)).TotalSeconds);
+            asnConversationLog.stUTCTimeStart = new SystemTime((double)(long)(dateUTCTimeStart - new DateTime(1970, 1, 1)).TotalSeconds);
             asnConversationLog.u8sBody = IxmeRen.Common.EnsureAsn1String(sBody);
             asnConversationLog.u8sConversationID = IxmeRen.Common.EnsureAsn1String(sConversationID);
             asnConversationLog.u8sOwnerContactID = IxmeRen.Common.EnsureAsn1String(sOwnerContactID);

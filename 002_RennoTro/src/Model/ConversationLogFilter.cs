@@ -141,15 +141,15 @@ namespace RennoTro.Model
         #region Internal constructors
 
         /// <summary>
-        /// Incoming times are read with FromOADate, while outgoing times are written as Unix
-        /// seconds, so a filter sent and read back does not keep the same times.
+        /// Incoming times are read as Unix seconds, matching how outgoing times are written, so a
+        /// filter sent and read back keeps the same times.
         /// </summary>
         internal ConversationLogFilter(AsnConversationLogFilter filter)
         {
             this.boAppendAnyUnreadMessage = filter.boAppendAnyUnreadMessage.mValue;
             this.boOnlyUnread = filter.boOnlyUnread.mValue;
-            this.dateUTCTimeStart = Common.FromOADate(((Asn1Real)filter.stUTCTimeStart).mValue);
-            this.dateUTCTimeEnd = Common.FromOADate(((Asn1Real)filter.stUTCTimeEnd).mValue);
+            this.dateUTCTimeStart = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(((Asn1Real)filter.stUTCTimeStart).mValue);
+            this.dateUTCTimeEnd = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(((Asn1Real)filter.stUTCTimeEnd).mValue);
             this.sFilter = ((Asn1CharString)filter.u8sFilter).mValue;
             this.optionalParams = new OptionalParameters(filter.optionalParams);
 

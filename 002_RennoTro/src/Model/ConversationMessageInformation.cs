@@ -71,7 +71,7 @@ namespace RennoTro.Model
         #region Internal methods
 
         /// <summary>
-        /// Requires optionalParams and senderParty to be non-null; the send time goes out as Unix
+        /// Requires senderParty to be non-null; a null optionalParams is left out; the send time goes out as Unix
         /// seconds.
         /// </summary>
         internal AsnConversationMessageInformation GetAsnObject()
@@ -81,7 +81,7 @@ namespace RennoTro.Model
             ASNObj.bRead = new Asn1Boolean(bRead);
             ASNObj.binFileData = new Asn1OctetString(binFileData);
             ASNObj.iConversationMessageEvent = new Asn1Integer((long)ConversationMessageEvent);
-            ASNObj.optionalParams = optionalParams.GetAsnObject();
+            ASNObj.optionalParams = optionalParams != null ? optionalParams.GetAsnObject() : null;
             ASNObj.rFileBlockNumber = new Asn1Real(rFileBlockNumber);
             ASNObj.rFileSize = new Asn1Real(rFileSize);
             ASNObj.senderParty = senderParty.GetAsnObject();

@@ -102,6 +102,10 @@ namespace RennoTro.Model
             bConferenceCtlr = ctiCallInformation.bConferenceCtlr;
             bIsUnknownHoldContact = ctiCallInformation.bIsUnknownHoldContact;
             lRemoteContactSource = ctiCallInformation.lRemoteContactSource; // Nur Out. ......
+            if (ctiCallInformation.projectPinRule != null)
+            {
+                projectPinRule = (ProjectPinRule)ctiCallInformation.projectPinRule.Clone();
+            }
             sHoldNumberSC = ctiCallInformation.sHoldNumberSC;           
             sConferenceCtlrID = ctiCallInformation.sConferenceCtlrID;   
             sLocalNumberSC = ctiCallInformation.sLocalNumberSC;

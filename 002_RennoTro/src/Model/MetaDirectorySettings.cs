@@ -126,7 +126,7 @@ namespace RennoTro.Model
                 iMetaForceSSL = new Asn1Integer(this.lMetaForceSSL),
                 iMetaUseAccount = new Asn1Integer(this.lMetaUseAccount),
                 u8sMetaUser = Common.EnsureAsn1String(this.sMetaUser),
-                ePasswordEncryption = new AsnMetaDirectoryPasswordEncryption(0),
+                ePasswordEncryption = new AsnMetaDirectoryPasswordEncryption((int)this.ePasswordEncryption),
                 u8sMetaPassword = Common.EnsureAsn1String(this.sMetaPassword),
                 iMetaUseInServer = new Asn1Integer(this.lMetaUseInServer),
                 iMetaUseInClient = new Asn1Integer(this.lMetaUseInClient)

@@ -119,10 +119,11 @@ namespace RennoTro.Model
                 // A property matches when its lower-case name ends with the element name:
                 // appending "*" to both sides turns the substring test into a suffix test. For
                 // example, element "FirstName" matches property "sFirstName", because
-                // "sfirstname*" contains "firstname*". SingleOrDefault throws if more than one
-                // property ends with the same name, so a new property must not share a suffix with
-                // an existing element name.
-                var info = m_properties.SingleOrDefault(f => (f.Name.ToLower()+"*").IndexOf(contactItem.Name.LocalName.ToLower()+"*") >= 0);
+                // "sfirstname*" contains "firstname*". A property whose name equals the element
+                // name wins; otherwise an element matching more than one property is left unmatched.
+                var matches = m_properties.Where(f => (f.Name.ToLower()+"*").IndexOf(contactItem.Name.LocalName.ToLower()+"*") >= 0).ToList();
+                var info = m_properties.FirstOrDefault(f => f.Name.Equals(contactItem.Name.LocalName, StringComparison.OrdinalIgnoreCase))
+                    ?? (matches.Count == 1 ? matches[0] : null);
                 if (info != null)
                 {
                     SetValue(info, contactItem.Value);
@@ -239,7 +240,7 @@ namespace RennoTro.Model
             sBusinessAddressPostalCode = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressPostalCode);
             sBusinessAddressState = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressState);
             sBusinessAddressStreet = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressStreet);
-            sCarTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCallbackTelephoneNumber);
+            sCarTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCarTelephoneNumber);
             sCompany = Common.Asn1ToString(asnRemoteContact.u8sCompany);
             sCompanyMainTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCompanyMainTelephoneNumber);
             sCtiServerUserName = Common.Asn1ToString(asnRemoteContact.u8sCtiServerUserName);
@@ -335,7 +336,7 @@ namespace RennoTro.Model
             contactData.u8sBusinessAddressPostalCode = Common.EnsureAsn1String(this.sBusinessAddressPostalCode);
             contactData.u8sBusinessAddressState = Common.EnsureAsn1String(this.sBusinessAddressState);
             contactData.u8sBusinessAddressStreet = Common.EnsureAsn1String(this.sBusinessAddressStreet);
-            contactData.u8sCallbackTelephoneNumber = Common.EnsureAsn1String(this.sCarTelephoneNumber);
+            contactData.u8sCarTelephoneNumber = Common.EnsureAsn1String(this.sCarTelephoneNumber);
             contactData.u8sCompany = Common.EnsureAsn1String(this.sCompany);
             contactData.u8sCompanyMainTelephoneNumber = Common.EnsureAsn1String(this.sCompanyMainTelephoneNumber);
             contactData.u8sCtiServerUserName = Common.EnsureAsn1String(this.sCtiServerUserName);
@@ -469,9 +470,10 @@ namespace RennoTro.Model
             if (propertyInfo != null)
             {
                 // The first letter of the property name selects the conversion: 's' is set as-is,
-                // 'b' goes through Convert.ToBoolean and 'l' through Convert.ToInt64. Properties
-                // with any other prefix, such as Id or ImageDatas, are silently skipped here.
-                if (propertyInfo.Name[0] == 's')
+                // 'b' goes through Convert.ToBoolean and 'l' through Convert.ToInt64. Id is set
+                // as-is too. Properties with any other prefix, such as ImageDatas, are silently
+                // skipped here.
+                if (propertyInfo.Name[0] == 's' || propertyInfo.Name == "Id")
                 {
                     propertyInfo.GetSetMethod().Invoke(this, new object[] { value });
                 }

@@ -200,6 +200,13 @@ namespace RennoTro
                         error4User = new ErrorInfo(result, asnSetSettingsDynamicRightsError.errorDetail.mValue, asnSetSettingsDynamicRightsError.u8sErrorString.mValue, E_ERRORSOURCE.SERVER);
                         m_Log.Debug(error4User.GetError4Log());
                     }
+                    else
+                    {
+                        lock (m_dynamicUserRightsLockObject)
+                        {
+                            reloadDynamicRights = true;
+                        }
+                    }
                 }
                 return (result == 0);
             }

@@ -549,7 +549,7 @@ namespace RennoTro
             sBusinessAddressPostalCode = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressPostalCode);
             sBusinessAddressState = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressState);
             sBusinessAddressStreet = Common.Asn1ToString(asnRemoteContact.u8sBusinessAddressStreet);
-            sCarTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCallbackTelephoneNumber);
+            sCarTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCarTelephoneNumber);
             sCompany = Common.Asn1ToString(asnRemoteContact.u8sCompany);
             sCompanyMainTelephoneNumber = Common.Asn1ToString(asnRemoteContact.u8sCompanyMainTelephoneNumber);
             sCtiServerUserName = Common.Asn1ToString(asnRemoteContact.u8sCtiServerUserName);
@@ -637,9 +637,9 @@ namespace RennoTro
             asnNetDatabaseContact.u8sBusinessAddressPostalCode = Common.StringToAsn1(sBusinessAddressPostalCode);
             asnNetDatabaseContact.u8sBusinessAddressState = Common.StringToAsn1(sBusinessAddressState);
             asnNetDatabaseContact.u8sBusinessAddressStreet = Common.StringToAsn1(sBusinessAddressStreet);
-            // This assignment overwrites the value set from sCallbackTelephoneNumber a few lines
-            // above, so the last assignment decides what is sent.
-            asnNetDatabaseContact.u8sCallbackTelephoneNumber = Common.StringToAsn1(sCarTelephoneNumber);
+            // The car number is sent in its own field, separate from sCallbackTelephoneNumber
+            // above.
+            asnNetDatabaseContact.u8sCarTelephoneNumber = Common.StringToAsn1(sCarTelephoneNumber);
             asnNetDatabaseContact.u8sCompany = Common.StringToAsn1(sCompany);
             asnNetDatabaseContact.u8sCompanyMainTelephoneNumber = Common.StringToAsn1(sCompanyMainTelephoneNumber);
             asnNetDatabaseContact.u8sCtiServerUserName = Common.StringToAsn1(sCtiServerUserName);
@@ -935,7 +935,10 @@ namespace RennoTro
         #region Vergleich von zwei Records
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((sSIPAddress ?? "").GetHashCode() * 397) ^ (sEntryID ?? "").GetHashCode();
+            }
         }
         /// <summary>
         /// Both null counts as equal and exactly one null counts as unequal. Otherwise ToString
@@ -1184,6 +1187,8 @@ namespace RennoTro
                 this.sLastName = remoteContact.sLastName;
             if (!string.IsNullOrWhiteSpace(remoteContact.sOfficeRoomNumber))
                 this.sOfficeRoomNumber = remoteContact.sOfficeRoomNumber;
+            if (!string.IsNullOrWhiteSpace(remoteContact.sOtherAddressCity))
+                this.sOtherAddressCity = remoteContact.sOtherAddressCity;
             if (!string.IsNullOrWhiteSpace(remoteContact.sOtherAddressCountry))
                 this.sOtherAddressCountry = remoteContact.sOtherAddressCountry;
             if (!string.IsNullOrWhiteSpace(remoteContact.sOtherAddressPostalCode))

@@ -57,11 +57,13 @@ namespace RennoTro
 
                                 //Socket.Connect() is a blocking call. You can't interrupt it. But
                                 //including Socket.BeginConnect() you get an interruptible "Connect".
-                                if (!testSocket.BeginConnect(item, null, null).AsyncWaitHandle.WaitOne(nTimeoutSec * 1000, true))
+                                IAsyncResult connectResult = testSocket.BeginConnect(item, null, null);
+                                if (!connectResult.AsyncWaitHandle.WaitOne(nTimeoutSec * 1000, true))
                                 {
                                     testSocket.Close();
                                     throw new SocketException(10060);
                                 }
+                                testSocket.EndConnect(connectResult);
                             }
                             else
                             {

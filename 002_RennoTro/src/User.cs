@@ -122,13 +122,15 @@ namespace RennoTro {
             bObjectStopped = true;
             UpdateUserLifeTime(1);
 
-            // These are the same handlers Login attaches when it creates a new client. Removing a
+            // These are the same handlers Login attaches to its client. Removing a
             // handler that was never added is a no-op.
-            _Client.ConnectionLost -= ServerConnectionLost;
-            _Client.ConnectionEstablish -= ServerConnectionEstablish;
+            if (_Client != null) {
+                _Client.ConnectionLost -= ServerConnectionLost;
+                _Client.ConnectionEstablish -= ServerConnectionEstablish;
 
-            if (_Client._MyContactController != null) {
-                _Client._MyContactController.MyContactChangesEvent -= MyContactChangesEvent;
+                if (_Client._MyContactController != null) {
+                    _Client._MyContactController.MyContactChangesEvent -= MyContactChangesEvent;
+                }
             }
 
             this.RemoveAllEventHandlers();
@@ -487,6 +489,7 @@ namespace RennoTro {
             get {
                 if (m_Admin == null) {
                     lock (_syncroot) {
+                        if (m_Admin != null) return m_Admin;
                         m_Admin = new RennoTro.Admin.Admin(this);
                     }
                 }
@@ -498,6 +501,7 @@ namespace RennoTro {
             get {
                 if (m_Appointments == null) {
                     lock (_syncroot) {
+                        if (m_Appointments != null) return m_Appointments;
                         m_Appointments = new Appointments(this);
                     }
                 }
@@ -509,6 +513,7 @@ namespace RennoTro {
             get {
                 if (m_ServerSettings == null) {
                     lock (_syncroot) {
+                        if (m_ServerSettings != null) return m_ServerSettings;
                         m_ServerSettings = new ServerSettings(this);
                         m_ServerSettings.GetEvents();
                     }
@@ -521,6 +526,7 @@ namespace RennoTro {
             get {
                 if (m_Contacts == null) {
                     lock (_syncroot) {
+                        if (m_Contacts != null) return m_Contacts;
                         m_Contacts = new Contacts(this);
                         m_Contacts.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for Contact: {0}", this.ToLogString());
@@ -534,6 +540,7 @@ namespace RennoTro {
             get {
                 if (m_ClientCapabilities == null) {
                     lock (_syncroot) {
+                        if (m_ClientCapabilities != null) return m_ClientCapabilities;
                         m_ClientCapabilities = new ClientCapabilities(this);
                         m_ClientCapabilities.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for ClientCapabilities: {0}", this.ToLogString());
@@ -547,6 +554,7 @@ namespace RennoTro {
             get {
                 if (m_ContactStatus == null) {
                     lock (_syncroot) {
+                        if (m_ContactStatus != null) return m_ContactStatus;
                         m_ContactStatus = new ContactStatus(this);
                         m_ContactStatus.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for ContactStatus: {0}", this.ToLogString());
@@ -560,6 +568,7 @@ namespace RennoTro {
             get {
                 if (m_Journal == null) {
                     lock (_syncroot) {
+                        if (m_Journal != null) return m_Journal;
                         m_Journal = new Journal(this);
                         m_Journal.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for Journal: {0}", this.ToLogString());
@@ -573,6 +582,7 @@ namespace RennoTro {
             get {
                 if (m_Tasks == null) {
                     lock (_syncroot) {
+                        if (m_Tasks != null) return m_Tasks;
                         m_Tasks = new Tasks(this);
                         m_Tasks.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for Tasks: {0}", this.ToLogString());
@@ -586,6 +596,7 @@ namespace RennoTro {
             get {
                 if (m_Lines == null) {
                     lock (_syncroot) {
+                        if (m_Lines != null) return m_Lines;
                         m_Lines = new Lines(this);
                         m_Lines.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for PhoneLines: {0}", this.ToLogString());
@@ -599,6 +610,7 @@ namespace RennoTro {
             get {
                 if (m_avCall == null) {
                     lock (_syncroot) {
+                        if (m_avCall != null) return m_avCall;
                         m_avCall = new AVCall(this);
                         m_avCall.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for AVCall: {0}", this.ToLogString());
@@ -612,6 +624,7 @@ namespace RennoTro {
             get {
                 if (m_ClientContent == null) {
                     lock (_syncroot) {
+                        if (m_ClientContent != null) return m_ClientContent;
                         m_ClientContent = new ClientContent(this);
                         m_ClientContent.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for ClientContent: {0}", this.ToLogString());
@@ -625,6 +638,7 @@ namespace RennoTro {
             get {
                 if (m_ClientContentXML == null) {
                     lock (_syncroot) {
+                        if (m_ClientContentXML != null) return m_ClientContentXML;
                         m_ClientContentXML = new ClientContentXML(this);
                         m_ClientContentXML.GetEvents();
                         if (m_Log.IsDebugEnabled) m_Log.Debug("GetEvents for ClientContentXML: {0}", this.ToLogString());
@@ -839,12 +853,14 @@ namespace RennoTro {
                 // bei einem Disconenct!
                 // bzw. Client darf nur von Login Destroyed werden
                 _Client.UpdateClientLifeTime(30);
-                // Handlers are attached and dynamic rights are reloaded only for a newly created
-                // client. A reused client already carries them, and attaching again would raise
-                // each event twice.
+                // Handlers are attached for every client, removing any earlier attachment of this
+                // User first so each event is raised once. Dynamic rights are reloaded only for a
+                // newly created client.
+                _Client.ConnectionLost -= ServerConnectionLost;
+                _Client.ConnectionLost += ServerConnectionLost;
+                _Client.ConnectionEstablish -= ServerConnectionEstablish;
+                _Client.ConnectionEstablish += ServerConnectionEstablish;
                 if (bCreatedNewClient) {
-                    _Client.ConnectionLost += ServerConnectionLost;
-                    _Client.ConnectionEstablish += ServerConnectionEstablish;
                     _Client._DynamicRightsController.ReloadDynamicRightsFromServer(out error);
                     // Null on success, so only a failed reload turns the Login result into false.
                     this.LastError = error;

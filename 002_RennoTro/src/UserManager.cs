@@ -378,10 +378,13 @@ namespace RennoTro
 
         /// <summary>
         /// Fills analysis tables with one row per user and one row per contact search. The
-        /// dictionary is read without taking any lock.
+        /// dictionary is read while holding both locks.
         /// </summary>
         internal void GetUsers4Analyse(Guid clientID, DataTable dtUser, DataTable dtSearch)
         {
+            lock (this._syncroot)
+            lock (((System.Collections.ICollection)this.m_Users).SyncRoot)
+            {
             foreach (KeyValuePair<Guid, User> pair in this.m_Users)
             {
                 User user = pair.Value;
@@ -420,6 +423,7 @@ namespace RennoTro
                         }
                     }
                 }
+            }
             }
         }
 

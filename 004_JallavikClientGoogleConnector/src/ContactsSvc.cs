@@ -233,6 +233,20 @@ namespace Jallavik.Client.GoogleConnector
                         // The API leaves Connections null when the user has no contacts; an empty
                         // list lets the cache be cleared instead of keeping stale entries.
                         if (connections.Connections == null) connections.Connections = new List<Person>();
+                        // Further result pages are appended so the whole contact list is cached.
+                        while (!string.IsNullOrEmpty(connections.NextPageToken))
+                        {
+                            connectionsRequest.PageToken = connections.NextPageToken;
+                            var page = connectionsRequest.Execute();
+                            if (page.Connections != null)
+                            {
+                                foreach (var person in page.Connections)
+                                {
+                                    connections.Connections.Add(person);
+                                }
+                            }
+                            connections.NextPageToken = page.NextPageToken;
+                        }
 
                         _log.Trace("Got {0} contacts, converting.", connections.Connections.Count());
                         var contacts = connections.Connections.Select(x => x.FromGoogleContact()).ToList();

@@ -157,6 +157,10 @@ namespace IxmeRen
                     System.Array.Copy((Array)m_DataBuffer, (Array)TransferData, iBuflength);
                     m_DataSink.OnData(TransferData);
                 }
+                else if (m_StopReceiveThread == false)
+                {
+                    RaiseOnDisconnect(m_TcpSocket);
+                }
 
                 if (m_StopReceiveThread == false)
                 {                    

@@ -208,6 +208,8 @@ namespace IxmeRen
             lock (m_socketLockObject)
             {
                 m_eStatus = E_STATUSTYP.s_offline;
+                m_SslStream = null;
+                m_NetworkStream = null;
                 try
                 {
                     IPEndPoint endPointObject = new IPEndPoint(IPAddress.Parse(m_UCAddressInformation.sIPAddress), m_UCAddressInformation.iPort);
@@ -424,7 +426,9 @@ namespace IxmeRen
             }
             catch (Exception ex)
             {
-                m_Log.Debug("Error sending data to UCServer", ex);
+                m_Log.Error("Error sending data to UCServer", ex);
+                lret = -1;
+                m_sLastError = ex.Message;
             }
             return lret;
         }

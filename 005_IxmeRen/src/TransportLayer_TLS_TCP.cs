@@ -71,7 +71,7 @@ namespace IxmeRen
                     m_TcpSocket.Connect(remoteIpEndPoint);
 
                     // Status is CONNECTED once TCP is up, before TLS is authenticated; a failed
-                    // handshake returns -1 without changing it.
+                    // handshake sets it back to DISCONNECTED and returns -1.
                     m_eStatus = E_STATUSTYP.TL_STATUS_CONNECTED;
                     m_UCAddressInformation.bIsValid = true;
 
@@ -95,11 +95,16 @@ namespace IxmeRen
 
                     bool authenticated = Authenticate();
 
-                    // Returns -1 with no OnConnect event; the listener thread is not stopped on
-                    // this path.
+                    // Returns -1 with no OnConnect event; the listener is stopped and the
+                    // connection closed on this path.
                     if (!authenticated)
                     {
+                        m_eStatus = E_STATUSTYP.TL_STATUS_DISCONNECTED;
                         m_UCAddressInformation.bIsValid = false;
+                        m_Listener.StopReceive();
+                        m_SslStream.Close();
+                        m_NetworkStream.Close();
+                        m_TcpSocket.Close();
                         return -1;
                     }
 

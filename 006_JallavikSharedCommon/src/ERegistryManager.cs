@@ -68,12 +68,11 @@ namespace Jallavik.Shared.Common
       m_RegConfigClassOrg = new TRegConfigClass();
       this.bUseSingleRegistryHive = useSameHive;
       // A failed or partial load writes the current values back, which creates the missing keys.
-      // Save only writes when the loaded values differ from the originals. After a failed load the
-      // originals are never synced, so they still hold the defaults.
+      // SaveToRegistry writes them all, whether or not they differ from the originals.
       if (!LoadFromRegistry())
       {
         m_Log.Warn("Can't read Registry Values");
-        this.Save();
+        this.SaveToRegistry();
       }
     }
 

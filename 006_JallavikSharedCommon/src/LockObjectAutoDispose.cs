@@ -109,12 +109,11 @@ namespace Jallavik.Shared.Common
 
       // The lock is acquired before the timer is armed, so time spent waiting for the lock does
       // not count toward the timeout.
-      m_LockDisposer = m_LockObject.GetLock();
+      m_LockDisposer = new LockReleaser(this, m_LockObject.GetLock());
       // One-shot timer: due time in milliseconds, no period. 300 seconds gives 300000 ms; values
       // above about 2147483 seconds overflow int.
       m_timer.Change(lockTimeoutSec * 1000, Timeout.Infinite);
-      // Disposing the returned object releases the lock but leaves the timer running, so
-      // LockTimerElapsed can still fire later.
+      // Disposing the returned object stops the timer and releases the lock.
       return m_LockDisposer;
     }
 
@@ -123,20 +122,49 @@ namespace Jallavik.Shared.Common
     /// </summary>
     public void Dispose()
     {
+      if (m_LockDisposer != null)
+      {
+        m_LockDisposer.Dispose();
+      }
+
       if (m_timer != null)
       {
         // The timer is stopped before being disposed so no further callback is queued.
         m_timer.Change(Timeout.Infinite, Timeout.Infinite);
         m_timer.Dispose();
       }
-
-      if (m_LockDisposer != null)
-      {
-        m_LockDisposer.Dispose();
-      }
     }
 
     #endregion
+
+    private sealed class LockReleaser : System.IDisposable
+    {
+      private readonly LockObjectAutoDispose m_owner;
+      private System.IDisposable m_inner;
+
+      public LockReleaser(LockObjectAutoDispose owner, System.IDisposable inner)
+      {
+        m_owner = owner;
+        m_inner = inner;
+      }
+
+      public void Dispose()
+      {
+        System.IDisposable inner = Interlocked.Exchange(ref m_inner, null);
+        if (inner == null)
+        {
+          return;
+        }
+
+        m_owner.m_timer.Change(Timeout.Infinite, Timeout.Infinite);
+        if (m_owner.m_LockDisposer == this)
+        {
+          m_owner.m_LockDisposer = null;
+        }
+
+        inner.Dispose();
+      }
+    }
 
     private void OnTimerElapsed(object sender)
     {

@@ -81,10 +81,11 @@ namespace Jallavik.Shared.Common
 
     public void Exception(Exception ex, string fmt, params object[] parameter)
     {
-      // The message, exception text and stack trace are merged into the format string, so braces
-      // in them make string.Format throw when parameters are passed.
-      string sMsg = string.Format("{0}\r\nException:\r\n{1}\r\n\r\nStacktrace:\r\n{2}\r\n\r\n", fmt, ex.Message, ex.StackTrace);
-      WriteEventLogEntry(EventLogEntryType.Error, sMsg, parameter);
+      // The message is formatted with its parameters first, then merged with the exception text
+      // and stack trace, which are written as-is.
+      string sText = ((parameter != null) && (parameter.Length > 0)) ? string.Format(fmt, parameter) : fmt;
+      string sMsg = string.Format("{0}\r\nException:\r\n{1}\r\n\r\nStacktrace:\r\n{2}\r\n\r\n", sText, ex.Message, ex.StackTrace);
+      WriteEventLogEntry(EventLogEntryType.Error, sMsg);
     }
 
     private void WriteEventLogEntry(EventLogEntryType entryType, string fmt, params object[] parameter)

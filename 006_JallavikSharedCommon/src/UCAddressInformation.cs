@@ -74,7 +74,7 @@ namespace Jallavik.Shared.Common
             // Presence Domain : Hostname : PortNumber : IPAdress : AddressFamily
             var RegularExpression =
                 new Regex(
-                    string.Format(@"^(?<domain>({0})?)[:]+(?<hostname>({1})?)[:]+(?<port>({2})?)[:]+(?<ipaddress>({3})?)[:]+(?<family>({4})?)$", @"[a-zA-Z0-9][a-zA-Z0-9.\-_]*", @"(\[[a-zA-Z0-9\%:][a-zA-Z0-9.\%:\-_]*\])|([a-zA-Z0-9:][a-zA-Z0-9.:\-_]*)", @"[0-9]+", @"(\[[a-zA-Z0-9\%:][a-zA-Z0-9.\%:\-_]*\])|([a-zA-Z0-9:][a-zA-Z0-9.:\-_]*)", @"[0-9]*"), RegexOptions.IgnorePatternWhitespace);
+                    string.Format(@"^(?<domain>({0})?)[:]+(?<hostname>({1})?)[:]+(?<port>({2})?)[:]+(?<ipaddress>({3})?)[:]+(?<family>({4})?)$", @"[a-zA-Z0-9][a-zA-Z0-9.\-_]*", @"(\[[a-zA-Z0-9\%:][a-zA-Z0-9.\%:\-_]*\])|([a-zA-Z0-9:][a-zA-Z0-9.:\-_]*)", @"-?[0-9]+", @"(\[[a-zA-Z0-9\%:][a-zA-Z0-9.\%:\-_]*\])|([a-zA-Z0-9:][a-zA-Z0-9.:\-_]*)", @"-?[0-9]*"), RegexOptions.IgnorePatternWhitespace);
             var Match = RegularExpression.Match(sInput);
 
             if (!Match.Success)

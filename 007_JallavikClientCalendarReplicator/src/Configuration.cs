@@ -57,11 +57,10 @@ namespace Jallavik.Client.CalendarReplicator
                     // Uses the 32-bit registry view, so on 64-bit Windows the keys live under the
                     // WOW6432Node branch.
                     RegistryKey subkey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32);
-                    // CreateSubKey opens the key, creating it when absent and needing write
-                    // access, so a missing JALLAVIK key does not throw here; only a missing
-                    // CalendarReplication subkey is reported below.
-                    RegistryKey rootkey = subkey.CreateSubKey("SOFTWARE\\JALLAVIK");
-                    RegistryKey _artikeyEWS = rootkey.OpenSubKey("CalendarReplication");
+                    // OpenSubKey opens the key read-only and returns null when absent; a missing
+                    // JALLAVIK or CalendarReplication key is reported below.
+                    RegistryKey rootkey = subkey.OpenSubKey("SOFTWARE\\JALLAVIK");
+                    RegistryKey _artikeyEWS = rootkey != null ? rootkey.OpenSubKey("CalendarReplication") : null;
                     if (_artikeyEWS != null)
                     {
                         // Every OpenSubKey call returns a new handle that is never disposed here;
@@ -93,7 +92,8 @@ namespace Jallavik.Client.CalendarReplicator
                     if (_artikeyEWS != null)
                         _artikeyEWS.Dispose();
 
-                    rootkey.Dispose();
+                    if (rootkey != null)
+                        rootkey.Dispose();
                     subkey.Dispose();
 
                     if (!success) return false; //stop reading if something failed

@@ -164,6 +164,10 @@ namespace Jallavik.Client.CalendarReplicator
                                 case "hostname":
                                     m_hostName = vValue;
                                     break;
+                                case "usessl":
+                                    // As in the registry, only 1 means true.
+                                    m_useSSL = vValue == "1";
+                                    break;
                                 case "portnumber":
                                     if (!Int32.TryParse(vValue, out m_portNumber))
                                     {

@@ -102,7 +102,7 @@ namespace Jallavik.Client.CalendarReplicator
                 // read general information
                 foreach (XNode xNode in xElementNode.DescendantNodes())
                 {
-                    if (xNode is XElement)
+                    if (xNode is XElement && !((XElement)xNode).Ancestors("replicatorsvc-ctiserver").Any())
                     {
                         XElement xValue = (XElement)xNode;
                         string keyName = xValue.Name.LocalName;
@@ -177,8 +177,8 @@ namespace Jallavik.Client.CalendarReplicator
                     }
                 }
 
-                // The ctiserver elements are also visited by the loop above, but none of their
-                // names match the cases, so only this reader applies them.
+                // The elements inside the ctiserver subsection are skipped by the loop above,
+                // so only this reader applies them.
                 if (xElementNode.Descendants("replicatorsvc-ctiserver").Any())
                 {
                     return m_ConfigurationDataUcServer.ReadFromXML(xElementNode.Descendants("replicatorsvc-ctiserver"));

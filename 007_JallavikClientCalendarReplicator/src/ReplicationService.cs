@@ -729,9 +729,9 @@ namespace Jallavik.Client.CalendarReplicator
             foreach (var clientCaps in capabilities)    // evaluate all users with capabilities
             {
                 var sContactId = clientCaps.sOwnerId;
-                // A profile with a null SIP address would throw in this lambda. Profiles are
+                // A profile with a null SIP address never matches in this lambda. Profiles are
                 // matched to capability owners without regard to case.
-                var profile = allUsers.FirstOrDefault(u => u.remoteContact.sSIPAddress.Equals(sContactId, StringComparison.InvariantCultureIgnoreCase));
+                var profile = allUsers.FirstOrDefault(u => string.Equals(u.remoteContact.sSIPAddress, sContactId, StringComparison.InvariantCultureIgnoreCase));
 
                 if (profile == null)
                 {

@@ -142,15 +142,15 @@ namespace MelmeDex.DataSource
                         // replaces it, and a first name is then appended, e.g. last "Meyer" and
                         // first "Anna" give "Meyer Anna". With only a first name the result is
                         // "<display name> Anna".
-                        user.sDisplayName = ucUser.remoteContact.sDisplayName;
+                        user.sDisplayName = ucUser.remoteContact != null ? ucUser.remoteContact.sDisplayName : null;
 
                         // use last name first for a better display names
-                        if (!String.IsNullOrEmpty(ucUser.remoteContact.sLastName))
+                        if (ucUser.remoteContact != null && !String.IsNullOrEmpty(ucUser.remoteContact.sLastName))
                         {
                             user.sDisplayName = ucUser.remoteContact.sLastName;
                         }
 
-                        if (!String.IsNullOrEmpty(ucUser.remoteContact.sFirstName))
+                        if (ucUser.remoteContact != null && !String.IsNullOrEmpty(ucUser.remoteContact.sFirstName))
                         {
                             user.sDisplayName = user.sDisplayName + " " + ucUser.remoteContact.sFirstName;
                         }

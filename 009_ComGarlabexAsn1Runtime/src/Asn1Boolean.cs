@@ -32,7 +32,6 @@ namespace Com.Garlabex.Asn1.Runtime
     /// <summary>
     /// Value. 
     /// </summary>
-    [NonSerialized]
     public bool mValue;
 
 

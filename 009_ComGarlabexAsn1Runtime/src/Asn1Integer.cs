@@ -256,7 +256,6 @@ public class Asn1Integer : Asn1Type {
     ///  use one of the <c>equals</c> methods instead of accessing
     ///  this variable directly. </value>
 
-    [NonSerialized]
     public long mValue;
 
     public const int TAGID = TagTypes.TAG_INTEGER;

@@ -273,7 +273,12 @@ namespace Com.Garlabex.Asn1.Runtime
             {
                 return base.GetHashCode();
             }
-            return mValue.GetHashCode();
+            int hash = 17;
+            for (int i = 0; i < mValue.Length; i++)
+            {
+                hash = unchecked(hash * 31 + mValue[i]);
+            }
+            return hash;
         }
 
         /// <summary>

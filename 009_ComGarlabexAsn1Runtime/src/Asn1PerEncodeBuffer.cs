@@ -852,9 +852,9 @@ namespace Com.Garlabex.Asn1.Runtime
         {
             int nocts, i;
 
-            // The first two arcs share one identifier octet count, so the loop starts at arc 2.
+            // The first two arcs are merged into one identifier, so the loop starts at arc 2.
             // value must hold at least two arcs.
-            nocts = 1;
+            nocts = Math.Max(1, Asn1RunTime.GetIdentBytesCount((value[0] * 40) + value[1]));
 
             for (i = 2; i < value.Length; i++)
             {

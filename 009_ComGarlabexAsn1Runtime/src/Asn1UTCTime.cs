@@ -155,11 +155,11 @@ namespace Com.Garlabex.Asn1.Runtime
 				{
 					throw new Asn1Exception("Invalid year value: " + year);
 				}
-				// A parsed two-digit year above 70 goes to the 1900s, otherwise to the 2000s: "71"
-				// gives 1971, "70" gives 2070.
+				// A parsed two-digit year from 50 goes to the 1900s, otherwise to the 2000s: "50"
+				// gives 1950, "49" gives 2049.
 				if (year < 100)
 				{
-					if (year > 70)
+					if (year >= 50)
 					{
                         year += 1900;
 					}

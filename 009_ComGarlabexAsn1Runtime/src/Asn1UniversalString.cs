@@ -80,7 +80,7 @@ namespace Com.Garlabex.Asn1.Runtime
 			
 			// Segments of a constructed encoding accumulate: idx carries the write position across
 			// calls and the array grows while keeping earlier segments.
-			if (mValue.Length == 0)
+			if (idx.mValue == 0)
 			{
 				mValue = new System.Int32[nchars];
 			}
@@ -206,6 +206,7 @@ namespace Com.Garlabex.Asn1.Runtime
 		{
 			int nchars;
 			int totalElem = 0;
+			mValue = new System.Int32[0];
 			
 			// Decode the length
 			

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Com.Garlabex.Asn1.Runtime
 {
@@ -62,7 +63,7 @@ namespace Com.Garlabex.Asn1.Runtime
 				return "0";
 			// The pattern gives one leading digit, at least one fraction digit and a decimal
 			// exponent: 180.26 gives "1.8026E2".
-			return value.ToString("#.0################E0##");
+			return value.ToString("#.0################E0##", CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -1096,14 +1096,14 @@ namespace IxmeRen
                             RejectPDU_invokedID invokeIDEncoded = null;
                             if (pinvoke.invokeID != null)
                             {
-                                invokeIDEncoded = new RejectPDU_invokedID(REJECT_INVOKEDID_CHOICE_VALUE, new Asn1Integer(INVOKEPROBLEM_UNRECOGNIZEDOPERATION));
+                                invokeIDEncoded = new RejectPDU_invokedID(REJECT_INVOKEDID_CHOICE_VALUE, pinvoke.invokeID);
                             }
                             else
                             {
                                 invokeIDEncoded = new RejectPDU_invokedID(REJECT_INVOKEDID_CHOICE_EMPTY, new Asn1Integer(INVOKEPROBLEM_MISTYPEDARGUMENT));
                             }
 
-                            RejectPDU_problem rejectProblem = new RejectPDU_problem(REJECT_PROBLEM_CHOICE_INVOKE, new Asn1Integer(INVOKEPROBLEM_MISTYPEDARGUMENT));
+                            RejectPDU_problem rejectProblem = new RejectPDU_problem(REJECT_PROBLEM_CHOICE_INVOKE, new InvokeProblem(INVOKEPROBLEM_MISTYPEDARGUMENT));
 
                             RejectPDU reject = new RejectPDU(invokeIDEncoded, rejectProblem);
                             this.SendReject(reject);

@@ -221,6 +221,8 @@ namespace IxmeRen
                         var remoteEP = new IPEndPoint(IPAddress.Parse(m_UCAddressInformation.sIPAddress),
                             m_UCAddressInformation.iPort);
 
+                        m_SslStream = null;
+                        m_NetworkStream = null;
                         m_TcpSocket = new Socket(remoteEP.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
                         m_TcpSocket.Connect(remoteEP);
@@ -452,6 +454,8 @@ namespace IxmeRen
             catch (Exception e)
             {
                 m_Log.Debug("Error sending data to UCServer", e);
+                m_sLastError = e.Message;
+                return -1;
             }
 
             return 0;

@@ -77,10 +77,11 @@ namespace Jallavik.Shared.Common
         }
         public void Exception(Exception ex, string fmt, params object[] parameter)
         {
-            // The message and stack trace are put into the format string itself. Braces in them
-            // are then read as format items whenever parameters are passed.
-            string sText = string.Format("{0}\r\nException:\r\n{1}\r\n\r\nStacktrace:\r\n{2}\r\n\r\n", fmt, ex.Message, ex.StackTrace);
-            this.WriteEventLogEntry(EventLogEntryType.Error, sText, parameter);
+            // The parameters are applied to fmt alone, so braces in the message and stack trace
+            // are written as they are.
+            string sFmt = (parameter != null) ? string.Format(fmt, parameter) : fmt;
+            string sText = string.Format("{0}\r\nException:\r\n{1}\r\n\r\nStacktrace:\r\n{2}\r\n\r\n", sFmt, ex.Message, ex.StackTrace);
+            this.WriteEventLogEntry(EventLogEntryType.Error, sText, (object[])null);
         }
 
         private void WriteEventLogEntry(EventLogEntryType entryType, string fmt, params object[] parameter)

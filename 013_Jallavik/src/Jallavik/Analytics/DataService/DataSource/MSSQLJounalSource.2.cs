@@ -92,7 +92,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
             int callTime = validateDuration ? minCallDuration : 0;
 
-            _log.Debug("Request [[{3}]] will be executed on the MSSQL database. User:{0}, Query: {1}, command: {2}", authorisizedUser.UserName, query.ToString(), command.ToString(), command.Id);
+            _log.Debug("Request [[{3}]] will be executed on the MSSQL database. User:{0}, Query: {1}, command: {2}", authorisizedUser?.UserName, query.ToString(), command.ToString(), command.Id);
 
             if (!ConfigurationManager.HasDatabaseConnection())
             {
@@ -509,7 +509,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     queryParameter.Add(new QueryParameter("outbound", "Outbound", "="));
                     queryParameter.Add(new QueryParameter("redirectingfromline", "redirectingfromline", "="));
 
-                    sqlQuery = string.Format("select SUM(case when (ContactCompany is not null and DurationConnected>{0}) then 1 else 0 end) as other, SUM(case when ((ContactCompany is null or ContactCompany = '') and DurationConnected>{0}) then 1 else 0 end) as no_company from journal where 1=1 ", minCallDuration);
+                    sqlQuery = string.Format("select SUM(case when (ContactCompany is not null and ContactCompany <> '' and DurationConnected>{0}) then 1 else 0 end) as other, SUM(case when ((ContactCompany is null or ContactCompany = '') and DurationConnected>{0}) then 1 else 0 end) as no_company from journal where 1=1 ", minCallDuration);
 
                     break;
 
@@ -904,7 +904,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     string selectStatement = "SELECT  DATEDIFF(SECOND,0,ConnectTime - StartTime) as waitDurationSec, null as callDurationSec,Internal as internal , {0} as compareValue FROM journal where ConnectTime is not null and Outbound=0 {1} union SELECT  null as waitDurationSec, DurationConnected as callDurationSec,Internal as internal , {0} as compareValue FROM journal where ConnectTime is not null ";
 
                     sqlQuery = string.Format(selectStatement, 0, "");
-                    compareWhereAdditions = $" UNION {string.Format(selectStatement, 1)}";
+                    compareWhereAdditions = $" UNION {string.Format(selectStatement, 1, "")}";
 
                     break;
 

@@ -76,15 +76,16 @@ namespace Jallavik.Analytics.DataService.DataSource
                     }
 
                     int andBeforeRange = 0;
+                    string before = "";
                     if (st > 0)
                     {
-                        andBeforeRange = lower.Substring(0, st - 1).LastIndexOf(" AND ");
+                        andBeforeRange = lower.Substring(0, st).LastIndexOf(" and ");
                         if (andBeforeRange > 0)
                         {
-                            removed = where.Substring(0, andBeforeRange - 1);
+                            before = where.Substring(0, andBeforeRange) + " ";
                         }
                     }
-                    removed = where.Substring(queteTo + 1);
+                    removed = before + where.Substring(queteTo + 1);
                     where = removed;
                     lower = where.ToLower();
                 }
@@ -176,7 +177,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 				else
 				{
 					currentOperator = "like";
-					wherecolumnOperator =  wherecolumnOperator.Replace("like", "");
+					wherecolumnOperator =  wherecolumnOperator.Remove(operatorStart, 4);
 				}
 				if (operatorStart >= 0)
 				{

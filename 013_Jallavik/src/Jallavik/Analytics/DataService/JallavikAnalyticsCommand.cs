@@ -145,7 +145,7 @@ namespace Jallavik.Analytics.DataService
                     int.TryParse(newTimeZoneString, out newTimeZone);
 
                 //versteckten Parameter entfernen
-                Statement = Statement.Substring(0, startIndex - 1) + Statement.Substring(endIdx + 1);
+                Statement = Statement.Substring(0, Math.Max(startIndex - 1, 0)) + Statement.Substring(endIdx + 1);
             }
 
             _timeZone = newTimeZone;
@@ -182,7 +182,7 @@ namespace Jallavik.Analytics.DataService
                     _calculationRules.Add(key, value);
                 }
                 //versteckten Parameter entfernen
-                Statement = Statement.Substring(0, startIndex - 1) + Statement.Substring(endIdx + 1);
+                Statement = Statement.Substring(0, Math.Max(startIndex - 1, 0)) + Statement.Substring(endIdx + 1);
             }
         }
 
@@ -204,11 +204,13 @@ namespace Jallavik.Analytics.DataService
                         break;
                 }
                 idxClauseEnd = idxClauseStart;
-                for (; idxClauseEnd > 0; idxClauseEnd++)
+                for (; idxClauseEnd < chars.Length; idxClauseEnd++)
                 {
                     if (chars[idxClauseEnd] == ')')
                         break;
                 }
+                if (idxClauseEnd >= chars.Length)
+                    return;
                 string toReplace = _statement.Substring(idxClauseStart, idxClauseEnd - idxClauseStart + 1);
                 // string.Replace swaps every occurrence of the found "(...)" text, not only the
                 // one around "StartTime".

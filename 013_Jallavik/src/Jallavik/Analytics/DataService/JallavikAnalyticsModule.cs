@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Jallavik.Analytics.DataService {
   /// <summary>Enhaltet die Funktionalität eines JallavikAnalytchsModule</summary>
@@ -94,7 +95,7 @@ namespace Jallavik.Analytics.DataService {
         }
       }
       if ( sqlSelect.ToLower().IndexOf( "[ all_teams ]" ) != -1 ) {
-        sqlSelect = sqlSelect.Replace( "[ ALL_TEAMS ]", " 1=1 " );
+        sqlSelect = Regex.Replace( sqlSelect, @"\[ ALL_TEAMS \]", " 1=1 ", RegexOptions.IgnoreCase );
       }
       teamIndex = sqlSelect.ToLower().IndexOf( "[ teams ]" );
       if ( teamIndex >= 0 ) {
@@ -193,7 +194,7 @@ namespace Jallavik.Analytics.DataService {
                 sqlSelect = sqlSelect.Substring( 0, selectIndex + 7) + "TOP " + top.ToString() + " " + sqlSelect.Substring(selectIndex+7);
               else if ( sqlSelect.ToLower().IndexOf("top 50") >= 0 ) {
                 //Wenn top 50 in SQL vorgegeben wird, dann erstetzen.
-                sqlSelect = sqlSelect.Replace("TOP 50", "");
+                sqlSelect = Regex.Replace(sqlSelect, "TOP 50", "", RegexOptions.IgnoreCase);
                 sqlSelect = sqlSelect.Substring(0, selectIndex + 7) + "TOP " + top.ToString() + " " + sqlSelect.Substring(selectIndex+7);
               }
               break;
@@ -281,7 +282,7 @@ namespace Jallavik.Analytics.DataService {
                 sqlSelect = sqlSelect.Substring( 0, selectIndex + 7) + "TOP " + top.ToString() + " " + sqlSelect.Substring(selectIndex+7);
               else
                 if ( sqlSelect.ToLower().IndexOf("top 50") >= 0 ) {
-                sqlSelect = sqlSelect.Replace("TOP 50", "");
+                sqlSelect = Regex.Replace(sqlSelect, "TOP 50", "", RegexOptions.IgnoreCase);
                 sqlSelect = sqlSelect.Substring(0, selectIndex + 7) + "TOP " + top.ToString() + " " + sqlSelect.Substring(selectIndex+7);
               }
               break;
@@ -555,7 +556,7 @@ namespace Jallavik.Analytics.DataService {
           newquery += s + " AND ";
         }
       }
-      newquery = newquery.Substring(0, newquery.LastIndexOf(" AND "));
+      newquery = newquery.Length > 0 ? newquery.Substring(0, newquery.LastIndexOf(" AND ")) : newquery;
       command.Statement = newquery;
 
       if (!removeFromQuery) {

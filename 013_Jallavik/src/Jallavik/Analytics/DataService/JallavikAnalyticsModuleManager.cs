@@ -143,7 +143,7 @@ namespace Jallavik.Analytics.DataService
                 cubeName = cubeName.ToUpper().Trim();
                 // Create is called under the lock, so each request gets its own module instance
                 // while the shared list is read one at a time.
-                lock (_statistics)
+                lock (thisLock)
                 {
                     var found = _statistics.FirstOrDefault(s => s.Name.ToUpper().Contains(cubeName) && s.Catalog == properties.GetPropertyValue("Catalog").ToString());
                     if (found != null)

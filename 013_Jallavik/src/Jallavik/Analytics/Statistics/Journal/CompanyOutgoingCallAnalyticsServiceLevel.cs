@@ -46,7 +46,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 var olb1 = ret.Tables[0].NewRow();
                 var olb2 = ret.Tables[0].NewRow();
                 // With no raw row both label rows stay empty, yet the missed row is still added;
-                // in bracket mode the access to Rows[0] below then throws.
+                // in bracket mode the bracket rows below then report zero.
                 if (raw.Tables[0].Rows.Count > 0)
                 {
                     DataRow row = raw.Tables[0].Rows[0];
@@ -86,7 +86,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             row[0] = string.Format(">{0} {1}", limit, AnalyticsDataService.ID_SECOND);
                         }
-                        row[1] = raw.Tables[0].Rows[0][columnIndex];
+                        row[1] = raw.Tables[0].Rows.Count > 0 ? raw.Tables[0].Rows[0][columnIndex] : DBNull.Value;
                         if (row[1] == DBNull.Value)
                         {
                             row[1] = 0;

@@ -18,6 +18,8 @@ namespace Jallavik.Analytics.Statistics.Journal
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
 
+        private static readonly Guid _id = System.Guid.NewGuid();
+
         #region IJallavikAnalyticsModule Members
 
         public override IJallavikAnalyticsModule Create()
@@ -109,6 +111,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                         // duration is counted against the plain company row.
                         if (teamList.Count == 0)
                             teamList.Add("");
+                        // The agent's duration lowers the undefined total once, whatever the
+                        // number of teams.
+                        totalCallsUndefinedCompany -= (int)row["CallDuration"];
                         foreach (var team in teamList)
                         {
 
@@ -136,9 +141,6 @@ namespace Jallavik.Analytics.Statistics.Journal
                             }
 
                             dataRow["CallDuration"] = (long)dataRow["CallDuration"] + (int)row["CallDuration"];
-                            // Every team pass subtracts again, so an agent in several teams lowers
-                            // the undefined total once per team.
-                            totalCallsUndefinedCompany -= (int)row["CallDuration"];
                             if (dataRows.Length == 0)
                             {
                                 resultDataset.Tables[0].Rows.Add(dataRow);
@@ -189,7 +191,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         /// </summary>
         public override Guid ID
         {
-            get { return System.Guid.NewGuid(); }
+            get { return _id; }
         }
 
         /// <summary>

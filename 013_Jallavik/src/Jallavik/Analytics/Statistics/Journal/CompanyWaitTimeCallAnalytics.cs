@@ -17,6 +17,8 @@ namespace Jallavik.Analytics.Statistics.Journal
 
         private static Logger _log = LogManager.GetCurrentClassLogger();
 
+        private static readonly Guid _id = Guid.NewGuid();
+
         #endregion
 
         #region AddIn Interface
@@ -37,10 +39,10 @@ namespace Jallavik.Analytics.Statistics.Journal
         #region Descriptive
 
         /// <summary>
-        /// A new Guid is returned on every read, so ID never matches between two calls and cannot
-        /// serve as a stable key.
+        /// The same Guid is returned on every read and shared by all instances, so ID can serve
+        /// as a key within the running process.
         /// </summary>
-        public override Guid ID => Guid.NewGuid();
+        public override Guid ID => _id;
 
         public override string Name => "CompanyWaitTimeCallAnalytics";
 

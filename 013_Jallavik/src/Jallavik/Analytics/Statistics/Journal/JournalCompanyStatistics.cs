@@ -475,7 +475,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     var customerFilter = "[customers] = '";
                     foreach (DataRow row in dstTopCustomer.Tables[0].Rows)
                     {
-                        customerFilter += row["ContactCompany"] + ",";
+                        customerFilter += row["ContactCompany"].ToString().Replace("'", "&#39;") + ",";
                     }
 
                     // This drops the trailing comma and closes the quote. For example, customers A
@@ -557,7 +557,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                             nDRow["SuccessCalls"] =
                                 (int)totalRows[0]["totalCalls"] - (int)totalRows[0]["missingCalls"];
                         if (totalRows[0]["missingCalls"] != DBNull.Value && totalRows[0]["totalCalls"] != DBNull.Value)
-                            nDRow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration((int)durcationSum, (int)totalRows[0]["totalCalls"], (int)totalRows[0]["missingCalls"]);
+                            nDRow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(Convert.ToInt32(nDRow["TotalCallDurationExtCalls"]), (int)totalRows[0]["totalCalls"], (int)totalRows[0]["missingCalls"]);
                         if (totalRows[0]["missingIncomingCalls"] != DBNull.Value)
                             nDRow["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)totalRows[0]["IncomingSuccessCalls"] + (int)totalRows[0]["missingIncomingCalls"], (int)totalRows[0]["missingIncomingCalls"]);
                     }
@@ -659,6 +659,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                 var andStart = command.Statement.Substring(i_interval - 5, 5).IndexOf(" and ", StringComparison.OrdinalIgnoreCase);
                 if (andStart >= 0)
                     i_interval = i_interval - 5 + andStart;
+                else
+                    i_interval--;
 
                 // The removed text runs up to and including the closing quote of the interval
                 // value.

@@ -189,7 +189,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                             newRow["DayCounter"] = i;
                             newRow["TotalCalls"] = 0;
                             newRow["MissingCalls"] = 0;
-                            newRow["Date"] = dateFrom.AddDays(i - 1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                            newRow["Date"] = (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTimeKW
+                                ? dateFrom.AddDays(((i - 1) * 7) + weekOffset)
+                                : dateFrom.AddDays(i - 1)).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
                             if (nullPointStart == 1)
                                 result.Tables[0].Rows.InsertAt(newRow, i - 1);

@@ -94,8 +94,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                 rowTarget["SuccessCalls"] = (int)rowSource["totalCalls"] - (int)rowSource["missingCalls"];
 
             // Kalkuliere MittlereCallTime
-            if (rowSource["missingCalls"] != Convert.DBNull && rowSource["totalCalls"] != Convert.DBNull)
-                rowTarget["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration((int)durcation, (int)rowSource["totalCalls"], (int)rowSource["missingCalls"]);
+            if (durcation != Convert.DBNull && rowSource["missingCalls"] != Convert.DBNull && rowSource["totalCalls"] != Convert.DBNull)
+                rowTarget["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(Convert.ToInt32(durcation), (int)rowSource["totalCalls"], (int)rowSource["missingCalls"]);
 
             //Kalkuliere Servicelevel
             if (rowSource["missingIncomingCalls"] != Convert.DBNull)

@@ -129,7 +129,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // compare day moved into the main year.
                     if (DT_StartDate.Year != dtCompareStartdate.Year)
                     {
-                        DateTime DTCompareStartDateTemp = new DateTime(DT_StartDate.Year, dtCompareStartdate.Month, dtCompareStartdate.Day);
+                        DateTime DTCompareStartDateTemp = new DateTime(DT_StartDate.Year, dtCompareStartdate.Month, Math.Min(dtCompareStartdate.Day, DateTime.DaysInMonth(DT_StartDate.Year, dtCompareStartdate.Month)));
                         timeOffset_Compare = command.GetTimeZoneOffset(DTCompareStartDateTemp);
                     }
                 }

@@ -144,8 +144,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                         if (queryType == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                         {
                             // The source hour is shifted by the user's time zone offset. The
-                            // result is not wrapped into 0 to 23.
-                            dayCounter = Convert.ToInt32(dateValue) + command.TimeOffset;
+                            // result is wrapped into 0 to 23.
+                            dayCounter = ((Convert.ToInt32(dateValue) + command.TimeOffset) % 24 + 24) % 24;
                         }
 
                         if (queryType == JounalSourceQuery.ManagementSummaryTimeCompareKW)
@@ -225,6 +225,17 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                 }
 
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
+                // rows are put in hour order before gaps are inserted by position.
+                if (queryType == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                {
+                    foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
+                    {
+                        var items = hourRow.ItemArray;
+                        result.Tables[0].Rows.Remove(hourRow);
+                        result.Tables[0].Rows.Add(items);
+                    }
+                }
                 if (result.Tables[0].Rows.Count > 0)
                 {
                     // This cast fails if any DayCounter is DBNull. Gap filling is skipped when

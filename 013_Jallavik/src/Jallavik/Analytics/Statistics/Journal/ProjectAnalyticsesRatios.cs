@@ -156,12 +156,12 @@ namespace Jallavik.Analytics.Statistics.Journal
                             erRow["SuccessCalls"] = (int)rows[0]["totalCalls"] - (int)rows[0]["missingCalls"];
                         }
 
-                        if (rows[0]["missingCalls"] != DBNull.Value && rows[0]["totalCalls"] != DBNull.Value)
+                        if (dauer != DBNull.Value && rows[0]["missingCalls"] != DBNull.Value && rows[0]["totalCalls"] != DBNull.Value)
                         {
-                            // dauer is unboxed as int here. It is not checked for null in this
-                            // branch, so a null durcationSum throws.
+                            // dauer is converted to int here. Without a durcationSum, the default
+                            // average call time is kept.
                             erRow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(
-                                (int)dauer, (int)rows[0]["totalCalls"],
+                                Convert.ToInt32(dauer), (int)rows[0]["totalCalls"],
                                 (int)rows[0]["missingCalls"]);
                         }
 

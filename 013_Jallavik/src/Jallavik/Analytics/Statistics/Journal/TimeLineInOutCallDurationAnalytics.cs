@@ -22,6 +22,11 @@ namespace Jallavik.Analytics.Statistics.Journal
         private static Logger _log = LogManager.GetCurrentClassLogger();
 
         /// <summary>
+        /// Module ID, generated once per process.
+        /// </summary>
+        private static readonly Guid _id = Guid.NewGuid();
+
+        /// <summary>
         /// Creates a new <see cref="TimeLineInOutCallDurationAnalytics"/> object.
         /// </summary>
         /// <returns>A new <see cref="TimeLineInOutCallDurationAnalytics"/> instance.</returns>
@@ -142,7 +147,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     if (datas.Length == 0)
                     {
                         // A new bucket starts every count at zero so the later direction branch
-                        // only overwrites its own three columns.
+                        // only adds to its own three columns.
                         dr1 = dataSet.Tables[0].NewRow();
                         dr1["Date"] = d;
 
@@ -163,27 +168,27 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
 
                     // outbound 1 is outgoing, 0 is incoming, and any other value is treated as
-                    // missed. Each branch assigns rather than adds, so a second journal row for
-                    // the same bucket and direction replaces the first.
+                    // missed. Each branch adds, so journal rows for the same bucket and direction
+                    // are summed.
                     if ((int)drJournal["outbound"] == 1)
                     {
-                        dr1["TotalOutgoingCalls"] = (int)drJournal["duration"];
-                        dr1["OutgoingCallsInternal"] = (int)drJournal["internal"];
+                        dr1["TotalOutgoingCalls"] = (int)dr1["TotalOutgoingCalls"] + (int)drJournal["duration"];
+                        dr1["OutgoingCallsInternal"] = (int)dr1["OutgoingCallsInternal"] + (int)drJournal["internal"];
                         // External time is the total minus the internal part, so internal must
                         // never exceed duration or the result goes negative.
-                        dr1["OutgoingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                        dr1["OutgoingCallsExternal"] = (int)dr1["OutgoingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                     else if ((int)drJournal["outbound"] == 0)
                     {
-                        dr1["TotalIncomingCalls"] = (int)drJournal["duration"];
-                        dr1["IncomingCallsInternal"] = (int)drJournal["internal"];
-                        dr1["IncomingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                        dr1["TotalIncomingCalls"] = (int)dr1["TotalIncomingCalls"] + (int)drJournal["duration"];
+                        dr1["IncomingCallsInternal"] = (int)dr1["IncomingCallsInternal"] + (int)drJournal["internal"];
+                        dr1["IncomingCallsExternal"] = (int)dr1["IncomingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                     else
                     {
-                        dr1["TotalMissingCalls"] = (int)drJournal["duration"];
-                        dr1["MissingCallsInternal"] = (int)drJournal["internal"];
-                        dr1["MissingCallsExternal"] = (int)drJournal["duration"] - (int)drJournal["internal"];
+                        dr1["TotalMissingCalls"] = (int)dr1["TotalMissingCalls"] + (int)drJournal["duration"];
+                        dr1["MissingCallsInternal"] = (int)dr1["MissingCallsInternal"] + (int)drJournal["internal"];
+                        dr1["MissingCallsExternal"] = (int)dr1["MissingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                 }
 
@@ -224,7 +229,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         /// Gets the ID of this telephone usage analytics module.
         /// </summary>
         /// <value>The analytics module ID is returned.</value>
-        public override Guid ID => Guid.NewGuid();
+        public override Guid ID => _id;
 
         /// <inheritdoc />
         /// <summary>

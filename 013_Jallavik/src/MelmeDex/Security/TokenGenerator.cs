@@ -103,7 +103,10 @@ namespace MelmeDex.Security
             {
                 string strRes = "";
 
-                EDefaultEncryptionWithMAC.Decode(text, key, ref strRes);
+                if (!EDefaultEncryptionWithMAC.Decode(text, key, ref strRes))
+                {
+                    return null;
+                }
 
                 return strRes;
             }

@@ -78,7 +78,7 @@ namespace Jallavik.Analytics.DiagnosticTool
             {
                 // The order is the same as on start, so the web server is stopped before the data
                 // and reporting services.
-                if (StopService(service, ref msg, ref error) != ServiceControllerStatus.Stopped && !silent)
+                if ((StopService(service, ref msg, ref error) != ServiceControllerStatus.Stopped || error != 0) && !silent)
                 {
                     error_service = service;
                     return false;

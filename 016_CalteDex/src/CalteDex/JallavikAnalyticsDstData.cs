@@ -142,11 +142,11 @@ namespace CalteDex
             //starttime greater equal start and starttime less start next period
             if (currentStartDateTimePeriod < m_dtSwitch1)
             {
-                // Winter pieces from earlier calls are joined with AND here but with OR further
+                // Winter pieces from earlier calls are joined with OR here as well as further
                 // down.
                 if (offsetWinterDstWhere.Length > 0)
                 {
-                    offsetWinterDstWhere += " AND ";
+                    offsetWinterDstWhere += " OR ";
                 }
 
                 DateTime endWhereClausePeriod = m_dtSwitch1;
@@ -166,7 +166,7 @@ namespace CalteDex
             {
                 if (offsetSummerDstWhere.Length > 0)
                 {
-                    offsetSummerDstWhere += " AND ";
+                    offsetSummerDstWhere += " OR ";
                 }
 
                 DateTime startWhereClausePeriod = m_dtSwitch1;

@@ -117,7 +117,7 @@ namespace MelmeDex.DataSource.UCServer
                 _presenceRights = this._presenceRights,
                 _notSet = this._notSet,
 
-                sContactID = String.Copy(this.sContactID),
+                sContactID = this.sContactID == null ? null : String.Copy(this.sContactID),
             };
 
             return rights;

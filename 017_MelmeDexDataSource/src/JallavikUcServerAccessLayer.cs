@@ -94,17 +94,15 @@ namespace MelmeDex.DataSource
                         tmp.lUserStaticRights = up.lUserStaticRights;
                         tmp.sCallRecordingNumber = up.sCallRecordingNumber;
                         tmp.sDNPath = up.sDNPath;
-                        // Reads remoteContact before the null check further down. A profile
-                        // without a contact throws here, the whole call returns false, and no user
-                        // list is delivered.
-                        tmp.sDisplayName = up.remoteContact.sDisplayName;
+                        // A profile without a remote contact is delivered without a display name.
+                        tmp.sDisplayName = up.remoteContact != null ? up.remoteContact.sDisplayName : null;
                         // The display name is built as "LastName FirstName". The server's display
                         // name is kept only when the last name is empty. With last "Miller" and
                         // first "Anna" the result is "Miller Anna". With only a first name the
                         // result is "<display name> Anna".
-                        if (!string.IsNullOrEmpty(up.remoteContact.sLastName))
+                        if (up.remoteContact != null && !string.IsNullOrEmpty(up.remoteContact.sLastName))
                             tmp.sDisplayName = up.remoteContact.sLastName;
-                        if (!string.IsNullOrEmpty(up.remoteContact.sFirstName))
+                        if (up.remoteContact != null && !string.IsNullOrEmpty(up.remoteContact.sFirstName))
                             tmp.sDisplayName = tmp.sDisplayName + " " + up.remoteContact.sFirstName;
                         tmp.sHomeServer = up.sHomeServer;
                         tmp.sMailboxNumber = up.sMailboxNumber;

@@ -20,8 +20,8 @@ namespace MelmeDex.DataSource
         private IConfigurationMangerUCServer _configManager;
 
         /// <summary>
-        /// Returns JournalNothing for both options when no server is configured or the read fails.
-        /// Only a successful read is cached.
+        /// Returns Never for both options when no server is configured, the login fails or an
+        /// exception occurs, and null when the server gives no settings. Only a successful read is cached.
         /// </summary>
         public CallJournalSettings GetPhoneJournalSettings(out MelmeDex.DataSource.UCServer.UCServerErrorInfo ucerror)
         {
@@ -176,13 +176,13 @@ namespace MelmeDex.DataSource
                         // "last first" when a last name exists. For example, last "Doe" and first
                         // "Anna" give "Doe Anna". With only a first name it becomes the display
                         // name, a space, then the first name.
-                        analyticsUser.sDisplayName = ucMember.remoteContact.sDisplayName;
-                        if (!String.IsNullOrEmpty(ucMember.remoteContact.sLastName))
+                        analyticsUser.sDisplayName = ucMember.remoteContact?.sDisplayName;
+                        if (!String.IsNullOrEmpty(ucMember.remoteContact?.sLastName))
                         {
                             analyticsUser.sDisplayName = ucMember.remoteContact.sLastName;
                         }
 
-                        if (!String.IsNullOrEmpty(ucMember.remoteContact.sFirstName))
+                        if (!String.IsNullOrEmpty(ucMember.remoteContact?.sFirstName))
                         {
                             analyticsUser.sDisplayName = analyticsUser.sDisplayName + " " + ucMember.remoteContact.sFirstName;
                         }

@@ -22,10 +22,11 @@ namespace DrabeRa
 				// false is returned.
 				if (myKeyRoot != null && myKeyRoot.GetValue("Rpt_EndpointAddress") != null)
 				{
-					_endPointUri = (string)myKeyRoot.GetValue("Rpt_EndpointAddress");
+					string uri = (string)myKeyRoot.GetValue("Rpt_EndpointAddress");
 
 					// Testen, ob URL Syntax ok ist
-					new EndpointAddress(_endPointUri); //throws Exception if not
+					new EndpointAddress(uri); //throws Exception if not
+					_endPointUri = uri;
 					return true;
 				}
 			}

@@ -85,6 +85,7 @@ namespace DrabeRa.RSS
                 }
                 catch (Exception) { }
                 response.Status = HttpStatusCode.InternalServerError;
+                response.Send();
                 return true;
             }
             #endregion Process: checkForNewFeedItem, GET Request Returns Json Bool
@@ -105,7 +106,14 @@ namespace DrabeRa.RSS
                     {
                         body = Encoding.UTF8.GetString(bodyBinary);
 
-                        string user = e.Request.Headers["Authorization"].Substring(6);
+                        string auth = e.Request.Headers["Authorization"];
+                        if (auth == null || auth.Length < 6)
+                        {
+                            response.Status = HttpStatusCode.Unauthorized;
+                            response.Send();
+                            return true;
+                        }
+                        string user = auth.Substring(6);
                         string lang = "de";
 
                         if (new AnalyticsRssFeedServices().CreateNewRssFeed(body, user, lang))
@@ -289,6 +297,9 @@ namespace DrabeRa.RSS
 
         public bool RemoveRssFeed(string feedItemID)
         {
+            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+                return false;
+
             string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
 
             try
@@ -298,6 +309,7 @@ namespace DrabeRa.RSS
                     System.IO.File.Delete(file);
                     _dtLastModified = DateTime.UtcNow;
                 }
+                _rssFeeds.Remove(feedItemID.ToUpper());
                 return true;
             }
             catch (System.Exception ) { }

@@ -428,11 +428,12 @@ namespace DrabeRa.Services.Reporting
             catch (EndpointNotFoundException)
             {
                 // The service may simply not be running; it is started and the whole call is
-                // retried. The retry repeats only while the endpoint stays unreachable and the
-                // service reports Running.
+                // retried. The retry happens only when the service was not running before and
+                // reports Running after the start.
+                bool wasRunning = IsServiceRunning();
                 StartServiceIfNotYetRunning();
 
-                if (IsServiceRunning())
+                if (!wasRunning && IsServiceRunning())
                 {
                     return CreateReport(xmlDefinition, fileName, out errorMsg);
                 }
@@ -446,10 +447,10 @@ namespace DrabeRa.Services.Reporting
             }
             finally
             {
-                // Closes a client left in any state other than Opened.
+                // Aborts a client left in any state other than Opened.
                 if (esReporter != null && esReporter.State != CommunicationState.Opened)
                 {
-                    esReporter.Close();
+                    esReporter.Abort();
                 }
             }
 
@@ -684,9 +685,10 @@ namespace DrabeRa.Services.Reporting
             }
             catch (EndpointNotFoundException)
             {
+                bool wasRunning = IsServiceRunning();
                 StartServiceIfNotYetRunning();
 
-                if (IsServiceRunning())
+                if (!wasRunning && IsServiceRunning())
                 {
                     return GetInstalledTemplates(reportLanguage, authorisizedUser, dashboardName, teams);
                 }
@@ -696,7 +698,7 @@ namespace DrabeRa.Services.Reporting
             {
                 if (esReporter != null && esReporter.State != CommunicationState.Opened)
                 {
-                    esReporter.Close();
+                    esReporter.Abort();
                 }
             }
 
@@ -718,9 +720,10 @@ namespace DrabeRa.Services.Reporting
             }
             catch (EndpointNotFoundException)
             {
+                bool wasRunning = IsServiceRunning();
                 StartServiceIfNotYetRunning();
 
-                if (IsServiceRunning())
+                if (!wasRunning && IsServiceRunning())
                 {
                     return GetInstalledLogo(reportLanguage);
                 }
@@ -730,7 +733,7 @@ namespace DrabeRa.Services.Reporting
             {
                 if (esReporter != null && esReporter.State != CommunicationState.Opened)
                 {
-                    esReporter.Close();
+                    esReporter.Abort();
                 }
             }
 

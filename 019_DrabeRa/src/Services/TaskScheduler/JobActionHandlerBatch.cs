@@ -162,7 +162,7 @@ namespace DrabeRa.Services.TaskScheduler
         public string ToXml()
         {
             var json = string.Format(@"<JOBACTION handler=""{4}"" processStartInfo=""{0}"" processArguments=""{1}"" processWindowStyle=""{2}"" fileName=""{3}"" />"
-                    , _processStartInfo, _processArguments, _processWindowStyle, _fileName,enumExternalAfterJobAction.execute);
+                    , System.Security.SecurityElement.Escape(_processStartInfo), System.Security.SecurityElement.Escape(_processArguments), _processWindowStyle, System.Security.SecurityElement.Escape(_fileName),enumExternalAfterJobAction.execute);
 
             _log.Trace("JobActionHandlerBatch:xml -> {0}", json);
             return json;

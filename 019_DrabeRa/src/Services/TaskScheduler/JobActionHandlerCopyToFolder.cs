@@ -217,7 +217,7 @@ namespace DrabeRa.Services.TaskScheduler
                     }
 
                     //move the job file to archiv file
-                    if (File.Exists(toDestFileArchiv))
+                    if (File.Exists(toDestFileArchiv) && !string.Equals(toDestFileArchiv, toDestFileName, StringComparison.OrdinalIgnoreCase))
                     {
                         File.Delete(toDestFileArchiv);
                         _log.Trace("Remove old archiv file {0}", toDestFileArchiv);
@@ -250,7 +250,7 @@ namespace DrabeRa.Services.TaskScheduler
                         }
 
                         //Use defined compression archive file name
-                        string zipArchivFile =Path.Combine( _archivPath,_compressionArchivFile);
+                        string zipArchivFile =Path.Combine(string.IsNullOrEmpty(_archivPath) ? _path : _archivPath,_compressionArchivFile);
                         ZipFile zip = new ZipFile(zipArchivFile);
                         // The entry name is only the formatted timestamp, with no extension. Two
                         // runs with the same timestamp give the same entry name.

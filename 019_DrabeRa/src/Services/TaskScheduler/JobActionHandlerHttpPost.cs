@@ -102,6 +102,10 @@ namespace DrabeRa.Services.TaskScheduler
                     _log.Debug("JobActionHandlerHttpPost: successfuly send datas to {0}", _url);
                     stream.Close();
                 }
+                using (var response = (HttpWebResponse)request.GetResponse())
+                {
+                    _log.Debug("JobActionHandlerHttpPost: response status {0} from {1}", response.StatusCode, _url);
+                }
                 if (_jobNotification == eJobNotification.Always)
                 {
                     string body = string.Format(ResAnalyticsWebServer.IS_JOB_POST_WS_SUCCESS_BODY
@@ -141,7 +145,7 @@ namespace DrabeRa.Services.TaskScheduler
         {
             var xml
             = string.Format(@"<JOBACTION handler=""{4}"" url=""{0}"" authentification_user=""{1}"" authentification_pwd=""{2}"" contentType=""{3}""/>",
-                     _url, _authUser, _authPwd, _contentType, enumExternalAfterJobAction.webservice);
+                     System.Security.SecurityElement.Escape(_url), System.Security.SecurityElement.Escape(_authUser), System.Security.SecurityElement.Escape(_authPwd), System.Security.SecurityElement.Escape(_contentType), enumExternalAfterJobAction.webservice);
             return xml;
         }
         #endregion IJobExecuteHandler Member

@@ -16,11 +16,16 @@ namespace DrabeRa.Services.TaskScheduler
             {
                 // Searched case-insensitively. Only the first "base_auth" is handled. The cut runs
                 // from one character before the marker up to the first quote found 11 or more
-                // characters after it. That quote is kept.
+                // characters after it, or up to the value's closing quote when that first quote
+                // opens a JSON-like value after a colon. That quote is kept.
                 int iIndex = xml.ToLower().IndexOf("base_auth");
                 if (iIndex != -1)
                 {
                     int iIndexClose = xml.ToLower().IndexOf("\"", iIndex + 11);
+                    if (iIndexClose > iIndex && xml.Substring(iIndex + 9, iIndexClose - iIndex - 9).Trim() == "\":")
+                    {
+                        iIndexClose = xml.IndexOf("\"", iIndexClose + 1);
+                    }
                     if (iIndexClose > iIndex)
                     {
                         // A marker at index 0 makes the start index -1, which throws. The catch

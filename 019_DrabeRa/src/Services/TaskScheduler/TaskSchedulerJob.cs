@@ -1412,7 +1412,7 @@ namespace DrabeRa.Services.TaskScheduler
 
                     json = string.Format("{{\"id\": \"{0}\",\"action\": \"{6}\",\"name\": \"{1}\",\"notification\":\"{9}\",\"jobLanguage\": \"{8}\",\"runningState\":\"{2}\",\"executionErrorInfo\":\"{7}\",\"jobEnabled\":{5},\"scheduleInfo\":\"{3}\",\"lastRunAt\":\"{4}\",",
                                                                 _jobId,
-                                                                _jobName,
+                                                                _jobName.Replace("\\","\\\\").Replace("\"","\\\""),
                                                                 runningState,
                                                                 GetScheduleInfoText(timeoffset),
                                                                 lastRun,

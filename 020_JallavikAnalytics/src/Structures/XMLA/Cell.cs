@@ -34,10 +34,12 @@ namespace Jallavik.Analytics.Structures.XMLA
             set { _value = value; }
         }
 
+        [XmlIgnore]
         [DataMember(IsRequired = false)]
         public string FmtValue
         {
             get { return _value.ToString(FormatString); }
+            private set { }
         }
 
         [DataMember(IsRequired = false)]

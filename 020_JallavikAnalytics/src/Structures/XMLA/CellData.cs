@@ -119,6 +119,7 @@ namespace Jallavik.Analytics.Structures.XMLA
             {
                 CellIndices.Remove(CellIndices.GetKey(index)); // Remove base on Key
                 CellCollection.RemoveAt(index);                // Remove base on Index position
+                ShiftIndices(index);
             }
         }
         public void Remove(Cell cell, params int[] indices)
@@ -141,7 +142,17 @@ namespace Jallavik.Analytics.Structures.XMLA
             }
 
             CellIndices.Remove(_key);
+            int _pos = CellCollection.IndexOf(cell);
             CellCollection.Remove(cell);
+            if (_pos > -1)
+                ShiftIndices(_pos);
+        }
+
+        private void ShiftIndices(int removed)
+        {
+            foreach (CellIndex _ci in CellIndices)
+                if (_ci.Index > removed)
+                    _ci.Index--;
         }
         #endregion
 

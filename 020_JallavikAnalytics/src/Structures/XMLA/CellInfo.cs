@@ -37,10 +37,12 @@ namespace Jallavik.Analytics.Structures.XMLA
             set { _value = value; }
         }
 
+        [XmlIgnore]
         [DataMember]
         public string FmtValue
         {
             get { return _value.ToString(FormatString); }
+            private set { }
         }
 
         [DataMember]

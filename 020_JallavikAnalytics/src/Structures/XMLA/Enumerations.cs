@@ -82,10 +82,11 @@ namespace Jallavik.Analytics.Structures.XMLA
         [EnumMember]
         MDSCHEMA_MEASURES,
         /// <summary>
-        /// This member has an XmlEnum attribute instead of EnumMember, so a data contract
-        /// serializer does not treat it as a marked enum member.
+        /// This member has an XmlEnum attribute as well as EnumMember, so a data contract
+        /// serializer treats it as a marked enum member.
         /// </summary>
         [System.Xml.Serialization.XmlEnum("MDSCHEMA_MEMBERS")]
+        [EnumMember]
         MDSCHEMA_MEMBERS,
         [EnumMember]
         MDSCHEMA_PROPERTIES,

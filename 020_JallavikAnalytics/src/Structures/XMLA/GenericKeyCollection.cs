@@ -36,7 +36,7 @@ namespace Jallavik.Analytics.Structures.XMLA
                 {
                     return (TKey)p.GetValue(item, null);
                 }
-                else if (p.PropertyType == typeof(TKey) && !keyfound && p.GetValue(item, null).ToString() != String.Empty)
+                else if (p.PropertyType == typeof(TKey) && !keyfound && p.GetValue(item, null) != null && p.GetValue(item, null).ToString() != String.Empty)
                 {
                     _key = (TKey)p.GetValue(item, null);
                     keyfound = true;
@@ -85,10 +85,10 @@ namespace Jallavik.Analytics.Structures.XMLA
             }
             set
             {
-                Items.Clear();
+                Clear();
                 foreach (TValue v in value)
                 {
-                    Items.Add(v);
+                    Add(v);
                 }
             }
         }

@@ -15,9 +15,10 @@ namespace Jallavik.Analytics.Structures.XMLA
         private List<AxisInfo> _axesinfo;
         private List<CellInfo> _cellinfo;
         /// <summary>
-        /// Has no setter, so data contract deserialisation cannot fill it; it is created empty on
-        /// first read.
+        /// Cube description, filled by data contract deserialisation or created empty on
+        /// first read; the XmlSerializer leaves it out, as before.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         [DataMember]
         public CubeInfo CubeInfo
         {
@@ -27,6 +28,10 @@ namespace Jallavik.Analytics.Structures.XMLA
                     this._cubeinfo = new CubeInfo();
                 }
                 return this._cubeinfo; 
+            }
+            set
+            {
+                _cubeinfo = value;
             }
         }
         /// <summary>

@@ -54,15 +54,15 @@ namespace Jallavik.Analytics.Structures.XMLA
         /// </summary>
         public void Fill(XElement element)
         {
-            // DescendantNodes also yields text and comment nodes, so the XElement cast in this
-            // loop assumes the request body contains only elements and whitespace-free content.
-            foreach (XElement node in element.DescendantNodes())
+            // Descendants yields only elements, so text and comment nodes in the request body
+            // are skipped.
+            foreach (XElement node in element.Descendants())
             {
                 if (node.Name.LocalName == "PropertyList")
                 {
                     // Children are applied in document order, so a property given twice keeps its
                     // last value.
-                    foreach (XElement child in node.Nodes())
+                    foreach (XElement child in node.Elements())
                     {
                         switch (child.Name.LocalName)
                         {

@@ -22,7 +22,7 @@ namespace Jallavik.Analytics.Structures.XMLA
         /// </summary>
         public void Fill(XElement element)
         {
-            foreach (XElement child in element.Nodes())
+            foreach (XElement child in element.Elements())
             {
                 switch (child.Name.LocalName)
                 {

@@ -40,9 +40,21 @@ namespace Jallavik.Analytics.Structures.XMLA
           // Example: System.Int32 gives "int32", which contains "int", so it becomes "int".
           // System.String gives "string".
           type = dc.DataType.ToString().ToLower().Replace("system.", "");
-          if (type.IndexOf("int") >= 0)
+          if (type == "int64")
+          {
+            type = "long";
+          }
+          else if (type.IndexOf("int") >= 0)
           {
             type = "int";
+          }
+          else if (type == "datetime")
+          {
+            type = "dateTime";
+          }
+          else if (type == "single")
+          {
+            type = "float";
           }
         }
         else

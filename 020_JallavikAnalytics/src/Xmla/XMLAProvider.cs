@@ -121,15 +121,14 @@ namespace Jallavik.Analytics.Xmla
         }
 
         /// <summary>
-        /// The text, description and source are concatenated unescaped, so a message containing
-        /// "&lt;", "&amp;" or a quote yields malformed XML. The fault code and the ErrorCode
-        /// attribute always carry the same number.
+        /// The text, description and source are XML-escaped before they are concatenated.
+        /// The fault code and the ErrorCode attribute always carry the same number.
         /// </summary>
         public static string CreateSoapXMLAError(int errorCode, string errorText, string description = "", string source = "")
         {
             var xmlaError = "<SOAP-ENV:Fault>";
-            xmlaError += "<faultcode>" + errorCode + "</faultcode><faultstring>" + errorText + "</faultstring><faultactor>XML for Analysis Provider</faultactor><detail>";
-            xmlaError += "<Error ErrorCode=\"" + errorCode + "\" Description=\"" + description + "\" Source=\"" + source + "\" HelpFile=\"\" /></detail></SOAP-ENV:Fault>";
+            xmlaError += "<faultcode>" + errorCode + "</faultcode><faultstring>" + System.Security.SecurityElement.Escape(errorText) + "</faultstring><faultactor>XML for Analysis Provider</faultactor><detail>";
+            xmlaError += "<Error ErrorCode=\"" + errorCode + "\" Description=\"" + System.Security.SecurityElement.Escape(description) + "\" Source=\"" + System.Security.SecurityElement.Escape(source) + "\" HelpFile=\"\" /></detail></SOAP-ENV:Fault>";
 
             return xmlaError;
         }

@@ -406,6 +406,8 @@ namespace Jallavik.Analytics.DiagnosticTool
             {
                 PerformanceCounter pCounterCPU = new PerformanceCounter("Processor", "% Processor Time", "_Total");
                 PerformanceCounter pCounterMem = new PerformanceCounter("Memory", "Available MBytes");
+                pCounterCPU.NextValue();
+                System.Threading.Thread.Sleep(1000);
                 return String.Format("\r\nProcessor Auslastung: {0}%\r\nAvailable MBytes: {1}", pCounterCPU.NextValue(), pCounterMem.NextValue());
             }
             catch { }

@@ -121,7 +121,7 @@ namespace Jallavik.Analytics.Server
                 IntPtr handle = this.ServiceHandle;
                 // In console mode there is no service handle, so status reporting to the service
                 // control manager is skipped.
-                if (handle.ToInt32() > 0)
+                if (handle.ToInt64() > 0)
                 {
                     myServiceStatus.currentState = (int)State.SERVICE_START_PENDING;
 
@@ -178,7 +178,7 @@ namespace Jallavik.Analytics.Server
                 this.ExitCode = 0;
 
                 // Reports running only after everything above succeeded.
-                if (handle.ToInt32() > 0)
+                if (handle.ToInt64() > 0)
                 {
                     myServiceStatus.currentState = (int)State.SERVICE_RUNNING;
                     SetServiceStatus(handle, ref myServiceStatus);
@@ -200,7 +200,7 @@ namespace Jallavik.Analytics.Server
         protected override void OnStop()
         {
             IntPtr handle = this.ServiceHandle;
-            if (handle.ToInt32() > 0)
+            if (handle.ToInt64() > 0)
             {
                 myServiceStatus.currentState = (int)State.SERVICE_STOP_PENDING;
                 SetServiceStatus(handle, ref myServiceStatus);
@@ -244,7 +244,7 @@ namespace Jallavik.Analytics.Server
             }
 
             // Stopped is reported on every path, including a failed start.
-            if (handle.ToInt32() > 0)
+            if (handle.ToInt64() > 0)
             {
                 myServiceStatus.currentState = (int)State.SERVICE_STOPPED;
                 SetServiceStatus(handle, ref myServiceStatus);

@@ -472,10 +472,19 @@ namespace Jallavik.Analytics.Configuration
             string result;
             lock (_syncroot)
             {
-                // Unlike the admin password, the key is opened read-only here. The write-back
-                // below therefore fails, and the catch path decrypts the value it has just
-                // encrypted.
-                RegistryKey root = GetRegistryRootForReading();
+                // Like the admin password, the key is opened for writing so that a plain-text
+                // password can be replaced by its encrypted form. If write access is denied, the
+                // key is opened read-only, the write-back fails, and the catch path decrypts the
+                // value it has just encrypted.
+                RegistryKey root;
+                try
+                {
+                    root = GetRegistryRootForWriting();
+                }
+                catch (Exception)
+                {
+                    root = GetRegistryRootForReading();
+                }
 
                 if (root != null && root.GetValue("DBPassword") != null)
                 {

@@ -42,7 +42,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             string w = where.ToLower();
             string newSQL = "";
-            while (where.IndexOf("starttime") >= 0)
+            while (w.IndexOf("starttime") >= 0)
             {
                 int index1 = w.IndexOf("starttime");
                 int index2 = w.IndexOf("'", index1);
@@ -56,17 +56,24 @@ namespace Jallavik.Analytics.DataService.DataSource
                         else
                             break;
                     }
-                    int preAnd = 0;
+                    int preAnd = -1;
+                    newSQL = "";
                     if(index1 > 0)
                     {
-                        preAnd = w.Substring(0, index1 - 1).LastIndexOf(" AND ");
-                        newSQL = where.Substring(0, preAnd - 1);
+                        preAnd = w.Substring(0, index1).LastIndexOf(" and ");
+                        newSQL = where.Substring(0, preAnd + 1);
                     }
-                    newSQL = newSQL + where.Substring(index3 + 1);
+                    string rest = where.Substring(index3 + 1);
+                    if (preAnd < 0 && rest.ToLower().StartsWith("and "))
+                        rest = rest.Substring(4);
+                    newSQL = newSQL + rest;
                     where = newSQL;
+                    w = where.ToLower();
                 }
+                else
+                    break;
             }
-            return newSQL;
+            return where;
         }
 
         private string CreateCompareWhereClause(string where, DateTime startDate, DateTime endDate)
@@ -99,13 +106,18 @@ namespace Jallavik.Analytics.DataService.DataSource
                 else
                 {
                     op = "like";
-                    select = select.Replace("like", "");
+                    select = select.Remove(index, 4);
                 }
                 if (index >= 0)
                 {
+                    int opLength = 1;
                     if (op == "")
+                    {
                         op = select[index].ToString();
-                    string field = select.Substring(0, index - 1).Trim().ToLower();
+                        if (index + 1 < select.Length && operands.Contains(select[index + 1]))
+                            opLength = 2;
+                    }
+                    string field = select.Substring(0, index).Trim().ToLower();
                     int i2 = 0;
                     char[] space = { ' ', '(' };
                     foreach (char c in field.ToCharArray())
@@ -115,7 +127,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         i2++;
                     }
                     field = field.Substring(i2);
-                    string compareTo = select.Substring(index + 1, select.Length - index - 1);
+                    string compareTo = select.Substring(index + opLength);
                     compareTo = compareTo.Replace('\'', ' ').Trim();
                     QueryParameter qp1 = queryParameters.SingleOrDefault(qp => qp.Name.ToLower() == field.Replace('[', ' ').Replace(']', ' ').Trim());
                     if (qp1 != null)
@@ -125,6 +137,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         qp1.Value = compareTo;
                         if (op == "like")
                             select = select.Replace("'" + compareTo + "'", " like '%" + compareTo + "%'");
+                        selects[i] = select;
                         if (qp1.Name != qp1.DbField)
                             selects[i] = select.Replace(qp1.Name.ToLower(), qp1.DbField);
                     }

@@ -245,10 +245,10 @@ namespace Jallavik.Analytics.DataService.DataSource
                             }
                         }
 
-                        // This check runs after the '1' check and has no guard on order. Whenever
-                        // any '0' follows the clause start, outbound ends as 0 and the cut is made
-                        // at that '0', even if a '1' came first.
-                        if (index2 != -1)
+                        // This check runs after the '1' check. Only when the '0' comes first, or
+                        // no '1' follows the clause start, outbound ends as 0 and the cut is made
+                        // at that '0'.
+                        if (index2 != -1 && (index2 < index1 || index1 == -1))
                         {
                             whereStringnew = whereString.Substring(0, start - 1) + whereString.Substring(index2 + 1);
                             outbound = 0;
@@ -302,14 +302,14 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.ProjectRatiosStatistics:
 
                     // Gesprächsgauge Statistik
-                    long allExternalCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", ""));
-                    // Compute on an empty table returns DBNull, so these (long) casts throw when
+                    long allExternalCalls = (filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0;
+                    // Compute on an empty table returns DBNull, so these sums are read as 0 when
                     // no rows pass the filter. They also need the summed columns to come back as
                     // Int64.
-                    long allExternalOutgoingCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutbound)", ""));
-                    long waitDurationSUM = (long)(filteredData.Tables[0].Compute("Sum(WaitDuration)", ""));
-                    long allExternalCallsMissing = (long)(filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", ""));
-                    long allExternalOutgoingCallsMissing = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", ""));
+                    long allExternalOutgoingCalls = (filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0;
+                    long waitDurationSUM = (filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0;
+                    long allExternalCallsMissing = (filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0;
+                    long allExternalOutgoingCallsMissing = (filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0;
                     DataRow ratiosRow = dsResult.Tables[0].NewRow();
 
                     ratiosRow["ratiosValues"] = 1;
@@ -317,9 +317,9 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                     ratiosRow["missingIncomingCalls"] = allExternalCallsMissing;
                     // Integer division. For example, 900 seconds of wait over 40 calls minus 10
-                    // missing gives 30. The division throws DivideByZeroException when every call
-                    // in the period is missing.
-                    ratiosRow["waitDurationAVG"] = (waitDurationSUM / (allExternalCalls - allExternalCallsMissing));
+                    // missing gives 30. The average is 0 when every call in the period is
+                    // missing.
+                    ratiosRow["waitDurationAVG"] = (allExternalCalls - allExternalCallsMissing) == 0 ? 0 : (waitDurationSUM / (allExternalCalls - allExternalCallsMissing));
                     // Both incoming fields hold the same value: all external calls minus outbound
                     // calls. The missing incoming calls are not subtracted.
                     ratiosRow["IncomingSuccessCalls"] = (allExternalCalls - allExternalOutgoingCalls);
@@ -329,13 +329,13 @@ namespace Jallavik.Analytics.DataService.DataSource
                     {
                         ratiosRow["totalCalls"] = allExternalCalls;
                         ratiosRow["missingCalls"] = allExternalCallsMissing;
-                        ratiosRow["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(Duration)", ""));
+                        ratiosRow["durcationSum"] = (filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0;
                     }
                     else if (outbound == 1)
                     {
                         ratiosRow["totalCalls"] = allExternalOutgoingCalls;
                         ratiosRow["missingCalls"] = allExternalOutgoingCallsMissing;
-                        ratiosRow["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                        ratiosRow["durcationSum"] = (filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0;
                     }
                     else
                     {
@@ -343,7 +343,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         // both counts and durations.
                         ratiosRow["totalCalls"] = allExternalCalls - allExternalOutgoingCalls;
                         ratiosRow["missingCalls"] = allExternalCallsMissing - allExternalOutgoingCallsMissing;
-                        ratiosRow["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(Duration)", "")) - (long)(filteredData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                        ratiosRow["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0) - ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
                     }
 
                     dsResult.Tables[0].Rows.Add(ratiosRow);
@@ -402,7 +402,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 // The hourly curve is scaled from the real filtered total. Each row within an hour
                 // is made from random splits.
-                long summeAllecalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", ""));
+                long summeAllecalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
 
                 if (summeAllecalls == 0)
                 {
@@ -485,11 +485,11 @@ namespace Jallavik.Analytics.DataService.DataSource
                 }
 
                 DataRow rowWaitTime = dsResult.Tables[0].NewRow();
-                var missingCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", ""));
-                var missingCallsOutbound = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", ""));
+                var missingCalls = ((filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
+                var missingCallsOutbound = ((filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
 
-                var allCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", ""));
-                var allCallsOutbound = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutbound)", ""));
+                var allCalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
+                var allCallsOutbound = ((filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
 
                 long connected = 0;
 
@@ -511,8 +511,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                     // count below instead uses the ExternalInboundMissing column.
                     rowWaitTime["missingCalls"] = missingCalls - missingCallsOutbound;
 
-                    var missingCallsInbound = (long)(filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", ""));
-                    var allCallsInbound = (long)(filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", ""));
+                    var missingCallsInbound = ((filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", "") as long?) ?? 0);
+                    var allCallsInbound = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", "") as long?) ?? 0);
 
                     connected = allCallsInbound - missingCallsInbound;
                 }
@@ -526,7 +526,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                 faktor.Add(new[] { 10, 30, 20, 40 });
                 faktor.Add(new[] { 10, 30, 20, 40 });
 
-                var lstArray = (int[])parameters["SCOPE_LIMITER"];
+                var lstArray = (int[])parameters["SCOPE_LIMITER"] ?? new int[0];
                 var randomtNumberr = new Random().Next(0, 3);
 
                 long calculated = 0;
@@ -713,8 +713,8 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 // Inbound service level uses all external calls minus outbound calls, minus the
                 // missing inbound calls.
-                var missingCallsInboundSc = (long)(filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", ""));
-                var allCallsInboundSc = (long)(filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", ""));
+                var missingCallsInboundSc = ((filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", "") as long?) ?? 0);
+                var allCallsInboundSc = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", "") as long?) ?? 0);
 
                 var connectedInbound = allCallsInboundSc - missingCallsInboundSc;
 
@@ -769,8 +769,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 break;
                 case JounalSourceQuery.AgentOutgoingCallStatisticServicelevel:
 
-                var missingCallsOutgoingSc = (long)(filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", ""));
-                var allCallsOutgoingSc = (long)(filteredData.Tables[0].Compute("sum(ExternalOutbound)", ""));
+                var missingCallsOutgoingSc = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                var allCallsOutgoingSc = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
 
                 // Writes two rows, keyed by callCountMissing = 0 for all outbound calls and 1 for
                 // missing outbound calls. The outbound filter is not applied here.
@@ -1132,19 +1132,18 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.ManagementSummaryRatiosCountStatistics:
 
                 // versionierung der daten
-                allExternalCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", ""));
-                allExternalOutgoingCalls = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutbound)", ""));
-                waitDurationSUM = (long)(filteredData.Tables[0].Compute("Sum(WaitDuration)", ""));
-                allExternalCallsMissing = (long)(filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", ""));
-                allExternalOutgoingCallsMissing = (long)(filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", ""));
+                allExternalCalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
+                allExternalOutgoingCalls = ((filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
+                waitDurationSUM = ((filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
+                allExternalCallsMissing = ((filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
+                allExternalOutgoingCallsMissing = ((filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
                 var ratiosRow1 = dsResult.Tables[0].NewRow();
 
                 ratiosRow1["compareValue"] = 0;
 
                 ratiosRow1["missingIncomingCalls"] = allExternalCallsMissing;
-                // Throws DivideByZeroException when every call is missing. The compare row below
-                // does the same with its own totals.
-                ratiosRow1["waitDurationAVG"] = (waitDurationSUM / (allExternalCalls - allExternalCallsMissing));
+                // The average is 0 when every call is missing, in the compare row below too.
+                ratiosRow1["waitDurationAVG"] = (allExternalCalls - allExternalCallsMissing) == 0 ? 0 : (waitDurationSUM / (allExternalCalls - allExternalCallsMissing));
                 ratiosRow1["IncomingSuccessCalls"] = (allExternalCalls - allExternalOutgoingCalls);
                 ratiosRow1["totalIncomingCalls"] = (allExternalCalls - allExternalOutgoingCalls);
 
@@ -1152,19 +1151,19 @@ namespace Jallavik.Analytics.DataService.DataSource
                 {
                     ratiosRow1["totalCalls"] = allExternalCalls;
                     ratiosRow1["missingCalls"] = allExternalCallsMissing;
-                    ratiosRow1["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(Duration)", ""));
+                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0);
                 }
                 else if (outbound == 1)
                 {
                     ratiosRow1["totalCalls"] = allExternalOutgoingCalls;
                     ratiosRow1["missingCalls"] = allExternalOutgoingCallsMissing;
-                    ratiosRow1["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
                 }
                 else
                 {
                     ratiosRow1["totalCalls"] = allExternalCalls - allExternalOutgoingCalls;
                     ratiosRow1["missingCalls"] = allExternalCallsMissing - allExternalOutgoingCallsMissing;
-                    ratiosRow1["durcationSum"] = (long)(filteredData.Tables[0].Compute("Sum(Duration)", "")) - (long)(filteredData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0) - ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
                 }
 
                 dsResult.Tables[0].Rows.Add(ratiosRow1);
@@ -1173,37 +1172,37 @@ namespace Jallavik.Analytics.DataService.DataSource
                 // must handle a result with one row or two.
                 if (filteredCompareData.Tables[0].Rows.Count > 0)
                 {
-                    var allExternalCals2 = (long)(filteredCompareData.Tables[0].Compute("Sum(ExternalCallsTotal)", ""));
-                    var allExternalOutgoingCalls2 = (long)(filteredCompareData.Tables[0].Compute("Sum(ExternalOutbound)", ""));
-                    var waitDurationSUM2 = (long)(filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", ""));
-                    var allExternalCallsMissing2 = (long)(filteredCompareData.Tables[0].Compute("Sum(ExternalTotalMissing)", ""));
-                    var allExternalOutgoingCallsMissing2 = (long)(filteredCompareData.Tables[0].Compute("Sum(ExternalOutboundMissing)", ""));
+                    var allExternalCals2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
+                    var allExternalOutgoingCalls2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
+                    var waitDurationSUM2 = ((filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
+                    var allExternalCallsMissing2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
+                    var allExternalOutgoingCallsMissing2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
 
                     var row1 = dsResult.Tables[0].NewRow();
                     if (!outbound.HasValue)
                     {
                         row1["totalCalls"] = allExternalCals2;
                         row1["missingCalls"] = allExternalCallsMissing2;
-                        row1["durcationSum"] = (long)(filteredCompareData.Tables[0].Compute("Sum(Duration)", ""));
+                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0);
                     }
                     else if (outbound == 1)
                     {
                         row1["totalCalls"] = allExternalOutgoingCalls2;
                         row1["missingCalls"] = allExternalOutgoingCallsMissing2;
-                        row1["durcationSum"] = (long)(filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
                     }
                     else
                     {
                         row1["totalCalls"] = allExternalCals2 - allExternalOutgoingCalls2;
                         row1["missingCalls"] = allExternalCallsMissing2 - allExternalOutgoingCallsMissing2;
-                        row1["durcationSum"] = (long)(filteredCompareData.Tables[0].Compute("Sum(Duration)", ""))
-                                               - (long)(filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", ""));
+                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0)
+                                               - ((filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
                     }
 
                     // In the compare row, missingIncomingCalls holds all missing calls of both
                     // directions, the same as in the main row.
                     row1["missingIncomingCalls"] = allExternalCallsMissing2;
-                    row1["waitDurationAVG"] = (waitDurationSUM2 / (allExternalCals2 - allExternalCallsMissing2));
+                    row1["waitDurationAVG"] = (allExternalCals2 - allExternalCallsMissing2) == 0 ? 0 : (waitDurationSUM2 / (allExternalCals2 - allExternalCallsMissing2));
                     row1["IncomingSuccessCalls"] = (allExternalCals2 - allExternalOutgoingCalls2);
                     row1["totalIncomingCalls"] = (allExternalCals2 - allExternalOutgoingCalls2);
                     row1["compareValue"] = 1;
@@ -1214,32 +1213,32 @@ namespace Jallavik.Analytics.DataService.DataSource
                     case JounalSourceQuery.ManagementSummaryRatiosDurationStatistics:
                 
                 // gesprachsdauer
-                var summeCallsDuration = (long)(filteredData.Tables[0].Compute("sum(Duration)", ""));
-                var summeWaitTimeDuration = (long)(filteredData.Tables[0].Compute("Sum(WaitDuration)", ""));
+                var summeCallsDuration = ((filteredData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
+                var summeWaitTimeDuration = ((filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
                 // Average wait per answered call, using integer division. For example, 1200
-                // seconds over 60 answered calls gives 20. It throws when no call was answered.
-                var summeCalls = (long)(filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", ""));
+                // seconds over 60 answered calls gives 20. It is 0 when no call was answered.
+                var summeCalls = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", "") as long?) ?? 0);
 
                 var rowData = dsResult.Tables[0].NewRow();
 
                 rowData["callDurationSec"] = summeCallsDuration;
                 rowData["internal"] = 0;
                 rowData["compareValue"] = 0;
-                rowData["waitDurationSec"] = (summeWaitTimeDuration / summeCalls);
+                rowData["waitDurationSec"] = summeCalls == 0 ? 0 : (summeWaitTimeDuration / summeCalls);
 
                 dsResult.Tables[0].Rows.Add(rowData);
                 if (filteredCompareData.Tables[0].Rows.Count > 0)
                 {
-                    summeCallsDuration = (long)(filteredCompareData.Tables[0].Compute("sum(Duration)", ""));
-                    summeWaitTimeDuration = (long)(filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", ""));
-                    summeCalls = (long)(filteredCompareData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", ""));
+                    summeCallsDuration = ((filteredCompareData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
+                    summeWaitTimeDuration = ((filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
+                    summeCalls = ((filteredCompareData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", "") as long?) ?? 0);
 
                     rowData = dsResult.Tables[0].NewRow();
 
                     rowData["callDurationSec"] = summeCallsDuration;
                     rowData["internal"] = 0;
                     rowData["compareValue"] = 1;
-                    rowData["waitDurationSec"] = (summeWaitTimeDuration / summeCalls);
+                    rowData["waitDurationSec"] = summeCalls == 0 ? 0 : (summeWaitTimeDuration / summeCalls);
 
                     dsResult.Tables[0].Rows.Add(rowData);
                 }
@@ -1274,8 +1273,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 // gesamt zahl anrufer
                 var rowTotalCalls = dsResult.Tables[0].NewRow();
 
-                allCalls = (long)(filteredData.Tables[0].Compute("sum(ExternalCallsTotal)", ""));
-                allCallsOutbound = (long)(filteredData.Tables[0].Compute("sum(ExternalOutbound)", ""));
+                allCalls = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)", "") as long?) ?? 0);
+                allCallsOutbound = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
 
                 if (!outbound.HasValue)
                 {
@@ -1349,8 +1348,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 break;
                 case JounalSourceQuery.ProjectOutgoingCallStatisticServicelevel:
 
-                var missingCallsOutgoing = (long)(filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", ""));
-                var allCallsOutgoing = (long)(filteredData.Tables[0].Compute("sum(ExternalOutbound)", ""));
+                var missingCallsOutgoing = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                var allCallsOutgoing = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
 
                 var rowProjectOutgoing = dsResult.Tables[0].NewRow();
                 rowProjectOutgoing["callCountMissing"] = 0;
@@ -1494,8 +1493,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.TotalExternalProjectCallsDuration:
                     var rowTotal = dsResult.Tables[0].NewRow();
 
-                var allCallDuration = (long)(filteredData.Tables[0].Compute("sum(Duration)", ""));
-                var allCallDurationOutbound = (long)(filteredData.Tables[0].Compute("sum(DurationOutbound)", ""));
+                var allCallDuration = ((filteredData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
+                var allCallDurationOutbound = ((filteredData.Tables[0].Compute("sum(DurationOutbound)", "") as long?) ?? 0);
 
                 if (!outbound.HasValue)
                 {
@@ -1621,8 +1620,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                         break;
                 case JounalSourceQuery.CompanyOutgoingCallStatisticServicelevel:
 
-                            var missingCallsOutgoingCompany = (long)(filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", ""));
-                            var allCallsOutgoingCompany = (long)(filteredData.Tables[0].Compute("sum(ExternalOutbound)", ""));
+                            var missingCallsOutgoingCompany = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                            var allCallsOutgoingCompany = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
 
                             // Reuses the rowOutgoing variable declared in the agent branch. This
                             // is legal because C# switch sections share one scope. The same two

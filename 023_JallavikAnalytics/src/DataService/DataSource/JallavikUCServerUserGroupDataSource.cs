@@ -16,7 +16,9 @@ namespace Jallavik.Analytics.DataService.DataSource
     using System.IO;
     using System.Linq;
     using System.Linq.Expressions;
+    using System.Security.Cryptography;
     using System.ServiceModel;
+    using System.Text;
     using System.Timers;
 
     /// <summary>Klasse für den Zugriff auf die Group und Member Datenquelle</summary>
@@ -374,6 +376,7 @@ namespace Jallavik.Analytics.DataService.DataSource
             accountInformation.Columns.Add(new DataColumn(Columns.AccountInformation.SIP, typeof(string)));
             accountInformation.Columns.Add(new DataColumn(Columns.AccountInformation.UserLoginName, typeof(string)));
             accountInformation.Columns.Add(new DataColumn(Columns.AccountInformation.AccountValid, typeof(bool)));
+            accountInformation.Columns.Add(new DataColumn(Columns.AccountInformation.PasswordHash, typeof(string)));
             accountInformation.PrimaryKey = new DataColumn[] { (samAccount) };
 
             //Tabellen zurGruppe hinzufügen
@@ -500,6 +503,7 @@ namespace Jallavik.Analytics.DataService.DataSource
             {
                 _log.Error("Error occured during retrieve of team and member informations from the ucserver: {0}", e);
                 _log.ErrorException("Error occured during retrieve of team and member informations from the ucserver", e);
+                return false;
             }
 
             return true;
@@ -762,7 +766,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                 if (drResult != null)
                 {
                     // check if the cached validation is still inside the AccountCheckInterval
-                    if ((DateTime)drResult["AccountCheckValidation"] > DateTime.UtcNow)
+                    if ((DateTime)drResult["AccountCheckValidation"] > DateTime.UtcNow && HashPassword(pwd) == (drResult[Columns.AccountInformation.PasswordHash] as string))
                     {
                         System.Data.DataRow drGlobalResult;
                         lock (_dsGroupTeamDatasOriginal)
@@ -806,6 +810,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                 //Do not overwrite a previos user
                 drResult["UserLoginName"] = loginUserName;
                 drResult["AccountValid"] = ret;
+                drResult[Columns.AccountInformation.PasswordHash] = HashPassword(pwd);
 
                 lock (_dsGroupTeamDatasOriginal)
                 {
@@ -820,6 +825,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     }
                     datarow["AccountValid"] = drResult["AccountValid"];
                     datarow["AccountCheckValidation"] = drResult["AccountCheckValidation"];
+                    datarow[Columns.AccountInformation.PasswordHash] = drResult[Columns.AccountInformation.PasswordHash];
                     if (add)
                     {
                         datarow["SipAddress"] = sipAddress;
@@ -845,6 +851,14 @@ namespace Jallavik.Analytics.DataService.DataSource
                 _log.ErrorException("An unexpected exceptino occured during the authentifcation", ex);
             }
             return false;
+        }
+
+        private static string HashPassword(string pwd)
+        {
+            using (var sha = SHA256.Create())
+            {
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(pwd ?? "")));
+            }
         }
 
         public bool GetDatabaseSettings(out MelmeDex.DataSource.UCServer.AnalyticsDatabaseManagerSettings databaseSettings)
@@ -1245,6 +1259,9 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 /// <summary>The account valid</summary>
                 public const string AccountValid = "AccountValid";
+
+                /// <summary>The hash of the last verified password</summary>
+                public const string PasswordHash = "PasswordHash";
             }
         }
     }

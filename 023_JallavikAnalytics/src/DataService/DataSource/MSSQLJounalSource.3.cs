@@ -79,15 +79,16 @@ namespace Jallavik.Analytics.DataService.DataSource
                         }
                     }
                     int idxAnd = 0;
+                    string prefix = "";
                     if (start_Idx > 0)
                     {
-                        idxAnd = where_lower.Substring(0, start_Idx - 1).LastIndexOf(" AND ");
+                        idxAnd = where_lower.Substring(0, start_Idx - 1).LastIndexOf(" and ");
                         if (idxAnd > 0)
                         {
-                            newWhere = where.Substring(0, idxAnd - 1);
+                            prefix = where.Substring(0, idxAnd) + " ";
                         }
                     }
-                    newWhere = where.Substring(endidx + 1);
+                    newWhere = prefix + where.Substring(endidx + 1);
 
                     where = newWhere;
                     where_lower = where.ToLower();
@@ -194,7 +195,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     
                     foundOperator = "like";
                     
-                    testPart = testPart.Replace("like", "");
+                    testPart = testPart.Remove(idxOperator, 4);
                 }
 
 
@@ -206,7 +207,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     if (foundOperator == "")
                         foundOperator = testPart[idxOperator].ToString();
                         
-                    string key = testPart.Substring(0, idxOperator - 1).Trim().ToLower();
+                    string key = testPart.Substring(0, idxOperator).Trim().ToLower();
                     
                     int firstCharPos = 0;
                     
@@ -241,6 +242,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         if (foundOperator == "like")
                         {
                             testPart = testPart.Replace("'" + value + "'", " like '%" + value + "%'");
+                            statementPart[i] = testPart;
                         }
 
                         if (param.Name != param.DbField)

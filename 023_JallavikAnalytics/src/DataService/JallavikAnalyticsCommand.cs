@@ -160,8 +160,8 @@ namespace Jallavik.Analytics.DataService
                 int pos2 = this.Statement.IndexOf("]", pos + 1);
                 int.TryParse(value, out  offset);
                 // Removes the tag and the one character in front of it from the statement. A tag
-                // at position 0 makes the length -1 and throws.
-                this.Statement = this.Statement.Substring(0, pos - 1) + this.Statement.Substring(pos2 + 1);
+                // at position 0 has no character in front of it, so only the tag is removed.
+                this.Statement = this.Statement.Substring(0, Math.Max(pos - 1, 0)) + this.Statement.Substring(pos2 + 1);
             }
             _timeZone = offset;
         }

@@ -133,9 +133,12 @@ namespace Jallavik.Analytics.DataService
 
         internal JallavikAnalyticsDatasourceManager()
         {
-            if (_statisticsDataSource == null)
+            lock (m_lock)
             {
-                LoadDataSources();
+                if (_statisticsDataSource == null)
+                {
+                    LoadDataSources();
+                }
             }
         }
 
@@ -179,32 +182,35 @@ namespace Jallavik.Analytics.DataService
         {
             // Order matters here. The user group source is chosen first, and each later mode check
             // overwrites it, so mock wins over trail and trail wins over the default.
-            _statisticsDataSource = new List<IJallavikAnalyticsDataSource>();
+            var dataSources = new List<IJallavikAnalyticsDataSource>();
 
-            _userGroupSource = new JallavikUCServerUserGroupDataSource();
+            IJallavikAnalyticsDataSource userGroupSource = new JallavikUCServerUserGroupDataSource();
             // Only the default UC server source is initialized. The trail and mock replacements
             // are used without Initialize.
-            _userGroupSource.Initialize();
+            userGroupSource.Initialize();
             if (IsInTrailMode())
             {
-                _userGroupSource = new JallavikTrailUCServerUserGroupDataSource();
+                userGroupSource = new JallavikTrailUCServerUserGroupDataSource();
                 _log.Trace("UCServer Datasource for trail mode set.");
             }
 
             if (IsInMockTestmode())
             {
                 _log.Trace("UCServer Datasource for mock unit tests set.");
-                _userGroupSource = new JallavikUCServerUserGroupMockDataSource();
+                userGroupSource = new JallavikUCServerUserGroupMockDataSource();
             }
 
             // The chosen user group source is also added to the general list, so GetDataSource and
             // the diagnostics reach it.
-            _statisticsDataSource.Add(_userGroupSource);
+            dataSources.Add(userGroupSource);
 
-            _statisticsDataSource.Add(new MSSQLJounalSource());
-            _statisticsDataSource.Add(new JallavikTrailLJounalSource());
+            dataSources.Add(new MSSQLJounalSource());
+            dataSources.Add(new JallavikTrailLJounalSource());
 
-            _statisticsDataSource.Add(new MSSQLJounalUnitTestSource());
+            dataSources.Add(new MSSQLJounalUnitTestSource());
+
+            _userGroupSource = userGroupSource;
+            _statisticsDataSource = dataSources;
 
         }
     }

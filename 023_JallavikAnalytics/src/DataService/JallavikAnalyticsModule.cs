@@ -129,6 +129,8 @@ namespace Jallavik.Analytics.DataService
 
 				    if (mylist.Count > 0)
 						strList = "'" + mylist.Aggregate((current, next) => current + "', '" + next) + "'";
+					else
+						strList = "";
 
 					string replace = sqlSelect.Substring(teamsStart, firstMarkEnd - teamsStart + 1);
 
@@ -185,14 +187,14 @@ namespace Jallavik.Analytics.DataService
 
                                 // Wir speichern uns immer den kleinen Charakter
                                 int firstFilter = rangePart[0][0];
-						        int secondFilter = 0;
+						        int secondFilter = firstFilter;
 
                                 if (rangePart.Length > 1)
                                     secondFilter = rangePart[1][0];
 
                                 if (firstFilter == '#')
                                 {
-                                    unicodeOrFilter += " ((ASCII(UPPER(SUBSTRING(ProjectName,1,1)))<65 OR ASCII(UPPER(SUBSTRING(ProjectName,1,1)))>90AND Left(ContactCompany,1) not in ('Ä','Ü','Ö')) OR ";
+                                    unicodeOrFilter += " ((ASCII(UPPER(SUBSTRING(ProjectName,1,1)))<65 OR ASCII(UPPER(SUBSTRING(ProjectName,1,1)))>90) AND Left(ProjectName,1) not in ('Ä','Ü','Ö')) OR ";
                                 }
                                 else
                                 {
@@ -340,7 +342,7 @@ namespace Jallavik.Analytics.DataService
 
 						        // Wir speichern uns immer den kleinen Charakter
 						        int firstFilter = rangePart[0][0];
-						        int secondFilter = 0;
+						        int secondFilter = firstFilter;
 
 						        if (rangePart.Length > 1)
 						            secondFilter = rangePart[1][0];
@@ -978,7 +980,7 @@ namespace Jallavik.Analytics.DataService
 									}
 
 							        dateStart = now.AddDays(calcfd);
-						            timeSpan = now.Subtract(DateTime.Today.AddDays(calcfd));
+						            timeSpan = DateTime.Today.Subtract(dateStart);
                                     
                                     _log.Trace("THIS_WEEK is start with {0}",
                                                dateStart.ToString(
@@ -989,7 +991,7 @@ namespace Jallavik.Analytics.DataService
 
 							        if (output[i].ToLower().IndexOf("comparedate") == -1)
 							        {
-							            originalStartTime = DateTime.Today.AddDays(calcfd);
+							            originalStartTime = dateStart;
 							        }
 								}
 												
@@ -1020,7 +1022,7 @@ namespace Jallavik.Analytics.DataService
 
 								            if (output[i].ToLower().IndexOf("comparedate") == -1)
 								            {								                
-                                                originalStartTime = DateTime.Today.AddDays(calcfd).AddDays(-6);
+                                                originalStartTime = dateStart;
 
 								                timeSpan = DateTime.Today.AddDays(calcfd).Subtract(DateTime.Today.AddDays(calcfd - 7));
 								            }

@@ -42,9 +42,8 @@ namespace Jallavik.Analytics.DataService.XmlaConnector
                 userName = utf8.GetString(convertedBytes);
             }
 
-            // Only the first two parts are kept, so a password that contains ':' is cut at its
-            // first colon.
-            string[] splittedAuthenticationData = userName.Split(':');
+            // The text is split at the first colon only, so a password may itself contain ':'.
+            string[] splittedAuthenticationData = userName.Split(new[] { ':' }, 2);
             AuthorisizedUser user = new AuthorisizedUser(splittedAuthenticationData[0], splittedAuthenticationData[1]);
             return user;
         }

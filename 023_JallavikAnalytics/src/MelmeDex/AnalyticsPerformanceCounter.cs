@@ -15,8 +15,8 @@ namespace MelmeDex
         private static string _counterCategory = "";
         
         /// <summary>
-        /// Null means initialization has not run, true means it succeeded. It stays null after a
-        /// failure, so the counter methods, which test only for false, still try the counters.
+        /// Null means initialization has not run, true means it succeeded. It is false after a
+        /// failure, so the counter methods, which test only for false, skip the counters.
         /// </summary>
         private static bool? _initSuccess = null;
         #endregion 
@@ -67,6 +67,7 @@ namespace MelmeDex
             }
             catch (Exception ex)
             {
+                _initSuccess = false;
                 _log.ErrorException("Can´t initialize performence monitor...", ex);
             }
         }

@@ -124,7 +124,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                         if (arrIdent[0]["missingCalls"] != Convert.DBNull && arrIdent[0]["totalCalls"] != Convert.DBNull)
                         {
-                            drow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration((Int32)durcation, (Int32)arrIdent[0]["totalCalls"], (Int32)arrIdent[0]["missingCalls"]);
+                            drow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(durcation != Convert.DBNull ? (Int32)durcation : 0, (Int32)arrIdent[0]["totalCalls"], (Int32)arrIdent[0]["missingCalls"]);
                         }
 
                         // Servicelevel: Anrufe beantwortet / Anrufe in Queues (beantwortet + missing)

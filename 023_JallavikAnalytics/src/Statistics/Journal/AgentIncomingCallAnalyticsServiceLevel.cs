@@ -92,8 +92,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // Source columns 0 and 1 hold the missed and connected totals, and the buckets
                     // start at column 2. Each limit except the last is labelled "<limit", and the
                     // last is labelled ">limit". For example limits {20, 40} give "<20" from
-                    // column 2 and ">40" from column 3. Tables[0].Rows[0] must exist here, or an
-                    // exception is thrown.
+                    // column 2 and ">40" from column 3. Without a source row the bucket counts
+                    // stay null.
                     foreach (int limit in scopeLimiter)
                     {
                         var row = result.Tables["DATAS"].NewRow();
@@ -104,7 +104,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                             row[0] = string.Format(">{0} {1}", limit, ResAnalytics.ID_SECOND);
 
                         // set value (count,scope limit)
-                        row[1] = tempDataSet.Tables[0].Rows[0][scopeLimit];
+                        if (tempDataSet.Tables[0].Rows.Count > 0)
+                            row[1] = tempDataSet.Tables[0].Rows[0][scopeLimit];
 
                         // add row
                         result.Tables["DATAS"].Rows.Add(row);

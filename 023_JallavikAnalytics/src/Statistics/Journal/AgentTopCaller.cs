@@ -168,10 +168,12 @@ namespace Jallavik.Analytics.Statistics.Journal
             }
         }
 
+        private static readonly Guid _id = Guid.NewGuid();
+
         public override Guid ID
         {
-            // Returns a new Guid on every read, so ID never matches between two reads.
-            get { return Guid.NewGuid(); }
+            // Returns the same Guid on every read, so ID matches between reads.
+            get { return _id; }
         }
 
         public override string Name

@@ -72,6 +72,8 @@ namespace Jallavik.Analytics.Statistics.Journal
             {
                 // get periode compare
                 string[] teams = orginalCommand.GetTeamsInSelect();
+                if (compDateEnd == DateTime.MinValue)
+                    compDateEnd = System.DateTime.Now;
                 string periodeCompare = GetCompareClause(compDateStart, compDateEnd);
                 // Only the values 0 and 1 add a filter; a null (no OUTBOUND in the statement)
                 // leaves inbound and outbound calls mixed.

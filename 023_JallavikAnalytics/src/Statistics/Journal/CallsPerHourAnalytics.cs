@@ -75,7 +75,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 {
 
                     //calculate offset slot.
-                    var hour = (int)row["hour"] + command.TimeOffset; 
+                    var hour = (((int)row["hour"] + command.TimeOffset) % 24 + 24) % 24; 
 
                     //create new row
                     var newRow = dataSetTmp.Tables[0].NewRow();

@@ -86,9 +86,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                     {
                         datasetNew = datasetNew + dataRow["ContactCompany"] + ",";
                     }
-                    // Removes the trailing comma and closes the quote; with no top-list rows this
-                    // removes the opening quote instead.
-                    datasetNew = datasetNew.Substring(0, datasetNew.Length - 1) + "'";
+                    // Removes the trailing comma and closes the quote; with no top-list rows the
+                    // quoted value is left empty.
+                    datasetNew = (data.Tables[0].Rows.Count > 0 ? datasetNew.Substring(0, datasetNew.Length - 1) : datasetNew) + "'";
 
                     //update statement
                     var startIndex = command.Statement.IndexOf("[customers] = '@TOP");
@@ -176,7 +176,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                             newRow["SuccessCalls"] = (int)rows[0]["totalCalls"] - (int)rows[0]["missingCalls"];
 
                         if (rows[0]["missingCalls"] != DBNull.Value && rows[0]["totalCalls"] != DBNull.Value)
-                            newRow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration((int)durcationSum, (int)rows[0]["totalCalls"], (int)rows[0]["missingCalls"]);
+                            newRow["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(durcationSum != DBNull.Value ? (int)durcationSum : 0, (int)rows[0]["totalCalls"], (int)rows[0]["missingCalls"]);
                         if (rows[0]["missingIncomingCalls"] != DBNull.Value)
                             newRow["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)rows[0]["IncomingSuccessCalls"] + (int)rows[0]["missingIncomingCalls"], (int)rows[0]["missingIncomingCalls"]);
                     }

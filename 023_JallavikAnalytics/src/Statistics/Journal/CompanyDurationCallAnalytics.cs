@@ -14,6 +14,8 @@ namespace Jallavik.Analytics.Statistics.Journal
     {
         private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
 
+        private static readonly Guid _id = Guid.NewGuid();
+
         /// <summary>
         /// Creates a new instance of this module
         /// </summary>
@@ -217,9 +219,8 @@ namespace Jallavik.Analytics.Statistics.Journal
         /// </summary>
         public override Guid ID
         {
-            // A new value is returned on every read, so this ID never identifies the module across
-            // calls.
-            get { return Guid.NewGuid(); }
+            // The same value is returned on every read within the process.
+            get { return _id; }
         }
 
         /// <summary>

@@ -22,8 +22,8 @@ namespace RennoTro.Caching
         #endregion
 
         /// <summary>
-        /// Guards the lazy creation of the dictionary and the timer. The cache content is locked on
-        /// the dictionary's own SyncRoot.
+        /// Guards the lazy creation of the dictionary, the timer and the cache content. SyncRoot
+        /// returns it, so callers that lock SyncRoot exclude the cache members.
         /// </summary>
         private volatile object _syncroot;
 
@@ -100,7 +100,7 @@ namespace RennoTro.Caching
                 // create a dictionary.
                 if(m_DataCache != null)
                 {
-                    lock (((ICollection)_DataCache).SyncRoot)
+                    lock (_syncroot)
                     {
                         if (m_Log.IsDebugEnabled)
                         {
@@ -128,7 +128,7 @@ namespace RennoTro.Caching
         /// </summary>
         internal void RemoveCacheDatas(Guid userGuid, Guid eTag)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -148,7 +148,7 @@ namespace RennoTro.Caching
             // keep delaying cleanup.
             this.EnableCleanupTimer();
 
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (!_DataCache.ContainsKey(userGuid))
                 {
@@ -170,7 +170,7 @@ namespace RennoTro.Caching
         /// </summary>
         internal void UpdateCacheLifetime(Guid userGuid, int nCacheResultLifeTimeSec)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -181,7 +181,7 @@ namespace RennoTro.Caching
 
         internal Dictionary<Guid, CacheUserItem> GetAllCacheResults()
         {
-            lock(((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // The live dictionary is returned. Once the lock is released, callers reading it
                 // are not covered by it.
@@ -194,7 +194,7 @@ namespace RennoTro.Caching
         /// </summary>
         internal ICacheResult GetCacheResultDatas(Guid userGuid, Guid eTag)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 if (_DataCache.ContainsKey(userGuid))
                 {
@@ -268,7 +268,7 @@ namespace RennoTro.Caching
         private void CleanUpTimerAction(object stateInfo)
         {            
             m_Log.Trace("Perform CleanUpTimerAction START");
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // Keys are gathered first, since removing from a Dictionary while enumerating it
                 // throws.
@@ -294,7 +294,7 @@ namespace RennoTro.Caching
         #region ICollection
         public IEnumerator GetEnumerator()
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 // The enumerator outlives the lock, so iterating it while another thread changes
                 // the cache can throw.
@@ -304,7 +304,7 @@ namespace RennoTro.Caching
 
         public void CopyTo(Array array, int index)
         {
-            lock (((ICollection)_DataCache).SyncRoot)
+            lock (_syncroot)
             {
                 foreach (var o in _DataCache)
                 {
@@ -320,7 +320,7 @@ namespace RennoTro.Caching
         {
             get
             {
-                lock (((ICollection)_DataCache).SyncRoot)
+                lock (_syncroot)
                 {
                     return _DataCache.Count;
                 }
@@ -331,11 +331,10 @@ namespace RennoTro.Caching
         {
             get
             {
-                lock (((ICollection)_DataCache).SyncRoot)
+                lock (_syncroot)
                 {
-                    // Returns the dictionary itself, which is the same object the class locks on
-                    // internally.
-                    return _DataCache;
+                    // Returns _syncroot, the object the class locks on internally.
+                    return _syncroot;
                 }
             }
         }

@@ -24,8 +24,19 @@ namespace MelmeDex
         {
             Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             
-            if (sock.BeginConnect(ConfigurationManager.GetSmtpServer(), ConfigurationManager.GetSmtpServerPort(), null, null).AsyncWaitHandle.WaitOne(5000, true))
+            IAsyncResult connectResult = sock.BeginConnect(ConfigurationManager.GetSmtpServer(), ConfigurationManager.GetSmtpServerPort(), null, null);
+            if (connectResult.AsyncWaitHandle.WaitOne(5000, true))
             {
+                // A refused connect also signals the wait handle; EndConnect throws for it.
+                try
+                {
+                    sock.EndConnect(connectResult);
+                }
+                catch (SocketException)
+                {
+                    sock.Close();
+                    return false;
+                }
                 sock.Close();
                 return true;
             }

@@ -168,6 +168,56 @@ namespace RennoTro.Tests
         }
 
         [Fact]
+        public void Connect_RaisesConnectionEstablishOnce_AndAUserWithoutLogonDisposes()
+        {
+            var client = new Client("alice", "alice1", "", "127.0.0.1", server.Port, E_AUTHENTIFICATION_TYPE.SIMPLE_CRYPT, E_TLSSecurityOption.TLSNotRequired, Guid.NewGuid(), "tests");
+            int established = 0;
+            client.ConnectionEstablish += (s, e) => established++;
+            Assert.True(client.Connect(E_CLIENTAPPID.Analytics, false, out ErrorInfo error), error?.GetError4Log());
+            Assert.Equal(1, established);
+            client.Disconnect();
+
+            new User(E_CLIENTAPPID.Analytics).Dispose();
+        }
+
+        [Fact]
+        public void SrvLocator_RefusedPort_IsNoAddress()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var address = new Jallavik.Shared.Common.UCAddressInformation("localhost", port);
+            Assert.False(SrvLocator.GetUCAddressInformation(ref address, out SocketError socketError));
+            Assert.Equal(SocketError.ConnectionRefused, socketError);
+        }
+
+        [Fact]
+        public void StatusSearchIds_RecycledAndRenewedIdsAreMapped_AndCacheSyncRootExcludesTheCache()
+        {
+            var ids = new ContactStatusSearchIds();
+            Guid user = Guid.NewGuid(), a = Guid.NewGuid(), b = Guid.NewGuid();
+            ids.NewId(a, user);
+            Assert.True(ids.DelId(a, user));
+            long recycled = ids.NewId(b, user);
+            Assert.Equal(recycled, ids.GetId(b));
+            Assert.True(ids.HasSearchId4User(user, recycled));
+            long renewed = ids.NewId(b, user);
+            Assert.Equal(renewed, ids.GetId(b));
+
+            var cache = new CacheManager();
+            System.Threading.Tasks.Task add;
+            lock (((System.Collections.ICollection)cache).SyncRoot)
+            {
+                add = System.Threading.Tasks.Task.Run(() => cache.AddOrUpdateCache(user, a, new ContactStatusRequestCacheResult(null)));
+                Assert.False(add.Wait(300));
+            }
+            Assert.True(add.Wait(5000));
+            Assert.NotNull(cache.GetCacheResultDatas(user, a));
+            cache.Dispose();
+        }
+
+        [Fact]
         public void StatusSearch_RequestCarriesItsDeactivateEntries_AndClosingOneKeepsTheOthers()
         {
             // the request as it goes on the wire (the stand-in rejects contact-status requests)

@@ -159,10 +159,13 @@ namespace RennoTro.Model
 			newClone.IsEditable = IsEditable;
 			newClone.m_ContactGroups = new Dictionary<string, ContactGroup>();
 			// Shallow copy: the dictionary is new but it holds the same ContactGroup instances,
-			// and it is read without taking the lock.
-			foreach (ContactGroup cur in m_ContactGroups.Values)
+			// and it is read under the lock.
+			lock (((ICollection)m_ContactGroups).SyncRoot)
 			{
-				newClone.m_ContactGroups.Add(cur.GroupId, cur);
+				foreach (ContactGroup cur in m_ContactGroups.Values)
+				{
+					newClone.m_ContactGroups.Add(cur.GroupId, cur);
+				}
 			}
 
 			return (newClone);

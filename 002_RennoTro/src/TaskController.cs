@@ -343,15 +343,18 @@ namespace RennoTro
                 return null;
             }
 
-            // When newSearch is false and an eTag is given, the cached list object itself is
-            // returned. The date filters are not applied on this path, and the server is not
-            // called.
+            // When newSearch is false and an eTag is given, a copy of the cached list is
+            // returned, taken under the cache lock. The date filters are not applied on this
+            // path, and the server is not called.
             if (netDatabaseTaskFindOptions.newSearch == false && netDatabaseTaskFindOptions.eTag != Guid.Empty) //--> Cache benutzen
             {
-                var taskCacheResultDatas = (TaskCacheResult)m_cacheManager.GetCacheResultDatas(userGuid,netDatabaseTaskFindOptions.eTag);
-                if (taskCacheResultDatas != null)
+                lock (((ICollection)m_cacheManager).SyncRoot)
                 {
-                    return taskCacheResultDatas.Tasks;
+                    var taskCacheResultDatas = (TaskCacheResult)m_cacheManager.GetCacheResultDatas(userGuid,netDatabaseTaskFindOptions.eTag);
+                    if (taskCacheResultDatas != null)
+                    {
+                        return new List<NetDatabaseTask>(taskCacheResultDatas.Tasks);
+                    }
                 }
                 // An unknown or expired eTag is reported as an error. The method does not fall
                 // back to a fresh server query.

@@ -413,16 +413,16 @@ namespace RennoTro
                 }
 
                 // newSearch == false with an ETag is served only from the cache for this user and
-                // ETag. The returned list is the cached instance itself, not a copy, and event
-                // handling later changes it in place. An unknown ETag fails instead of falling
-                // back to a server request.
+                // ETag. The returned list is a copy of the cached one, so event handling does not
+                // change it later. An unknown ETag fails instead of falling back to a server
+                // request.
                 if (findOptions.newSearch == false && findOptions.eTag != Guid.Empty)
                 {
                     var jcr = (m_cacheManager.GetCacheResultDatas(userGuid, findOptions.eTag) as JournalCacheResult);
 
                     if (jcr != null)
                     {
-                        journalEntries = jcr.JournalEntries;
+                        journalEntries = new List<NetDatabaseJournal>(jcr.JournalEntries);
                         return true;
                     }
 

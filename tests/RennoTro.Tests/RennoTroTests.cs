@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml.Linq;
 using BradaZa;
 using Com.Garlabex.Asn1.Runtime;
 using RennoTro;
@@ -238,6 +239,50 @@ namespace RennoTro.Tests
             Assert.Null(cache.GetCacheResultDatas(user, a));
             Assert.NotNull(cache.GetCacheResultDatas(user, b));
             cache.Dispose();
+        }
+
+        [Fact]
+        public void Contact_KeepsCarAndCallbackNumbersOnTheWire_AndReadsAnIdElement()
+        {
+            var contact = new NetDatabaseContact { sCallbackTelephoneNumber = "+49 30 1", sCarTelephoneNumber = "+49 171 2" };
+            AsnNetDatabaseContact sent = contact.GetAsnObject();
+            Assert.Equal("+49 171 2", sent.u8sCarTelephoneNumber.mValue);
+            var read = new NetDatabaseContact("c:1", sent);
+            Assert.Equal(new[] { "+49 30 1", "+49 171 2" }, new[] { read.sCallbackTelephoneNumber, read.sCarTelephoneNumber });
+
+            // an Id element is the contact's id, and it wins over the attribute
+            var stored = new NetDatabaseContact(XElement.Parse("<contact id=\"c:DB01a\"><Id>c:DB01b</Id><DisplayName>Bob</DisplayName></contact>"));
+            Assert.Equal("c:DB01b", stored.Id);
+            Assert.Equal("Bob", stored.sDisplayName);
+        }
+
+        [Fact]
+        public void ConversationTimes_GoOutAndComeBackAsUnixSeconds()
+        {
+            var start = new DateTime(2030, 5, 6, 9, 0, 0);
+            AsnConversationLog sent = new ConversationLog { dateUTCTimeStart = start, dateUTCTimeEnd = start.AddMinutes(5), sConversationID = "c1" }.GetAsnObject();
+            Assert.Equal(1904288400.0, sent.stUTCTimeStart.mValue);
+            Assert.Equal(start.AddMinutes(5), new ConversationLog(sent).dateUTCTimeEnd);
+
+            var filter = new ConversationLogFilter { dateUTCTimeStart = start, dateUTCTimeEnd = start.AddDays(1), sFilter = "" };
+            var read = new ConversationLogFilter(filter.GetAsnObject());
+            Assert.Equal(new[] { start, start.AddDays(1) }, new[] { read.dateUTCTimeStart, read.dateUTCTimeEnd });
+        }
+
+        [Fact]
+        public void SentArgumentsAndClones_KeepCallIdPasswordEncryptionStoreFilterAndPinRule()
+        {
+            var call = new AVNewCallArgument(new AsnAVNewCallArgument { callType = new Asn1Integer(1), u8sBody = new Asn1OctetString(new byte[0]),
+                callAndConnectionID = new AsnAVCallAndConnectionID { u8sCallID = new Asn1UTF8String("call1"), u8sEndpointID = new Asn1UTF8String("ep1") } });
+            Assert.Equal("call1", call.GetAsnObject().callAndConnectionID?.u8sCallID.mValue);
+
+            // plain (1), not encrypted (0)
+            Assert.Equal(1, new MetaDirectorySettings { ePasswordEncryption = (E_META_DIRECTORY_PASSWORD_ENCRYPTION)1 }.GetAsnObject().ePasswordEncryption.mValue);
+
+            Assert.Equal("store1", ((ClientContactsFindExtendedOptions)new ClientContactsFindExtendedOptions { storeID = "store1" }.Clone()).storeID);
+            var info = new CtiCallInformation { projectPinRule = new ProjectPinRule { sProjectName = "p1" } };
+            Assert.Equal("p1", ((CtiCallInformation)info.Clone()).projectPinRule?.sProjectName);
+            Assert.Null(((ContactGroup)new ContactGroup().Clone()).GroupName);
         }
 
         [Fact]

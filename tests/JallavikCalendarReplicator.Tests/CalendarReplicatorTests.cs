@@ -160,6 +160,26 @@ namespace JallavikCalendarReplicator.Tests
         }
 
         [Fact]
+        public void ConfigurationFromXml_LogsNoUcPassword_AndReadsTheDirectorysUseSsl()
+        {
+            string password = "pw" + Guid.NewGuid().ToString("N"), dir = standIns.ConfigFolder(ucPassword: password);
+            // the configuration is read while the log still goes where the last start (or logs/ beside the program) put it
+            var target = NLog.LogManager.Configuration?.AllTargets.OfType<NLog.Targets.FileTarget>().FirstOrDefault();
+            string logFile = target?.FileName.Render(NLog.LogEventInfo.CreateNullEvent()) ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", "EWSLog.txt");
+            Run(dir, "AdminLogin of 'admin' refused");
+            string log = File.ReadAllText(logFile);
+            Assert.Contains("Key Password from XML File read, value ***************", log);
+            Assert.DoesNotContain(password, log);
+
+            string xml = File.ReadAllText(Path.Combine(dir, "calendarreplicationconfig.xml")).Replace($"<Portnumber value=\"{standIns.LdapPort}\" />", $"<Portnumber value=\"{standIns.LdapPort}\" /><UseSSL value=\"1\" />");
+            var configuration = new Configuration();
+            Assert.True(configuration.Init(XDocument.Parse(xml)));
+            object ews = typeof(Configuration).GetProperty("ConfigurationDataEws", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(configuration);
+            object directory = ews.GetType().GetProperty("ConfigurationDataActiveDirectorty").GetValue(ews);
+            Assert.True((bool)directory.GetType().GetProperty("UseSSL").GetValue(directory));
+        }
+
+        [Fact]
         public void ConfigurationFromRegistry_EncryptsThePlainPassword()
         {
             string xml = File.ReadAllText(Path.Combine(standIns.ConfigFolder(), "calendarreplicationconfig.xml"));

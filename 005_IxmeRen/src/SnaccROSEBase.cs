@@ -1214,15 +1214,15 @@ namespace IxmeRen
                             RejectPDU_invokedID invokeID = null;
                             if (invokePdu.invokeID != null)
                             {
-                                // The reject carries fixed values, not the invoke ID of the failed
-                                // message, because that message could not be fully decoded.
-                                invokeID = new RejectPDU_invokedID(1, new Asn1Integer(1));
+                                // The reject carries the invoke ID of the failed message, so the
+                                // peer's waiting caller is matched.
+                                invokeID = new RejectPDU_invokedID(1, invokePdu.invokeID);
                             }
                             else
                             {
                                 invokeID = new RejectPDU_invokedID(2, new Asn1Integer(2));
                             }
-                            RejectPDU_problem problem = new RejectPDU_problem(2, new Asn1Integer(2));
+                            RejectPDU_problem problem = new RejectPDU_problem(2, new InvokeProblem(2));
                             RejectPDU reject = new RejectPDU(invokeID, problem);
 
                             SendReject(reject);

@@ -12,11 +12,6 @@ public abstract class Asn1Enumerated : Asn1Type {
   /// </summary>
   public const int UNDEFINED = -999;
 
-  /// <summary>
-  /// Excluded from binary serialization, so a deserialized instance holds 0 rather than the value
-  /// it had.
-  /// </summary>
-  [NonSerialized]
   public int mValue;
 
   /// <summary>Constructor.  </summary>

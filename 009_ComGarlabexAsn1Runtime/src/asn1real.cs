@@ -4,9 +4,6 @@ using System.Text;
 
 namespace Com.Garlabex.Asn1.Runtime {
   
-/// <summary>
-/// mValue is [NonSerialized], so a deserialized instance has a value of 0.0.
-/// </summary>
 [Serializable]
 public class Asn1Real : Asn1Type {
   /// <summary>The tag value for the Asn1Real.</summary>
@@ -55,7 +52,6 @@ public class Asn1Real : Asn1Type {
   private const int REAL_ISO6093_MASK = 0x3f;
 
   /// <summary>The value to store.</summary>
-  [NonSerialized]
   public double mValue;
 
   /// <summary>Constructs an Asn1Real set to zero.</summary>

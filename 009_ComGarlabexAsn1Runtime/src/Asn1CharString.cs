@@ -13,10 +13,8 @@ namespace Com.Garlabex.Asn1.Runtime {
 [Serializable()]
 public abstract class Asn1CharString : Asn1Type {
 
-  [NonSerialized]
   public String mValue;
 
-  [NonSerialized]
   protected internal short mTypeCode;
 
   protected internal Asn1CharString (short typeCode) {

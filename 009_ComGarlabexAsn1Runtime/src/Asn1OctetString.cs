@@ -14,7 +14,6 @@ public class Asn1OctetString : Asn1Type {
 
   public static readonly Asn1Tag _TAG = new Asn1Tag (Asn1Tag.UNIVERSAL, Asn1Tag.PRIMITIVE, Asn1Tag.OCTET_STRING);
 
-  [NonSerialized]
   public byte[] mValue;
 
   public Asn1OctetString () {

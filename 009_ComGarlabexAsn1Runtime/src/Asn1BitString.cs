@@ -13,10 +13,8 @@ public class Asn1BitString : Asn1Type {
 
   public static readonly Asn1Tag _TAG = new Asn1Tag (Asn1Tag.UNIVERSAL, Asn1Tag.PRIMITIVE, Asn1Tag.BIT_STRING);
 
-  [NonSerialized]
   public byte[] mValue;
 
-  [NonSerialized]
   public int numbits;
 
   public Asn1BitString () {

@@ -15,10 +15,6 @@ namespace Com.Garlabex.Asn1.Runtime
 
         public const int MAXSUBIDS = 128;
 
-        /// <summary>
-        /// Not serialized, so the arcs are lost when an instance goes through serialization.
-        /// </summary>
-        [NonSerialized]
         public int[] mValue;
 
         // Constructors

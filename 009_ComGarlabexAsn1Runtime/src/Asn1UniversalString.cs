@@ -14,7 +14,6 @@ namespace Com.Garlabex.Asn1.Runtime
 		public const int BITSPERCHAR = 32;
 		public static readonly new Asn1Tag _TAG = new Asn1Tag(UNIV, PRIM, 28);
 		
-		[NonSerialized]
 		public System.Int32[] mValue;
 		[NonSerialized]
 		protected internal System.Text.StringBuilder mStringBuffer;

@@ -42,6 +42,30 @@ namespace Asn1Runtime.Tests
         }
 
         [Fact]
+        public void ValuesSurviveSerializationAndEqualOidsHashAlike()
+        {
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var ms = new System.IO.MemoryStream();
+            formatter.Serialize(ms, new object[] { new Asn1Boolean(true), new Asn1OctetString(new byte[] { 1, 2 }) });
+            ms.Position = 0;
+            var back = (object[])formatter.Deserialize(ms);
+            Assert.True(((Asn1Boolean)back[0]).mValue);
+            Assert.Equal(new byte[] { 1, 2 }, ((Asn1OctetString)back[1]).mValue);
+
+            var oid = new Asn1ObjectIdentifier(new[] { 1, 2, 840, 113549 });
+            Assert.Equal(oid.GetHashCode(), new Asn1ObjectIdentifier(new[] { 1, 2, 840, 113549 }).GetHashCode());
+        }
+
+        [Fact]
+        public void UniversalStringDecodedAgainKeepsOnlyTheNewValue()
+        {
+            var s = new Asn1UniversalString("ABC");
+            s.Decode(new Asn1BerDecodeBuffer(Hex("1C0400000058")), true, 0);
+            Assert.Equal(1, s.Length);
+            Assert.Equal(0x58, s.mValue[0]);
+        }
+
+        [Fact]
         public void IndefiniteLengthAndConstructedStringsDecode()
         {
             // SEQUENCE (indefinite) { UTF8String constructed (indefinite) { "ab" "c" }, [1] open element, INTEGER 5 }

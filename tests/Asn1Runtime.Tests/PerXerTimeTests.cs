@@ -89,6 +89,40 @@ namespace Asn1Runtime.Tests
         }
 
         [Fact]
+        public void PerOidWithLargeFirstArcsCountsAllItsOctets()
+        {
+            // 2.100.3: the first arcs merge to 180, two octets 81 34, then 03; length 3.
+            var enc = new Asn1PerEncodeBuffer(true);
+            new Asn1ObjectIdentifier(new[] { 2, 100, 3 }).Encode(enc);
+            Assert.Equal(new byte[] { 0x03, 0x81, 0x34, 0x03 }, enc.MsgCopy);
+        }
+
+        [Fact]
+        public void UtcTimeFromThe1960sReadsBackInTheSameCentury()
+        {
+            var utc = new Asn1UTCTime();
+            utc.SetTime(new DateTime(1960, 5, 6, 7, 8, 9));
+            var back = new Asn1UTCTime();
+            back.ParseString(utc.mValue);
+            Assert.Equal(1960, back.Year);
+        }
+
+        [Fact]
+        public void XerRealUsesAPeriodInAnyCulture()
+        {
+            var saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal("1.8026E2", Asn1XerUtil.NormalizedRealValueToString(180.26, true));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        [Fact]
         public void BadTimeStringsAreRejected()
         {
             var e = Assert.Throws<Asn1Exception>(() => new Asn1GeneralizedTime().ParseString("20230229120000Z"));

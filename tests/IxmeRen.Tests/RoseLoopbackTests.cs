@@ -114,6 +114,17 @@ namespace IxmeRen.Tests
         }
 
         [Fact]
+        public void UndecodableInvokeIsRejectedUnderItsOwnInvokeId()
+        {
+            // The first invoke takes id 1; the second one's argument claims 5 octets but holds 1.
+            Assert.Equal(SnaccROSEBase.ROSE_NOERROR, m_Client.Invoke_asnCheckConnection(new AsnCheckConnectionArgument(), new AsnCheckConnectionResult(), new AsnRequestError(), 5000));
+            DateTime start = DateTime.UtcNow;
+            long result = m_Client.AsnInvoke(new Asn1OpenType(new byte[] { 0x30, 0x05, 0x02 }), new AsnCheckConnectionResult(), new AsnRequestError(), 3000, ENetROSEInterfaceROSE.OPID_asnCheckConnection);
+            Assert.Equal(SnaccROSEBase.ROSE_REJECT_MISTYPEDARGUMENT, result);
+            Assert.InRange((DateTime.UtcNow - start).TotalMilliseconds, 0, 2500);
+        }
+
+        [Fact]
         public void UnansweredInvokeEndsAtItsTimeout()
         {
             DateTime start = DateTime.UtcNow;

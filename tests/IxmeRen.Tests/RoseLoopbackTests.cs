@@ -125,6 +125,22 @@ namespace IxmeRen.Tests
         }
 
         [Fact]
+        public void SendOnAClosedSocketReportsAnError()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            using (TcpClient peer = new TcpClient())
+            {
+                peer.Connect((IPEndPoint)listener.LocalEndpoint);
+                Socket socket = listener.AcceptSocket();
+                listener.Stop();
+                AcceptedTransport transport = new AcceptedTransport(socket);
+                socket.Close();
+                Assert.Equal(-1, transport.Send(new byte[] { 0 }));
+            }
+        }
+
+        [Fact]
         public void UnansweredInvokeEndsAtItsTimeout()
         {
             DateTime start = DateTime.UtcNow;

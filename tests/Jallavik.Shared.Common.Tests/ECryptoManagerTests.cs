@@ -31,4 +31,34 @@ namespace Jallavik.Shared.Common.Tests
             Assert.Equal("sip:alice@standin.local", SIPManager.GetSIPAddressFromString(" Alice@standin.local "));
         }
     }
+
+    public class LockObjectAutoDisposeTests
+    {
+        [Fact]
+        public void ReleasedLockNeitherTimesOutNorFailsOnDispose()
+        {
+            LockObjectAutoDispose lockObject = new LockObjectAutoDispose(1);
+            bool elapsed = false;
+            lockObject.LockTimerElapsed += (sender, e) => elapsed = true;
+            using (lockObject.GetLock())
+            {
+            }
+            System.Threading.Thread.Sleep(1500);
+            Assert.False(elapsed);
+            lockObject.Dispose();
+        }
+    }
+
+    public class UCAddressInformationTests
+    {
+        [Fact]
+        public void UnknownPortAndFamilyReadBack()
+        {
+            UCAddressInformation back = new UCAddressInformation("127.0.0.1", 7222);
+            Assert.True(back.UCAddressInformationFromString(new UCAddressInformation("10.0.0.5").ToString()));
+            Assert.Equal("10.0.0.5", back.sIPAddress);
+            Assert.Equal(-1, back.iPort);
+            Assert.Equal(System.Net.Sockets.AddressFamily.Unknown, back.eAddressFamily);
+        }
+    }
 }

@@ -42,7 +42,7 @@ namespace BradaZa
 			Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, totalLen);
 			IntHolder lenHolder = new IntHolder();
   
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
 			{
 				listServiceAgentStates = new AsnServiceAgentList();
 				listServiceAgentStates.Decode(buffer, true, lenHolder.mValue);
@@ -59,7 +59,7 @@ namespace BradaZa
 				tag = buffer.PeekTag(); 
 				// A second list tag after the list has been read is treated as an out-of-order
 				// element rather than an extension.
-				if (tag.Equals((short)(Asn1Tag.CLASS_CONTEXT), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
+				if (tag.Equals((short)(Asn1Tag.UNIV), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
 				 (int)(16)))
 				{
 					throw new Asn1SeqOrderException();

@@ -40,11 +40,11 @@ public class AsnJournalEntryChangedListArgument : Asn1Type {
     Asn1BerDecodeContext  _context = new Asn1BerDecodeContext (buffer, s_len);
     IntHolder elemLen = new IntHolder ();
     // Either required field missing throws Asn1MissingRequiredException.
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER, elemLen, false) == true) {
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER, elemLen, false) == true) {
       iLastTransactionID = new Asn1Integer ();
       iLastTransactionID.Decode (buffer, true, elemLen.mValue);
     } else  throw new Asn1MissingRequiredException (buffer);
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
       journalEntryChangedList = new AsnJournalEntryChangedList ();
       journalEntryChangedList.Decode (buffer, true, elemLen.mValue);
     } else  throw new Asn1MissingRequiredException (buffer);
@@ -52,8 +52,8 @@ public class AsnJournalEntryChangedListArgument : Asn1Type {
     // field, which means the fields are out of order.
     if (!_context.Expired()) {
       Asn1Tag _tag = buffer.PeekTag ();
-      if (_tag.Equals ((short)ClassTypes.CONTEXT_SPECIFIC, (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER) ||
-          _tag.Equals ((short)ClassTypes.CONTEXT_SPECIFIC, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
+      if (_tag.Equals ((short)Asn1Tag.UNIV, (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER) ||
+          _tag.Equals ((short)Asn1Tag.UNIV, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
         throw new Asn1SeqOrderException ();
       }
       // Decode OpenType components

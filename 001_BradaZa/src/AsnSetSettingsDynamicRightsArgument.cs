@@ -55,7 +55,7 @@ namespace BradaZa
   
 			// The contact ID must come first as a UTF8String and the rights list second; either
 			// missing ends decoding with an exception.
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, 0, 12, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, 0, 12, lenHolder, false))
 			{
 				u8sContactID = new Asn1UTF8String();
 				u8sContactID.Decode(buffer, true, lenHolder.mValue);
@@ -65,7 +65,7 @@ namespace BradaZa
 				throw new Asn1MissingRequiredException(buffer);
 			}
   
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
 			{
 				seqDynamicRightsList = new AsnUserDynamicRightsList();
 				seqDynamicRightsList.Decode(buffer, true, lenHolder.mValue);
@@ -81,8 +81,8 @@ namespace BradaZa
 				tag = buffer.PeekTag(); 
 				// Seeing either known tag again after both fields are read means the elements are
 				// out of order or repeated.
-				if (tag.Equals((short)(Asn1Tag.CLASS_CONTEXT), (int)(0), (int)(12)) || 
-				 tag.Equals((short)(Asn1Tag.CLASS_CONTEXT), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
+				if (tag.Equals((short)(Asn1Tag.UNIV), (int)(0), (int)(12)) || 
+				 tag.Equals((short)(Asn1Tag.UNIV), (int)(Asn1Tag.CONSTRUCTED_FLAG), 
 				 (int)(16)))
 				{
 					throw new Asn1SeqOrderException();

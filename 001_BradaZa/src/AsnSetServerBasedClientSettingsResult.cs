@@ -70,7 +70,7 @@ namespace BradaZa
 			Asn1BerDecodeContext context = new Asn1BerDecodeContext(buffer, totalLen);
 			IntHolder lenHolder = new IntHolder();
   
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, 0, 2, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, 0, 2, lenHolder, false))
 			{
 				iResult = new Asn1Integer();
 				iResult.Decode(buffer, true, lenHolder.mValue);
@@ -82,7 +82,7 @@ namespace BradaZa
   
 			// Optional parameters are only read when the next element carries this constructed
 			// tag; otherwise the field stays null.
-			if (context.MatchElemTag((short)Asn1Tag.CLASS_CONTEXT, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, Asn1Tag.CONSTRUCTED_FLAG, 16, lenHolder, false))
 			{
 				optionalParams = new AsnOptionalParameters();
 				optionalParams.Decode(buffer, true, lenHolder.mValue);

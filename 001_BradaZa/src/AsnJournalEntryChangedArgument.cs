@@ -59,18 +59,18 @@ public class AsnJournalEntryChangedArgument : Asn1Type {
     Asn1BerDecodeContext  _context = new Asn1BerDecodeContext (buffer, s_len);
     IntHolder elemLen = new IntHolder ();
     // iFlags and journalEntry are required; a missing one throws Asn1MissingRequiredException.
-    // Tags are matched as context-specific with the integer and sequence codes.
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER, elemLen, false) == true) {
+    // Tags are matched as universal with the integer and sequence codes, as Encode writes them.
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER, elemLen, false) == true) {
       iFlags = new Asn1Integer ();
       iFlags.Decode (buffer, true, elemLen.mValue);
     } else  throw new Asn1MissingRequiredException (buffer);
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
       journalEntry = new AsnNetDatabaseJournal ();
       journalEntry.Decode (buffer, true, elemLen.mValue);
     } else  throw new Asn1MissingRequiredException (buffer);
     // optionalParams has the same tag as journalEntry, so it can only be told apart by position;
     // it stays null when absent.
-    if (_context.MatchElemTag (((short)ClassTypes.CONTEXT_SPECIFIC), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
+    if (_context.MatchElemTag (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE, elemLen, false) == true) {
       optionalParams = new AsnOptionalParameters ();
       optionalParams.Decode (buffer, true, elemLen.mValue);
     }
@@ -78,8 +78,8 @@ public class AsnJournalEntryChangedArgument : Asn1Type {
       Asn1Tag _tag = buffer.PeekTag ();
       // A leftover element that carries a known field tag means the fields arrived out of order,
       // so decoding fails rather than treating it as an extension.
-      if (_tag.Equals ((short)ClassTypes.CONTEXT_SPECIFIC, (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER) ||
-          _tag.Equals ((short)ClassTypes.CONTEXT_SPECIFIC, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
+      if (_tag.Equals ((short)Asn1Tag.UNIV, (short)FormTypes.PRIMITIVE, (short)CodeTypes.INTEGER) ||
+          _tag.Equals ((short)Asn1Tag.UNIV, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
         throw new Asn1SeqOrderException ();
       }
       // Decode OpenType components

@@ -26,13 +26,12 @@ namespace Jallavik.Analytics.DiagnosticTool
             {
                 if (myKeyRoot != null && myKeyRoot.GetValue("EndpointAddress") != null)
                 {
-                    _endPointUri = (String)myKeyRoot.GetValue("EndpointAddress");
-                    _endPointUri = (String)myKeyRoot.GetValue("EndpointAddress");
+                    String uri = (String)myKeyRoot.GetValue("EndpointAddress");
 
                     // Building an EndpointAddress checks the URI; a malformed value throws into
-                    // the catch and Init returns false, but _endPointUri already holds the bad
-                    // string.
-                    EndpointAddress address = new EndpointAddress(_endPointUri);
+                    // the catch and Init returns false, and _endPointUri keeps the default.
+                    EndpointAddress address = new EndpointAddress(uri);
+                    _endPointUri = uri;
 
                     return true;
                 }

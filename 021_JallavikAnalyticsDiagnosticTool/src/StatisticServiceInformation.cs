@@ -30,12 +30,12 @@ namespace Jallavik.Analytics.DiagnosticTool
                     if (myKeyRoot.GetValue(@"EndpointAddress") != null)
                     {
                         // read address of the webservice
-                        _endPointUri = (string) myKeyRoot.GetValue(@"EndpointAddress");
+                        string uri = (string) myKeyRoot.GetValue(@"EndpointAddress");
                         // Building an EndpointAddress throws for a string that is not an absolute
-                        // URI, so a bad value is logged and Init returns false.
-                        _endPointUri = (string) myKeyRoot.GetValue(@"EndpointAddress");
+                        // URI, so a bad value is logged, the default stays and Init returns false.
                         // test, if the endpoint address is valid
-                        new EndpointAddress(_endPointUri);
+                        new EndpointAddress(uri);
+                        _endPointUri = uri;
                         return true;
                     }
                 }

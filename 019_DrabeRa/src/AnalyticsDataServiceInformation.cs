@@ -29,12 +29,13 @@ namespace DrabeRa
                 // hole die Informationen die der eStatistics-Dienst in die Registry geschrieben hat.
                 if (myKeyRoot != null && (myKeyRoot.GetValue("EndpointAddress") != null))
                 {
-                    // The value is stored before it is validated. An invalid URI makes Init return
-                    // false but keeps the value read. A non-string value throws in the cast and is
-                    // caught below.
-                    _endPointUri = (string) myKeyRoot.GetValue("EndpointAddress");
+                    // The value is stored only after it is validated. An invalid URI makes Init
+                    // return false and keeps the default. A non-string value throws in the cast and
+                    // is caught below.
+                    string uri = (string) myKeyRoot.GetValue("EndpointAddress");
                     // ist die uri gültig, dann soll die true zurückgeliefert werden
-                    var address = new EndpointAddress(_endPointUri);
+                    var address = new EndpointAddress(uri);
+                    _endPointUri = uri;
                     return true;
                 }
             }

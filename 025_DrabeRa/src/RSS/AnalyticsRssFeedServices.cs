@@ -100,6 +100,7 @@ namespace DrabeRa.RSS
                 }
 
                 response.Status = HttpStatusCode.InternalServerError;
+                response.Send();
                 return true;
             }
 
@@ -117,6 +118,13 @@ namespace DrabeRa.RSS
                      {
                          rbody = Encoding.UTF8.GetString(bytes);
                          string user = e.Request.Headers["Authorization"];
+                         if (user == null || user.Length < 6)
+                         {
+                             response.Status = HttpStatusCode.Unauthorized;
+                             response.Send();
+
+                             return true;
+                         }
                          user = user.Substring(6);
                          string language = "de";
 
@@ -335,6 +343,8 @@ namespace DrabeRa.RSS
                     // change last modified date for rssfeed synchronisation
                     _dtLastModified = DateTime.UtcNow;
                 }
+
+                _rssFeeds.Remove(feedItemID.ToUpper());
             }
             catch (Exception)
             {

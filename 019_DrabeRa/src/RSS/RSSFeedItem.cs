@@ -86,6 +86,7 @@ namespace DrabeRa.RSS
                 }
                 catch (Exception) { }
                 response.Status = HttpStatusCode.InternalServerError;
+                response.Send();
                 return true;
             }
             #endregion Process: checkForNewFeedItem, GET Request Returns Json Bool
@@ -374,6 +375,9 @@ namespace DrabeRa.RSS
 
         public bool RemoveFeedItem(string feedItemID)
         {
+            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+                return false;
+
             string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "\\RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
 
             try

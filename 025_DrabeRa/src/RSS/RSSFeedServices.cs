@@ -68,6 +68,7 @@ namespace DrabeRa.RSS
                     catch (Exception) { }
 
                     response.Status = HttpStatusCode.InternalServerError;
+                    response.Send();
                     return true;
                 }
             }
@@ -311,6 +312,8 @@ namespace DrabeRa.RSS
         public bool RemoveFeedItem(string feedItemID)
         {
             string rootPath =  AppDomain.CurrentDomain.BaseDirectory + "RSS";
+            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+                return false;
             string[] foundFiles = Directory.GetFiles(rootPath, feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
             try
             {

@@ -333,9 +333,9 @@ namespace DrabeRa.Services.TaskScheduler
         }
         public string ToXml()
         {
-            // Values are inserted without XML escaping.
+            // Values are XML-escaped.
             string xmlProt = String.Format(@"<JOBACTION handler=""copyto"" path=""{0}"" ifExists=""{1}"" archivPath=""{2}"" archivPattern=""{3}"" zipArchivFile=""{4}"" fileName=""{5}""  autoFileName=""{6}""/>",
-                _path, _ifExists, _archivPath, _archivPattern, _compressionArchivFile, _fileName,_automaticFileName);
+                System.Security.SecurityElement.Escape(_path), System.Security.SecurityElement.Escape(_ifExists), System.Security.SecurityElement.Escape(_archivPath), System.Security.SecurityElement.Escape(_archivPattern), System.Security.SecurityElement.Escape(_compressionArchivFile), System.Security.SecurityElement.Escape(_fileName), System.Security.SecurityElement.Escape(_automaticFileName));
             _log.Trace("JobActionHandlerCopyToFolder:xml -> {0}", xmlProt);
             return xmlProt;
         }

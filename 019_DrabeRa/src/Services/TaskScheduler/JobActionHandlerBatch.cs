@@ -154,7 +154,7 @@ namespace DrabeRa.Services.TaskScheduler
         public string ToJson()
         {
             var json = string.Format(@"""afterJobDatas"": {{""action"":""{0}"",""processStartInfo"":""{1}"",""processArguments"":""{2}"",""processWindowStyle"":""{3}"",""fileName"":""{4}""}}",
-                    enumExternalAfterJobAction.execute, _processStartInfo.Replace(@"\", @"\\"), _processArguments.Replace(@"\", @"\\"), _processWindowStyle, _fileName);
+                    enumExternalAfterJobAction.execute, _processStartInfo.Replace(@"\", @"\\").Replace("\"", "\\\""), _processArguments.Replace(@"\", @"\\").Replace("\"", "\\\""), _processWindowStyle, _fileName);
             _log.Trace("JobActionHandlerBatch:json -> {0}", json);
             return json;
         }

@@ -137,7 +137,7 @@ namespace DrabeRa.Services.TaskScheduler
         public string ToJson()
         {
             var json = string.Format(@"""afterJobDatas"": {{""action"":""{0}"",""url"":""{1}"",""authentification_user"":""{2}"",""authentification_pwd"":""{3}"",""contentType"":""{4}""}}",
-                    enumExternalAfterJobAction.webservice, _url.Replace(@"\", @"\\"), _authUser.Replace(@"\", @"\\"), _authPwd, _contentType.Replace(@"\", @"\\"));
+                    enumExternalAfterJobAction.webservice, _url.Replace(@"\", @"\\").Replace("\"", "\\\""), _authUser.Replace(@"\", @"\\").Replace("\"", "\\\""), _authPwd.Replace(@"\", @"\\").Replace("\"", "\\\""), _contentType.Replace(@"\", @"\\").Replace("\"", "\\\""));
             return json;
         }
 

@@ -209,7 +209,7 @@ namespace DrabeRa.Services.TaskScheduler
                 mailRecipients = mailRecipients.Substring(0, mailRecipients.Length - 1);
             }
             string json = String.Format(@"""afterJobDatas"": {{""action"":""{0}"",""mailRecipientList"":""{1}"",""mailSubject"":""{2}"",""mailBody"":""{3}""}}",
-                "mailto", mailRecipients, _subject, _body);
+                "mailto", mailRecipients, _subject.Replace(@"\", @"\\").Replace("\"", "\\\""), _body.Replace(@"\", @"\\").Replace("\"", "\\\""));
             _log.Trace("JobActionHandlerSendMail:json -> {0}", json);
             return json;
         }
@@ -230,7 +230,7 @@ namespace DrabeRa.Services.TaskScheduler
             }
 
             string xmlProt = String.Format(@"<JOBACTION handler=""mailto"" recipientList=""{0}"" subject=""{1}"" body=""{2}"" fileName=""{3}""/>", 
-                recipientList, _subject, _body, _fileName);
+                System.Security.SecurityElement.Escape(recipientList), System.Security.SecurityElement.Escape(_subject), System.Security.SecurityElement.Escape(_body), System.Security.SecurityElement.Escape(_fileName));
             _log.Trace("JobActionHandlerSendMail:xml -> {0}", xmlProt);
             return xmlProt;
         }

@@ -679,10 +679,13 @@ namespace Jallavik.Analytics.DiagnosticTool
             try
             {
                 // The first NextValue of a rate counter such as "% Processor Time" has no earlier
-                // sample and usually returns 0. Any counter failure, for example missing rights or
-                // a missing category, makes this section an empty string.
+                // sample and usually returns 0, so a first sample is taken a second before the one
+                // reported. Any counter failure, for example missing rights or a missing category,
+                // makes this section an empty string.
                 PerformanceCounter pcCpu = new PerformanceCounter("Processor", "% Processor Time", "_Total");
                 PerformanceCounter pcMemory = new PerformanceCounter("Memory", "Available MBytes");
+                pcCpu.NextValue();
+                System.Threading.Thread.Sleep(1000);
 
                 return String.Format("\r\nProcessor Auslastung: {0}%\r\nAvailable MBytes: {1}", pcCpu.NextValue(), pcMemory.NextValue());
             }

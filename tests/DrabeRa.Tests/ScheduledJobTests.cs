@@ -128,14 +128,47 @@ namespace DrabeRa.Tests
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/upload/");
                 listener.Start();
                 var received = listener.GetContextAsync();
+                received.ContinueWith(t => t.Result.Response.Close());
                 Export(post);
                 Assert.True(received.Wait(10000));
                 Assert.Equal("application/zip", received.Result.Request.ContentType);
-                received.Result.Response.Close();
             }
             Export(failing);
             foreach (var id in new[] { copy, zip, execute, mail, post }) Assert.Contains("\"runningState\":\"Ready\",\"executionErrorInfo\":\"\"", Entry("EXPORT", id));
             Assert.Contains("\"runningState\":\"Error\",\"executionErrorInfo\":\"Could not find a part of the path '/proc/analytics'.\"", Entry("EXPORT", failing));
+        }
+
+        [Fact]
+        public void ZipArchiveWithoutArchivePathAndRejectedPost()
+        {
+            var zip = Create("EXPORT", "ZipHere", "<JOBACTION handler=\"copyto\" path=\"" + _dir + "\" ifExists=\"archiv\" zipArchivFile=\"old\"/>");
+            int port = WebServerFixture.FreePort();
+            var post = Create("EXPORT", "Rejected", "<JOBACTION handler=\"webservice\" url=\"http://127.0.0.1:" + port + "/upload/\" contentType=\"application/zip\"/>");
+            Export(zip);
+            Export(zip);
+            Assert.Contains("\"runningState\":\"Ready\",\"executionErrorInfo\":\"\"", Entry("EXPORT", zip));
+            Assert.Single(Ionic.Zip.ZipFile.Read(Path.Combine(_dir, "old.zip")).Entries);
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/upload/");
+                listener.Start();
+                listener.GetContextAsync().ContinueWith(t => { t.Result.Response.StatusCode = 500; t.Result.Response.Close(); });
+                Export(post);
+            }
+            Assert.Contains("\"runningState\":\"Error\",\"executionErrorInfo\":\"The remote server returned an error: (500)", Entry("EXPORT", post));
+        }
+
+        [Fact]
+        public void QuotesAndAmpersandsInAJobAreStoredAndListed()
+        {
+            string execute = Create("EXPORT", "Calls &quot;A&quot;", "<JOBACTION handler=\"execute\" processStartInfo=\"/bin/true\" processArguments=\"&quot;@analytics_jobfile@&quot;\"/>");
+            string copy = Create("EXPORT", "R&amp;D", "<JOBACTION handler=\"copyto\" path=\"" + _dir + "/R&amp;D\"/>");
+            string mail = Create("EXPORT", "Mail", "<JOBACTION handler=\"mailto\" recipientList=\"boss@standin.local\" subject=\"Calls &amp; &quot;queues&quot;\"/>");
+            TaskSchedulerService.StartJobScheduler(_f.Base + "/");
+            Assert.Contains("\"name\": \"Calls \\\"A\\\"\"", Entry("EXPORT", execute));
+            Assert.Contains("\"processArguments\":\"\\\"@analytics_jobfile@\\\"\"", Entry("EXPORT", execute));
+            Assert.Contains("\"path\":\"" + _dir + "/R&D\"", Entry("EXPORT", copy));
+            Assert.Contains("\"mailSubject\":\"Calls & \\\"queues\\\"\"", Entry("EXPORT", mail));
         }
 
         [Fact]

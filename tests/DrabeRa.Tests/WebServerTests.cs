@@ -58,6 +58,13 @@ namespace DrabeRa.Tests
         }
 
         [Fact]
+        public void RssCheckWithoutAValidDateIsAnsweredWithAnError()
+        {
+            Assert.Equal(HttpStatusCode.InternalServerError, _f.Send("GET", "/rss/checkForNewFeedItem").Item1);
+            Assert.Equal(HttpStatusCode.InternalServerError, _f.Send("GET", "/rss/checkForNewFeedItem?NewSinceDate=2020-01-01").Item1);
+        }
+
+        [Fact]
         public void StatisticsForwardsXmlaWithTheUserAndServesTheWidgetCatalogAndLogoff()
         {
             Assert.Contains("<DataSourceName>ProjectCountCallAnalytics</DataSourceName>", _f.Text("POST", "/xmla/statistics", Discover));

@@ -193,5 +193,22 @@ namespace JallavikAnalyticsDiagnosticTool.Tests
             Assert.Equal(255, _f.Run(reg, null, null, "RUNNING_MODE", "down.out"));
             Assert.StartsWith("RunningMode#ERROR#-11#Can´t find ", _f.Result("down.out"));
         }
+
+        [Fact]
+        public void MistypedEndpointAddressFallsBackToTheDefault()
+        {
+            string reg = Path.Combine(_f.Dir, "regTypo");
+            ToolFixture.WriteKey(reg, "EndpointAddress", "http//localhost:8736/statisticService/", "LogDirPath", Path.Combine(_f.Dir, "logs"));
+            Assert.Equal(255, _f.Run(reg, null, null, "RUNNING_MODE", "typo.out"));
+            Assert.StartsWith("RunningMode#ERROR#-11#Can´t find ", _f.Result("typo.out"));
+        }
+
+        [Fact]
+        public void StoppingTheServicesWithoutWindowsGivesTheErrorRow()
+        {
+            Assert.Equal(255, _f.Run(_f.Reg, null, null, "STOP_ALL_SERVICES", "stop.out"));
+            Assert.StartsWith("StopAnalyticsServices#ERROR#-1#", _f.Result("stop.out"));
+            Assert.EndsWith("#serviceName:UCAnalyticsWebserver,", _f.Result("stop.out").TrimEnd());
+        }
     }
 }

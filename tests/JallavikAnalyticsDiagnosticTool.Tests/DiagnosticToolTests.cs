@@ -201,6 +201,7 @@ namespace JallavikAnalyticsDiagnosticTool.Tests
             ToolFixture.WriteKey(reg, "EndpointAddress", "http//localhost:8736/statisticService/", "LogDirPath", Path.Combine(_f.Dir, "logs"));
             Assert.Equal(255, _f.Run(reg, null, null, "RUNNING_MODE", "typo.out"));
             Assert.StartsWith("RunningMode#ERROR#-11#Can´t find ", _f.Result("typo.out"));
+            Assert.DoesNotContain("Object reference", _f.Result("typo.out"));
         }
 
         [Fact]

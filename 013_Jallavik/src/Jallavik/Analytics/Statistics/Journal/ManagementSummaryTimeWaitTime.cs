@@ -154,9 +154,9 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                         if (queryType == JounalSourceQuery.ManagementSummaryWaitTime24h)
                         {
-                            // The hour is shifted into the user's zone. The result can fall
-                            // outside 0 to 23, and it is not wrapped.
-                            dayCounter = Convert.ToInt32(dateValue) + command.TimeOffset;
+                            // The hour is shifted into the user's zone. The result is wrapped
+                            // into 0 to 23.
+                            dayCounter = ((Convert.ToInt32(dateValue) + command.TimeOffset) % 24 + 24) % 24;
                         }
 
                         if (queryType == JounalSourceQuery.ManagementSummaryWaitTimeKW)
@@ -199,6 +199,17 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                 }
 
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
+                // rows are put in hour order before gaps are inserted by position.
+                if (queryType == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                {
+                    foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
+                    {
+                        var items = hourRow.ItemArray;
+                        result.Tables[0].Rows.Remove(hourRow);
+                        result.Tables[0].Rows.Add(items);
+                    }
+                }
                 if (result.Tables[0].Rows.Count > 0)
                 {
                     // The cast fails with an exception if DayCounter contains DBNull. The gap fill

@@ -161,9 +161,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                         }
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                         {
-                            // The hour is shifted by the time zone offset; with a nonzero offset
-                            // it can fall outside 0 to 23.
-                            dayCounter = Convert.ToInt32(datum) + command.TimeOffset;
+                            // The hour is shifted by the time zone offset and wrapped into 0 to
+                            // 23.
+                            dayCounter = ((Convert.ToInt32(datum) + command.TimeOffset) % 24 + 24) % 24;
                         }
 
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
@@ -237,6 +237,17 @@ namespace Jallavik.Analytics.Statistics.Journal
                         }
 
                         ret.Tables[0].Rows.Add(dt2);
+                    }
+                }
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
+                // rows are put in hour order before gaps are inserted by position.
+                if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                {
+                    foreach (DataRow hourRow in ret.Tables[0].Select("", "DayCounter"))
+                    {
+                        var items = hourRow.ItemArray;
+                        ret.Tables[0].Rows.Remove(hourRow);
+                        ret.Tables[0].Rows.Add(items);
                     }
                 }
                 // Fills gaps up to the largest counter, or up to 24 hours, so the chart has a

@@ -125,7 +125,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                         if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTime24h)
                         {
-                            dayCounter = Convert.ToInt32(datum) + command.TimeOffset;
+                            dayCounter = ((Convert.ToInt32(datum) + command.TimeOffset) % 24 + 24) % 24;
                         }
 
                         if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTimeKW)
@@ -170,6 +170,17 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                 }
 
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
+                // rows are put in hour order before gaps are inserted by position.
+                if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTime24h)
+                {
+                    foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
+                    {
+                        var items = hourRow.ItemArray;
+                        result.Tables[0].Rows.Remove(hourRow);
+                        result.Tables[0].Rows.Add(items);
+                    }
+                }
                 // Fehlende Tage ergänzen
                 if (result.Tables[0].Rows.Count > 0)
                 {

@@ -285,9 +285,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                   if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                   {
                       if ((int)drr["CompareValue"] == 0)
-                          iTageAn_24hZeitraumAbStartDatum = Convert.ToInt32(datumsstring) + timeOffset;
+                          iTageAn_24hZeitraumAbStartDatum = ((Convert.ToInt32(datumsstring) + timeOffset) % 24 + 24) % 24;
                       else
-                          iTageAn_24hZeitraumAbStartDatum = Convert.ToInt32(datumsstring) + timeOffset_Compare;
+                          iTageAn_24hZeitraumAbStartDatum = ((Convert.ToInt32(datumsstring) + timeOffset_Compare) % 24 + 24) % 24;
                   }
 
                   if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)

@@ -162,26 +162,26 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // anything else missed.
                     if ((int)drJournal["outbound"] == 1)
                     {
-                        dr1["TotalOutgoingCalls"] = (int)drJournal["count"];
-                        dr1["OutgoingCallsInternal"] = (int)drJournal["internal"];
-                        dr1["OutgoingCallsExternal"] = (int)drJournal["count"] - (int)drJournal["internal"];
+                        dr1["TotalOutgoingCalls"] = (int)dr1["TotalOutgoingCalls"] + (int)drJournal["count"];
+                        dr1["OutgoingCallsInternal"] = (int)dr1["OutgoingCallsInternal"] + (int)drJournal["internal"];
+                        dr1["OutgoingCallsExternal"] = (int)dr1["OutgoingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                         // TotalCallsExternal accumulates across directions, so one bucket with 5
                         // external outgoing and 7 external incoming ends at 12. Missed external
                         // calls are not added.
-                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)dr1["OutgoingCallsExternal"];
+                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                     else if ((int)drJournal["outbound"] == 0)
                     {
-                        dr1["TotalIncomingCalls"] = (int)drJournal["count"];
-                        dr1["IncomingCallsInternal"] = (int)drJournal["internal"];
-                        dr1["IncomingCallsExternal"] = (int)drJournal["count"] - (int)drJournal["internal"];
-                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)dr1["IncomingCallsExternal"];
+                        dr1["TotalIncomingCalls"] = (int)dr1["TotalIncomingCalls"] + (int)drJournal["count"];
+                        dr1["IncomingCallsInternal"] = (int)dr1["IncomingCallsInternal"] + (int)drJournal["internal"];
+                        dr1["IncomingCallsExternal"] = (int)dr1["IncomingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                     else
                     {
-                        dr1["TotalMissingCalls"] = (int)drJournal["count"];
-                        dr1["MissingCallsInternal"] = (int)drJournal["internal"];
-                        dr1["MissingCallsExternal"] = (int)drJournal["count"] - (int)drJournal["internal"];
+                        dr1["TotalMissingCalls"] = (int)dr1["TotalMissingCalls"] + (int)drJournal["count"];
+                        dr1["MissingCallsInternal"] = (int)dr1["MissingCallsInternal"] + (int)drJournal["internal"];
+                        dr1["MissingCallsExternal"] = (int)dr1["MissingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                 }
 

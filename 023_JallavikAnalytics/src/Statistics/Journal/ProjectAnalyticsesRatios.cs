@@ -132,7 +132,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         Object so = ratiosValues[0]["durcationSum"];
                         if (so != DBNull.Value)
                         {
-                            Int32 s = (Int32)so;
+                            Int32 s = Convert.ToInt32(so);
                             dr["TotalCallDurationExtCalls"] = Math.Round((Double)((Double)s / 60.0));
                         }
                         else
@@ -152,9 +152,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             dr["SuccessCalls"] = (Int32)ratiosValues[0]["totalCalls"] - (Int32)ratiosValues[0]["missingCalls"];
                         }
-                        if (ratiosValues[0]["missingCalls"] != DBNull.Value && ratiosValues[0]["totalCalls"] != DBNull.Value)
+                        if (so != DBNull.Value && ratiosValues[0]["missingCalls"] != DBNull.Value && ratiosValues[0]["totalCalls"] != DBNull.Value)
                         {
-                            dr["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration((Int32)so, (Int32)ratiosValues[0]["totalCalls"], (Int32)ratiosValues[0]["missingCalls"]);
+                            dr["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(Convert.ToInt32(so), (Int32)ratiosValues[0]["totalCalls"], (Int32)ratiosValues[0]["missingCalls"]);
                         }
                         if (ratiosValues[0]["missingIncomingCalls"] != DBNull.Value)
                         {

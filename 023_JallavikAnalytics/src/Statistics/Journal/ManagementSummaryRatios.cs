@@ -82,7 +82,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             object duration = rowSource["durcationSum"];
             if (duration != Convert.DBNull)
             {
-                int int_duration = (int)duration;
+                int int_duration = Convert.ToInt32(duration);
                 // Seconds become whole minutes, e.g. 150 s gives 2.5, which Math.Round takes to 2
                 // (round half to even).
                 rowTarget["TotalCallDurationExtCalls"] = Math.Round((int_duration) / 60.0);
@@ -102,12 +102,11 @@ namespace Jallavik.Analytics.Statistics.Journal
             if (rowSource["missingCalls"] != Convert.DBNull && rowSource["totalCalls"] != Convert.DBNull)
                 rowTarget["SuccessCalls"] = (int)rowSource["totalCalls"] - (int)rowSource["missingCalls"];
 
-            if (rowSource["missingCalls"] != Convert.DBNull && rowSource["totalCalls"] != Convert.DBNull)
+            if (duration != Convert.DBNull && rowSource["missingCalls"] != Convert.DBNull && rowSource["totalCalls"] != Convert.DBNull)
             {
                 CalculationService cs = new CalculationService();
-                // duration is unboxed without a DBNull check, so a null sum with non-null counts
-                // throws here.
-                rowTarget["MiddleCallTime"] = cs.CalculateMiddleCallDuration((int)duration, (int)rowSource["totalCalls"], (int)rowSource["missingCalls"]);
+                // Without a duration sum the average call time keeps its default.
+                rowTarget["MiddleCallTime"] = cs.CalculateMiddleCallDuration(Convert.ToInt32(duration), (int)rowSource["totalCalls"], (int)rowSource["missingCalls"]);
             }
 
             if (rowSource["missingIncomingCalls"] != Convert.DBNull)

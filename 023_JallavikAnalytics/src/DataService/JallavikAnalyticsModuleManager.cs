@@ -192,7 +192,7 @@ namespace Jallavik.Analytics.DataService
                 cubeName = cubeName.ToUpper().Trim();
 
                 // Serializes lookup and Create across concurrent requests on the shared list.
-                lock (_statistics)
+                lock (thisLock)
                 {
                     tmpList = _statistics;
                     //Finde Module mit passender Cube und Catalog and erzeuge ein Instanz für die Auswertung

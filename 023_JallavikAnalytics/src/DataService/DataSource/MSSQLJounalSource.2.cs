@@ -25,7 +25,7 @@ namespace Jallavik.Analytics.DataService.DataSource
             string whereSelect = "";
             string selectTemplate = "";
 
-            _log.Debug("Execute xmla request on the MSSQL database. User:{0}, Query: {1}, command: {2}", authorisizedUser.UserName, query.ToString(), command.ToString());
+            _log.Debug("Execute xmla request on the MSSQL database. User:{0}, Query: {1}, command: {2}", authorisizedUser != null ? authorisizedUser.UserName : null, query.ToString(), command.ToString());
 
             if(m_dbVersion == MSSQLVersion.SqlServerOld)
             {

@@ -132,21 +132,21 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // External is duration minus internal.
                     if ((int)dr["outbound"] == 1)
                     {
-                        zrow["TotalOutgoingCalls"] = (int)dr["duration"];
-                        zrow["OutgoingCallsInternal"] = (int)dr["internal"];
-                        zrow["OutgoingCallsExternal"] = (int)dr["duration"] - ((int)dr["internal"]);
+                        zrow["TotalOutgoingCalls"] = (int)zrow["TotalOutgoingCalls"] + (int)dr["duration"];
+                        zrow["OutgoingCallsInternal"] = (int)zrow["OutgoingCallsInternal"] + (int)dr["internal"];
+                        zrow["OutgoingCallsExternal"] = (int)zrow["OutgoingCallsExternal"] + (int)dr["duration"] - ((int)dr["internal"]);
                     }
                     else if ((int)dr["outbound"] == 0)
                     {
-                        zrow["TotalIncomingCalls"] = (int)dr["duration"];
-                        zrow["IncomingCallsInternal"] = (int)dr["internal"];
-                        zrow["IncomingCallsExternal"] = (int)dr["duration"] - ((int)dr["internal"]);
+                        zrow["TotalIncomingCalls"] = (int)zrow["TotalIncomingCalls"] + (int)dr["duration"];
+                        zrow["IncomingCallsInternal"] = (int)zrow["IncomingCallsInternal"] + (int)dr["internal"];
+                        zrow["IncomingCallsExternal"] = (int)zrow["IncomingCallsExternal"] + (int)dr["duration"] - ((int)dr["internal"]);
                     }
                     else
                     {
-                        zrow["TotalMissingCalls"] = (int)dr["duration"];
-                        zrow["MissingCallsInternal"] = (int)dr["internal"];
-                        zrow["MissingCallsExternal"] = (int)dr["duration"] - ((int)dr["internal"]);
+                        zrow["TotalMissingCalls"] = (int)zrow["TotalMissingCalls"] + (int)dr["duration"];
+                        zrow["MissingCallsInternal"] = (int)zrow["MissingCallsInternal"] + (int)dr["internal"];
+                        zrow["MissingCallsExternal"] = (int)zrow["MissingCallsExternal"] + (int)dr["duration"] - ((int)dr["internal"]);
                     }
                 }
 

@@ -149,30 +149,29 @@ namespace Jallavik.Analytics.Statistics.Journal
                         resultRow = rowArr[0];
 
                     // A value of 1 in "outbound" means outgoing and 0 means incoming. Any other
-                    // value is counted as missed. Each branch overwrites its totals rather than
-                    // adding to them, so every bucket and direction is expected to appear only
-                    // once. TotalCallsExternal is the only column that accumulates.
+                    // value is counted as missed. Each branch adds to its totals, so rows for the
+                    // same bucket and direction are summed.
                     if ((int)row["outbound"] == 1)
                     {
-                        resultRow["TotalOutgoingCalls"] = (int)row["count"];
-                        resultRow["OutgoingCallsInternal"] = (int)row["internal"];
-                        resultRow["OutgoingCallsExternal"] = ((int)row["count"] - (int)row["internal"]);
+                        resultRow["TotalOutgoingCalls"] = (int)resultRow["TotalOutgoingCalls"] + (int)row["count"];
+                        resultRow["OutgoingCallsInternal"] = (int)resultRow["OutgoingCallsInternal"] + (int)row["internal"];
+                        resultRow["OutgoingCallsExternal"] = (int)resultRow["OutgoingCallsExternal"] + ((int)row["count"] - (int)row["internal"]);
                         // Missed calls never add to TotalCallsExternal; only outgoing and incoming
                         // external calls do.
-                        resultRow["TotalCallsExternal"] = (int)resultRow["TotalCallsExternal"] + (int)resultRow["OutgoingCallsExternal"];
+                        resultRow["TotalCallsExternal"] = (int)resultRow["TotalCallsExternal"] + (int)row["count"] - (int)row["internal"];
                     }
                     else if ((int)row["outbound"] == 0)
                     {
-                        resultRow["TotalIncomingCalls"] = (int)row["count"];
-                        resultRow["IncomingCallsInternal"] = (int)row["internal"];
-                        resultRow["IncomingCallsExternal"] = ((int)row["count"] - (int)row["internal"]);
-                        resultRow["TotalCallsExternal"] = (int)resultRow["TotalCallsExternal"] + (int)resultRow["IncomingCallsExternal"];
+                        resultRow["TotalIncomingCalls"] = (int)resultRow["TotalIncomingCalls"] + (int)row["count"];
+                        resultRow["IncomingCallsInternal"] = (int)resultRow["IncomingCallsInternal"] + (int)row["internal"];
+                        resultRow["IncomingCallsExternal"] = (int)resultRow["IncomingCallsExternal"] + ((int)row["count"] - (int)row["internal"]);
+                        resultRow["TotalCallsExternal"] = (int)resultRow["TotalCallsExternal"] + (int)row["count"] - (int)row["internal"];
                     }
                     else
                     {
-                        resultRow["TotalMissingCalls"] = (int)row["count"];
-                        resultRow["MissingCallsInternal"] = (int)row["internal"];
-                        resultRow["MissingCallsExternal"] = ((int)row["count"] - (int)row["internal"]);
+                        resultRow["TotalMissingCalls"] = (int)resultRow["TotalMissingCalls"] + (int)row["count"];
+                        resultRow["MissingCallsInternal"] = (int)resultRow["MissingCallsInternal"] + (int)row["internal"];
+                        resultRow["MissingCallsExternal"] = (int)resultRow["MissingCallsExternal"] + ((int)row["count"] - (int)row["internal"]);
                     }
                 }
 

@@ -112,9 +112,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             row[0] = string.Format(">{0} {1}", number, AnalyticsDataService.ID_SECOND);
                         }
-                        // Assumes the journal has a row and one column per limiter after the first
-                        // two; with no row this throws and is logged below.
-                        row[1] = journalDatas.Tables[0].Rows[0][i];
+                        // Assumes one column per limiter after the first two; with no row every
+                        // band counts zero.
+                        row[1] = journalDatas.Tables[0].Rows.Count > 0 ? journalDatas.Tables[0].Rows[0][i] : 0;
                         if (row[1] == Convert.DBNull)
                         {
                             row[1] = 0;

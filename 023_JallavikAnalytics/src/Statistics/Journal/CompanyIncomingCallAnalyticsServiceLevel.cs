@@ -93,7 +93,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // also muss die oberste Spalte mit der Min- und Max-Zeit einschließlich Sekundenangabe hier sein.
                     int index = 2;
                     // Bucket values start at column 2 of the source row, one column per limiter in
-                    // order. This needs at least one result row, otherwise Rows[0] throws.
+                    // order. Without a result row every bucket counts zero.
                     foreach (int timeEnd in secondsAnswered)
                     {
                         DataRow insert = ret.Tables["DATAS"].NewRow();
@@ -108,7 +108,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             insert[0] = string.Format(">{0} {1}", timeEnd, ResAnalytics.ID_SECOND);
                         }
-                        insert[1] = datas.Tables[0].Rows[0][index];
+                        insert[1] = datas.Tables[0].Rows.Count > 0 ? datas.Tables[0].Rows[0][index] : 0;
                       
                         ret.Tables["DATAS"].Rows.Add(insert);
                         ++index;

@@ -90,7 +90,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // also muss die oberste Spalte mit der Min- und Max-Zeit einschließlich Sekundenangabe hier sein.
                     int index = 2;
                     // Bucket values are read from column 2 onward, one column per limiter in
-                    // order. This needs at least one source row.
+                    // order. Without a source row every bucket counts zero.
                     foreach (int timeEnd in secondsAnswered)
                     {
                         DataRow insert = ret.Tables["DATAS"].NewRow();
@@ -104,7 +104,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             insert[0] = string.Format(">{0} {1}", timeEnd, ResAnalytics.ID_SECOND);
                         }
-                        insert[1] = datas.Tables[0].Rows[0][index];
+                        insert[1] = datas.Tables[0].Rows.Count > 0 ? datas.Tables[0].Rows[0][index] : 0;
                       
                         ret.Tables["DATAS"].Rows.Add(insert);
                         ++index;

@@ -75,6 +75,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         List<string> stringList = ucServerUserGroupDataSource.GetTeamsOfUser(str1);
                         if (stringList.Count == 0)
                             stringList.Add("");
+                        num2 -= (int)row2["CallDuration"];
                         foreach (string str2 in stringList)
                         {
                             string str3 = row2["company"].ToString() + " <br> " + str2;
@@ -93,7 +94,6 @@ namespace Jallavik.Analytics.Statistics.Journal
                                 row3["CallDuration"] = 0;
                             }
                             row3["CallDuration"] = ((long)row3["CallDuration"] + (int)row2["CallDuration"]);
-                            num2 -= (int)row2["CallDuration"];
                             if (dataRowArray.Length == 0)
                                 dataSet3.Tables[0].Rows.Add(row3);
                         }

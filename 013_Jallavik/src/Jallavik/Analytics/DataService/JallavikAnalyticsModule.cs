@@ -384,6 +384,8 @@ namespace Jallavik.Analytics.DataService {
 
         if (andIndex >= 0) {
           scopeIndex = scopeIndex - 5 + andIndex;
+        } else {
+          scopeIndex--;
         }
 
         var scopeParameter = command.Statement.Substring(scopeIndex + 1, scopeParameterEndIndex - scopeIndex);
@@ -415,6 +417,8 @@ namespace Jallavik.Analytics.DataService {
         if (andIndex >= 0) {
           andMinLength = 5 + andIndex;
           showGroupsIndex = showGroupsIndex - 5 + andIndex;
+        } else {
+          showGroupsIndex--;
         }
 
         //Search for the params from left to right
@@ -466,6 +470,8 @@ namespace Jallavik.Analytics.DataService {
 
         if (andMinLength >= 0) {
           scopeIndex = scopeIndex - 5 + andMinLength;
+        } else {
+          scopeIndex--;
         }
 
         var scopeParameter = command.Statement.Substring(scopeIndex + 1, scopeParameterEndIndex - scopeIndex);

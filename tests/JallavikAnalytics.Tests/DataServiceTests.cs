@@ -141,6 +141,18 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void TokenWithAlteredMacIsRefused()
+        {
+            string token = _engine.GetTemporaryAccessToken("alice", ("" + "$" + "alice").GetHashCode().ToString());
+            var generator = Activator.CreateInstance(typeof(MSSQLJounalSource).Assembly.GetType("MelmeDex.Security.TokenGenerator"), true);
+            Func<string, bool> verify = t => (bool)generator.GetType().GetMethod("VerifyTemporaryAccessToken", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(generator, new object[] { "alice", t });
+            Assert.True(verify(token));
+            // The MAC and the padding sit in the last three blocks; altering any of their digits must fail the check.
+            for (int i = token.Length - 48; i < token.Length; i++)
+                Assert.False(verify(token.Substring(0, i) + (token[i] == '0' ? '1' : '0') + token.Substring(i + 1)), "digit " + i);
+        }
+
+        [Fact]
         public void XmlaListsCubesAndComputesRowsFromSamplesInTheTimeRange()
         {
             string discover = Xmla("<Discover xmlns=\"urn:schemas-microsoft-com:xml-analysis\"><RequestType>DISCOVER_DATASOURCES</RequestType><Restrictions><RestrictionList/></Restrictions><Properties><PropertyList/></Properties></Discover>");
@@ -283,6 +295,133 @@ namespace JallavikAnalytics.Tests
             {
                 sources.RemoveAt(0);
             }
+        }
+
+        /// <summary>In place of the SQL journal source: answers each query with the rows Table gives for it.</summary>
+        private class CannedJournal : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
+        {
+            private readonly Func<JounalSourceQuery, DataTable> _table;
+            public CannedJournal(Func<JounalSourceQuery, DataTable> table) { _table = table; }
+            public DataSourceType Type => DataSourceType.Journal;
+            public DataSourceMode Mode => DataSourceMode.Trail;
+            public string Name => "CannedJournal";
+            public string Description => "";
+            public IJallavikAnalyticsDataSource Create() => this;
+            public void Initialize() { }
+            public string[] GetDiagnosticContextValues() => new string[0];
+            public IDiagnosticInfo[] Diagnostic(string[] values) => null;
+            public bool MigrateOfDatasNecessary(out long rows) { rows = 0; return false; }
+            public void Dispose() { }
+            public string GetDateClause(DateTime startDate, DateTime endDate) => "";
+            public event PreRetrieveDatasourceHandle PreRetrieveData { add { } remove { } }
+
+            public DataSet GetJournalStatistics(IJallavikAnalyticsUser user, JounalSourceQuery query, IJallavikAnalyticsCommand command)
+            {
+                var ds = new DataSet();
+                ds.Tables.Add(_table(query));
+                return ds;
+            }
+        }
+
+        private static DataTable IntTable(string columns, params int[][] rows)
+        {
+            var table = new DataTable();
+            foreach (string column in columns.Split(',')) table.Columns.Add(column, typeof(int));
+            foreach (int[] row in rows) table.Rows.Add(row.Cast<object>().ToArray());
+            return table;
+        }
+
+        private string ExecuteOn(Func<JounalSourceQuery, DataTable> table, string statement)
+        {
+            new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.Journal);
+            var sources = (List<IJallavikAnalyticsDataSource>)typeof(JallavikAnalyticsDatasourceManager).GetField("_statisticsDataSource", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            sources.Insert(0, new CannedJournal(table));
+            try
+            {
+                return Execute(statement);
+            }
+            finally
+            {
+                sources.RemoveAt(0);
+            }
+        }
+
+        private static int[] Values(string response, string column)
+        {
+            return Regex.Matches(response, "<" + column + ">(.*?)</" + column + ">").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        }
+
+        [Fact]
+        public void WeeklyCallDurationDatesMissingWeeksByWeek()
+        {
+            string response = ExecuteOn(q => IntTable("datum,totalCalls,missingCalls,l10,l20,l30,l30b", new[] { 1, 4, 0, 1, 1, 1, 1 }, new[] { 3, 2, 0, 1, 1, 0, 0 }),
+                "SELECT * FROM [ManagementSummaryCallDurationTime] WHERE (starttime &gt;= '2024-01-01 00:00:00' AND starttime &lt;= '2024-06-30 23:59:59')");
+            var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => DateTime.Parse(m.Groups[1].Value)).ToArray();
+            Assert.Equal(new[] { dates[0], dates[0].AddDays(7), dates[0].AddDays(14) }, dates);
+        }
+
+        [Fact]
+        public void SingleDayHoursAreShiftedIntoTheDay()
+        {
+            // Two hours ahead of UTC in June: the journal's hours 5 and 22 are local hours 7 and 0.
+            string response = ExecuteOn(q => IntTable("datum,totalCalls,missingCalls,missingIncomingCalls,IncomingSuccessCalls,successedCalls,incomingCallDuration,totalCallDuration", new[] { 5, 1, 0, 0, 1, 1, 10, 10 }, new[] { 22, 3, 1, 1, 1, 2, 60, 90 }),
+                "SELECT * FROM [ManagementSummaryTimeMissingSuccessCallsInOut] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-03 23:59:59') [TimezoneOffset {2024-03-31 01:00:00 GMT 120,2024-10-27 01:00:00 GMT 60}]");
+            int[] hours = Values(response, "DayCounter");
+            Assert.Equal(Enumerable.Range(0, 24), hours);
+            Assert.Equal(3, Values(response, "TotalCalls")[Array.IndexOf(hours, 0)]);
+        }
+
+        [Fact]
+        public void AnswerTimeBracketsOfAnEmptyPeriodCountZero()
+        {
+            string response = ExecuteOn(q => IntTable("callsMissing,callConnectedTotal,b10,b20,b30"),
+                "SELECT * FROM [AgentIncomingServiceLevel] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [scope_limiter] = '10,20,30'");
+            Assert.DoesNotContain("faultstring", response);
+            Assert.Equal(new[] { 0, 0, 0, 0 }, Values(response, "callCount"));
+        }
+
+        [Fact]
+        public void MarkersAtTheStartOfAStatementAreReadAndRemoved()
+        {
+            var command = new JallavikAnalyticsCommand(Guid.NewGuid(), "[RULES IGNORE_DURATION_IF_MISSED=true] SELECT * FROM [X]");
+            Assert.Equal("true", command.CalculationRules["IGNORE_DURATION_IF_MISSED"]);
+            Assert.Equal(" SELECT * FROM [X]", command.Statement);
+            command = new JallavikAnalyticsCommand(Guid.NewGuid(), "[TimezoneOffset 2] SELECT * FROM [X]");
+            Assert.Equal(2, command.TimeOffset);
+            command = new JallavikAnalyticsCommand(Guid.NewGuid(), "(StartTime>='a' AND StartTime<='b') AND [teams]='x'");
+            command.ReplaceStartTimeWhereClause("(W)");
+            Assert.Equal("(W) AND [teams]='x'", command.Statement);
+        }
+
+        [Fact]
+        public void DstWinterClausesOfTwoYearsBothMatch()
+        {
+            var years = new[] {
+                new JallavikAnalyticsDstData(2023, new DateTime(2023, 3, 26, 1, 0, 0), 120, new DateTime(2023, 10, 29, 1, 0, 0), 60),
+                new JallavikAnalyticsDstData(2024, new DateTime(2024, 3, 31, 1, 0, 0), 120, new DateTime(2024, 10, 27, 1, 0, 0), 60) };
+            string winter = "", summer = "";
+            foreach (var year in years)
+                year.CreateWhereClausesForDstTimeZones(new DateTime(2023, 1, 1), new DateTime(2024, 12, 31, 23, 59, 59), ref winter, ref summer);
+            var table = new DataTable();
+            table.Columns.Add("StartTime", typeof(DateTime));
+            foreach (var day in new[] { new DateTime(2023, 2, 1), new DateTime(2023, 7, 1), new DateTime(2024, 2, 1), new DateTime(2024, 7, 1) })
+                table.Rows.Add(day);
+            Assert.Equal(new[] { 2023, 2024 }, table.Select(winter).Select(r => ((DateTime)r[0]).Year));
+            Assert.Equal(new[] { 2023, 2024 }, table.Select(summer).Select(r => ((DateTime)r[0]).Year));
+        }
+
+        [Fact]
+        public void SqlWhereClauseKeepsFiltersBeforeTheRangeAndReadsUpperCaseLike()
+        {
+            var source = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MSSQLJounalSource));
+            string where = (string)typeof(MSSQLJounalSource).GetMethod("CreateCompareWhereClause", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(source,
+                new object[] { "LineName = 'x' AND (StartTime >= '01-01-2024  00:00:00' AND StartTime <= '01-31-2024  23:59:59') AND Outbound = '1'", new DateTime(2023, 1, 1), new DateTime(2023, 1, 31, 23, 59, 59) });
+            Assert.Equal("LineName = 'x' AND Outbound = '1' AND (StartTime>='01-01-2023  00:00:00' AND StartTime<='01-31-2023 23:59:59')", where);
+            var parameter = new QueryParameter("linename", "LineName", "=", "like");
+            var args = new object[] { new List<QueryParameter> { parameter }, "linename LIKE 'ali'" };
+            Assert.True((bool)typeof(MSSQLJounalSource).GetMethod("VerifyQueryParameters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(source, args));
+            Assert.Equal("ali", parameter.Value);
+            Assert.Contains("like '%ali%'", (string)args[1]);
         }
 
         [Fact]

@@ -297,11 +297,11 @@ namespace JallavikAnalytics.Tests
             }
         }
 
-        /// <summary>In place of the SQL journal source: answers each query with the rows Table gives for it.</summary>
+        /// <summary>In place of the SQL journal source: answers each query with the rows Table gives for its command.</summary>
         private class CannedJournal : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
         {
-            private readonly Func<JounalSourceQuery, DataTable> _table;
-            public CannedJournal(Func<JounalSourceQuery, DataTable> table) { _table = table; }
+            private readonly Func<IJallavikAnalyticsCommand, DataTable> _table;
+            public CannedJournal(Func<IJallavikAnalyticsCommand, DataTable> table) { _table = table; }
             public DataSourceType Type => DataSourceType.Journal;
             public DataSourceMode Mode => DataSourceMode.Trail;
             public string Name => "CannedJournal";
@@ -318,7 +318,7 @@ namespace JallavikAnalytics.Tests
             public DataSet GetJournalStatistics(IJallavikAnalyticsUser user, JounalSourceQuery query, IJallavikAnalyticsCommand command)
             {
                 var ds = new DataSet();
-                ds.Tables.Add(_table(query));
+                ds.Tables.Add(_table(command));
                 return ds;
             }
         }
@@ -331,7 +331,7 @@ namespace JallavikAnalytics.Tests
             return table;
         }
 
-        private string ExecuteOn(Func<JounalSourceQuery, DataTable> table, string statement)
+        private string ExecuteOn(Func<IJallavikAnalyticsCommand, DataTable> table, string statement)
         {
             new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.Journal);
             var sources = (List<IJallavikAnalyticsDataSource>)typeof(JallavikAnalyticsDatasourceManager).GetField("_statisticsDataSource", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -354,7 +354,7 @@ namespace JallavikAnalytics.Tests
         [Fact]
         public void WeeklyCallDurationDatesMissingWeeksByWeek()
         {
-            string response = ExecuteOn(q => IntTable("datum,totalCalls,missingCalls,l10,l20,l30,l30b", new[] { 1, 4, 0, 1, 1, 1, 1 }, new[] { 3, 2, 0, 1, 1, 0, 0 }),
+            string response = ExecuteOn(c => IntTable("datum,totalCalls,missingCalls,l10,l20,l30,l30b", new[] { 1, 4, 0, 1, 1, 1, 1 }, new[] { 3, 2, 0, 1, 1, 0, 0 }),
                 "SELECT * FROM [ManagementSummaryCallDurationTime] WHERE (starttime &gt;= '2024-01-01 00:00:00' AND starttime &lt;= '2024-06-30 23:59:59')");
             var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => DateTime.Parse(m.Groups[1].Value)).ToArray();
             Assert.Equal(new[] { dates[0], dates[0].AddDays(7), dates[0].AddDays(14) }, dates);
@@ -364,7 +364,7 @@ namespace JallavikAnalytics.Tests
         public void SingleDayHoursAreShiftedIntoTheDay()
         {
             // Two hours ahead of UTC in June: the journal's hours 5 and 22 are local hours 7 and 0.
-            string response = ExecuteOn(q => IntTable("datum,totalCalls,missingCalls,missingIncomingCalls,IncomingSuccessCalls,successedCalls,incomingCallDuration,totalCallDuration", new[] { 5, 1, 0, 0, 1, 1, 10, 10 }, new[] { 22, 3, 1, 1, 1, 2, 60, 90 }),
+            string response = ExecuteOn(c => IntTable("datum,totalCalls,missingCalls,missingIncomingCalls,IncomingSuccessCalls,successedCalls,incomingCallDuration,totalCallDuration", new[] { 5, 1, 0, 0, 1, 1, 10, 10 }, new[] { 22, 3, 1, 1, 1, 2, 60, 90 }),
                 "SELECT * FROM [ManagementSummaryTimeMissingSuccessCallsInOut] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-03 23:59:59') [TimezoneOffset {2024-03-31 01:00:00 GMT 120,2024-10-27 01:00:00 GMT 60}]");
             int[] hours = Values(response, "DayCounter");
             Assert.Equal(Enumerable.Range(0, 24), hours);
@@ -372,9 +372,27 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void CallsPerHourAcrossADstSwitchShiftEachPartByItsOwnOffset()
+        {
+            // Summer part (after 31 March) at UTC hour 10 is local 12 (+2); winter part at UTC hour 10 is local 11 (+1).
+            string response = ExecuteOn(c =>
+            {
+                var table = IntTable("inbound,outbound,inboundRedirect,inboundMissing,outboundMissing,inboundMissingRedirect,inboundSuccess,outboundSuccess,inboundSuccessRedirect");
+                table.Columns.Add("hour", typeof(double));
+                int calls = c.Statement.Contains("2024-04-05") ? 1 : c.Statement.Contains("2024-03-25") ? 5 : 0;
+                if (calls > 0) table.Rows.Add(calls, 0, 0, 0, 0, 0, calls, 0, 0, 10.0);
+                return table;
+            }, "SELECT * FROM [ProjectCallsPerHourAnalytics] WHERE (starttime &gt;= '2024-03-25 00:00:00' AND starttime &lt;= '2024-04-05 23:59:59') [TimezoneOffset {2024-03-31 01:00:00 GMT 120,2024-10-27 01:00:00 GMT 60}]");
+            var hours = Regex.Matches(response, "<Hour>(.*?)</Hour>").Cast<Match>().Select(m => double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture)).ToList();
+            int[] inbound = Values(response, "CallInbound");
+            Assert.Equal(5, inbound[hours.IndexOf(11)]);
+            Assert.Equal(1, inbound[hours.IndexOf(12)]);
+        }
+
+        [Fact]
         public void AnswerTimeBracketsOfAnEmptyPeriodCountZero()
         {
-            string response = ExecuteOn(q => IntTable("callsMissing,callConnectedTotal,b10,b20,b30"),
+            string response = ExecuteOn(c => IntTable("callsMissing,callConnectedTotal,b10,b20,b30"),
                 "SELECT * FROM [AgentIncomingServiceLevel] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [scope_limiter] = '10,20,30'");
             Assert.DoesNotContain("faultstring", response);
             Assert.Equal(new[] { 0, 0, 0, 0 }, Values(response, "callCount"));

@@ -399,6 +399,15 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void FiltersRightAfterWhereAreRemovedWhole()
+        {
+            string statement = null;
+            ExecuteOn(c => { statement = c.Statement; return IntTable("callsMissing,callConnectedTotal"); },
+                "SELECT * FROM [AgentIncomingServiceLevel] WHERE [scope] = 'external' AND [scope_limiter] = '10,20,30' AND (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59')");
+            Assert.DoesNotContain("[", statement.Substring(statement.IndexOf("WHERE")));
+        }
+
+        [Fact]
         public void MarkersAtTheStartOfAStatementAreReadAndRemoved()
         {
             var command = new JallavikAnalyticsCommand(Guid.NewGuid(), "[RULES IGNORE_DURATION_IF_MISSED=true] SELECT * FROM [X]");

@@ -217,12 +217,11 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                     if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                     {
-                        // The hour is moved by the command's time offset. A result outside 0..23
-                        // gets an extra row from the lookup below.
+                        // The hour is moved by the command's time offset and wrapped into 0..23.
                         if ((int)dr["CompareValue"] == 0)
-                            counter = (Convert.ToInt32(str)) + command.TimeOffset;
+                            counter = ((Convert.ToInt32(str) + command.TimeOffset) % 24 + 24) % 24;
                         else
-                            counter = (Convert.ToInt32(str)) + command.TimeOffset;
+                            counter = ((Convert.ToInt32(str) + command.TimeOffset) % 24 + 24) % 24;
                     }
                     if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                     {

@@ -77,7 +77,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         }
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                         {
-                            counter = Convert.ToInt32(dateCounter) + command.TimeOffset;
+                            counter = ((Convert.ToInt32(dateCounter) + command.TimeOffset) % 24 + 24) % 24;
                         }
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                         {
@@ -124,6 +124,17 @@ namespace Jallavik.Analytics.Statistics.Journal
                             }
                         }
                         result.Tables[0].Rows.Add(dr);
+                    }
+                }
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
+                // rows are put in hour order before gaps are inserted by position.
+                if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                {
+                    foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
+                    {
+                        var items = hourRow.ItemArray;
+                        result.Tables[0].Rows.Remove(hourRow);
+                        result.Tables[0].Rows.Add(items);
                     }
                 }
                 if (result.Tables[0].Rows.Count > 0)

@@ -632,12 +632,15 @@ namespace RennoTro.Model
         }
 
         /// <summary>
-        /// The hash stays the reference-based one, so equal contacts can hash differently in
-        /// dictionaries and sets.
+        /// The hash is built from the SIP address and the entry ID, which Equals compares, so
+        /// equal contacts hash alike in dictionaries and sets.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((sSIPAddress ?? "").GetHashCode() * 397) ^ (sEntryID ?? "").GetHashCode();
+            }
         }
 
         /// <summary>

@@ -492,11 +492,12 @@ namespace RennoTro
             {
                 // The trailing "*" turns the containment test into a suffix match. For example,
                 // element "LastName" becomes "lastname*", which is found inside "slastname*". A
-                // name that is the suffix of two properties makes SingleOrDefault throw
-                // InvalidOperationException.
-                var propertyInfo = m_properties
-                    .SingleOrDefault(f => ((f.Name.ToLower() + "*").IndexOf(contactItem.Name.LocalName.ToLower() + "*") >= 0))
-                    ;
+                // property whose name equals the element name wins; otherwise a name that is the
+                // suffix of two properties is left unmatched.
+                var matches = m_properties
+                    .Where(f => ((f.Name.ToLower() + "*").IndexOf(contactItem.Name.LocalName.ToLower() + "*") >= 0)).ToList();
+                var propertyInfo = m_properties.FirstOrDefault(f => f.Name.Equals(contactItem.Name.LocalName, StringComparison.OrdinalIgnoreCase))
+                    ?? (matches.Count == 1 ? matches[0] : null);
                 if (propertyInfo != null)
                 {
                     // The value is always passed as a string. SetValue converts it according to

@@ -352,8 +352,7 @@ namespace RennoTro
                 }
                 m_Log.Debug("Init");
 
-                // CleanFavoriteCache and CleanUp set the dictionary to null, so it is recreated
-                // here before it is filled.
+                // CleanUp sets the dictionary to null, so it is recreated here before it is filled.
                 if (m_CachedFavorites == null)
                 {
                     m_CachedFavorites = new Dictionary<String, ClientContentContact>();
@@ -765,6 +764,11 @@ namespace RennoTro
         {
             Boolean bModified = false;
             String newContactID = "";
+            if (contactGroup == null)
+            {
+                error4User = new ErrorInfo(-11, -2408, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.CLIENT);
+                return null;
+            }
             if (contactGroup != null && !contactGroup.IsEditable)
             {
                 String sMessage = String.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.", contactGroup.GroupClusterId, contactGroup.GroupId, contactGroup.GroupName);
@@ -817,8 +821,6 @@ namespace RennoTro
             }
             if (contactElementOk)
             {
-                // A null contactGroup passes the editability check above but fails here, on
-                // GroupClusterId.
                 XElement contactItemGroupElement = GetItemInGroup(contactGroup.GroupClusterId, contactGroup.GroupId, newContactID, out error4User);
                 if (contactItemGroupElement == null)
                 {
@@ -898,6 +900,11 @@ namespace RennoTro
             List<ClientContentContact> lCachedContacts = new List<ClientContentContact>();
             List<String> lNewContactIDs = new List<String>();
 
+            if (contactGroup == null)
+            {
+                error4User = new ErrorInfo(-11, -2408, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.CLIENT);
+                return null;
+            }
             if (contactGroup != null && !contactGroup.IsEditable)
             {
                 String sMessage = String.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.", contactGroup.GroupClusterId, contactGroup.GroupId, contactGroup.GroupName);
@@ -1994,7 +2001,7 @@ namespace RennoTro
 
         /// <summary>
         /// Also drops the cached document, so the next GetXmlContent call returns null until a
-        /// reload is done.
+        /// reload is done. The dictionary itself stays, so other threads can still lock its SyncRoot.
         /// </summary>
         private void CleanFavoriteCache()
         {
@@ -2005,7 +2012,6 @@ namespace RennoTro
                     m_CachedFavorites.Clear();
                     m_XmlContent = null;
                 }
-                m_CachedFavorites = null;
                 m_Log.Debug("FavoriteCache geleert und zurückgesetzt.");
             }
         }

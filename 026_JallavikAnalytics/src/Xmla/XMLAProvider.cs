@@ -106,17 +106,17 @@ namespace Jallavik.Analytics.Xmla
     #region Static methodes
 
     /// <summary>
-    /// The text is concatenated without XML escaping, so a message containing &lt; or &amp;
-    /// produces malformed XML. The result is a bare Fault element with no SOAP envelope around it.
+    /// The text, description and source are XML-escaped before they are concatenated.
+    /// The result is a bare Fault element with no SOAP envelope around it.
     /// </summary>
     public static string CreateSoapXMLAError(int errorCode, string errorText, string description = "", string source = "")
     {
       string strSoapFault = "<SOAP-ENV:Fault>";
-      strSoapFault += "<faultcode>" + errorCode.ToString() + "</faultcode><faultstring>" + errorText + "</faultstring>" +
+      strSoapFault += "<faultcode>" + errorCode.ToString() + "</faultcode><faultstring>" + System.Security.SecurityElement.Escape(errorText) + "</faultstring>" +
                       "<faultactor>XML for Analysis Provider</faultactor>" + "<detail>";
 
       // The error code appears both in faultcode and in the ErrorCode attribute of Error.
-      strSoapFault += "<Error ErrorCode=\"" + errorCode.ToString() + "\" Description=\"" + description + "\" Source=\"" + source + "\" HelpFile=\"\" /></detail></SOAP-ENV:Fault>";
+      strSoapFault += "<Error ErrorCode=\"" + errorCode.ToString() + "\" Description=\"" + System.Security.SecurityElement.Escape(description) + "\" Source=\"" + System.Security.SecurityElement.Escape(source) + "\" HelpFile=\"\" /></detail></SOAP-ENV:Fault>";
 
       return strSoapFault;
     }

@@ -39,12 +39,14 @@ namespace Jallavik.Analytics.Structures.XMLA
             set { _value = value; }
         }
 
+        [System.Xml.Serialization.XmlIgnore]
         [DataMemberAttribute(IsRequired = false)]
         public string FmtValue
         {
             // Formats with FormatString, so a cell with no format string gives e.g. 3.14159 as
             // "3.14".
             get { return _value.ToString(FormatString); }
+            private set { }
         }
 
         /// <summary>

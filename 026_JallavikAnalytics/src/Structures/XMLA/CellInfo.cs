@@ -33,12 +33,14 @@ namespace Jallavik.Analytics.Structures.XMLA
             set { _value = value; }
         }
 
+        [System.Xml.Serialization.XmlIgnore]
         [DataMemberAttribute()]
         public string FmtValue
         {
             // Uses FormatString, which falls back to "F2", so 1234.5 with no format gives
             // "1234.50".
             get { return _value.ToString(FormatString); }
+            private set { }
         }
 
         [DataMemberAttribute()]

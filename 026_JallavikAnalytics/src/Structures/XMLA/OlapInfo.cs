@@ -15,9 +15,10 @@ namespace Jallavik.Analytics.Structures.XMLA
         private List<CellInfo> _cellinfo;
 
         /// <summary>
-        /// CubeInfo has no setter: it is created on first read, and the cube is changed only
-        /// through CubeInfo.MDDataSetCube.
+        /// CubeInfo is created on first read or filled by data contract deserialisation; the
+        /// XmlSerializer leaves it out, as before.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         [DataMemberAttribute()]
         public CubeInfo CubeInfo
         {
@@ -28,6 +29,10 @@ namespace Jallavik.Analytics.Structures.XMLA
                     _cubeinfo = new CubeInfo();
                 }
                 return _cubeinfo;
+            }
+            set
+            {
+                _cubeinfo = value;
             }
         }
 

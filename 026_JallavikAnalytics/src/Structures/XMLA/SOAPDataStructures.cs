@@ -219,11 +219,8 @@ namespace Jallavik.Analytics.Structures.XMLA
     MDSCHEMA_HIERARCHIES = 6,
     [EnumMember]
     MDSCHEMA_MEASURES = 7,
-    /// <summary>
-    /// This member has XmlEnum instead of EnumMember, so DataContract serialisation does not
-    /// include it.
-    /// </summary>
     [XmlEnum("MDSCHEMA_MEMBERS")]
+    [EnumMember]
     MDSCHEMA_MEMBERS = 8,
     [EnumMember]
     MDSCHEMA_PROPERTIES = 9,

@@ -148,10 +148,10 @@ namespace Jallavik.Analytics.Structures.XMLA
         {
             if (index < CellCollection.Count)
             {
-                // Positions held by later CellIndex entries are not shifted, so after a removal
-                // they can point one cell too far.
+                // Positions held by later CellIndex entries are shifted down by one.
                 CellIndices.Remove(CellIndices.GetKey(index));
                 CellCollection.RemoveAt(index);
+                ShiftIndices(index);
             }
         }
 
@@ -175,7 +175,17 @@ namespace Jallavik.Analytics.Structures.XMLA
                 id += "-0";
             }
 			CellIndices.Remove(id);
+			int pos = CellCollection.IndexOf(cell);
 			CellCollection.Remove(cell);
+			if (pos > -1)
+				ShiftIndices(pos);
+        }
+
+        private void ShiftIndices(int removed)
+        {
+            foreach (CellIndex ci in CellIndices)
+                if (ci.Index > removed)
+                    ci.Index--;
         }
 
         /// <summary>

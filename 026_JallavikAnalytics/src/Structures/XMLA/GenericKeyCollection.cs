@@ -77,7 +77,7 @@ namespace Jallavik.Analytics.Structures.XMLA
 
         /// <summary>
         /// Reading returns a new list, so adding to it leaves the collection unchanged. Setting
-        /// clears Items and refills it in the order given.
+        /// clears the collection and its keys and refills it in the order given.
         /// </summary>
         public List<TValue> List
         {
@@ -85,11 +85,11 @@ namespace Jallavik.Analytics.Structures.XMLA
 
             set
             {
-                this.Items.Clear();
+                this.Clear();
 
                 foreach (TValue item in value)
                 {
-                    this.Items.Add(item);
+                    this.Add(item);
                 }
             }
         }

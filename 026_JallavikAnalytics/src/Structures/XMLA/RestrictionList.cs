@@ -93,7 +93,7 @@ namespace Jallavik.Analytics.Structures.XMLA
         /// </summary>
         public void Fill(XElement element)
         {
-            foreach (var n in element.Nodes())
+            foreach (var n in element.Elements())
             {
                 XElement xr = (XElement)n;
                 switch (xr.Name.LocalName)

@@ -27,7 +27,7 @@ namespace Jallavik.Analytics.Structures.XMLA
 
           public void Fill( XElement element)
         {
-            foreach (XElement el in element.Nodes())
+            foreach (XElement el in element.Elements())
             {
                 //Resolve Namespaces
 				var localname = el.Name.LocalName;

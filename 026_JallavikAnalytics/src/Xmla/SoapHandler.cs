@@ -77,9 +77,8 @@ namespace Jallavik.Analytics.Xmla
 									 select el).SingleOrDefault();
 				if (discover != null)
 				{
-					// discover.Nodes() is cast to XElement, so a text or comment node directly
-					// under Discover throws and ends up in the catch.
-					foreach (XElement element in discover.Nodes())
+					// Only element children are read; text and comment nodes are skipped.
+					foreach (XElement element in discover.Elements())
 					{
 						/*
 						 *  <RequestType>MDSCHEMA_LEVELS</RequestType> 
@@ -120,7 +119,7 @@ namespace Jallavik.Analytics.Xmla
 									select el).SingleOrDefault();
 				if (execute != null)
 				{
-					foreach (XElement element in execute.Nodes())
+					foreach (XElement element in execute.Elements())
 					{
 						if (element.Name.LocalName == "Properties")
 							_properties.Fill(element);

@@ -53,9 +53,21 @@ namespace Jallavik.Analytics.Xmla
                 if (b.ColumnName != "ProviderTypes")
                 {
                     type = b.DataType.ToString().ToLower().Replace("system.", "");
-                    if (type.IndexOf("int") >= 0)
+                    if (type == "int64")
+                    {
+                        type = "long";
+                    }
+                    else if (type.IndexOf("int") >= 0)
                     {
                         type = "int";
+                    }
+                    else if (type == "datetime")
+                    {
+                        type = "dateTime";
+                    }
+                    else if (type == "single")
+                    {
+                        type = "float";
                     }
 
                 }

@@ -168,6 +168,18 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void TrialReportsOfAPeriodWithoutCallsAndOutboundBeforeADate()
+        {
+            string old = " WHERE (starttime &gt;= '2001-01-01 00:00:00' AND starttime &lt;= '2001-01-31 23:59:59')";
+            foreach (string cube in new[] { "AgentAnalyticsesRatios", "ManagementSummaryRatios", "AgentWaitTimeCallAnalytics", "CallsPerHourAnalytics" })
+                Assert.DoesNotContain("<faultstring>", Execute("SELECT * FROM [" + cube + "]" + old));
+            string from = string.Format("starttime &gt;= '{0:yyyy-MM-dd} 00:00:00'", DateTime.Today.AddDays(-6));
+            string to = string.Format("starttime &lt;= '{0:yyyy-MM-dd} 23:59:59'", DateTime.Today);
+            Func<string, string> totalCalls = where => Regex.Match(Execute("SELECT * FROM [AgentAnalyticsesRatios] WHERE " + where), "<TotalCalls>(.*?)</TotalCalls>").Groups[1].Value;
+            Assert.Equal(totalCalls("(" + from + " AND " + to + ") AND OUTBOUND = 1"), totalCalls(from + " AND OUTBOUND = 1 AND " + to));
+        }
+
+        [Fact]
         public void TeamsFeaturesAndTimeVariablesInTrialMode()
         {
             Assert.Empty(_engine.GetTeams("alice"));

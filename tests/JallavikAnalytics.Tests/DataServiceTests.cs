@@ -215,6 +215,20 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void XmlaFaultTextIsEscapedAndRowsetSchemaUsesXsdTypes()
+        {
+            string fault = Execute("SELECT * FROM [Calls &amp; Ratios] WHERE (starttime &gt;= '2024-01-01 00:00:00')");
+            Assert.Contains("CALLS & RATIOS", System.Xml.Linq.XDocument.Parse(fault).Root.Value);
+            var ds = new DataSet("NewDataSet");
+            ds.Tables.Add("Datas").Columns.Add("Start", typeof(DateTime));
+            ds.Tables[0].Columns.Add("Duration", typeof(long));
+            ds.Tables[0].Rows.Add(new DateTime(2024, 1, 2), 5000000000L);
+            string rowset = _engine.CreateDataXmlaRequest(new Uri("http://localhost/"), Alice, ds);
+            Assert.Contains("name=\"Start\" type=\"xsd:dateTime\"", rowset);
+            Assert.Contains("name=\"Duration\" type=\"xsd:long\"", rowset);
+        }
+
+        [Fact]
         public void ConnectorPlugInReadsGroupsAndSettingsFromUcServer()
         {
             JallavikAnalyticsDatasourceManager.SetTrailMode(false);

@@ -180,6 +180,12 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void TrialTimeRangeWithoutSpacesAroundTheOperators()
+        {
+            Assert.Equal(0, Rows(Execute("SELECT * FROM [ProjectCountCallAnalytics] WHERE (starttime&gt;='2001-01-01 00:00:00' AND starttime&lt;='2001-01-31 23:59:59')")));
+        }
+
+        [Fact]
         public void TeamsFeaturesAndTimeVariablesInTrialMode()
         {
             Assert.Empty(_engine.GetTeams("alice"));

@@ -21,7 +21,7 @@ namespace Jallavik.Analytics.Structures.XMLA
 
         public void Fill(XElement element)
         {
-            foreach (XElement xelement in element.Nodes())
+            foreach (XElement xelement in element.Elements())
             {
                 if (xelement.Name.LocalName == "Statement")
                 {

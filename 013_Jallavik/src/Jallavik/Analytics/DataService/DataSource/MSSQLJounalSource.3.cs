@@ -185,7 +185,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 					{
 						currentOperator = wherecolumnOperator[operatorStart].ToString();
 					}
-					string field = wherecolumnOperator.Substring(0, operatorStart - 1).Trim().ToLower();
+					string field = wherecolumnOperator.Substring(0, operatorStart).Trim().ToLower();
 					int removeLeading = 0;
 					foreach (char c in field.ToCharArray())
 					{
@@ -211,6 +211,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 						if (currentOperator == "like")
 						{
 							wherecolumnOperator = wherecolumnOperator.Replace("'" + value + "'", " like '%" + value + "%'");
+							wherecolumWithOperator[i] = wherecolumnOperator;
 						}
 						if (parameter.Name != parameter.DbField)
 						{

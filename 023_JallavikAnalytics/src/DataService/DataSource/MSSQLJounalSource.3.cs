@@ -82,7 +82,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     string prefix = "";
                     if (start_Idx > 0)
                     {
-                        idxAnd = where_lower.Substring(0, start_Idx - 1).LastIndexOf(" and ");
+                        idxAnd = where_lower.Substring(0, start_Idx).LastIndexOf(" and ");
                         if (idxAnd > 0)
                         {
                             prefix = where.Substring(0, idxAnd) + " ";

@@ -61,9 +61,12 @@ namespace Jallavik.Analytics.DataService
         /// </summary>
         internal JallavikAnalyticsDatasourceManager()
         {
-            if (_statisticsDataSource == null)
+            lock (m_lock)
             {
-                LoadDataSources();
+                if (_statisticsDataSource == null)
+                {
+                    LoadDataSources();
+                }
             }
         }
 
@@ -153,27 +156,30 @@ namespace Jallavik.Analytics.DataService
         /// </summary>
         private static void LoadDataSources()
         {
-            _statisticsDataSource = new List<IJallavikAnalyticsDataSource>();
-            _userGroupSource = new JallavikUCServerUserGroupDataSource();
-            _userGroupSource.Initialize();
+            var dataSources = new List<IJallavikAnalyticsDataSource>();
+            IJallavikAnalyticsDataSource userGroupSource = new JallavikUCServerUserGroupDataSource();
+            userGroupSource.Initialize();
             if (IsInTrailMode())
             {
-                _userGroupSource = new JallavikTrailUCServerUserGroupDataSource();
+                userGroupSource = new JallavikTrailUCServerUserGroupDataSource();
             }
             if (IsInMockTestmode())
             {
-                _userGroupSource = new JallavikUCServerUserGroupMockDataSource();
+                userGroupSource = new JallavikUCServerUserGroupMockDataSource();
             }
 
             // Only the user group source depends on the mode; the three journal sources are always
             // added, and GetDataSource tells them apart by Type and Mode.
-            _statisticsDataSource.Add(_userGroupSource);
+            dataSources.Add(userGroupSource);
 
-            _statisticsDataSource.Add(new MSSQLJounalSource());
+            dataSources.Add(new MSSQLJounalSource());
 
-            _statisticsDataSource.Add(new JallavikTrailLJounalSource());
+            dataSources.Add(new JallavikTrailLJounalSource());
 
-            _statisticsDataSource.Add(new MelmeDex.DataSource.MSSQLJounalUnitTestSource());
+            dataSources.Add(new MelmeDex.DataSource.MSSQLJounalUnitTestSource());
+
+            _userGroupSource = userGroupSource;
+            _statisticsDataSource = dataSources;
         }
     }
 }

@@ -154,7 +154,7 @@ namespace Jallavik.Analytics.DataService {
               foreach ( var keys in keyList ) {
                 string[] key = keys.Split( '-' );
                 int first = key[0][0];
-                int last = 0;
+                int last = first;
                 if ( key.Length > 1 )
                   last = key[1][0];
 
@@ -241,7 +241,7 @@ namespace Jallavik.Analytics.DataService {
               foreach ( var keys in keyList ) {
                 var key = keys.Split( '-' );
                 int first = key[0][0];
-                int last = 0;
+                int last = first;
                 if ( key.Length > 1 )
                   last = key[1][0];
                 
@@ -684,7 +684,7 @@ namespace Jallavik.Analytics.DataService {
                 wheres[i] = wheres[i].Replace("[THIS_WEEK]", startTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                 if (wheres[i].ToLower().IndexOf("comparedate") != -1) break;
 
-                originalStartTime = DateTime.Today.AddDays(toStart);
+                originalStartTime = startTime;
                 timeSpan = new TimeSpan(7, 0, 0, 0);
                 break;
 
@@ -709,7 +709,7 @@ namespace Jallavik.Analytics.DataService {
                 startTime = date2.AddDays(toCurrentWeekStart);
                 startTime = startTime.AddDays(-6);
                 if (wheres[i].ToLower().IndexOf("comparedate") != -1) break;
-                originalStartTime = DateTime.Today.AddDays(toCurrentWeekStart).AddDays(-6);
+                originalStartTime = startTime;
                 timeSpan = DateTime.Today.AddDays(toCurrentWeekStart).Subtract(DateTime.Today.AddDays(toCurrentWeekStart - 7));
                 break;
 

@@ -479,8 +479,8 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
 
                     // This drops the trailing comma and closes the quote. For example, customers A
-                    // and B give "[customers] = 'A,B'".
-                    customerFilter = customerFilter.Substring(0, customerFilter.Length - 1) + "'";
+                    // and B give "[customers] = 'A,B'"; no customers give "[customers] = ''".
+                    customerFilter = (dstTopCustomer.Tables[0].Rows.Count > 0 ? customerFilter.Substring(0, customerFilter.Length - 1) : customerFilter) + "'";
 
                     // replace Variable id with the ids
                     var start = command.Statement.IndexOf("[customers] = '@TOP");
@@ -714,14 +714,14 @@ namespace Jallavik.Analytics.Statistics.Journal
         }
 
         /// <summary>
-        /// The offset is added to every hour of the result, in place.
+        /// The offset is added to every hour of the result, in place, and the hour wrapped into 0-23.
         /// </summary>
         private DataSet AddTimeOffset(DataSet dataset, int offset)
         {
             foreach (DataRow dRow in dataset.Tables[0].Rows)
             {
                 if (dRow["hour"] != DBNull.Value)
-                    dRow["hour"] = (double)dRow["hour"] + offset;
+                    dRow["hour"] = (((double)dRow["hour"] + offset) % 24 + 24) % 24;
             }
 
             return dataset;
@@ -806,7 +806,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     {
                         // This shifts the hour from UTC to local time when the period has no
                         // daylight-saving switch.
-                        var hour = (double)dRow["hour"] + command.TimeOffset;
+                        var hour = (((double)dRow["hour"] + command.TimeOffset) % 24 + 24) % 24;
 
                         var nDRow = resultDS.Tables[0].NewRow();
                         nDRow["Hour"] = (double)hour;

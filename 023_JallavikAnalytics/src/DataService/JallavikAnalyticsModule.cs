@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Jallavik.Analytics.Cti.DataService;
 
 using MelmeDex.SDK;
@@ -249,7 +250,7 @@ namespace Jallavik.Analytics.DataService
 								{
 									if (sqlSelect.ToLower().IndexOf("top 50") >=0 )
 									{
-										sqlSelect = sqlSelect.Replace("TOP 50", "");
+										sqlSelect = Regex.Replace(sqlSelect, "TOP 50", "", RegexOptions.IgnoreCase);
 										sqlSelect = sqlSelect.Substring(0, selectPos + 7) + "TOP " + intTop + " " + sqlSelect.Substring(selectPos + 7);
 									}
 								}
@@ -404,7 +405,7 @@ namespace Jallavik.Analytics.DataService
 								{
 									if (sqlSelect.ToLower().IndexOf("top 50") >=0 )
 									{
-										sqlSelect = sqlSelect.Replace("TOP 50", "");
+										sqlSelect = Regex.Replace(sqlSelect, "TOP 50", "", RegexOptions.IgnoreCase);
 										sqlSelect = sqlSelect.Substring(0, selectPos + 7) + "TOP " + intTop + " " + sqlSelect.Substring(selectPos + 7);
 									}
 								}
@@ -586,6 +587,10 @@ namespace Jallavik.Analytics.DataService
 		        {
 		            firstMarkStart = firstMarkStart - 5 + startadd;
 		        }
+		        else
+		        {
+		            firstMarkStart--;
+		        }
 
 		        string replace = command.Statement.Substring(firstMarkStart + 1, firstQuoteEnd - firstMarkStart );
 
@@ -626,6 +631,10 @@ namespace Jallavik.Analytics.DataService
                 {
                     add = 5 + startadd;
                     firstMarkStart = firstMarkStart - 5 + startadd;
+                }
+                else
+                {
+                    firstMarkStart--;
                 }
 
                 string replace = command.Statement.Substring(firstMarkStart + 1, 6+6+add);
@@ -699,6 +708,10 @@ namespace Jallavik.Analytics.DataService
 		        if (startadd >= 0)
 		        {
 		            firstMarkStart = firstMarkStart - 5 + startadd;
+		        }
+		        else
+		        {
+		            firstMarkStart--;
 		        }
 
 		        string replace = command.Statement.Substring(firstMarkStart + 1, firstQuoteEnd - firstMarkStart);

@@ -484,6 +484,17 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void SqlWhereClauseReadsFieldsWrittenWithoutSpaceAndLikeOnFieldsOfTheSameName()
+        {
+            var source = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MSSQLJounalSource));
+            var parameters = new List<QueryParameter> { new QueryParameter("starttime", "StartTime", ">", "<", " < =", " > =", "="), new QueryParameter("teamMembers", "teamMembers", "=", "like") };
+            var args = new object[] { parameters, "starttime>='2024-06-03 00:00:00' AND starttime<='2024-06-09 23:59:59' AND teamMembers like 'ali'" };
+            Assert.True((bool)typeof(MSSQLJounalSource).GetMethod("VerifyQueryParameters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(source, args));
+            Assert.Contains("StartTime>='2024-06-03 00:00:00'", (string)args[1]);
+            Assert.Contains("like '%ali%'", (string)args[1]);
+        }
+
+        [Fact]
         public void SqlJournalSourceIsChosenOutsideTrialMode()
         {
             var services = new JallavikAnalyticServices();

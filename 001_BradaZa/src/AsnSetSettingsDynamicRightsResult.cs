@@ -52,7 +52,7 @@ namespace BradaZa
 			IntHolder lenHolder = new IntHolder();
   
 			// The integer is encoded with its universal INTEGER tag (class 0, primitive, number 2).
-			if (context.MatchElemTag((short)0, 0, 2, lenHolder, false))
+			if (context.MatchElemTag((short)Asn1Tag.UNIV, 0, 2, lenHolder, false))
 			{
 				iResult = new Asn1Integer();
 				iResult.Decode(buffer, true, lenHolder.mValue);
@@ -68,7 +68,7 @@ namespace BradaZa
 				tag = buffer.PeekTag(); 
 				// A repeated integer tag after the required integer is an ordering error, not an
 				// extension.
-				if (tag.Equals((short)0, (int)(0), (int)(2)))
+				if (tag.Equals((short)(Asn1Tag.UNIV), (int)(0), (int)(2)))
 				{
 					throw new Asn1SeqOrderException();
 				}

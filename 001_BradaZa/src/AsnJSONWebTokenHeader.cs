@@ -139,7 +139,7 @@ namespace BradaZa
         // end-of-contents tag is consumed after the list.
         if (lenHolder.mValue == -9999)
         {
-          int check = MatchTag(buffer, Asn1Tag.EOC);
+          MatchTag(buffer, Asn1Tag.EOC);
         }
       }
 
@@ -167,7 +167,7 @@ namespace BradaZa
       // marker, which is consumed here.
       if (explicitTagging && bytesDecoded == -9999)
       {
-        int EocTag = MatchTag (buffer, Asn1Tag.EOC);
+        MatchTag (buffer, Asn1Tag.EOC);
       }
     }
 

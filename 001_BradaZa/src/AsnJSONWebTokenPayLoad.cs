@@ -181,7 +181,7 @@ namespace BradaZa
         // list is consumed.
         if (lenHolder.mValue == -9999)
         {
-          int check = MatchTag(buffer, Asn1Tag.EOC);
+          MatchTag(buffer, Asn1Tag.EOC);
         }
       }
 
@@ -216,7 +216,7 @@ namespace BradaZa
       // Closes an indefinite-length outer sequence.
       if (explicitTagging && bytesDecoded == -9999)
       {
-        int EocTag = MatchTag (buffer, Asn1Tag.EOC);
+        MatchTag (buffer, Asn1Tag.EOC);
       }
     }
 

@@ -62,7 +62,7 @@ namespace BradaZa
       // Closes an indefinite-length outer sequence.
       if (explicitTagging && bytesDecoded == -9999)
       {
-        int EocTag = MatchTag (buffer, Asn1Tag.EOC);
+        MatchTag (buffer, Asn1Tag.EOC);
       }
     }
 

@@ -559,7 +559,7 @@ namespace BradaZa
                 // constructed SEQUENCE, BOOLEAN, context [0] constructed and context [1]
                 // primitive. If a root field with a new tag is added, add its tag here too, or a
                 // misplaced instance of it will be taken as an extension.
-                if ((((__ctag.Equals(0x00, 0x0000, 2)) || (__ctag.Equals(0x00, 0x0000, 12)) || (__ctag.Equals(0x00, 0x0020, 16)) || (__ctag.Equals(0x00, 0x0000, 1)) || (__ctag.Equals(0x0080, 0x0020, 0x0000)) || (__ctag.Equals(0x0080, 0x0000, 1)))))
+                if ((__ctag.Equals(0x00, 0x0000, 2)) || (__ctag.Equals(0x00, 0x0000, 12)) || (__ctag.Equals(0x00, 0x0020, 16)) || (__ctag.Equals(0x00, 0x0000, 1)) || (__ctag.Equals(0x0080, 0x0020, 0x0000)) || (__ctag.Equals(0x0080, 0x0000, 1)))
                 { throw new Com.Garlabex.Asn1.Runtime.Asn1SeqOrderException(); }
 
                 // Every remaining component is collected into the one open-extension holder.

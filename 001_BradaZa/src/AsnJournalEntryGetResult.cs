@@ -36,7 +36,7 @@ public class AsnJournalEntryGetResult : Asn1Type {
     if (!_context.Expired()) {
       Asn1Tag _tag = buffer.PeekTag ();
       // A repeated journal-entry tag is a sequence-order error, not an extension.
-      if (_tag.Equals (((short)Asn1Tag.UNIV), (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
+      if (_tag.Equals ((short)Asn1Tag.UNIV, (short)FormTypes.CONSTRUCTED, (short)CodeTypes.SEQUENCE)) {
         throw new Asn1SeqOrderException ();
       }
       // Decode OpenType components

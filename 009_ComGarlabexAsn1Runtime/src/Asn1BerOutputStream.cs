@@ -77,7 +77,7 @@ namespace Com.Garlabex.Asn1.Runtime
         /// <summary>Writes an object identifier arc in base 128, bit 8 set on all but the last octet.</summary>
         public virtual void EncodeIdentifier(long ident)
         {
-            int n = Math.Max(1, Asn1RunTime.GetIdentBytesCount(ident));
+            int n = Asn1RunTime.GetIdentBytesCount(ident);
             for (int i = n - 1; i >= 0; i--)
             {
                 WriteByte((int)(Asn1Util.URShift(ident, 7 * i) & 0x7F) | (i > 0 ? 0x80 : 0));

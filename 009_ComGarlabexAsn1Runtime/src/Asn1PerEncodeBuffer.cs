@@ -854,7 +854,7 @@ namespace Com.Garlabex.Asn1.Runtime
 
             // The first two arcs are merged into one identifier, so the loop starts at arc 2.
             // value must hold at least two arcs.
-            nocts = Math.Max(1, Asn1RunTime.GetIdentBytesCount((value[0] * 40) + value[1]));
+            nocts = Asn1RunTime.GetIdentBytesCount((value[0] * 40) + value[1]);
 
             for (i = 2; i < value.Length; i++)
             {

@@ -41,10 +41,10 @@ public class Asn1RunTime {
     return value;
   }
 
-  /// <summary>Number of base-128 digits of an identifier (0 for 0).</summary>
+  /// <summary>Number of base-128 digits of an identifier (1 for 0: a zero arc is one octet).</summary>
   public static int GetIdentBytesCount (long ident) {
     int n = 0;
-    for (; ident != 0; ident = Asn1Util.URShift (ident, 7)) n++;
+    do { n++; ident = Asn1Util.URShift (ident, 7); } while (ident != 0);
     return n;
   }
 

@@ -95,6 +95,10 @@ namespace Asn1Runtime.Tests
             var enc = new Asn1PerEncodeBuffer(true);
             new Asn1ObjectIdentifier(new[] { 2, 100, 3 }).Encode(enc);
             Assert.Equal(new byte[] { 0x03, 0x81, 0x34, 0x03 }, enc.MsgCopy);
+            // 1.2.0: a zero arc is one octet too.
+            enc = new Asn1PerEncodeBuffer(true);
+            new Asn1ObjectIdentifier(new[] { 1, 2, 0 }).Encode(enc);
+            Assert.Equal(new byte[] { 0x02, 0x2A, 0x00 }, enc.MsgCopy);
         }
 
         [Fact]

@@ -74,15 +74,12 @@ namespace RennoTro
                 DisableCleanupTimer();
                 if (m_DataCache != null)
                 {
-                    lock (_syncroot)
-                    {
-                        m_Log.Debug("Cleaning CacheUserItem Count={0}", _DataCache.Count);
-                        foreach (KeyValuePair<Guid, CacheUserItem> itemPair in _DataCache)
-                            itemPair.Value.CleanUp();
+                    m_Log.Debug("Cleaning CacheUserItem Count={0}", _DataCache.Count);
+                    foreach (KeyValuePair<Guid, CacheUserItem> itemPair in _DataCache)
+                        itemPair.Value.CleanUp();
 
-                        _DataCache.Clear();
+                    _DataCache.Clear();
 
-                    }
                     // The dictionary is dropped while _syncroot is still held. The cache members
                     // all lock on _syncroot, so they see the new instance afterwards.
                     m_DataCache = null;
@@ -318,10 +315,7 @@ namespace RennoTro
         {
             get
             {
-                lock (_syncroot)
-                {
-                    return _syncroot;
-                }
+                return _syncroot;
             }
         }
 

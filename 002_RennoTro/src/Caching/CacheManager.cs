@@ -100,20 +100,17 @@ namespace RennoTro.Caching
                 // create a dictionary.
                 if(m_DataCache != null)
                 {
-                    lock (_syncroot)
+                    if (m_Log.IsDebugEnabled)
                     {
-                        if (m_Log.IsDebugEnabled)
-                        {
-                            m_Log.Debug("Cleaning CacheUserItem Count={0}", _DataCache.Count);
-                        }
-
-                        foreach (KeyValuePair<Guid, CacheUserItem> item in _DataCache)
-                        {
-                            item.Value.Dispose();
-                        }
-
-                        _DataCache.Clear();
+                        m_Log.Debug("Cleaning CacheUserItem Count={0}", _DataCache.Count);
                     }
+
+                    foreach (KeyValuePair<Guid, CacheUserItem> item in _DataCache)
+                    {
+                        item.Value.Dispose();
+                    }
+
+                    _DataCache.Clear();
 
                     if (m_Log.IsDebugEnabled)
                     {
@@ -331,11 +328,8 @@ namespace RennoTro.Caching
         {
             get
             {
-                lock (_syncroot)
-                {
-                    // Returns _syncroot, the object the class locks on internally.
-                    return _syncroot;
-                }
+                // Returns _syncroot, the object the class locks on internally.
+                return _syncroot;
             }
         }
 

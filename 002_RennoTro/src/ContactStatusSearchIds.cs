@@ -266,10 +266,6 @@ namespace RennoTro
                         this.m_UcServerSearchIds.Remove(gSearch);
                     }
 
-                    if (this.m_UcServerSearchIds.ContainsKey(gSearch))
-                    {
-                        this.m_UcServerSearchIds.Remove(gSearch);
-                    }
                     this.m_UcServerSearchIds.Add(gSearch, tID);
                 }
             }

@@ -1153,7 +1153,7 @@ namespace RennoTro
                     {
                         eDetail = error4.iErrorDetail.mValue;
 
-                        sLastErrorString = (error4.u8sErrorString != null) ? IxmeRen.Common.Asn1ToString(error4.u8sErrorString) : null;
+                        sLastErrorString = IxmeRen.Common.Asn1ToString(error4.u8sErrorString);
                         if (String.IsNullOrEmpty(sLastErrorString) == false)
                         {
                             if (m_Log.IsDebugEnabled)

@@ -148,8 +148,8 @@ namespace RennoTro.Model
         {
             this.boAppendAnyUnreadMessage = filter.boAppendAnyUnreadMessage.mValue;
             this.boOnlyUnread = filter.boOnlyUnread.mValue;
-            this.dateUTCTimeStart = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(((Asn1Real)filter.stUTCTimeStart).mValue);
-            this.dateUTCTimeEnd = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(((Asn1Real)filter.stUTCTimeEnd).mValue);
+            this.dateUTCTimeStart = Common.ConvertFromUnixTimestamp(((Asn1Real)filter.stUTCTimeStart).mValue);
+            this.dateUTCTimeEnd = Common.ConvertFromUnixTimestamp(((Asn1Real)filter.stUTCTimeEnd).mValue);
             this.sFilter = ((Asn1CharString)filter.u8sFilter).mValue;
             this.optionalParams = new OptionalParameters(filter.optionalParams);
 

@@ -769,7 +769,7 @@ namespace RennoTro
                 error4User = new ErrorInfo(-11, -2408, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.CLIENT);
                 return null;
             }
-            if (contactGroup != null && !contactGroup.IsEditable)
+            if (!contactGroup.IsEditable)
             {
                 String sMessage = String.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.", contactGroup.GroupClusterId, contactGroup.GroupId, contactGroup.GroupName);
                 error4User = new ErrorInfo(-11, -2407, sMessage, E_ERRORSOURCE.CLIENT);
@@ -905,7 +905,7 @@ namespace RennoTro
                 error4User = new ErrorInfo(-11, -2408, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.CLIENT);
                 return null;
             }
-            if (contactGroup != null && !contactGroup.IsEditable)
+            if (!contactGroup.IsEditable)
             {
                 String sMessage = String.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.", contactGroup.GroupClusterId, contactGroup.GroupId, contactGroup.GroupName);
                 error4User = new ErrorInfo(-11, -2407, sMessage, E_ERRORSOURCE.CLIENT);

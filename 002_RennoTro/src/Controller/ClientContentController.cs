@@ -748,7 +748,7 @@ namespace RennoTro.Controller
                 error4User = new ErrorInfo(-11L, -2408L, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.ERRSOURCE_WEDGE);
                 return null;
             }
-            if ((contactGroup != null) && (!contactGroup.IsEditable))
+            if (!contactGroup.IsEditable)
             {
                 string msg = string.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.",
                     contactGroup.GroupClusterId, 
@@ -890,7 +890,7 @@ namespace RennoTro.Controller
                 error4User = new ErrorInfo(-11L, -2408L, "Die Gruppe konnte nicht gefunden werden!", E_ERRORSOURCE.ERRSOURCE_WEDGE);
                 return null;
             }
-            if ((contactGroup != null) && (!contactGroup.IsEditable))
+            if (!contactGroup.IsEditable)
             {
                 string msg = string.Format("Die Gruppe {0}/{1} ({2}) darf nicht verändert werden.",
                     contactGroup.GroupClusterId,

@@ -324,12 +324,6 @@ namespace RennoTro.Controller
 
                 if (m_Log.IsDebugEnabled) m_Log.Debug("Init");
                 
-                // The dictionary is recreated before filling if it is null.
-                if (m_CachedFavorites == null)
-                {
-                    m_CachedFavorites = new Dictionary<string, ClientContentContact>();
-                }
-
                 ErrorInfo error4User = null;
 
                 try
@@ -364,7 +358,7 @@ namespace RennoTro.Controller
                 // reach this instance after reset.
                 m_Connection.protocol.MyUpdateClientContent -= this.protocol_MyUpdateClientContent;
 
-                if(m_CachedFavorites != null) m_CachedFavorites.Clear();
+                m_CachedFavorites.Clear();
                 if (m_ContactDatas != null) m_ContactDatas.Clear();
                 if (m_ContactGroupLists != null) m_ContactGroupLists.Clear();
                 base.CleanUp();
@@ -2098,7 +2092,6 @@ namespace RennoTro.Controller
         /// </summary>
         private ClientContentContact GetFavoriteFromCache(string sContactId)
         {
-            if (m_CachedFavorites == null) return null;
             ClientContentContact favorit = null;
 
             lock (((ICollection)m_CachedFavorites).SyncRoot)
@@ -2117,8 +2110,6 @@ namespace RennoTro.Controller
         /// </summary>
         private bool RemoveContactFromFavoriteCache(string sContactId)
         {
-            if (m_CachedFavorites == null) return false;
-
             lock (((ICollection)m_CachedFavorites).SyncRoot)
             {
                 string contactId = sContactId.ToLower();
@@ -2137,15 +2128,12 @@ namespace RennoTro.Controller
         /// </summary>
         private void CleanFavoriteCache()
         {
-            if(m_CachedFavorites != null)
+            lock (((ICollection)m_CachedFavorites).SyncRoot)
             {
-                lock (((ICollection)m_CachedFavorites).SyncRoot)
-                {
-                    this.m_CachedFavorites.Clear();
-                    this.m_XmlContent = null;
-                }
-                if (m_Log.IsDebugEnabled) m_Log.Debug("FavoriteCache geleert und zurückgesetzt.");
+                this.m_CachedFavorites.Clear();
+                this.m_XmlContent = null;
             }
+            if (m_Log.IsDebugEnabled) m_Log.Debug("FavoriteCache geleert und zurückgesetzt.");
         }
 
 		#endregion

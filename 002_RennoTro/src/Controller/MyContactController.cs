@@ -188,8 +188,6 @@ namespace RennoTro.Controller
                 if (m_Log.IsDebugEnabled)
                     m_Log.Debug("asn1Call Invoke_asnSetSettingsDynamicRights {0}", m_Client.ToLogString());
                 iResult = m_Connection.protocol.Invoke_asnSetSettingsDynamicRights(asnSetDynRightArg, asnSetDynRightsResult, requestError, -1);
-                if (iResult == 0)
-                    reloadDynamicRights = true;
 
                 if (iResult != 0)
                 {
@@ -197,6 +195,8 @@ namespace RennoTro.Controller
                     if (m_Log.IsDebugEnabled)
                         m_Log.Debug(error4User.GetError4Log());
                 }
+                else
+                    reloadDynamicRights = true;
             }
             return iResult == 0;
         }

@@ -93,9 +93,8 @@ namespace Jallavik.Analytics.Structures.XMLA
         /// </summary>
         public void Fill(XElement element)
         {
-            foreach (var n in element.Elements())
+            foreach (XElement xr in element.Elements())
             {
-                XElement xr = (XElement)n;
                 switch (xr.Name.LocalName)
                 {
                     case "ProviderType":

@@ -440,7 +440,7 @@ namespace DrabeRa.RSS
             return false;
         }
 
-        private static bool IsValidFeedId(string id)
+        internal static bool IsValidFeedId(string id)
         {
             if (string.IsNullOrEmpty(id) || id == "." || id == "..")
             {

@@ -312,7 +312,7 @@ namespace DrabeRa.RSS
         public bool RemoveFeedItem(string feedItemID)
         {
             string rootPath =  AppDomain.CurrentDomain.BaseDirectory + "RSS";
-            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+            if (!AnalyticsRssFeedServices.IsValidFeedId(feedItemID))
                 return false;
             string[] foundFiles = Directory.GetFiles(rootPath, feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
             try

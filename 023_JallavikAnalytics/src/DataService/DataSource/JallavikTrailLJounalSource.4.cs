@@ -22,6 +22,14 @@ namespace Jallavik.Analytics.DataService.DataSource
     public partial class JallavikTrailLJounalSource : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
     {
         /// <summary>
+        /// Computes a sum over the first table, or 0 when it is DBNull (no rows pass the filter).
+        /// </summary>
+        private static long SumOrZero(DataSet data, string expression)
+        {
+            return (data.Tables[0].Compute(expression, "") as long?) ?? 0;
+        }
+
+        /// <summary>
         /// The retrieve jounal datas.
         /// </summary>
         /// <param name="dsResult">
@@ -302,14 +310,14 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.ProjectRatiosStatistics:
 
                     // Gesprächsgauge Statistik
-                    long allExternalCalls = (filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0;
+                    long allExternalCalls = SumOrZero(filteredData, "Sum(ExternalCallsTotal)");
                     // Compute on an empty table returns DBNull, so these sums are read as 0 when
                     // no rows pass the filter. They also need the summed columns to come back as
                     // Int64.
-                    long allExternalOutgoingCalls = (filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0;
-                    long waitDurationSUM = (filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0;
-                    long allExternalCallsMissing = (filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0;
-                    long allExternalOutgoingCallsMissing = (filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0;
+                    long allExternalOutgoingCalls = SumOrZero(filteredData, "Sum(ExternalOutbound)");
+                    long waitDurationSUM = SumOrZero(filteredData, "Sum(WaitDuration)");
+                    long allExternalCallsMissing = SumOrZero(filteredData, "Sum(ExternalTotalMissing)");
+                    long allExternalOutgoingCallsMissing = SumOrZero(filteredData, "Sum(ExternalOutboundMissing)");
                     DataRow ratiosRow = dsResult.Tables[0].NewRow();
 
                     ratiosRow["ratiosValues"] = 1;
@@ -329,13 +337,13 @@ namespace Jallavik.Analytics.DataService.DataSource
                     {
                         ratiosRow["totalCalls"] = allExternalCalls;
                         ratiosRow["missingCalls"] = allExternalCallsMissing;
-                        ratiosRow["durcationSum"] = (filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0;
+                        ratiosRow["durcationSum"] = SumOrZero(filteredData, "Sum(Duration)");
                     }
                     else if (outbound == 1)
                     {
                         ratiosRow["totalCalls"] = allExternalOutgoingCalls;
                         ratiosRow["missingCalls"] = allExternalOutgoingCallsMissing;
-                        ratiosRow["durcationSum"] = (filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0;
+                        ratiosRow["durcationSum"] = SumOrZero(filteredData, "Sum(DurationOutbound)");
                     }
                     else
                     {
@@ -343,7 +351,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         // both counts and durations.
                         ratiosRow["totalCalls"] = allExternalCalls - allExternalOutgoingCalls;
                         ratiosRow["missingCalls"] = allExternalCallsMissing - allExternalOutgoingCallsMissing;
-                        ratiosRow["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0) - ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
+                        ratiosRow["durcationSum"] = SumOrZero(filteredData, "Sum(Duration)") - SumOrZero(filteredData, "Sum(DurationOutbound)");
                     }
 
                     dsResult.Tables[0].Rows.Add(ratiosRow);
@@ -402,7 +410,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 // The hourly curve is scaled from the real filtered total. Each row within an hour
                 // is made from random splits.
-                long summeAllecalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
+                long summeAllecalls = SumOrZero(filteredData, "Sum(ExternalCallsTotal)");
 
                 if (summeAllecalls == 0)
                 {
@@ -485,11 +493,11 @@ namespace Jallavik.Analytics.DataService.DataSource
                 }
 
                 DataRow rowWaitTime = dsResult.Tables[0].NewRow();
-                var missingCalls = ((filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
-                var missingCallsOutbound = ((filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                var missingCalls = SumOrZero(filteredData, "Sum(ExternalTotalMissing)");
+                var missingCallsOutbound = SumOrZero(filteredData, "Sum(ExternalOutboundMissing)");
 
-                var allCalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
-                var allCallsOutbound = ((filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
+                var allCalls = SumOrZero(filteredData, "Sum(ExternalCallsTotal)");
+                var allCallsOutbound = SumOrZero(filteredData, "Sum(ExternalOutbound)");
 
                 long connected = 0;
 
@@ -511,8 +519,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                     // count below instead uses the ExternalInboundMissing column.
                     rowWaitTime["missingCalls"] = missingCalls - missingCallsOutbound;
 
-                    var missingCallsInbound = ((filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", "") as long?) ?? 0);
-                    var allCallsInbound = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", "") as long?) ?? 0);
+                    var missingCallsInbound = SumOrZero(filteredData, "sum(ExternalInboundMissing)");
+                    var allCallsInbound = SumOrZero(filteredData, "sum(ExternalCallsTotal)-sum(ExternalOutbound)");
 
                     connected = allCallsInbound - missingCallsInbound;
                 }
@@ -713,8 +721,8 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 // Inbound service level uses all external calls minus outbound calls, minus the
                 // missing inbound calls.
-                var missingCallsInboundSc = ((filteredData.Tables[0].Compute("sum(ExternalInboundMissing)", "") as long?) ?? 0);
-                var allCallsInboundSc = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalOutbound)", "") as long?) ?? 0);
+                var missingCallsInboundSc = SumOrZero(filteredData, "sum(ExternalInboundMissing)");
+                var allCallsInboundSc = SumOrZero(filteredData, "sum(ExternalCallsTotal)-sum(ExternalOutbound)");
 
                 var connectedInbound = allCallsInboundSc - missingCallsInboundSc;
 
@@ -769,8 +777,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 break;
                 case JounalSourceQuery.AgentOutgoingCallStatisticServicelevel:
 
-                var missingCallsOutgoingSc = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
-                var allCallsOutgoingSc = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
+                var missingCallsOutgoingSc = SumOrZero(filteredData, "sum(ExternalOutboundMissing)");
+                var allCallsOutgoingSc = SumOrZero(filteredData, "sum(ExternalOutbound)");
 
                 // Writes two rows, keyed by callCountMissing = 0 for all outbound calls and 1 for
                 // missing outbound calls. The outbound filter is not applied here.
@@ -1132,11 +1140,11 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.ManagementSummaryRatiosCountStatistics:
 
                 // versionierung der daten
-                allExternalCalls = ((filteredData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
-                allExternalOutgoingCalls = ((filteredData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
-                waitDurationSUM = ((filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
-                allExternalCallsMissing = ((filteredData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
-                allExternalOutgoingCallsMissing = ((filteredData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                allExternalCalls = SumOrZero(filteredData, "Sum(ExternalCallsTotal)");
+                allExternalOutgoingCalls = SumOrZero(filteredData, "Sum(ExternalOutbound)");
+                waitDurationSUM = SumOrZero(filteredData, "Sum(WaitDuration)");
+                allExternalCallsMissing = SumOrZero(filteredData, "Sum(ExternalTotalMissing)");
+                allExternalOutgoingCallsMissing = SumOrZero(filteredData, "Sum(ExternalOutboundMissing)");
                 var ratiosRow1 = dsResult.Tables[0].NewRow();
 
                 ratiosRow1["compareValue"] = 0;
@@ -1151,19 +1159,19 @@ namespace Jallavik.Analytics.DataService.DataSource
                 {
                     ratiosRow1["totalCalls"] = allExternalCalls;
                     ratiosRow1["missingCalls"] = allExternalCallsMissing;
-                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0);
+                    ratiosRow1["durcationSum"] = SumOrZero(filteredData, "Sum(Duration)");
                 }
                 else if (outbound == 1)
                 {
                     ratiosRow1["totalCalls"] = allExternalOutgoingCalls;
                     ratiosRow1["missingCalls"] = allExternalOutgoingCallsMissing;
-                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
+                    ratiosRow1["durcationSum"] = SumOrZero(filteredData, "Sum(DurationOutbound)");
                 }
                 else
                 {
                     ratiosRow1["totalCalls"] = allExternalCalls - allExternalOutgoingCalls;
                     ratiosRow1["missingCalls"] = allExternalCallsMissing - allExternalOutgoingCallsMissing;
-                    ratiosRow1["durcationSum"] = ((filteredData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0) - ((filteredData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
+                    ratiosRow1["durcationSum"] = SumOrZero(filteredData, "Sum(Duration)") - SumOrZero(filteredData, "Sum(DurationOutbound)");
                 }
 
                 dsResult.Tables[0].Rows.Add(ratiosRow1);
@@ -1172,31 +1180,31 @@ namespace Jallavik.Analytics.DataService.DataSource
                 // must handle a result with one row or two.
                 if (filteredCompareData.Tables[0].Rows.Count > 0)
                 {
-                    var allExternalCals2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalCallsTotal)", "") as long?) ?? 0);
-                    var allExternalOutgoingCalls2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalOutbound)", "") as long?) ?? 0);
-                    var waitDurationSUM2 = ((filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
-                    var allExternalCallsMissing2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalTotalMissing)", "") as long?) ?? 0);
-                    var allExternalOutgoingCallsMissing2 = ((filteredCompareData.Tables[0].Compute("Sum(ExternalOutboundMissing)", "") as long?) ?? 0);
+                    var allExternalCals2 = SumOrZero(filteredCompareData, "Sum(ExternalCallsTotal)");
+                    var allExternalOutgoingCalls2 = SumOrZero(filteredCompareData, "Sum(ExternalOutbound)");
+                    var waitDurationSUM2 = SumOrZero(filteredCompareData, "Sum(WaitDuration)");
+                    var allExternalCallsMissing2 = SumOrZero(filteredCompareData, "Sum(ExternalTotalMissing)");
+                    var allExternalOutgoingCallsMissing2 = SumOrZero(filteredCompareData, "Sum(ExternalOutboundMissing)");
 
                     var row1 = dsResult.Tables[0].NewRow();
                     if (!outbound.HasValue)
                     {
                         row1["totalCalls"] = allExternalCals2;
                         row1["missingCalls"] = allExternalCallsMissing2;
-                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0);
+                        row1["durcationSum"] = SumOrZero(filteredCompareData, "Sum(Duration)");
                     }
                     else if (outbound == 1)
                     {
                         row1["totalCalls"] = allExternalOutgoingCalls2;
                         row1["missingCalls"] = allExternalOutgoingCallsMissing2;
-                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
+                        row1["durcationSum"] = SumOrZero(filteredCompareData, "Sum(DurationOutbound)");
                     }
                     else
                     {
                         row1["totalCalls"] = allExternalCals2 - allExternalOutgoingCalls2;
                         row1["missingCalls"] = allExternalCallsMissing2 - allExternalOutgoingCallsMissing2;
-                        row1["durcationSum"] = ((filteredCompareData.Tables[0].Compute("Sum(Duration)", "") as long?) ?? 0)
-                                               - ((filteredCompareData.Tables[0].Compute("Sum(DurationOutbound)", "") as long?) ?? 0);
+                        row1["durcationSum"] = SumOrZero(filteredCompareData, "Sum(Duration)")
+                                               - SumOrZero(filteredCompareData, "Sum(DurationOutbound)");
                     }
 
                     // In the compare row, missingIncomingCalls holds all missing calls of both
@@ -1213,11 +1221,11 @@ namespace Jallavik.Analytics.DataService.DataSource
                     case JounalSourceQuery.ManagementSummaryRatiosDurationStatistics:
                 
                 // gesprachsdauer
-                var summeCallsDuration = ((filteredData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
-                var summeWaitTimeDuration = ((filteredData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
+                var summeCallsDuration = SumOrZero(filteredData, "sum(Duration)");
+                var summeWaitTimeDuration = SumOrZero(filteredData, "Sum(WaitDuration)");
                 // Average wait per answered call, using integer division. For example, 1200
                 // seconds over 60 answered calls gives 20. It is 0 when no call was answered.
-                var summeCalls = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", "") as long?) ?? 0);
+                var summeCalls = SumOrZero(filteredData, "sum(ExternalCallsTotal)-sum(ExternalTotalMissing)");
 
                 var rowData = dsResult.Tables[0].NewRow();
 
@@ -1229,9 +1237,9 @@ namespace Jallavik.Analytics.DataService.DataSource
                 dsResult.Tables[0].Rows.Add(rowData);
                 if (filteredCompareData.Tables[0].Rows.Count > 0)
                 {
-                    summeCallsDuration = ((filteredCompareData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
-                    summeWaitTimeDuration = ((filteredCompareData.Tables[0].Compute("Sum(WaitDuration)", "") as long?) ?? 0);
-                    summeCalls = ((filteredCompareData.Tables[0].Compute("sum(ExternalCallsTotal)-sum(ExternalTotalMissing)", "") as long?) ?? 0);
+                    summeCallsDuration = SumOrZero(filteredCompareData, "sum(Duration)");
+                    summeWaitTimeDuration = SumOrZero(filteredCompareData, "Sum(WaitDuration)");
+                    summeCalls = SumOrZero(filteredCompareData, "sum(ExternalCallsTotal)-sum(ExternalTotalMissing)");
 
                     rowData = dsResult.Tables[0].NewRow();
 
@@ -1273,8 +1281,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 // gesamt zahl anrufer
                 var rowTotalCalls = dsResult.Tables[0].NewRow();
 
-                allCalls = ((filteredData.Tables[0].Compute("sum(ExternalCallsTotal)", "") as long?) ?? 0);
-                allCallsOutbound = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
+                allCalls = SumOrZero(filteredData, "sum(ExternalCallsTotal)");
+                allCallsOutbound = SumOrZero(filteredData, "sum(ExternalOutbound)");
 
                 if (!outbound.HasValue)
                 {
@@ -1348,8 +1356,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 break;
                 case JounalSourceQuery.ProjectOutgoingCallStatisticServicelevel:
 
-                var missingCallsOutgoing = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
-                var allCallsOutgoing = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
+                var missingCallsOutgoing = SumOrZero(filteredData, "sum(ExternalOutboundMissing)");
+                var allCallsOutgoing = SumOrZero(filteredData, "sum(ExternalOutbound)");
 
                 var rowProjectOutgoing = dsResult.Tables[0].NewRow();
                 rowProjectOutgoing["callCountMissing"] = 0;
@@ -1493,8 +1501,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                 case JounalSourceQuery.TotalExternalProjectCallsDuration:
                     var rowTotal = dsResult.Tables[0].NewRow();
 
-                var allCallDuration = ((filteredData.Tables[0].Compute("sum(Duration)", "") as long?) ?? 0);
-                var allCallDurationOutbound = ((filteredData.Tables[0].Compute("sum(DurationOutbound)", "") as long?) ?? 0);
+                var allCallDuration = SumOrZero(filteredData, "sum(Duration)");
+                var allCallDurationOutbound = SumOrZero(filteredData, "sum(DurationOutbound)");
 
                 if (!outbound.HasValue)
                 {
@@ -1620,8 +1628,8 @@ namespace Jallavik.Analytics.DataService.DataSource
                         break;
                 case JounalSourceQuery.CompanyOutgoingCallStatisticServicelevel:
 
-                            var missingCallsOutgoingCompany = ((filteredData.Tables[0].Compute("sum(ExternalOutboundMissing)", "") as long?) ?? 0);
-                            var allCallsOutgoingCompany = ((filteredData.Tables[0].Compute("sum(ExternalOutbound)", "") as long?) ?? 0);
+                            var missingCallsOutgoingCompany = SumOrZero(filteredData, "sum(ExternalOutboundMissing)");
+                            var allCallsOutgoingCompany = SumOrZero(filteredData, "sum(ExternalOutbound)");
 
                             // Reuses the rowOutgoing variable declared in the agent branch. This
                             // is legal because C# switch sections share one scope. The same two

@@ -141,7 +141,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         // ------------------------
                         if (totalRows[0]["missingCalls"] != Convert.DBNull && totalRows[0]["totalCalls"] != Convert.DBNull)
                         {
-                            dr["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(ttdurObject != Convert.DBNull ? Convert.ToInt32(ttdurObject) : 0, (Int32)totalRows[0]["totalCalls"], (Int32)totalRows[0]["missingCalls"]);
+                            dr["MiddleCallTime"] = new CalculationService().CalculateMiddleCallDuration(GetDefaultOrIntValue(ttdurObject), (Int32)totalRows[0]["totalCalls"], (Int32)totalRows[0]["missingCalls"]);
                         }
 
                         // service level

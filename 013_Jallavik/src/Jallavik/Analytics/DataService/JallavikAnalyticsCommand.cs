@@ -203,13 +203,8 @@ namespace Jallavik.Analytics.DataService
                     if (chars[idxClauseStart] == '(')
                         break;
                 }
-                idxClauseEnd = idxClauseStart;
-                for (; idxClauseEnd < chars.Length; idxClauseEnd++)
-                {
-                    if (chars[idxClauseEnd] == ')')
-                        break;
-                }
-                if (idxClauseEnd >= chars.Length)
+                idxClauseEnd = _statement.IndexOf(')', idxClauseStart);
+                if (idxClauseEnd < 0)
                     return;
                 string toReplace = _statement.Substring(idxClauseStart, idxClauseEnd - idxClauseStart + 1);
                 // string.Replace swaps every occurrence of the found "(...)" text, not only the

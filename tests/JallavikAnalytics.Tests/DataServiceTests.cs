@@ -401,6 +401,9 @@ namespace JallavikAnalytics.Tests
             int[] hours = Values(response, "DayCounter");
             Assert.Equal(Enumerable.Range(0, 24), hours);
             Assert.Equal(3, Values(response, "TotalCalls")[Array.IndexOf(hours, 0)]);
+            response = ExecuteOn(c => IntTable("datum,totalCalls,l10,l20,l30,l30b", new[] { 5, 1, 1, 0, 0, 0 }, new[] { 22, 2, 1, 1, 0, 0 }),
+                "SELECT * FROM [ManagementSummaryTimeWaitTime] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-03 23:59:59') [TimezoneOffset {2024-03-31 01:00:00 GMT 120,2024-10-27 01:00:00 GMT 60}]");
+            Assert.Equal(Enumerable.Range(0, 24), Values(response, "DayCounter"));
         }
 
         [Fact]

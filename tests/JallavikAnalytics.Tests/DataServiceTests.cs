@@ -283,53 +283,17 @@ namespace JallavikAnalytics.Tests
             worker.Stop();
         }
 
-        /// <summary>In place of the SQL journal source (no SQL Server here; the trial source has no wait-time queries): rows as its weekly wait-time query gives them (week, total, one count per limiter); week 2 has no calls.</summary>
-        private class WeeklyJournal : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
-        {
-            public DataSourceType Type => DataSourceType.Journal;
-            public DataSourceMode Mode => DataSourceMode.Trail;
-            public string Name => "WeeklyJournal";
-            public string Description => "";
-            public IJallavikAnalyticsDataSource Create() => this;
-            public void Initialize() { }
-            public string[] GetDiagnosticContextValues() => new string[0];
-            public IDiagnosticInfo[] Diagnostic(string[] values) => null;
-            public bool MigrateOfDatasNecessary(out long rows) { rows = 0; return false; }
-            public void Dispose() { }
-            public string GetDateClause(DateTime startDate, DateTime endDate) => "";
-            public event PreRetrieveDatasourceHandle PreRetrieveData { add { } remove { } }
-
-            public DataSet GetJournalStatistics(IJallavikAnalyticsUser user, JounalSourceQuery query, IJallavikAnalyticsCommand command)
-            {
-                var table = new DataTable();
-                foreach (string column in new[] { "datum", "totalCalls", "l10", "l20", "l30", "l30b" }) table.Columns.Add(column, typeof(int));
-                table.Rows.Add(1, 4, 1, 1, 1, 1);
-                table.Rows.Add(3, 2, 1, 1, 0, 0);
-                var ds = new DataSet();
-                ds.Tables.Add(table);
-                return ds;
-            }
-        }
-
         [Fact]
         public void WeeklyWaitTimeDatesMissingWeeksByWeek()
         {
-            new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.Journal);
-            var sources = (List<IJallavikAnalyticsDataSource>)typeof(JallavikAnalyticsDatasourceManager).GetField("_statisticsDataSource", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            sources.Insert(0, new WeeklyJournal());
-            try
-            {
-                string response = Execute("SELECT * FROM [ManagementSummaryTimeWaitTime] WHERE (starttime &gt;= '2024-01-01 00:00:00' AND starttime &lt;= '2024-06-30 23:59:59')");
-                var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => DateTime.Parse(m.Groups[1].Value)).ToArray();
-                Assert.Equal(new[] { dates[0], dates[0].AddDays(7), dates[0].AddDays(14) }, dates);
-            }
-            finally
-            {
-                sources.RemoveAt(0);
-            }
+            // Weeks 1 and 3 as the weekly wait-time query gives them (week, total, one count per limiter); week 2 has no calls.
+            string response = ExecuteOn(c => IntTable("datum,totalCalls,l10,l20,l30,l30b", new[] { 1, 4, 1, 1, 1, 1 }, new[] { 3, 2, 1, 1, 0, 0 }),
+                "SELECT * FROM [ManagementSummaryTimeWaitTime] WHERE (starttime &gt;= '2024-01-01 00:00:00' AND starttime &lt;= '2024-06-30 23:59:59')");
+            var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => DateTime.Parse(m.Groups[1].Value)).ToArray();
+            Assert.Equal(new[] { dates[0], dates[0].AddDays(7), dates[0].AddDays(14) }, dates);
         }
 
-        /// <summary>In place of the SQL journal source: answers each query with the rows Table gives for its command.</summary>
+        /// <summary>In place of the SQL journal source (no SQL Server here; the trial source has no wait-time queries): answers each query with the rows Table gives for its command.</summary>
         private class CannedJournal : IJallavikAnalyticsDataSource, IAnalyticsDatabaseDatasource
         {
             private readonly Func<IJallavikAnalyticsCommand, DataTable> _table;

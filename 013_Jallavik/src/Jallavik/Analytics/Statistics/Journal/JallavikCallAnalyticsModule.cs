@@ -89,5 +89,19 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             return true;
         }
+
+        /// <summary>
+        /// Puts the rows in DayCounter order. Wrapped hours can follow later ones (22 and 23 become 0
+        /// and 1 at +2), and the gap rows are inserted by position.
+        /// </summary>
+        protected static void OrderByDayCounter(DataTable table)
+        {
+            foreach (DataRow row in table.Select("", "DayCounter"))
+            {
+                var items = row.ItemArray;
+                table.Rows.Remove(row);
+                table.Rows.Add(items);
+            }
+        }
     }
 }

@@ -170,16 +170,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                 }
 
-                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
-                // rows are put in hour order before gaps are inserted by position.
                 if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTime24h)
                 {
-                    foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
-                    {
-                        var items = hourRow.ItemArray;
-                        result.Tables[0].Rows.Remove(hourRow);
-                        result.Tables[0].Rows.Add(items);
-                    }
+                    OrderByDayCounter(result.Tables[0]);
                 }
                 // Fehlende Tage ergänzen
                 if (result.Tables[0].Rows.Count > 0)

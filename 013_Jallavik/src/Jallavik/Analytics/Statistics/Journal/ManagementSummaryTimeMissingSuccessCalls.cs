@@ -239,16 +239,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                         ret.Tables[0].Rows.Add(dt2);
                     }
                 }
-                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
-                // rows are put in hour order before gaps are inserted by position.
                 if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                 {
-                    foreach (DataRow hourRow in ret.Tables[0].Select("", "DayCounter"))
-                    {
-                        var items = hourRow.ItemArray;
-                        ret.Tables[0].Rows.Remove(hourRow);
-                        ret.Tables[0].Rows.Add(items);
-                    }
+                    OrderByDayCounter(ret.Tables[0]);
                 }
                 // Fills gaps up to the largest counter, or up to 24 hours, so the chart has a
                 // continuous axis. A filled gap repeats the last known service level instead of

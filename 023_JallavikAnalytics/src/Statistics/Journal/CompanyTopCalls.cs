@@ -194,10 +194,12 @@ namespace Jallavik.Analytics.Statistics.Journal
             }
         }
 
+        private static readonly Guid _id = Guid.NewGuid();
+
         public override Guid ID
         {
-            // A new Guid is returned on every read, so the value differs between calls.
-            get { return Guid.NewGuid(); }
+            // The Guid is created once, so every read returns the same value.
+            get { return _id; }
         }
 
         public override string Name

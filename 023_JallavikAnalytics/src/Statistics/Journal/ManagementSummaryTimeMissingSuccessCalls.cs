@@ -13,6 +13,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     public class ManagementSummaryTimeMissingSuccessCalls : JallavikCallAnalyticsModule
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
 
         public override IJallavikAnalyticsModule Create()
         {
@@ -184,7 +185,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return Guid.NewGuid();
+                return _id;
             }
         }
 

@@ -13,6 +13,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     public class ManagementSummaryWaitTimeCallAnalytics : WaitTimeCallAnalytics
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
         public override IJallavikAnalyticsModule Create()
         {
             return new ManagementSummaryWaitTimeCallAnalytics();
@@ -30,7 +31,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return Guid.NewGuid();
+                return _id;
             }
         }
 

@@ -145,7 +145,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             {
                 string where = sqlSelect.Substring(i);
                 where = where.Replace("StartTime", "journal.StartTime").Replace("LineUserName", "journal.LineUserName");
-                sqlSelect = sqlSelect.Substring(0, i - 1) + where;
+                sqlSelect = sqlSelect.Substring(0, i) + where;
             }
 
             return result;

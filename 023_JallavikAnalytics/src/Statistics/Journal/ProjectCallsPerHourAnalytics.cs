@@ -12,6 +12,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     public class ProjectCallsPerHourAnalytics : CallsPerHourAnalytics
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
 
         public override IJallavikAnalyticsModule Create()
         {
@@ -27,7 +28,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return Guid.NewGuid();
+                return _id;
             }
         }
 

@@ -13,6 +13,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     public class ProjectCountCallAnalytics : JallavikCallAnalyticsModule
     {
         private static Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
 
         
         public override IJallavikAnalyticsModule Create()
@@ -82,7 +83,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return Guid.NewGuid();
+                return _id;
             }
         }
 

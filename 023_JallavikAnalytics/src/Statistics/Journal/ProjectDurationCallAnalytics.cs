@@ -13,6 +13,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     {
         #region Fields
         private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
         #endregion Fields
 
         #region Methods
@@ -26,9 +27,8 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                // A new Guid is returned on every read, so two reads of ID on the same module
-                // never compare equal.
-                return  Guid.NewGuid();
+                // The same Guid is returned on every read, so the module can be matched by its ID.
+                return  _id;
             }
         }
 

@@ -14,6 +14,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     {
         #region Fields
         private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
         #endregion Fields
 
         #region Methods
@@ -173,7 +174,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return Guid.NewGuid();
+                return _id;
             }
         }
 

@@ -59,9 +59,8 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 var newRow = dataset.Tables["DATAS"].NewRow();
                 newRow[0] = MelmeDex.ResAnalytics.ID_CALL_MISSING;
-                // Reads the first row before the empty check below, so a query returning no rows
-                // throws here.
-                newRow[1] = datasSet.Tables[0].Rows[0][0];
+                // A query returning no rows leaves the missed-call count null.
+                newRow[1] = datasSet.Tables[0].Rows.Count > 0 ? datasSet.Tables[0].Rows[0][0] : DBNull.Value;
                 dataset.Tables["DATAS"].Rows.Add(newRow);
 
                 // Bands are added only when the missed-call count is not null; otherwise only the

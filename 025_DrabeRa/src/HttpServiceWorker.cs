@@ -1160,7 +1160,7 @@ namespace DrabeRa
                     return; // we cannot process the Browser
                 }
 
-                if (e.Request.UriParts[0].ToLower().Equals("info") && e.Request.UriParts.Length == 1)
+                if (e.Request.UriParts.Length == 1 && e.Request.UriParts[0].ToLower().Equals("info"))
                 {
                     response.ContentType = @"text/xml";
                     response.Status = HttpStatusCode.OK;
@@ -1380,7 +1380,7 @@ namespace DrabeRa
 				
 			    var disStream = new StreamWriter(response.Body);
 			    string baseDir = GetDirectory(e.Request.UriParts);
-			    string fname = e.Request.UriParts[e.Request.UriParts.Length - 1];
+			    string fname = e.Request.UriParts.Length > 0 ? e.Request.UriParts[e.Request.UriParts.Length - 1] : "";
                 fname = fname.ToLower();
                 if (fname.ToLower().IndexOf("pcoem.js") >= 0) // language requested
                 {

@@ -29,7 +29,7 @@ namespace DrabeRa.www.rss
             return _items;
         }
 
-        internal string GetFeedDecription(string query)
+        internal virtual string GetFeedDecription(string query)
         {
             return "";
         }
@@ -91,7 +91,7 @@ namespace DrabeRa.www.rss
         {
         }
 
-        internal string GetFeedDecription(string query)
+        internal override string GetFeedDecription(string query)
         {
             string description = string.Format("ProCall Analytics Kennzahlen ({0}, Team: {1}) => ", GetTime(query), GetTeams(query));
             return description;

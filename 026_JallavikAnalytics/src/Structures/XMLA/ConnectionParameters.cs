@@ -113,10 +113,12 @@ namespace Jallavik.Analytics.Structures.XMLA
 												|| key.Equals("INTEGRATEDAUTHENTICATION") || key.Equals("INTEGRATED AUTHENTICATION"))
 											{
 												Boolean ia = true;
-												// On an unparseable value TryParse gives false, so
-												// integrated authentication is turned off, not left
-												// on.
-												Boolean.TryParse(val, out ia);
+												// SSPI or yes turn integrated authentication on;
+												// no and other unparseable values turn it off.
+												if (!Boolean.TryParse(val, out ia))
+												{
+													ia = val.Equals("SSPI", StringComparison.OrdinalIgnoreCase) || val.Equals("yes", StringComparison.OrdinalIgnoreCase);
+												}
 												_endpoint.IntegratedAuthentication = ia;
 											}
 											else

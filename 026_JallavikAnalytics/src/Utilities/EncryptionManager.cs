@@ -21,7 +21,7 @@ namespace Jallavik.Analytics.Utilities
             if (Key.Length > 15)
                 sTemp = Key.Substring(0, 15);
             else
-                if (Key.Length < 15)
+                if (Key.Length <= 15)
                 {
                     sTemp = Key;
 

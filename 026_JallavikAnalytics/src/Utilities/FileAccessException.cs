@@ -20,11 +20,12 @@ namespace Jallavik.Analytics.Utilities
 
         public Exception InnerException
         {
-            get { return new System.Exception() ; }
+            get { return innerexception; }
         }
         #endregion
 
         public FileAccessException(string ErrorMessage, Exception OriginalException, string Details)
+            : base(ErrorMessage, OriginalException)
         {
             this.innerexception = OriginalException;
             this.message = ErrorMessage;

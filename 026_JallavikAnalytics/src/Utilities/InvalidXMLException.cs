@@ -20,7 +20,7 @@ namespace Jallavik.Analytics.Utilities
 
         public Exception InnerException
         {
-            get { return new System.Exception(); }
+            get { return innerexception; }
         }
         #endregion
 

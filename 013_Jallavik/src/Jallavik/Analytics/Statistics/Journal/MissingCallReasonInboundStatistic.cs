@@ -164,8 +164,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 // Every occurrence is replaced, including ones that are already prefixed, so an
                 // existing journal.StartTime would become journal.journal.StartTime.
                 whereClausel = whereClausel.Replace("StartTime", "journal.StartTime").Replace("LineUserName", "journal.LineUserName");
-                // This cuts one character before the match, which is assumed to be whitespace.
-                sqlSelect = sqlSelect.Substring(0, startOfWhereClause - 1) + whereClausel;
+                sqlSelect = sqlSelect.Substring(0, startOfWhereClause) + whereClausel;
             }
 
             return retVal;

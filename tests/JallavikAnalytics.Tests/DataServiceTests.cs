@@ -476,5 +476,18 @@ namespace JallavikAnalytics.Tests
                 JallavikAnalyticsDatasourceManager.SetTrailMode(true);
             }
         }
+
+        [Fact]
+        public void MissingCallReasonPrefixesTheWhereClauseAndKeepsTheTableName()
+        {
+            // The SQL journal source's query for the inbound missing-call reasons, with the period added as the source adds it.
+            var source = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MSSQLJounalSource));
+            string sql = (string)typeof(MSSQLJounalSource).GetMethod("AddWhereToSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(source,
+                new object[] { "SELECT COUNT(*) as total FROM journal,journal_analyticsInfo where journal.ConnectionID=journal_analyticsInfo.ConnectionID", "StartTime >= '2024-06-03 00:00:00'" });
+            var args = new object[] { new JallavikAnalyticsUser("alice", "", "alice@standin.local", "alice"), sql };
+            Assert.True((bool)typeof(Jallavik.Analytics.Statistics.Journal.MissingCallReasonInboundStatistic).GetMethod("PreRetrieveData", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new Jallavik.Analytics.Statistics.Journal.MissingCallReasonInboundStatistic(), args));
+            Assert.Equal("SELECT COUNT(*) as total FROM journal,journal_analyticsInfo WHERE journal.ConnectionID=journal_analyticsInfo.ConnectionID and journal.StartTime >= '2024-06-03 00:00:00'", (string)args[1]);
+        }
     }
 }

@@ -312,6 +312,16 @@ namespace DrabeRa.RSS
 
                 string prefix = string.Format("<HeaderInfo>id={0};user={1};language={2}</HeaderInfo>", id, user, language);
                 File.WriteAllText(filename, prefix + feedData);
+
+                // register the new feed as ReadRssFeeds does, so it is served without a restart
+                int soapMessageStart = feedData.IndexOf("<SOAP-ENV:Envelope");
+                if (soapMessageStart >= 0)
+                {
+                    _rssFeeds[id] = new AnalyticsRssFeedDatas(string.Format("http://rss-host.example:7237/rss/ratio/{0}/atom.xml", id), feedData.Substring(soapMessageStart), user, language);
+                }
+
+                // change last modified date for rssfeed synchronisation
+                _dtLastModified = DateTime.UtcNow;
             }
             catch (Exception ex)
             {

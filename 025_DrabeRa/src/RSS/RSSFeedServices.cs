@@ -287,7 +287,7 @@ namespace DrabeRa.RSS
                     imageData = imageData.Replace(strInfo + "|", "");
                     byte[] base64Data = Convert.FromBase64String(imageData);
                     string[] contentTypeInfo = strInfo.Split(new char[] { '/' });
-                    if (contentTypeInfo.Length > 1 &&  contentTypeInfo[0].ToLower().IndexOf("image") >= 0)
+                    if (contentTypeInfo.Length > 1 &&  contentTypeInfo[0].ToLower().IndexOf("image") >= 0 && contentTypeInfo[1].IndexOf('\\') < 0)
                     {
                         File.WriteAllBytes(pathCategory + "\\images\\" + guid + "." + contentTypeInfo[1], base64Data);
                         feedItem = feedItem.Replace("<imageData xmlns=\"\">" + strInfo + "|" + imageData + "</imageData>", "<image xmlns=\"\">rss_image/" + category + "/images/" + guid + "." + contentTypeInfo[1] + "</image>");
@@ -372,7 +372,7 @@ namespace DrabeRa.RSS
                     imageData = imageData.Replace(strInfo + "|", "");
                     byte[] base64Data = Convert.FromBase64String(imageData);
                     string[] contentTypeInfo = strInfo.Split(new char[] { '/' });
-                    if (contentTypeInfo.Length > 1 && contentTypeInfo[0].ToLower().IndexOf("image") >= 0)
+                    if (contentTypeInfo.Length > 1 && contentTypeInfo[0].ToLower().IndexOf("image") >= 0 && contentTypeInfo[1].IndexOf('\\') < 0)
                     {
                         File.WriteAllBytes(categoryPath + "\\images\\" + guid + "." + contentTypeInfo[1], base64Data);
                         feedItem = feedItem.Replace("<imageData xmlns=\"\">" + strInfo + "|" + imageData + "</imageData>", "<image xmlns=\"\">rss_image/" + category + "/images/" + guid + "." + contentTypeInfo[1] + "</image>");

@@ -348,7 +348,7 @@ namespace DrabeRa.RSS
                     byte[] newImageData = System.Convert.FromBase64String(imageData);
                     string[] imageTypeParts= type.Split(new char[] { '/' });
 
-                    if (imageTypeParts.Length > 1 && imageTypeParts[0].ToLower().IndexOf("image") >= 0)
+                    if (imageTypeParts.Length > 1 && imageTypeParts[0].ToLower().IndexOf("image") >= 0 && imageTypeParts[1].IndexOf('\\') < 0)
                     {
                         System.IO.File.WriteAllBytes(basePath + "\\images\\" + id + "." + imageTypeParts[1], newImageData);
 
@@ -452,7 +452,7 @@ namespace DrabeRa.RSS
                     byte[] newImageData = System.Convert.FromBase64String(imageData);
                     string[] imageTypeParts= type.Split(new char[] { '/' });
 
-                    if (imageTypeParts.Length > 1 && imageTypeParts[0].ToLower().IndexOf("image") >= 0)
+                    if (imageTypeParts.Length > 1 && imageTypeParts[0].ToLower().IndexOf("image") >= 0 && imageTypeParts[1].IndexOf('\\') < 0)
                     {
                         System.IO.File.WriteAllBytes(sPath + "\\images\\" + newImageGuid + "." + imageTypeParts[1], newImageData);
 

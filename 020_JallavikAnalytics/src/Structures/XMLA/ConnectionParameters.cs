@@ -108,10 +108,11 @@ namespace Jallavik.Analytics.Structures.XMLA
                     }
                     else if (pn.Equals("INTEGRATEDSECURITY") || pn.Equals("INTEGRATED SECURITY") || pn.Equals("INTEGRATEDAUTHENTICATION") || pn.Equals("INTEGRATED AUTHENTICATION"))
                     {
-                        // TryParse sets ia to false on failure, so any value other than "true" or
-                        // "false" turns integrated authentication off.
+                        // SSPI or yes turn integrated authentication on; no and other
+                        // unparseable values turn it off.
                         bool ia = true;
-                        bool.TryParse(val, out ia);
+                        if (!bool.TryParse(val, out ia))
+                            ia = val.Equals("SSPI", StringComparison.OrdinalIgnoreCase) || val.Equals("yes", StringComparison.OrdinalIgnoreCase);
                         _endpoint.IntegratedAuthentication = ia;
                     }
                     else if (pn.Equals("INITIAL CATALOG") || pn.Equals("CATALOG") || pn.Equals("CUBE"))

@@ -62,14 +62,11 @@ namespace Jallavik.Analytics.Utilities
         }
 
         /*
-         * Property to return the original exception cause.  Note
-         * thet this hijacks the InnerException base and returns
-         * a fake object,  This is for reuse of the properties in
-         * a more meaningful manner.  It will have no effect.
+         * Property to return the original exception cause.
          */
         public Exception InnerException
         {
-            get { return (new Exception());}
+            get { return (innerexception);}
         }
         #endregion
     }

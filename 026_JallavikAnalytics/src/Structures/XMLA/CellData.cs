@@ -156,8 +156,7 @@ namespace Jallavik.Analytics.Structures.XMLA
         }
 
         /// <summary>
-        /// Removes the key and the cell separately; the cell is removed by value, not by the key's
-        /// stored position.
+        /// Removes the key and the cell at the key's stored position.
         /// </summary>
         public void Remove (Cell cell, params int[] indices)
         {
@@ -174,11 +173,13 @@ namespace Jallavik.Analytics.Structures.XMLA
             {
                 id += "-0";
             }
+			int pos = CellIndices.Contains(id) ? CellIndices[id].Index : CellCollection.IndexOf(cell);
 			CellIndices.Remove(id);
-			int pos = CellCollection.IndexOf(cell);
-			CellCollection.Remove(cell);
-			if (pos > -1)
+			if (pos > -1 && pos < CellCollection.Count)
+			{
+				CellCollection.RemoveAt(pos);
 				ShiftIndices(pos);
+			}
         }
 
         private void ShiftIndices(int removed)

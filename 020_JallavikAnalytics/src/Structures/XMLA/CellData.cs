@@ -141,11 +141,13 @@ namespace Jallavik.Analytics.Structures.XMLA
                 _key = _key + "-0";
             }
 
+            int _pos = CellIndices.Contains(_key) ? CellIndices[_key].Index : CellCollection.IndexOf(cell);
             CellIndices.Remove(_key);
-            int _pos = CellCollection.IndexOf(cell);
-            CellCollection.Remove(cell);
-            if (_pos > -1)
+            if (_pos > -1 && _pos < CellCollection.Count)
+            {
+                CellCollection.RemoveAt(_pos);
                 ShiftIndices(_pos);
+            }
         }
 
         private void ShiftIndices(int removed)

@@ -391,10 +391,13 @@ namespace JallavikAnalytics.Tests
         [Fact]
         public void AnswerTimeBracketsOfAnEmptyPeriodCountZero()
         {
-            string response = ExecuteOn(c => IntTable("callsMissing,callConnectedTotal,b10,b20,b30"),
-                "SELECT * FROM [AgentIncomingServiceLevel] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [scope_limiter] = '10,20,30'");
-            Assert.DoesNotContain("faultstring", response);
-            Assert.Equal(new[] { 0, 0, 0, 0 }, Values(response, "callCount"));
+            foreach (string cube in new[] { "AgentIncomingServiceLevel", "ProjectIncomingServiceLevel", "CompanyIncomingServiceLevel" })
+            {
+                string response = ExecuteOn(c => IntTable("callsMissing,callConnectedTotal,b10,b20,b30"),
+                    "SELECT * FROM [" + cube + "] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [scope_limiter] = '10,20,30'");
+                Assert.DoesNotContain("faultstring", response);
+                Assert.Equal(new[] { 0, 0, 0, 0 }, Values(response, "callCount"));
+            }
         }
 
         [Fact]
@@ -488,18 +491,6 @@ namespace JallavikAnalytics.Tests
             Assert.True((bool)typeof(Jallavik.Analytics.Statistics.Journal.MissingCallReasonInboundStatistic).GetMethod("PreRetrieveData", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(new Jallavik.Analytics.Statistics.Journal.MissingCallReasonInboundStatistic(), args));
             Assert.Equal("SELECT COUNT(*) as total FROM journal,journal_analyticsInfo WHERE journal.ConnectionID=journal_analyticsInfo.ConnectionID and journal.StartTime >= '2024-06-03 00:00:00'", (string)args[1]);
-        }
-
-        [Fact]
-        public void ProjectAndCompanyAnswerTimeBracketsOfAnEmptyPeriodCountZero()
-        {
-            foreach (string cube in new[] { "ProjectIncomingServiceLevel", "CompanyIncomingServiceLevel" })
-            {
-                string response = ExecuteOn(c => IntTable("callConnectedTotal,callsMissing,b10,b20,b30"),
-                    "SELECT * FROM [" + cube + "] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [scope_limiter] = '10,20,30'");
-                Assert.DoesNotContain("faultstring", response);
-                Assert.Equal(new[] { 0, 0, 0, 0 }, Values(response, "callCount"));
-            }
         }
     }
 }

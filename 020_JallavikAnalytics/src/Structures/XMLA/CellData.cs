@@ -143,7 +143,7 @@ namespace Jallavik.Analytics.Structures.XMLA
 
             int _pos = CellIndices.Contains(_key) ? CellIndices[_key].Index : CellCollection.IndexOf(cell);
             CellIndices.Remove(_key);
-            if (_pos > -1 && _pos < CellCollection.Count)
+            if (_pos > -1)
             {
                 CellCollection.RemoveAt(_pos);
                 ShiftIndices(_pos);

@@ -175,7 +175,7 @@ namespace Jallavik.Analytics.Structures.XMLA
             }
 			int pos = CellIndices.Contains(id) ? CellIndices[id].Index : CellCollection.IndexOf(cell);
 			CellIndices.Remove(id);
-			if (pos > -1 && pos < CellCollection.Count)
+			if (pos > -1)
 			{
 				CellCollection.RemoveAt(pos);
 				ShiftIndices(pos);

@@ -285,6 +285,13 @@ namespace DrabeRa.RSS
                 string headerInfo = String.Format("<HeaderInfo>id={0};user={1};language={2}</HeaderInfo>", newGuid, user, language);
 
                 System.IO.File.WriteAllText(rssFileName, headerInfo + feedData );
+
+                // register the new feed as ReadRssFeeds does, so it is served without a restart
+                int seperatorIndex = feedData.IndexOf("<SOAP-ENV:Envelope");
+                if (seperatorIndex >= 0)
+                    _rssFeeds[newGuid] = new www.rss.AnalyticsRssFeedDatas(String.Format("http://feedhost.example:7237/rss/ratio/{0}/atom.xml", newGuid), feedData.Substring(seperatorIndex), user, language);
+
+                _dtLastModified = DateTime.UtcNow;
                 return true;
 
             }

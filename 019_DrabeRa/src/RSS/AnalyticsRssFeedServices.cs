@@ -160,7 +160,7 @@ namespace DrabeRa.RSS
 
         private void ReadRssFeeds()
         {
-            string rssPath = AppDomain.CurrentDomain.BaseDirectory + "RSS";
+            string rssPath = AppDomain.CurrentDomain.BaseDirectory + "\\RSS";
             string[] rssConfigFiles = System.IO.Directory.GetFiles(rssPath, "*.rss");
             string strRssId = "";
 
@@ -280,7 +280,7 @@ namespace DrabeRa.RSS
 
             try {
                 string newGuid = System.Guid.NewGuid().ToString().Replace("-", "").ToUpper();
-                rssFileName = AppDomain.CurrentDomain.BaseDirectory + "RSS\\" + newGuid + ".rss";
+                rssFileName = AppDomain.CurrentDomain.BaseDirectory + "\\RSS\\" + newGuid + ".rss";
 
                 string headerInfo = String.Format("<HeaderInfo>id={0};user={1};language={2}</HeaderInfo>", newGuid, user, language);
 
@@ -307,7 +307,7 @@ namespace DrabeRa.RSS
             if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
                 return false;
 
-            string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
+            string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "\\RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
 
             try
             {

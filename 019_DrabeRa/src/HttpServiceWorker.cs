@@ -1261,6 +1261,8 @@ namespace DrabeRa
 
 
                 //test for RSS news request
+               if (new RSS.AnalyticsRssFeedServices().ProcessRequest(ref e, ref response))
+                   return;
                if (new RSS.RSSFeedServices().ProcessRequest(ref e, ref response))
                    return;
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -151,6 +152,23 @@ namespace DrabeRa.Tests
             Assert.Contains("managementSummaryDashboard", _f.Text("GET", "/js/dashboard/management_summary.js", user: "admin:admin1"));
             Assert.DoesNotContain("management_summary", _f.Text("GET", "/js/dashboarddependentscripts.js"));
             Assert.Contains("timelineWidgetConfig", _f.Text("GET", "/js/config/timeline.js"));
+        }
+
+        [Fact]
+        public void CreatedRatioFeedIsServedWithTheFormattersDescription()
+        {
+            string folder = Path.Combine(_f.Base, "RSS");
+            string[] before = Directory.GetFiles(folder, "*.rss");
+            string execute = "<SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\"><SOAP-ENV:Body><Execute xmlns=\"urn:schemas-microsoft-com:xml-analysis\"><Command><Statement>SELECT * FROM [AgentAnalyticsesRatios] WHERE starttime &gt;= '[THIS_MONTH]'</Statement></Command>" +
+                "<Properties><PropertyList><Catalog>CommunicationStatistic</Catalog><Format>Multidimensional</Format></PropertyList></Properties></Execute></SOAP-ENV:Body></SOAP-ENV:Envelope>";
+            Assert.Equal(HttpStatusCode.OK, _f.Send("POST", "/rss/createNewRSSFeed", execute).Item1);
+            string id = Path.GetFileNameWithoutExtension(Directory.GetFiles(folder, "*.rss").Except(before).Single());
+            var feed = _f.Send("GET", "/rss/ratio/" + id + "/atom.xml");
+            Assert.Equal(HttpStatusCode.OK, feed.Item1);
+            string text = Encoding.UTF8.GetString(feed.Item3);
+            Assert.Contains("Kennzahlen (Dieser Monat, Team: ) =&gt; </description>", text);
+            Assert.Matches("Anzahl Anrufe: [0-9]+ ", text);
+            Assert.Equal(HttpStatusCode.OK, _f.Send("DELETE", "/rss/removeRSSFeed?id=" + id).Item1);
         }
     }
 }

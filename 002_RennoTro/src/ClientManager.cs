@@ -148,17 +148,14 @@ namespace RennoTro
 					user._eAuthentificationType, user._TlsSecurityOption, user.DeviceIdentifier);
 			}
 
-			IDisposable o = GetClientLock(sLockIdentifier);
-
-			return o;
+			return GetClientLock(sLockIdentifier);
 		}
 
 
 		public string GetClientLockIdentifier(string pHostName, int pHostPort, string pUserName, string sAnonymousHintData, E_AUTHENTIFICATION_TYPE pAuthentificationType,
 			E_TLSSecurityOption tlsSecurityOption, Guid pDeviceId)
 		{
-			string connteststr = Client.CreateClientHashKey(pHostName, pHostPort, pUserName, sAnonymousHintData, pAuthentificationType, tlsSecurityOption, pDeviceId);
-			return connteststr;
+			return Client.CreateClientHashKey(pHostName, pHostPort, pUserName, sAnonymousHintData, pAuthentificationType, tlsSecurityOption, pDeviceId);
 		}       
 		#endregion
 

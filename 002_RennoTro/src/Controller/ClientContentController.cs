@@ -453,8 +453,7 @@ namespace RennoTro.Controller
         /// <returns></returns>
         private bool IsEquals(List<ClientContentContact> obj1, List<ClientContentContact> obj2)
         {
-            bool isEquals = false;
-            return isEquals;
+            return false;
         }
 
         /// <summary>
@@ -1938,8 +1937,7 @@ namespace RennoTro.Controller
         {
             XElement xmlGroupElements4List = GetGroupListElement(xmlContentDoc, contactGroupListId);
             if (xmlGroupElements4List == null) return null;
-            var xmlgroups = xmlGroupElements4List.Descendants("group").ToList();
-            return xmlgroups;
+            return xmlGroupElements4List.Descendants("group").ToList();
         }
 
         /// <summary>

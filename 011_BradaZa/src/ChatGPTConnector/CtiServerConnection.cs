@@ -266,8 +266,7 @@ namespace ChatGPTConnector
                 var generationResult = response.Value.Data.First();
                 using (var client = new System.Net.Http.HttpClient())
                 {
-                    var downloaded = await client.GetByteArrayAsync(generationResult.Url);
-                    return downloaded;
+                    return await client.GetByteArrayAsync(generationResult.Url);
                 }
             }
 

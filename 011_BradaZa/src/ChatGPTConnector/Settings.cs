@@ -41,8 +41,7 @@ namespace ChatGPTConnector
         /// </summary>
         public int GetAdvancedInt(string key)
         {
-            int n_num = int.Parse(u8sAdvancedSettings.Find(x => x.Key == key).Value);
-            return n_num;
+            return int.Parse(u8sAdvancedSettings.Find(x => x.Key == key).Value);
         }
 
         public Settings()

@@ -1234,7 +1234,7 @@ namespace RennoTro
                 return true;
             }
             else {
-                long lReturnValue = (long) lRetVal;
+                long lReturnValue = lRetVal;
                 sLastErrorString  = string.Format("ROSE protocol error; [{0}]", SnaccROSEBase.GetErrorString(lReturnValue));
                 ErrorInfo error4Srv       = new ErrorInfo(lRetVal, lReturnValue, sLastErrorString);
                 if (m_Log.IsErrorEnabled)

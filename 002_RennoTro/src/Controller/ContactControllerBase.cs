@@ -59,14 +59,14 @@ namespace RennoTro.Controller
                     // Only USERNOTFOUND is built from the decoded requestError, because for this
                     // code the server fills it with a reply; other codes are described by the
                     // local error string instead.
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
                     // Any other code, including transport failures, is reported by its numeric
                     // value and GetErrorString text, since requestError may hold nothing usable
                     // then.
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }
@@ -98,11 +98,11 @@ namespace RennoTro.Controller
                 case E_PROTOCOLERROR.ERROR_SUCCESS:
                     return true;
                 case E_PROTOCOLERROR.ERROR_USERNOTFOUND:
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }
@@ -134,11 +134,11 @@ namespace RennoTro.Controller
                 case E_PROTOCOLERROR.ERROR_SUCCESS:
                     return true;
                 case E_PROTOCOLERROR.ERROR_USERNOTFOUND:
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }
@@ -171,11 +171,11 @@ namespace RennoTro.Controller
                 case E_PROTOCOLERROR.ERROR_SUCCESS:
                     return true;
                 case E_PROTOCOLERROR.ERROR_USERNOTFOUND:
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }
@@ -207,11 +207,11 @@ namespace RennoTro.Controller
                 case E_PROTOCOLERROR.ERROR_SUCCESS:
                     return true;
                 case E_PROTOCOLERROR.ERROR_USERNOTFOUND:
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }
@@ -262,11 +262,11 @@ namespace RennoTro.Controller
 
                     return true;
                 case E_PROTOCOLERROR.ERROR_USERNOTFOUND:
-                    error4User = new ErrorInfo((long)lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, (Asn1Type)requestError, E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
                 default:
-                    error4User = new ErrorInfo((long)lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
+                    error4User = new ErrorInfo(lRet, lRet, "ROSE_Error: " + SnaccROSEBase.GetErrorString(lRet), E_ERRORSOURCE.SNACCCLIENT);
                     m_Log.Error("{0} {1}", error4User.GetError4Log(), m_Client.ToLogString());
                     break;
             }

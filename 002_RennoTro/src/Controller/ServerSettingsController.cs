@@ -118,7 +118,7 @@ namespace RennoTro.Controller
                     }
                     return false;
                 default:
-                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
                     m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
 
                     return false;
@@ -180,7 +180,7 @@ namespace RennoTro.Controller
                         }
                         return false;
                     default:
-                        error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+                        error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
                         m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
 
                         return false;
@@ -246,7 +246,7 @@ namespace RennoTro.Controller
                         }
                         return false;
                     default:
-                        error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+                        error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
                         m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
 
                         return false;
@@ -299,7 +299,7 @@ namespace RennoTro.Controller
                     }
 
                 default:
-                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
                     m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
                     break;
             }
@@ -342,7 +342,7 @@ namespace RennoTro.Controller
                     }
 
                 default:
-                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+                    error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
                     m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
                     break;
             }
@@ -383,7 +383,7 @@ namespace RennoTro.Controller
                     }
             }
 
-            error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString((long)err)}", E_ERRORSOURCE.ENET);
+            error4User = new ErrorInfo(err, err, $"ROSE_Error: {SnaccROSEBase.GetErrorString(err)}", E_ERRORSOURCE.ENET);
             m_Log.Error($"{error4User.GetError4Log()} {m_Client.ToLogString()}");
             return false;
         }

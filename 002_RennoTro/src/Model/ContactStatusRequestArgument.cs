@@ -31,7 +31,7 @@ namespace RennoTro.Model
 		{
 			lock (((ICollection)m_requestEntryList).SyncRoot)
 			{
-				return (int)m_requestEntryList.Count;
+				return m_requestEntryList.Count;
 			}
 		}
 

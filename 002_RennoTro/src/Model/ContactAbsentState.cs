@@ -26,8 +26,8 @@ namespace RennoTro.Model
             sAbsentReason = IxmeRen.Common.Asn1ToString(asnContactAbsent.u8sAbsentReason);
             // The server sends times as OLE Automation date numbers, so 0 maps to 30 December
             // 1899.
-            dateAbsentStartTime = Common.FromOADate((double)asnContactAbsent.utcAbsentStartTime.mValue);
-            dateAbsentEndTime = Common.FromOADate((double)asnContactAbsent.utcAbsentEndTime.mValue);
+            dateAbsentStartTime = Common.FromOADate(asnContactAbsent.utcAbsentStartTime.mValue);
+            dateAbsentEndTime = Common.FromOADate(asnContactAbsent.utcAbsentEndTime.mValue);
         }
 
         private ContactAbsentState()

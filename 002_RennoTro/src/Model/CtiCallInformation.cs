@@ -195,9 +195,9 @@ namespace RennoTro.Model
 
             // Call times arrive as OLE Automation date numbers; an unset time, 0, becomes 30
             // December 1899.
-            dateCallConnected = Common.FromOADate((double)asnCtiCallInformation.utcCallConnected.mValue);
-            dateCallCreated = Common.FromOADate((double)asnCtiCallInformation.utcCallCreated.mValue);
-            dateCallDisconnected = Common.FromOADate((double)asnCtiCallInformation.utcCallDisconnected.mValue);
+            dateCallConnected = Common.FromOADate(asnCtiCallInformation.utcCallConnected.mValue);
+            dateCallCreated = Common.FromOADate(asnCtiCallInformation.utcCallCreated.mValue);
+            dateCallDisconnected = Common.FromOADate(asnCtiCallInformation.utcCallDisconnected.mValue);
         }
 
         // External -> internal

@@ -94,8 +94,8 @@ namespace MSTeamsPresenceProvider
                 if (AuthOnly)
                 {
                     m_Log.Info("authadmin");
-                    var waitTask1 = m_provider.AuthAdmin(settings);
-                    waitTask1.Wait();
+                    var authTask = m_provider.AuthAdmin(settings);
+                    authTask.Wait();
                     System.Windows.Forms.Application.Exit();
                     return;
                 }
@@ -105,8 +105,8 @@ namespace MSTeamsPresenceProvider
                     //test connection:
                     DoConnectionTest(settings);
 
-                    var waitTask0 = m_provider.Init(settings);
-                    waitTask0.Wait();
+                    var testInitTask = m_provider.Init(settings);
+                    testInitTask.Wait();
                     m_Log.Info("provider init done");
 
                     var supportedUsers = m_provider.GetAllSupportedUsers();
@@ -121,8 +121,8 @@ namespace MSTeamsPresenceProvider
                     if (settings.bGetFromTeams)
                     {
                         m_Log.Info("getting own presence");
-                        var nSupportedUsers = m_provider.GetPresenceForMeUser();
-                        m_Log.Info(string.Format("supported users: {0}", nSupportedUsers));
+                        var ownPresence = m_provider.GetPresenceForMeUser();
+                        m_Log.Info(string.Format("supported users: {0}", ownPresence));
                     }
 
                     if (settings.bSendToTeams)
@@ -135,15 +135,15 @@ namespace MSTeamsPresenceProvider
                     return;
                 }
 
-                var waitTask1x = m_provider.Init(settings);
-                waitTask1x.Wait();
+                var initTask = m_provider.Init(settings);
+                initTask.Wait();
                 m_Log.Info("provider init done");
 
-                string[] supportedUsersx = m_provider.GetAllSupportedUsers();
-                m_Log.Info(string.Format("supported users: {0}", supportedUsersx?.Length));
+                string[] offeredUsers = m_provider.GetAllSupportedUsers();
+                m_Log.Info(string.Format("supported users: {0}", offeredUsers?.Length));
                 // The server returns the subset of offered users this helper must poll; that
                 // subset, not the full list, is polled.
-                m_usersToPoll = m_UCServer.DispatchSupportedUsers(supportedUsersx);
+                m_usersToPoll = m_UCServer.DispatchSupportedUsers(offeredUsers);
                 m_Log.Info(string.Format("m_usersToPoll users: {0}", m_usersToPoll?.Length));
                 if (m_usersToPoll == null || m_usersToPoll.Length == 0)
                 {
@@ -324,11 +324,11 @@ namespace MSTeamsPresenceProvider
                 IMsalHttpClientFactory httpFactory = new HttpFactoryWithProxy(settings);
 
                 var client = httpFactory.GetHttpClient();
-                var data = await client.GetStringAsync("http://www.example.com");
-                m_Log.Info(string.Format("http://www.example.com : {0} bytes", data.Length));
+                var examplePage = await client.GetStringAsync("http://www.example.com");
+                m_Log.Info(string.Format("http://www.example.com : {0} bytes", examplePage.Length));
 
-                var data2 = await client.GetStringAsync("https://graph.microsoft.com/v1.0/");
-                m_Log.Info(string.Format("https://graph.microsoft.com/v1.0/ : {0} bytes", data2.Length));
+                var graphPage = await client.GetStringAsync("https://graph.microsoft.com/v1.0/");
+                m_Log.Info(string.Format("https://graph.microsoft.com/v1.0/ : {0} bytes", graphPage.Length));
             }
             catch (Exception e)
             {

@@ -190,7 +190,7 @@ namespace ChatGPTConnector
                 bool bIsGetConversationOverview = argument.u8sEventListCrossRefID != null && argument.u8sEventListCrossRefID.ToString().StartsWith("ChatGetConversationOverview");
 
                 string text = chatEvent.asnChatMessage.u8sMessage.ToString();
-                string sender1 = chatEvent.u8sSenderURI.ToString();
+                string senderURI = chatEvent.u8sSenderURI.ToString();
                 string conversationID = chatEvent.u8sConversationID.ToString();
                 long chatSequenceID = chatEvent.iConvSequenceID.mValue;
                 if(string.IsNullOrEmpty(text))
@@ -243,7 +243,7 @@ namespace ChatGPTConnector
                 {
                     SendReadNotify(conversationID, chatSequenceID);
                 }
-                await HandleChatEvent(text, sender1, conversationID, bDalle, bIsGetConversationOverview);
+                await HandleChatEvent(text, senderURI, conversationID, bDalle, bIsGetConversationOverview);
             }
         }
 

@@ -95,13 +95,13 @@ namespace ChatGPTConnector
             };
             // Only loggers whose names start with "ChatGPT" are routed. The console gets Info and
             // above, and the file also gets Debug.
-            var rule1 = new LoggingRule("ChatGPT*", LogLevel.Info, consoleTarget);
-            var rule2 = new LoggingRule("ChatGPT*", LogLevel.Debug, fileTarget);
+            var consoleRule = new LoggingRule("ChatGPT*", LogLevel.Info, consoleTarget);
+            var fileRule = new LoggingRule("ChatGPT*", LogLevel.Debug, fileTarget);
             NLog.LogManager.Configuration = new NLog.Config.LoggingConfiguration();
             NLog.LogManager.Configuration.AddTarget("main", consoleTarget);
-            NLog.LogManager.Configuration.LoggingRules.Add(rule1);
+            NLog.LogManager.Configuration.LoggingRules.Add(consoleRule);
             NLog.LogManager.Configuration.AddTarget("fileTarget", fileTarget);
-            NLog.LogManager.Configuration.LoggingRules.Add(rule2);
+            NLog.LogManager.Configuration.LoggingRules.Add(fileRule);
             // m_Log is a static field, so it was created before this configuration existed.
             // Without this call it would keep the earlier, empty configuration.
             NLog.LogManager.ReconfigExistingLoggers();

@@ -60,22 +60,22 @@ namespace Jallavik.Client.CalendarReplicator
                     // OpenSubKey opens the key read-only and returns null when absent; a missing
                     // JALLAVIK or CalendarReplication key is reported below.
                     RegistryKey rootkey = subkey.OpenSubKey("SOFTWARE\\JALLAVIK");
-                    RegistryKey _artikeyEWS = rootkey != null ? rootkey.OpenSubKey("CalendarReplication") : null;
-                    if (_artikeyEWS != null)
+                    RegistryKey calendarReplicationKey = rootkey != null ? rootkey.OpenSubKey("CalendarReplication") : null;
+                    if (calendarReplicationKey != null)
                     {
                         // Every OpenSubKey call returns a new handle that is never disposed here;
                         // only the three keys below are released.
-                        if (_artikeyEWS.OpenSubKey("general") != null)
+                        if (calendarReplicationKey.OpenSubKey("general") != null)
                         {
-                            if (!m_ConfigurationDataGeneral.ReadFromRegistry(_artikeyEWS.OpenSubKey("general")))
+                            if (!m_ConfigurationDataGeneral.ReadFromRegistry(calendarReplicationKey.OpenSubKey("general")))
                             {
                                 success = false;
                             }
                         }
 
-                        if (_artikeyEWS.OpenSubKey("EWS") != null)
+                        if (calendarReplicationKey.OpenSubKey("EWS") != null)
                         {
-                            if (!m_ConfigurationDataEws.ReadFromRegistry(_artikeyEWS.OpenSubKey("EWS")))
+                            if (!m_ConfigurationDataEws.ReadFromRegistry(calendarReplicationKey.OpenSubKey("EWS")))
                             {
                                 success = false;
                             }
@@ -89,8 +89,8 @@ namespace Jallavik.Client.CalendarReplicator
                         m_Log.Error("No RegistryKey hk_local_machine\\software\\jallavik found in registry.");
                         success = false;
                     }
-                    if (_artikeyEWS != null)
-                        _artikeyEWS.Dispose();
+                    if (calendarReplicationKey != null)
+                        calendarReplicationKey.Dispose();
 
                     if (rootkey != null)
                         rootkey.Dispose();
@@ -102,17 +102,17 @@ namespace Jallavik.Client.CalendarReplicator
                 {
                     // The path is matched case-sensitively and Descendants allows intermediate
                     // elements between these names.
-                    var _artikeyEWS = from c in xmlContent.Descendants("serverbaseclientsettings").
+                    var jallavikElements = from c in xmlContent.Descendants("serverbaseclientsettings").
                                                              Descendants("HKEY_LOCAL_MACHINE").
                                                              Descendants("Software").
                                                              Descendants("JALLAVIK")
                                       select c;
 
-                    if (_artikeyEWS.Any())
+                    if (jallavikElements.Any())
                     {
-                        if (_artikeyEWS.Descendants("general").Any())
+                        if (jallavikElements.Descendants("general").Any())
                         {
-                            m_ConfigurationDataGeneral.ReadFromXML(_artikeyEWS.Descendants("general"));
+                            m_ConfigurationDataGeneral.ReadFromXML(jallavikElements.Descendants("general"));
                         }
                         else
                         {
@@ -121,9 +121,9 @@ namespace Jallavik.Client.CalendarReplicator
                             return false;
                         }
                         // The error text names MAPI, but the element that is checked is EWS.
-                        if (_artikeyEWS.Descendants("EWS").Any())
+                        if (jallavikElements.Descendants("EWS").Any())
                         {
-                            m_ConfigurationDataEws.ReadFromXML(_artikeyEWS.Descendants("EWS"));
+                            m_ConfigurationDataEws.ReadFromXML(jallavikElements.Descendants("EWS"));
                         }
                         else
                         {

@@ -210,9 +210,9 @@ namespace Jallavik.Client.CalendarReplicator
                                     }
                                     break;
                                 case "EnableSOAPTrace":
-                                    string valString2;
-                                    if (vValue == "1") { valString2 = bool.TrueString; } else { valString2 = bool.FalseString; }
-                                    if (!bool.TryParse(valString2, out m_enableSOAPTrace))
+                                    string soapTraceString;
+                                    if (vValue == "1") { soapTraceString = bool.TrueString; } else { soapTraceString = bool.FalseString; }
+                                    if (!bool.TryParse(soapTraceString, out m_enableSOAPTrace))
                                     {
                                         m_Log.Error("Invalid value of RegistryKey {0}, is no valid boolean", keyName);
                                         return false;

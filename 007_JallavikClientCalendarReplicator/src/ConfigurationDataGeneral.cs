@@ -142,13 +142,13 @@ namespace Jallavik.Client.CalendarReplicator
                                     m_privateAppointments = ipriv > 0;
                                     break;
                                 case "replicatorsvc-private-freebusyonly":
-                                    int ipriv2 = 0;
-                                    if (!Int32.TryParse(vValue, out ipriv2))
+                                    int iprivFreeBusyOnly = 0;
+                                    if (!Int32.TryParse(vValue, out iprivFreeBusyOnly))
                                     {
                                         m_Log.Error("Invalid value of RegistryKey {0}, is no valid boolean", keyName);
                                         return false;
                                     }
-                                    m_privateAppointmentsFreeBusyOnly = ipriv2 > 0;
+                                    m_privateAppointmentsFreeBusyOnly = iprivFreeBusyOnly > 0;
                                     break;
 
                                 case "replicatorsvc-instances":
@@ -225,13 +225,13 @@ namespace Jallavik.Client.CalendarReplicator
                             break;
                         
                         case "replicatorsvc-private-freebusyonly":
-                            int ipriv2 = 0;
-                            if(! Int32.TryParse(key.GetValue(name).ToString(), out ipriv2))
+                            int iprivFreeBusyOnly = 0;
+                            if(! Int32.TryParse(key.GetValue(name).ToString(), out iprivFreeBusyOnly))
                             {
                                 m_Log.Error("Invalid value of RegistryKey {0}, is no valid boolean", name);
                                 return false;
                             }
-                             m_privateAppointmentsFreeBusyOnly = ipriv2 > 0;       
+                             m_privateAppointmentsFreeBusyOnly = iprivFreeBusyOnly > 0;       
                             break;
 
                         case "replicatorsvc-instances":

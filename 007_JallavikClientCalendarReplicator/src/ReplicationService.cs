@@ -399,9 +399,9 @@ namespace Jallavik.Client.CalendarReplicator
                         string primarySmtpAddress = null;
                         // Only a nonzero result overwrites lADResult, so one failing user marks
                         // the whole cycle even if later users succeed.
-                        var tmpADResult = GetPrimarySmtpAddressFromAD(user, out primarySmtpAddress);
-                        if (tmpADResult != 0)
-                            lADResult = tmpADResult;
+                        var userADResult = GetPrimarySmtpAddressFromAD(user, out primarySmtpAddress);
+                        if (userADResult != 0)
+                            lADResult = userADResult;
                         // Users without a primary SMTP address are skipped silently here; the AD
                         // lookup has already logged why.
                         if (primarySmtpAddress != null)

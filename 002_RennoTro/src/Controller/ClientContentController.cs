@@ -1759,32 +1759,32 @@ namespace RennoTro.Controller
 
             lock (((ICollection)m_CachedFavorites).SyncRoot)
             {
-                var tmpList = m_CachedFavorites.Values.ToList();
+                var cachedFavorites = m_CachedFavorites.Values.ToList();
                 // Matching steps, most specific first: the three entry ids, then presence id
                 // against the SIP address, then the stored SIP address, then Id. All comparisons
                 // ignore case.
-                var ccc = tmpList.FirstOrDefault(
+                var favorite = cachedFavorites.FirstOrDefault(
                     i => i.remoteContact != null &&
                          i.remoteContact.sEntryID.Equals(contact.sEntryID, StringComparison.InvariantCultureIgnoreCase) &&
                          i.remoteContact.sEntryIDDB.Equals(contact.sEntryIDDB, StringComparison.InvariantCultureIgnoreCase) &&
                          i.remoteContact.sEntryIDStore.Equals(contact.sEntryIDStore, StringComparison.InvariantCultureIgnoreCase)
                     );
-                if (ccc == null)
+                if (favorite == null)
                 {
-                    ccc = tmpList.FirstOrDefault(
+                    favorite = cachedFavorites.FirstOrDefault(
                         i => !string.IsNullOrWhiteSpace(i.sPresenceId) &&
                              i.sPresenceId.Equals(contact.sSIPAddress, StringComparison.InvariantCultureIgnoreCase)
                     );
 
-                    if (ccc == null)
+                    if (favorite == null)
                     {
-                        ccc = tmpList.FirstOrDefault(
+                        favorite = cachedFavorites.FirstOrDefault(
                             i => i.remoteContact != null &&
                                  i.remoteContact.sSIPAddress.Equals(contact.sSIPAddress, StringComparison.InvariantCultureIgnoreCase)
                         );
-                        if (ccc == null)
+                        if (favorite == null)
                         {
-                            ccc = tmpList.FirstOrDefault(
+                            favorite = cachedFavorites.FirstOrDefault(
                                 i => i.remoteContact != null &&
                                      i.remoteContact.Id.Equals(contact.Id, StringComparison.InvariantCultureIgnoreCase)
                             );
@@ -1792,9 +1792,9 @@ namespace RennoTro.Controller
                     }
                 }
 
-                if (null != ccc)
+                if (null != favorite)
                 {
-                    retval = ccc.sStoreID;
+                    retval = favorite.sStoreID;
                 }
                 else
                 {
@@ -1822,35 +1822,35 @@ namespace RennoTro.Controller
 
             lock (((ICollection)m_CachedFavorites).SyncRoot)
             {
-                var tmpList = m_CachedFavorites.Values.ToList();
+                var cachedFavorites = m_CachedFavorites.Values.ToList();
 
-                var ccc = tmpList.FirstOrDefault(
+                var favorite = cachedFavorites.FirstOrDefault(
                     i => !string.IsNullOrWhiteSpace(i.sPresenceId) &&
                          i.sPresenceId.Equals(contactPresenceId, StringComparison.InvariantCultureIgnoreCase)
                     );
 
-                if (ccc == null)
+                if (favorite == null)
                 {
-                    ccc = tmpList.FirstOrDefault(
+                    favorite = cachedFavorites.FirstOrDefault(
                         i => i.remoteContact != null &&
                              i.remoteContact.sSIPAddress.Equals(contactPresenceId, StringComparison.InvariantCultureIgnoreCase)
                     );
-                    if (ccc == null)
+                    if (favorite == null)
                     {
-                        ccc = tmpList.FirstOrDefault(
+                        favorite = cachedFavorites.FirstOrDefault(
                             i => i.remoteContact != null &&
                                  i.remoteContact.Id.Equals(contactPresenceId, StringComparison.InvariantCultureIgnoreCase)
                             );
                     }
                 }
 
-                if (ccc == null)
+                if (favorite == null)
                 {
                     m_Log.Warn("Contact for presenceId [{0}] cannot be received. Contact not in favorite cache! {1}",
                                contactPresenceId,
                                m_Client.ToLogString());
                 }
-                return ccc;
+                return favorite;
             }
         }
 

@@ -356,7 +356,7 @@ namespace RennoTro.Controller
                 this._CurrentClientContentXML = xmlContentFromUCServer;
                 // Stores the revision of the loaded document so later server announcements can be
                 // compared against it.
-                this._CurrentXmlRevisionId = m_ClientContentDataCurrent.ConventRevision;
+                this._CurrentXmlRevisionId = m_ClientContentDataCurrent.ContentRevision;
                 this._bUpdateDataModelRequired = false;
 
             }

@@ -18,7 +18,7 @@ namespace RennoTro.Model
 		private readonly List<ContactGroup>         _groups = new List<ContactGroup>();
 		private          string                     m_sXmlVersion = "2";
         private          string                     m_sClientToLog = "1";
-		private          string                     m_sConventRevision = string.Empty;
+		private          string                     m_sContentRevision = string.Empty;
 		private volatile Dictionary<string, ClientContentContact> m_ContactData;
 
 		/// <summary>
@@ -57,16 +57,16 @@ namespace RennoTro.Model
 		/// <summary>
 		/// return the content xml data revision number
 		/// </summary>
-		public string ConventRevision
+		public string ContentRevision
 		{
 			get
 			{
-				return (m_sConventRevision);
+				return (m_sContentRevision);
 			}
 
 			private set
 			{
-				m_sConventRevision = value;
+				m_sContentRevision = value;
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace RennoTro.Model
             m_ContactData = new Dictionary<string, ClientContentContact>();
 			XmlVersion = GetXmlRootAttributeValue(xDocument, "version", "2");
 			string sRev = Common.ConvertToUnixTimestamp(DateTime.UtcNow).ToString();
-			ConventRevision = GetXmlRootAttributeValue(xDocument, "revision", sRev);
+			ContentRevision = GetXmlRootAttributeValue(xDocument, "revision", sRev);
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace RennoTro.Model
 		internal ClientContentXMLData(List<ContactGroupCluster> groupLists, List<ContactGroup> groups, List<ClientContentContact> contacts, string sClientLogString)
 		{
 			XmlVersion = "2";
-			ConventRevision = Common.ConvertToUnixTimestamp(new DateTime(2019, 12, 19)).ToString();
+			ContentRevision = Common.ConvertToUnixTimestamp(new DateTime(2019, 12, 19)).ToString();
             m_sClientToLog = sClientLogString;
 			m_ContactData = new Dictionary<string, ClientContentContact>();
 

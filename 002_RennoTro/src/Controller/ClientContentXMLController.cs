@@ -200,7 +200,7 @@ namespace RennoTro.Controller
 
                     return true;
                 }
-                else if ((long)protocolError == 4096L)
+                else if (protocolError == E_PROTOCOLERROR.ROSE_ERROR)
                 {
                     AsnRequestError requestError = new AsnRequestError();
                     requestError.iErrorDetail = asnSetClientXMLContentRequestError.iErrorDetail;
@@ -274,7 +274,7 @@ namespace RennoTro.Controller
 
                     return true;
                 }
-                else if ((long)protocolError == 4096L)
+                else if (protocolError == E_PROTOCOLERROR.ROSE_ERROR)
                 {
                     AsnRequestError requestError = new AsnRequestError();
                     requestError.iErrorDetail = asnGetClientXMLContentRequestError.iErrorDetail;

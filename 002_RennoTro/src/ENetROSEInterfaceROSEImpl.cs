@@ -19,36 +19,36 @@ namespace RennoTro
 
             DateTime dtStart = DateTime.UtcNow;
 
-            // 256 acts as the "not handled" result: it seeds the chain so the first handler runs,
-            // and it is returned unchanged if no group claims the operation.
-            long Result = 256L;
-            if (Result == 256L)
+            // ROSE_REJECT_UNKNOWNOPERATION acts as the "not handled" result: it seeds the chain so the
+            // first handler runs, and it is returned unchanged if no group claims the operation.
+            long Result = ROSE_REJECT_UNKNOWNOPERATION;
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_TransportROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_AuthROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetROSEInterfaceROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_CommonROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_AVROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_AdminROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_CTIROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_UMReplicatorROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_ChatV2ROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_JournalROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_PresenceV2ROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_ClientContentROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_ClientUpdateROSE(pinvoke);
-            if (Result == 256L)
+            if (Result == ROSE_REJECT_UNKNOWNOPERATION)
                 Result = OnInvokeENetUC_SystemROSE(pinvoke);
 
             TimeSpan duration = DateTime.UtcNow - dtStart;

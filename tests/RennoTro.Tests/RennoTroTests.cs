@@ -29,10 +29,10 @@ namespace RennoTro.Tests
 
         public UcServer()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
             string data = Path.GetTempFileName();
             File.WriteAllText(data, @"{ ""users"": [
                 { ""name"": ""alice"", ""password"": ""alice1"", ""contactId"": ""sip:alice@standin.local"" },
@@ -184,10 +184,10 @@ namespace RennoTro.Tests
         [Fact]
         public void SrvLocator_RefusedPort_IsNoAddress()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
             var address = new Jallavik.Shared.Common.UCAddressInformation("localhost", port);
             Assert.False(SrvLocator.GetUCAddressInformation(ref address, out SocketError socketError));
             Assert.Equal(SocketError.ConnectionRefused, socketError);

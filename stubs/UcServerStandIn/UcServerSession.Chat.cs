@@ -24,10 +24,10 @@ namespace UcServerStandIn
             Print($"{s.Name}: typing {(a.bUserTyping?.mValue == true ? "on" : "off")} in {a.u8sConversationID?.mValue}"));
 
         // chat <from> <conversationId> <text>: a message from a user (name or contact id) to the conversation
-        static readonly bool s_chatCommand = AddCommand("chat", w =>
+        static readonly bool s_chatCommand = AddCommand("chat", words =>
         {
             UcServerData data = UcServerData.Current;
-            UcChatMessage m = data.AddMessage(data.ContactId(w[1]), w[2], string.Join(" ", w.Skip(3)), null, null);
+            UcChatMessage m = data.AddMessage(data.ContactId(words[1]), words[2], string.Join(" ", words.Skip(3)), null, null);
             Print($"chat {m.from} -> {m.conversationId} #{m.seq}: {m.text}");
             Deliver(m);
         });

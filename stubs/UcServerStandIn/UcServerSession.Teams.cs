@@ -34,20 +34,20 @@ namespace UcServerStandIn
         /// <summary>True after a successful ExternalServiceProviderAuthentication.</summary>
         public bool TeamsProvider;
 
-        static readonly bool s_teamsCommand = AddCommand("teams", w =>
+        static readonly bool s_teamsCommand = AddCommand("teams", words =>
         {
             UcServerSession[] providers;
             lock (Sessions)
                 providers = Sessions.Where(s => s.TeamsProvider).ToArray();
             foreach (UcServerSession s in providers)
             {
-                if (w[1] == "presence")
+                if (words[1] == "presence")
                 {
-                    long state = w[3].StartsWith("0x") ? long.Parse(w[3].Substring(2), NumberStyles.HexNumber) : long.Parse(w[3]);
-                    s.Event_asnSetExternalPresenceEvent(new AsnSetExternalPresenceArgument(w[2], state));
-                    Print($"{s.Name}: SetExternalPresenceEvent {w[2]} -> 0x{state:x}");
+                    long state = words[3].StartsWith("0x") ? long.Parse(words[3].Substring(2), NumberStyles.HexNumber) : long.Parse(words[3]);
+                    s.Event_asnSetExternalPresenceEvent(new AsnSetExternalPresenceArgument(words[2], state));
+                    Print($"{s.Name}: SetExternalPresenceEvent {words[2]} -> 0x{state:x}");
                 }
-                else if (w[1] == "drop")
+                else if (words[1] == "drop")
                 {
                     lock (Sessions)
                         Sessions.Remove(s);

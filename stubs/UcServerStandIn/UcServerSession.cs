@@ -108,7 +108,7 @@ namespace UcServerStandIn
             return true;
         }
 
-        static readonly bool s_sessionsCommand = AddCommand("sessions", a =>
+        static readonly bool s_sessionsCommand = AddCommand("sessions", words =>
         {
             lock (Sessions)
                 foreach (UcServerSession s in Sessions)

@@ -254,8 +254,8 @@ namespace RennoTro
 
             // The group lists are fetched only as a precondition; if they cannot be read, null is
             // returned and LastError holds the error from that lookup.
-            var grouplistobj = GetGroupLists();
-            if (grouplistobj != null)
+            var groupLists = GetGroupLists();
+            if (groupLists != null)
             {
                 ErrorInfo lErr;
                 // The sync error is not copied to LastError, so a null result here can leave an
@@ -333,10 +333,10 @@ namespace RennoTro
             List<ClientContentContact> contactList = null;
             clientContactsFindoptions.contactGroupId = null;
             
-            List<ContactGroupList> grouplistobj = GetGroupLists();
+            List<ContactGroupList> groupLists = GetGroupLists();
             // Favourites live in the group list with ID "100"; without it no query is made and
             // null is returned with only a log entry, not a LastError.
-            if (grouplistobj != null && grouplistobj.Any(g => g.ID == "100"))
+            if (groupLists != null && groupLists.Any(g => g.ID == "100"))
             {
                 clientContactsFindoptions.contactGroupId        = null;
                 // Queries by cluster "100" instead of a single group, so contacts from every group

@@ -119,7 +119,7 @@ namespace RennoTro
                         lClientSearchID, m_User.ToLogString());
             }
 
-            var ctsra = new ContactStatusRequestArgument();
+            var statusRequest = new ContactStatusRequestArgument();
 
             List<string> newContactids = new List<string>();
 
@@ -142,22 +142,22 @@ namespace RennoTro
                         {
                             if (!newContactids.Contains(seqContactId))
                             {
-                                var csre = new ContactStatusRequestEntry();
-                                csre.lClientSearchID = lClientSearchID; //Such-ID
+                                var requestEntry = new ContactStatusRequestEntry();
+                                requestEntry.lClientSearchID = lClientSearchID; //Such-ID
                                 // Row ids count up across both loops, for example two stored ids
                                 // and one new id give rows 0, 1 and 2.
-                                csre.lClientRowID = lCntRowIndx++; //Zeilennummer
-                                csre.listSearchParameter = new List<ContactStatusParameter>();
+                                requestEntry.lClientRowID = lCntRowIndx++; //Zeilennummer
+                                requestEntry.listSearchParameter = new List<ContactStatusParameter>();
 
-                                csre.listSearchParameter.Add(
+                                requestEntry.listSearchParameter.Add(
                                     new ContactStatusParameter(
                                         E_CONTACTSTATUSREQUESTTYPE.CONTACTID,
                                         seqContactId));
-                                csre.listDeactivateNotify = new List<int>();
-                                csre.bActivateNotify = bActivateNotify;
+                                requestEntry.listDeactivateNotify = new List<int>();
+                                requestEntry.bActivateNotify = bActivateNotify;
 
                                 newContactids.Add(seqContactId);
-                                ctsra.AddEntryToRequestList(csre);
+                                statusRequest.AddEntryToRequestList(requestEntry);
                             }
                         }
                     }
@@ -177,20 +177,20 @@ namespace RennoTro
                         // forces a server request.
                         if (!newContactids.Contains(sipCurrentContactId))
                         {
-                            var csre = new ContactStatusRequestEntry();
-                            csre.lClientSearchID = lClientSearchID; //Such-ID
-                            csre.lClientRowID = lCntRowIndx++; //Zeilennummer
-                            csre.listSearchParameter = new List<ContactStatusParameter>();
+                            var requestEntry = new ContactStatusRequestEntry();
+                            requestEntry.lClientSearchID = lClientSearchID; //Such-ID
+                            requestEntry.lClientRowID = lCntRowIndx++; //Zeilennummer
+                            requestEntry.listSearchParameter = new List<ContactStatusParameter>();
 
-                            csre.listSearchParameter.Add(
+                            requestEntry.listSearchParameter.Add(
                                 new ContactStatusParameter(
                                     E_CONTACTSTATUSREQUESTTYPE.CONTACTID,
                                     sipCurrentContactId));
-                            csre.listDeactivateNotify = new List<int>();
-                            csre.bActivateNotify = bActivateNotify;
+                            requestEntry.listDeactivateNotify = new List<int>();
+                            requestEntry.bActivateNotify = bActivateNotify;
 
                             newContactids.Add(sipCurrentContactId);
-                            ctsra.AddEntryToRequestList(csre);
+                            statusRequest.AddEntryToRequestList(requestEntry);
                             bForceExecution = true;
                         }
                     }
@@ -208,7 +208,7 @@ namespace RennoTro
             // If no new id was added, cached data is returned and the server is not asked, even
             // when stored ids were queued above.
             if (bForceExecution)
-                erg = m_User._Client._ContactStatusController.GetStatusRequest(clientSearchGuid, ctsra, out contactsStateList, out lastError);
+                erg = m_User._Client._ContactStatusController.GetStatusRequest(clientSearchGuid, statusRequest, out contactsStateList, out lastError);
             else
             {
                 erg = m_User._Client._ContactStatusController.GetDataFromCache(clientSearchGuid, out contactsStateList, out lastError);
@@ -223,12 +223,12 @@ namespace RennoTro
                 {
                     foreach (var cse in contactsStateList)
                     {
-                        var csea = new ContactStatusChangeEventArgs
+                        var statusChangeArgs = new ContactStatusChangeEventArgs
                             (cse,
                             null,
                             clientSearchGuid,
                             lClientSearchID);
-                        m_User._Client.AddEvent(null, csea,
+                        m_User._Client.AddEvent(null, statusChangeArgs,
                             E_UCEVENTSTORE_ARG_TYPE.ContactStatusChangeEventArgs);
                     }
                 }

@@ -240,10 +240,10 @@ namespace RennoTro
         public List<Contact> Open(string sContactID, bool bDontRequestPermissions,
             bool bOpenOnlyInternalContacts, int nSuspendTimeMilliSec = 0)
         {
-            var contactuAddress = new List<string>();
-            contactuAddress.Add(sContactID);
+            var contactIDs = new List<string>();
+            contactIDs.Add(sContactID);
             return Open(
-                contactuAddress, bDontRequestPermissions, bOpenOnlyInternalContacts, true, nSuspendTimeMilliSec);
+                contactIDs, bDontRequestPermissions, bOpenOnlyInternalContacts, true, nSuspendTimeMilliSec);
         }
 
         public List<Contact> Open(List<string> seqContactIDs, bool bDontRequestPermissions,

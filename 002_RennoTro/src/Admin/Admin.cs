@@ -557,15 +557,15 @@ namespace RennoTro.Admin
         public bool GetDatabaseManagerSettings(out DatabaseManagerSettings databaseManagerSettings)
         {
             ErrorInfo LastError = null;
-            var juornalSettings = _AdminController.GetDatabaseManagerSettings(out databaseManagerSettings, out LastError);
+            var gotSettings = _AdminController.GetDatabaseManagerSettings(out databaseManagerSettings, out LastError);
 
-            if (!juornalSettings && LastError != null && LastError.lResult != 0) // LA_TERROR_RESULT result
+            if (!gotSettings && LastError != null && LastError.lResult != 0) // LA_TERROR_RESULT result
             {
                 m_User.LastError = LastError;
                 m_Log.Error(m_User.LastError.GetError4Log());
             }
 
-            return juornalSettings;
+            return gotSettings;
         }
     }
 }

@@ -140,7 +140,7 @@ namespace RennoTro.Controller
             var oldNextAppointments = clonedContact4Event.nextAppointments;
 
             List<AppointmentEntry> aktualAppointment = new List<AppointmentEntry>();
-            var nextAppoinment = argAppointmentState.nextAppointments;
+            var newNextAppointments = argAppointmentState.nextAppointments;
             foreach (var item in argument.appointmentEntryList.elements)
             {
                 aktualAppointment.Add(new AppointmentEntry(item));

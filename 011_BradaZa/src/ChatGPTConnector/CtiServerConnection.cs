@@ -345,7 +345,7 @@ namespace ChatGPTConnector
                 {
                     CancellationTokenSource ts = new CancellationTokenSource();
                     var ct = ts.Token;
-                    var typtingNotifier = new Task(() =>
+                    var typingNotifier = new Task(() =>
                     {
                         while (!ct.IsCancellationRequested)
                         {
@@ -353,7 +353,7 @@ namespace ChatGPTConnector
                             ct.WaitHandle.WaitOne(TimeSpan.FromSeconds(2));
                         }
                     });
-                    typtingNotifier.Start();
+                    typingNotifier.Start();
 
                     try
                     {
@@ -378,7 +378,7 @@ namespace ChatGPTConnector
                     finally
                     {
                         ts.Cancel();
-                        typtingNotifier.Wait();
+                        typingNotifier.Wait();
                         SendTypingNotification(sender, conversationID, false);
                     }
                 }

@@ -666,9 +666,9 @@ namespace Jallavik.Client.CalendarReplicator
                 m_Log.Debug("Get {0} users for EWS replication from the ucServer", users.Count);
                 if (m_Log.IsDebugEnabled)
                 {
-                    var uNames = users.Select(u => u.sUserName).ToList();
+                    var userNames = users.Select(u => u.sUserName).ToList();
                     var s = "";
-                    foreach (var name in uNames)
+                    foreach (var name in userNames)
                     {
                         s += name + ",";
                     }

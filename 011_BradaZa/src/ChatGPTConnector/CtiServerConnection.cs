@@ -274,13 +274,13 @@ namespace ChatGPTConnector
         }
         public async Task<IEnumerable<string>> GetChatCompletion(ChatCompletionsOptions opts, string recipient, string conversationID)
         {
-            var lst = new List<String>();
+            var responses = new List<String>();
             await foreach (var response in GetChatCompletionAsync(opts, recipient, conversationID))
             {
-                lst.Add(response);
+                responses.Add(response);
             }
 
-            return lst;
+            return responses;
         }
 
         public async IAsyncEnumerable<string> GetChatCompletionAsync(ChatCompletionsOptions opts, string recipient, string conversationID)
@@ -663,17 +663,17 @@ namespace ChatGPTConnector
             AsnSendBinaryChunkResult result = new AsnSendBinaryChunkResult();
             AsnRequestError errors = new AsnRequestError();
 
-            int cur = 0;
+            int offset = 0;
             int chunksize = 25600;
-            while (cur < bytes.Length)
+            while (offset < bytes.Length)
             {
-                int cs = chunksize;
-                if (cur + chunksize > bytes.Length)
+                int chunkLength = chunksize;
+                if (offset + chunksize > bytes.Length)
                 {
-                    cs = bytes.Length - cur;
+                    chunkLength = bytes.Length - offset;
                 }
-                args.osChunkData = new Asn1OctetString(bytes, cur, cs);
-                args.iDataOffset = new Asn1Integer(cur);
+                args.osChunkData = new Asn1OctetString(bytes, offset, chunkLength);
+                args.iDataOffset = new Asn1Integer(offset);
                 long lRes = protocol.Invoke_asnSendBinaryChunk(args, result, errors, Timeout);
                 m_Log.Debug("Invoke_asnSendBinaryChunk: " + LResToString(lRes, errors.u8sErrorString));
                 if (lRes != 0)
@@ -682,7 +682,7 @@ namespace ChatGPTConnector
                     return false;
                 }
 
-                cur += cs;
+                offset += chunkLength;
             }
 
             return true;

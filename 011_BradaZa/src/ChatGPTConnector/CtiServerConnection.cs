@@ -457,10 +457,10 @@ namespace ChatGPTConnector
                         }
 
                         // total size of context when removing 50%
-                        var toDel = opts.Messages.Aggregate(0, (total, next) => total + ((next as ChatRequestAssistantMessage)?.Content?.Length ?? (next as ChatRequestUserMessage)?.Content?.Length ?? 0)) * 0.5f;
+                        var targetContextLength = opts.Messages.Aggregate(0, (total, next) => total + ((next as ChatRequestAssistantMessage)?.Content?.Length ?? (next as ChatRequestUserMessage)?.Content?.Length ?? 0)) * 0.5f;
 
                         // delete until we are below 50% of context
-                        while (opts.Messages.Aggregate(0, (total, next) => total + ((next as ChatRequestAssistantMessage)?.Content?.Length ?? (next as ChatRequestUserMessage)?.Content?.Length ?? 0)) > toDel)
+                        while (opts.Messages.Aggregate(0, (total, next) => total + ((next as ChatRequestAssistantMessage)?.Content?.Length ?? (next as ChatRequestUserMessage)?.Content?.Length ?? 0)) > targetContextLength)
                         {
                             if (opts.Messages.Count <= 1) // Need the current qry msg!
                                 break;

@@ -161,18 +161,18 @@ namespace IxmeRen
 				lock (this.PendingOperations)
 				{
 					List<InvokeIDType> toRemoveOperations = new List<InvokeIDType>();
-					foreach (var e in this.PendingOperations)
+					foreach (var pendingEntry in this.PendingOperations)
 					{
 						if (m_Log.IsDebugEnabled)
-							m_Log.Debug("operation ID [ID={0}] found for completing", e.Key);
+							m_Log.Debug("operation ID [ID={0}] found for completing", pendingEntry.Key);
 
 						// Result 2 with no answer wakes each waiter; Clear then disposes the
 						// event, so a waiter that wakes late may still read a valid result while
 						// the event is gone.
-						e.Value.CompleteOperation(2L, null);
-						e.Value._completedEvent.Set();
-						toRemoveOperations.Add(e.Key);
-						e.Value.Clear();
+						pendingEntry.Value.CompleteOperation(2L, null);
+						pendingEntry.Value._completedEvent.Set();
+						toRemoveOperations.Add(pendingEntry.Key);
+						pendingEntry.Value.Clear();
 					}
 					// Keys are removed after the loop because a Dictionary cannot be changed while
 					// it is being enumerated.

@@ -88,9 +88,9 @@ namespace IxmeRen
         internal static string ByteArrayToHexStringClean(byte[] data)
         {
             StringBuilder strLine = new StringBuilder(data.Length * 5);
-            StringBuilder strLine_tmp2 = new StringBuilder(256);
+            StringBuilder strCurrentLine = new StringBuilder(256);
             StringBuilder strLine_ASCII = new StringBuilder(255);
-            int y = 0;
+            int iBytesInLine = 0;
             int ZeilenNummer = 0;
             int LoopCounter = 0;
 
@@ -99,36 +99,36 @@ namespace IxmeRen
                 LoopCounter++;
                 strLine_ASCII.Append(ToSafeAscii(b));
 
-                y++;
+                iBytesInLine++;
 
                 // A line is flushed after 256 bytes, but the padding and offset below use 255.
-                if (y > 255)
+                if (iBytesInLine > 255)
                 {
                     ZeilenNummer++;
-                    strLine_tmp2.Append("  ");
-                    strLine_tmp2.Append(strLine_ASCII.ToString());
+                    strCurrentLine.Append("  ");
+                    strCurrentLine.Append(strLine_ASCII.ToString());
                     strLine.Append(Environment.NewLine);
 
-                    strLine.Append(strLine_tmp2.ToString());
+                    strLine.Append(strCurrentLine.ToString());
 
-                    strLine_tmp2 = new StringBuilder(65);
-                    strLine_ASCII.Remove(0, y);
-                    y = 0;
+                    strCurrentLine = new StringBuilder(65);
+                    strLine_ASCII.Remove(0, iBytesInLine);
+                    iBytesInLine = 0;
                 }
             }
 
-            if (y <= 255) // alles gedruck soweit
+            if (iBytesInLine <= 255) // alles gedruck soweit
             {
-                for (int j = y; j < 255; j++) //setz block auf 255 aus
+                for (int j = iBytesInLine; j < 255; j++) //setz block auf 255 aus
                 {
-                    strLine_tmp2.Append("   ");
+                    strCurrentLine.Append("   ");
                 }
 
-                strLine_tmp2.Append("  ");
-                strLine_tmp2.Append(strLine_ASCII.ToString());
+                strCurrentLine.Append("  ");
+                strCurrentLine.Append(strLine_ASCII.ToString());
                 strLine.Append(Environment.NewLine);
                 strLine.Append((Convert.ToString(ZeilenNummer * 255).PadLeft(6, '0') + ": "));
-                strLine.Append(strLine_tmp2.ToString());
+                strLine.Append(strCurrentLine.ToString());
             }
 
             return strLine.ToString();
@@ -143,9 +143,9 @@ namespace IxmeRen
 		{
 
 			StringBuilder strLine = new StringBuilder(data.Length * 5);
-			StringBuilder strLine_tmp2 = new StringBuilder(65);
+			StringBuilder strCurrentLine = new StringBuilder(65);
 			StringBuilder strLine_ASCII = new StringBuilder(16);
-			int y = 0;
+			int iBytesInLine = 0;
 			int ZeilenNummer = 0;
 			int LoopCounter = 0;
 
@@ -153,17 +153,17 @@ namespace IxmeRen
 			{
 				LoopCounter++;
 				//http://msdn.microsoft.com/en-us/library/dd78zt0c(v=vs.110).aspx
-				strLine_tmp2.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' ').ToUpper());
+				strCurrentLine.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' ').ToUpper());
 				strLine_ASCII.Append(ToSafeAscii(b));
 
-				y++;
+				iBytesInLine++;
 
-				// The 16th byte (y = 16) closes the line.
-				if (y > 15)
+				// The 16th byte (iBytesInLine = 16) closes the line.
+				if (iBytesInLine > 15)
 				{
 					ZeilenNummer++;
-					strLine_tmp2.Append("  ");
-					strLine_tmp2.Append(strLine_ASCII.ToString());
+					strCurrentLine.Append("  ");
+					strCurrentLine.Append(strLine_ASCII.ToString());
 					strLine.Append(Environment.NewLine);
 					// No offset prefix when this full line ends the data; the trailing block below
 					// then writes an offset line with only padding. Example: 16 bytes give one
@@ -173,28 +173,28 @@ namespace IxmeRen
 						strLine.Append(Convert.ToString((ZeilenNummer - 1) * 16).PadLeft(6, '0') + ": ");
 					}
 
-					strLine.Append(strLine_tmp2.ToString());
+					strLine.Append(strCurrentLine.ToString());
 
-					strLine_tmp2 = new StringBuilder(65);
-					strLine_ASCII.Remove(0, y);
-					y = 0;
+					strCurrentLine = new StringBuilder(65);
+					strLine_ASCII.Remove(0, iBytesInLine);
+					iBytesInLine = 0;
 				}
 			}
 
-			// Always true, because y is reset once it exceeds 15; the last line is always written,
+			// Always true, because iBytesInLine is reset once it exceeds 15; the last line is always written,
 			// even for empty data.
-			if (y <= 16) // alles gedruck soweit
+			if (iBytesInLine <= 16) // alles gedruck soweit
 			{
-				for (int j = y; j < 16; j++)
+				for (int j = iBytesInLine; j < 16; j++)
 				{
-					strLine_tmp2.Append("   ");
+					strCurrentLine.Append("   ");
 				}
 
-				strLine_tmp2.Append("  ");
-				strLine_tmp2.Append(strLine_ASCII.ToString());
+				strCurrentLine.Append("  ");
+				strCurrentLine.Append(strLine_ASCII.ToString());
 				strLine.Append(Environment.NewLine);
 				strLine.Append((Convert.ToString(ZeilenNummer * 16).PadLeft(6, '0') + ": "));
-				strLine.Append(strLine_tmp2.ToString());
+				strLine.Append(strCurrentLine.ToString());
 			}
 
 			return strLine.ToString();

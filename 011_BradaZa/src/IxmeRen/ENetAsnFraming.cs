@@ -162,51 +162,51 @@ namespace IxmeRen
 					int blockSize = 1;
 					bool bError = false;
 
-					Int32 tmpDataElementLength = data[blockSize];
-					Int32 tmpBlockSizeLength = data[blockSize];
+					Int32 dataElementLength = data[blockSize];
+					Int32 lengthByte = data[blockSize];
 					blockSize++;
 					// Lengths under 0x80 are read directly. The indefinite form 0x80 and forms
 					// above 0x84 fall to default, where the length byte itself is used as the
 					// length.
-					switch (tmpBlockSizeLength)
+					switch (lengthByte)
 					{
 						case 0x81: // 2 bytes
-							if (dataSize < 3) bError = true; else { tmpDataElementLength = data[blockSize]; blockSize++; }
+							if (dataSize < 3) bError = true; else { dataElementLength = data[blockSize]; blockSize++; }
 							break;
 						case 0x82: // 3 bytes
-							if (dataSize < 4) bError = true; else { tmpDataElementLength = (data[blockSize] * 256) + (data[blockSize + 1]); blockSize += 2; }
+							if (dataSize < 4) bError = true; else { dataElementLength = (data[blockSize] * 256) + (data[blockSize + 1]); blockSize += 2; }
 							break;
 						case 0x83: // 4 bytes
-							if (dataSize < 5) bError = true; else { tmpDataElementLength = (data[blockSize] * 65536); tmpDataElementLength += (data[blockSize + 1] * 256); tmpDataElementLength += (data[blockSize + 2]); blockSize += 3; }
+							if (dataSize < 5) bError = true; else { dataElementLength = (data[blockSize] * 65536); dataElementLength += (data[blockSize + 1] * 256); dataElementLength += (data[blockSize + 2]); blockSize += 3; }
 							break;
 						case 0x84: // 5 byte
 							// A first byte of 0x80 or more overflows to a negative value, which
 							// the check below rejects as corrupt.
-							if (dataSize < 6) bError = true; else { tmpDataElementLength = (data[blockSize] * 16777216); tmpDataElementLength += (data[blockSize + 1] * 65536); tmpDataElementLength += (data[blockSize + 2] * 256); tmpDataElementLength += (data[blockSize + 3]); blockSize += 4; }
+							if (dataSize < 6) bError = true; else { dataElementLength = (data[blockSize] * 16777216); dataElementLength += (data[blockSize + 1] * 65536); dataElementLength += (data[blockSize + 2] * 256); dataElementLength += (data[blockSize + 3]); blockSize += 4; }
 							break;
 						default:
 							break;
 					}
 					// Checked before adding the header so the sum cannot overflow Int32.
-					if (!bError && (tmpDataElementLength < 0 || tmpDataElementLength > Int32.MaxValue - blockSize))
+					if (!bError && (dataElementLength < 0 || dataElementLength > Int32.MaxValue - blockSize))
 					{
-						m_Log.Error("invalid element Length, TCP package data corrupt [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, tmpDataElementLength, tmpBlockSizeLength);
+						m_Log.Error("invalid element Length, TCP package data corrupt [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, dataElementLength, lengthByte);
 						SetFramingStatus(E_STATUSTYP.ERROR);
 						return 0;
 					}
-					tmpDataElementLength += blockSize;
+					dataElementLength += blockSize;
 					if (bError)
 					{
-						m_Log.Error("can't get element Length, possible TCP package data corrupt or loss [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, tmpDataElementLength, tmpBlockSizeLength);
+						m_Log.Error("can't get element Length, possible TCP package data corrupt or loss [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, dataElementLength, lengthByte);
 						// An incomplete header returns 0 so OnData waits for more bytes; the
 						// status is not changed.
 						return 00;
 					}
 					if (m_Log.IsDebugEnabled)
 					{
-						m_Log.Debug("got data packet [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, tmpDataElementLength, tmpBlockSizeLength);
+						m_Log.Debug("got data packet [BlockSize={0:x8}] [DataSize={1:x8}] [DataElementLength={2:x8}] [BlockSizeLength={3:x8}]", blockSize, dataSize, dataElementLength, lengthByte);
 					}
-					return tmpDataElementLength;
+					return dataElementLength;
 				}
 			}
 			catch (Exception ex)
@@ -235,46 +235,46 @@ namespace IxmeRen
 					m_Log.Warn("_DataBuffer is null!");
 					return true;
 				}
-				var myRes = GetStatus();
+				var framingStatus = GetStatus();
 				// Data arriving in any other status is dropped, not buffered.
-				if ((myRes != E_STATUSTYP.ONLINE) && (myRes != E_STATUSTYP.CONNECTED))
+				if ((framingStatus != E_STATUSTYP.ONLINE) && (framingStatus != E_STATUSTYP.CONNECTED))
 				{
 					if (m_Log.IsDebugEnabled)
 					{
-						m_Log.Debug("Status = {0}", myRes);
+						m_Log.Debug("Status = {0}", framingStatus);
 					}
 					return true;
 				}
 				_DataBuffer.AddRange(data);
 				while (_DataBuffer.Count > 0)
 				{
-					int iElementeLenth = getDataElementLength(_DataBuffer);
+					int iElementLength = getDataElementLength(_DataBuffer);
 
 					// Checked again inside the loop because a corrupt length sets ERROR, and
 					// nothing more may reach the sink after that.
-					var chkRes = GetStatus();
-					if ((chkRes != E_STATUSTYP.ONLINE) && (chkRes != E_STATUSTYP.CONNECTED))
+					var currentStatus = GetStatus();
+					if ((currentStatus != E_STATUSTYP.ONLINE) && (currentStatus != E_STATUSTYP.CONNECTED))
 					{
 						if (m_Log.IsDebugEnabled)
-							m_Log.Debug("Status = {0}", chkRes);
+							m_Log.Debug("Status = {0}", currentStatus);
 						break;// do not but to _Datasink
 					}
-					if ((iElementeLenth > 0) && (iElementeLenth <= _DataBuffer.Count))
+					if ((iElementLength > 0) && (iElementLength <= _DataBuffer.Count))
 					{
-						byte[] werver = new byte[iElementeLenth];
-						_DataBuffer.CopyTo(0, werver, 0, iElementeLenth);
+						byte[] element = new byte[iElementLength];
+						_DataBuffer.CopyTo(0, element, 0, iElementLength);
 						// The element bytes are removed before the sink is called, so an exception
 						// from the sink loses that element, and the catch sets ERROR.
-						_DataBuffer.RemoveRange(0, iElementeLenth);
-						_DataSink.OnData(werver);
+						_DataBuffer.RemoveRange(0, iElementLength);
+						_DataSink.OnData(element);
 					}
-					else if (iElementeLenth > _DataBuffer.Count)
+					else if (iElementLength > _DataBuffer.Count)
 					{
 						break; // do not but to _Datasink
 					}
 					// Stops the loop, which would otherwise never end, when the header is
 					// incomplete.
-					if (iElementeLenth == 0)
+					if (iElementLength == 0)
 					{
 						break;
 

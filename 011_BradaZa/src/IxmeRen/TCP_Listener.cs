@@ -238,7 +238,7 @@ namespace IxmeRen
         {
             string sLocalIP;
             string sRemoteIP;
-            string sTLS = string.Empty;
+            string sLogInfo = string.Empty;
 
             try
             {
@@ -262,21 +262,21 @@ namespace IxmeRen
                         if (tcpSocket.RemoteEndPoint is System.Net.IPEndPoint remoteIP)
                             sRemoteIP = string.Format("[Remote:{0}/{1}]", remoteIP.Address, remoteIP.Port);
 
-                    var iConnected = tcpSocket.Connected;
+                    var bConnected = tcpSocket.Connected;
 
-                    sTLS = string.Format("[Handle:{0}] {1}-{2} (TLS={3}) (CON={4})",
+                    sLogInfo = string.Format("[Handle:{0}] {1}-{2} (TLS={3}) (CON={4})",
                         tcpSocket.Handle,
                         sRemoteIP, sLocalIP,
                         m_bUseTLS,
-                        iConnected);
+                        bConnected);
                 }
             }
             catch (Exception e)
             {
-                sTLS = string.Format(" no socket information available: {0}", e.Message);
+                sLogInfo = string.Format(" no socket information available: {0}", e.Message);
             }
 
-            return sTLS;
+            return sLogInfo;
         }
     }
 }

@@ -63,7 +63,7 @@ namespace IxmeRen
             {
                 // Bounds are the range DateTime.FromOADate accepts; outside it, MinValue is
                 // returned without an exception.
-                if ((value > (double)-657435) && (value < (double)2958466))
+                if ((value > -657435) && (value < 2958466))
                 {
 					DateTime dt = DateTime.FromOADate(value);
                     // Any date in 1899 is treated as "no date", which includes OA value 0

@@ -87,7 +87,7 @@ namespace Jallavik.Shared.Common
 
             if (!int.TryParse(Match.Groups["port"].Value, out iPort))
             {
-                iPort = 7222;
+                iPort = Constants.UCServerDefaultPort;
             }
             int iFamily;
             // The number is cast without a range check. An empty field gives Unknown.

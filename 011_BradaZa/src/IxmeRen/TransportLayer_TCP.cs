@@ -100,7 +100,7 @@ namespace IxmeRen
         public TransportLayer_TCP(UCAddressInformation ucAddressInformationIN)
         {
             if (ucAddressInformationIN.iPort <= 0)
-                ucAddressInformationIN.iPort = 7222;
+                ucAddressInformationIN.iPort = Constants.UCServerDefaultPort;
 
             m_UCAddressInformation = ucAddressInformationIN;
 
@@ -108,10 +108,10 @@ namespace IxmeRen
                 m_Log.Debug("Constructor for Transport Layer ([{0}])", m_UCAddressInformation.GetInfoForLog());
         }
 
-        public TransportLayer_TCP(string sHostIPAddress, int iPortnumber = 7222)
+        public TransportLayer_TCP(string sHostIPAddress, int iPortnumber = Constants.UCServerDefaultPort)
         {
             if (iPortnumber <= 0)
-                iPortnumber = 7222;
+                iPortnumber = Constants.UCServerDefaultPort;
 
             m_UCAddressInformation.sIPAddress = sHostIPAddress;
             m_UCAddressInformation.iPort = iPortnumber;

@@ -166,7 +166,7 @@ namespace IxmeRen
         /// Incremented under _syncroot. The first id handed out is 1.
         /// </summary>
         private long m_lInvokeCounter = 0;
-        private int m_lMaxInvokeTimeoutMilliSec = 60000;
+        private int m_lMaxInvokeTimeoutMilliSec = Common.AsnROSEProtocolTimeoutMilliSec;
         /// <summary>
         /// The protocol log is off by default. While it is off, no text is formatted and no log is
         /// written for any invoke or result.
@@ -183,7 +183,7 @@ namespace IxmeRen
         {
             _syncroot = new object();
             m_lInvokeCounter = 0;
-            m_lMaxInvokeTimeoutMilliSec = 60000;
+            m_lMaxInvokeTimeoutMilliSec = Common.AsnROSEProtocolTimeoutMilliSec;
             this.m_AsnPendingOperationManager = new AsnPendingOperationManager();
             this.m_invokeMessage = new AsnInvokeMessageManager(this);
             this.m_bEnableRoseLogOutput = false;
@@ -411,9 +411,9 @@ namespace IxmeRen
                 }
                 // With a non-positive timeout the request is only sent. The reply, if one arrives,
                 // finds no operation after the finally block removes it.
-                if (lInvokeResult == 0 && iTimeout <= 0)
+                if (lInvokeResult == ROSE_NOERROR && iTimeout <= 0)
                 {
-                    lInvokeResult = 0;
+                    lInvokeResult = ROSE_NOERROR;
                     return lInvokeResult;
                 }
 

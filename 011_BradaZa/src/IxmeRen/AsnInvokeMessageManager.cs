@@ -331,7 +331,7 @@ namespace IxmeRen
 				m_Log.Error("[Invoke={0}/{1}] has ThreadAbortException", invokeID, lInvokeOp);
 				m_Log.Error("ThreadAbortException", ex);
 
-				iResult = 2L;
+				iResult = SnaccROSEBase.ROSE_TE_SHUTDOWN;
 				// ResetAbort stops the abort from ending the dispatcher thread, so the reject
 				// below is still sent.
 				Thread.ResetAbort();

@@ -166,10 +166,10 @@ namespace IxmeRen
 						if (m_Log.IsDebugEnabled)
 							m_Log.Debug("operation ID [ID={0}] found for completing", pendingEntry.Key);
 
-						// Result 2 with no answer wakes each waiter; Clear then disposes the
+						// ROSE_TE_SHUTDOWN with no answer wakes each waiter; Clear then disposes the
 						// event, so a waiter that wakes late may still read a valid result while
 						// the event is gone.
-						pendingEntry.Value.CompleteOperation(2L, null);
+						pendingEntry.Value.CompleteOperation(SnaccROSEBase.ROSE_TE_SHUTDOWN, null);
 						pendingEntry.Value._completedEvent.Set();
 						toRemoveOperations.Add(pendingEntry.Key);
 						pendingEntry.Value.Clear();

@@ -117,9 +117,9 @@ namespace Jallavik.Shared.Common
     /// <param name="targetClass">Instance to copy the values to.</param>
     private void SyncConfiguration(TRegConfigClass sourceClass, TRegConfigClass targetClass)
     {
-      Dictionary<string, PropertyInfo> dPropSours = this.GetPropertyDictionary(sourceClass);
+      Dictionary<string, PropertyInfo> dPropSource = this.GetPropertyDictionary(sourceClass);
       Dictionary<string, PropertyInfo> dPropTarget = this.GetPropertyDictionary(targetClass);
-      foreach (KeyValuePair<string, PropertyInfo> prop in dPropSours)
+      foreach (KeyValuePair<string, PropertyInfo> prop in dPropSource)
       {
         object oValue = prop.Value.GetValue(sourceClass, null);
         // Both dictionaries come from the same type, so every source key is expected to exist in
@@ -158,9 +158,9 @@ namespace Jallavik.Shared.Common
               return true;
             }
             object oValue = prop.Value.GetValue(m_RegConfigClass, null);
-            object oVlaueOrg = dPropOrg[prop.Key].GetValue(m_RegConfigClassOrg, null);
+            object oValueOrg = dPropOrg[prop.Key].GetValue(m_RegConfigClassOrg, null);
             //Check the current values against the given config ...
-            if (!oValue.Equals(oVlaueOrg))
+            if (!oValue.Equals(oValueOrg))
             {
               return true;
             }
@@ -322,10 +322,10 @@ namespace Jallavik.Shared.Common
         m_Log.Debug("GenerateRegistryBasePath will use [{0}\\{1}]", sBase, sRegKeyName);
       }
 
-      RegistryKey rKey1 = Registry.LocalMachine.OpenSubKey(sBase + sRegKeyName, false);
-      if (rKey1 != null)
+      RegistryKey rExistingKey = Registry.LocalMachine.OpenSubKey(sBase + sRegKeyName, false);
+      if (rExistingKey != null)
       {
-        rKey1.Close();
+        rExistingKey.Close();
         return;
       }
       // CreateSubKey creates every missing intermediate level below sBase.

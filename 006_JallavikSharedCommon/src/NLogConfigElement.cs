@@ -16,18 +16,17 @@ namespace Jallavik.Shared.Common
     public string sLogTargetName { get { return m_sLogTargetName; } }
 
     private Dictionary<string, LogLevel> m_LogComponents;
-    private XNamespace m_nsType;
-    private XNamespace m_nsXsi;
+    private XNamespace m_nsXmlSchemaInstance;
+    private XNamespace m_nsNLog;
 
     internal NLogConfigElement(string sTargetName)
     {
       // A null target name throws here.
       m_sLogTargetName = sTargetName.Trim();
       m_LogComponents = new Dictionary<string, LogLevel>();
-      // The field names and the URIs are crossed: m_nsXsi holds the NLog schema, and only that one
-      // is used for the rule elements.
-      m_nsType = XNamespace.Get(@"http://www.w3.org/2001/XMLSchema-instance");
-      m_nsXsi = XNamespace.Get(@"http://www.nlog-project.org/schemas/NLog.xsd");
+      // Only the NLog schema namespace is used for the rule elements.
+      m_nsXmlSchemaInstance = XNamespace.Get(@"http://www.w3.org/2001/XMLSchema-instance");
+      m_nsNLog = XNamespace.Get(@"http://www.nlog-project.org/schemas/NLog.xsd");
     }
 
     internal LogLevel GetNLogLevelFromString(string sNLogLevel)
@@ -47,7 +46,7 @@ namespace Jallavik.Shared.Common
       foreach (KeyValuePair<string, LogLevel> kvp in m_LogComponents)
       {
         // Passing true means components set to Off still get a rule, at Error level.
-        XElement xElementLogger = GetXElementLoggerPattern(m_nsXsi, kvp.Key, true);
+        XElement xElementLogger = GetXElementLoggerPattern(m_nsNLog, kvp.Key, true);
         if (xElementLogger != null)
         {
           xElementRulesRoot.Add(xElementLogger);

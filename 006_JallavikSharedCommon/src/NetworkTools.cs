@@ -68,12 +68,12 @@ namespace Jallavik.Shared.Common
         }
 
         IPEndPoint ep = new IPEndPoint(ipAddress, portNumber);
-        Socket s = new Socket(ep.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+        Socket probeSocket = new Socket(ep.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
         try
         {
           // A blocking connect; an unreachable address can take the system connect timeout before
           // failing.
-          s.Connect(ep);
+          probeSocket.Connect(ep);
         }
         catch (SocketException ex)
         {
@@ -81,16 +81,16 @@ namespace Jallavik.Shared.Common
         }
         // The port counts as in use only if a TCP connect succeeded. A refused or failed connect
         // means free.
-        bResult = s.Connected;
+        bResult = probeSocket.Connected;
         try
         {
-          if (s.Connected)
+          if (probeSocket.Connected)
           {
-            s.Shutdown(SocketShutdown.Both);
-            s.Close();
+            probeSocket.Shutdown(SocketShutdown.Both);
+            probeSocket.Close();
             bResult = true;
           }
-          s.Dispose();
+          probeSocket.Dispose();
         }
         catch (SocketException ex)
         {

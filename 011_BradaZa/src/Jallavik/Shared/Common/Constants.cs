@@ -69,10 +69,10 @@ namespace Jallavik.Shared.Common
                 return string.Empty;
             }
 
-            // The value is upper-cased despite the variable name, and the switch cases depend on
+            // The value is upper-cased, and the switch cases depend on
             // that, because every constant is written as upper-case "DB" plus two digits.
-            string sLowerDbID = sEntryDBID.Trim().ToUpper();
-            switch (sLowerDbID)
+            string sUpperDbID = sEntryDBID.Trim().ToUpper();
+            switch (sUpperDbID)
             {
                 case EntryIDDB_ProCallExpress22: return "ProCall Express 2.2";
                 case EntryIDDB_WindowsAddressbook: return "Windows Addressbook";
@@ -120,7 +120,7 @@ namespace Jallavik.Shared.Common
             }
             // An unknown code never fails. It comes back normalized with a prefix, so " db77 "
             // becomes "PCDB DB77".
-            return "PCDB " + sLowerDbID;
+            return "PCDB " + sUpperDbID;
         }
     }
 }

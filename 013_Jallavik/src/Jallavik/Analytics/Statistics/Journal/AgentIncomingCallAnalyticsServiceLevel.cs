@@ -23,13 +23,13 @@ namespace Jallavik.Analytics.Statistics.Journal
             try
             {
                 #region init
-                bool flag;
+                bool scopeLimiterFound;
                 TimeSpan ts;
                 ParseTimeVariables(ref command, out ts);
                 ParseScopeVariable(ref command, true);
                 // The flag switches between a missed/connected split and a breakdown into
                 // answer-time brackets taken from SCOPE_LIMITER.
-                ParseScopeLimiterVariable(ref command, out flag, true);
+                ParseScopeLimiterVariable(ref command, out scopeLimiterFound, true);
                 int[] scopeLimits = (int[])command.Parameters["SCOPE_LIMITER"];
 
                 DataSet ret = new DataSet("NewDataSet");
@@ -44,30 +44,30 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 AnalyticsDataService.Culture = new DataService.Common().GetAvailableResourceCultureInfo(command.Language);
 
-                var olbl1 = ret.Tables[0].NewRow();
-                var olbl2 = ret.Tables[0].NewRow();
+                var rowMissingCalls = ret.Tables[0].NewRow();
+                var rowCalls = ret.Tables[0].NewRow();
                 // With no raw row both label rows stay empty, yet the missed row is still added;
                 // in bracket mode every bracket below then counts zero.
                 if (raw.Tables[0].Rows.Count > 0)
                 {
                     DataRow row = raw.Tables[0].Rows[0];
 
-                    olbl1["label"] = AnalyticsDataService.ID_CALL_MISSING;
-                    olbl1["callCount"] = row["callsMissing"] != DBNull.Value ? row["callsMissing"] : 0;
+                    rowMissingCalls["label"] = AnalyticsDataService.ID_CALL_MISSING;
+                    rowMissingCalls["callCount"] = row["callsMissing"] != DBNull.Value ? row["callsMissing"] : 0;
 
-                    olbl2["label"] = AnalyticsDataService.ID_CALL_SUCCESS;
-                    olbl2["callCount"] = row["callConnectedTotal"] != DBNull.Value ? row["callConnectedTotal"] : 0;
-                    if (flag)
+                    rowCalls["label"] = AnalyticsDataService.ID_CALL_SUCCESS;
+                    rowCalls["callCount"] = row["callConnectedTotal"] != DBNull.Value ? row["callConnectedTotal"] : 0;
+                    if (scopeLimiterFound)
                     {
                         // In bracket mode the connected total is replaced by the bracket rows, so
                         // it is zeroed here and never added.
-                        olbl2["callCount"] = 0;
+                        rowCalls["callCount"] = 0;
                     }
                 }
-                ret.Tables[0].Rows.Add(olbl1);//missed
-                if (!flag)
+                ret.Tables[0].Rows.Add(rowMissingCalls);//missed
+                if (!scopeLimiterFound)
                 {
-                    ret.Tables[0].Rows.Add(olbl2);//successed
+                    ret.Tables[0].Rows.Add(rowCalls);//successed
                 }
                 else
                 {

@@ -22,13 +22,13 @@ namespace Jallavik.Analytics.Statistics.Journal
             try
             {
                 #region init
-                bool flag;
+                bool scopeLimiterFound;
                 TimeSpan ts;
                 ParseTimeVariables(ref command, out ts);
                 ParseScopeVariable(ref command, true);
                 // The flag switches between a missed/connected split and a breakdown into
                 // answer-time brackets taken from SCOPE_LIMITER.
-                ParseScopeLimiterVariable(ref command, out flag, true);
+                ParseScopeLimiterVariable(ref command, out scopeLimiterFound, true);
                 int[] scopeLimits = (int[])command.Parameters["SCOPE_LIMITER"];
 
                 DataSet ret = new DataSet("NewDataSet");
@@ -42,30 +42,30 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 AnalyticsDataService.Culture = new DataService.Common().GetAvailableResourceCultureInfo(command.Language);
 
-                var ert1 = ret.Tables[0].NewRow();
-                var ert2 = ret.Tables[0].NewRow();
+                var rowMissingCalls = ret.Tables[0].NewRow();
+                var rowCalls = ret.Tables[0].NewRow();
                 // With no raw row both label rows stay empty, yet the missed row is still added;
                 // in bracket mode the bracket counts below then fall back to zero.
                 if (raw.Tables[0].Rows.Count > 0)
                 {
                     DataRow row = raw.Tables[0].Rows[0];
 
-                    ert1["label"] = AnalyticsDataService.ID_CALL_MISSING;
-                    ert1["callCount"] = row["callsMissing"] != DBNull.Value ? row["callsMissing"] : 0;
+                    rowMissingCalls["label"] = AnalyticsDataService.ID_CALL_MISSING;
+                    rowMissingCalls["callCount"] = row["callsMissing"] != DBNull.Value ? row["callsMissing"] : 0;
 
-                    ert2["label"] = AnalyticsDataService.ID_CALL_SUCCESS;
-                    ert2["callCount"] = row["callConnectedTotal"] != DBNull.Value ? row["callConnectedTotal"] : 0;
-                    if (flag)
+                    rowCalls["label"] = AnalyticsDataService.ID_CALL_SUCCESS;
+                    rowCalls["callCount"] = row["callConnectedTotal"] != DBNull.Value ? row["callConnectedTotal"] : 0;
+                    if (scopeLimiterFound)
                     {
                         // In bracket mode the connected total is replaced by the bracket rows, so
                         // it is zeroed here and never added.
-                        ert2["callCount"] = 0;
+                        rowCalls["callCount"] = 0;
                     }
                 }
-                ret.Tables[0].Rows.Add(ert1);
-                if (!flag)
+                ret.Tables[0].Rows.Add(rowMissingCalls);
+                if (!scopeLimiterFound)
                 {
-                    ret.Tables[0].Rows.Add(ert2);
+                    ret.Tables[0].Rows.Add(rowCalls);
                 }
                 else
                 {

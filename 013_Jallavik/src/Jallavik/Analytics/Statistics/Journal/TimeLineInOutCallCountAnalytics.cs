@@ -47,28 +47,28 @@ namespace Jallavik.Analytics.Statistics.Journal
                 ParseScopeVariable(ref command, true);
 
                 var dataSet = new DataSet("NewDataSet");
-                var dr = new DataTable("DATAS");
+                var table = new DataTable("DATAS");
                 // compare is never set to true here, so CompareValue is always removed before the
                 // table is returned.
                 bool compare = false;
-                dr.Columns.Add(new DataColumn("Date", typeof(string)));
+                table.Columns.Add(new DataColumn("Date", typeof(string)));
 
-                dr.Columns.Add(new DataColumn("TotalIncomingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("TotalOutgoingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("TotalMissingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("ServiceLevel", typeof(int)));
-                dr.Columns.Add(new DataColumn("IncomingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("IncomingCallsExternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("OutgoingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("OutgoingCallsExternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("MissingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("MissingCallsExternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("TotalCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalIncomingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalOutgoingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalMissingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("ServiceLevel", typeof(int)));
+                table.Columns.Add(new DataColumn("IncomingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("IncomingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("OutgoingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("OutgoingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("MissingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("MissingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalCallsExternal", typeof(int)));
                 // CompareValue is kept in a variable so the exact column instance can be removed
                 // after grouping.
                 var compareValue = new DataColumn("CompareValue", typeof(int));
-                dr.Columns.Add(compareValue);
-                dataSet.Tables.Add(dr);
+                table.Columns.Add(compareValue);
+                dataSet.Tables.Add(table);
 
                 var queryType = JounalSourceQuery.CallTimlineInOutCalls;
                 // Same overlapping thresholds as the duration module: under 3 days hourly, 3 to 7
@@ -90,98 +90,98 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 foreach (DataRow drJournal in dataJournal.Tables[0].Rows)
                 {
-                    var d = drJournal["datum"].ToString();
+                    var dateLabel = drJournal["datum"].ToString();
 
                     // The datum labels are decoded the same way as in the duration module, for
                     // example 930 becomes "9:30 Uhr" in the 24-hour query.
                     if (queryType == JounalSourceQuery.CallTimlineInOutCalls7D)
                     {
-                        var l = Convert.ToInt64(d);
-                        var tag = l / 10000;
-                        var rest = l - tag * 10000;
-                        var boheit = rest / 100;
-                        var boheitremain = rest - boheit * 100;
+                        var monthDayHour = Convert.ToInt64(dateLabel);
+                        var month = monthDayHour / 10000;
+                        var dayHour = monthDayHour - month * 10000;
+                        var day = dayHour / 100;
+                        var hour = dayHour - day * 100;
 
-                        d = string.Format("{2} Uhr, {0}.{1}", boheit, tag, boheitremain);
+                        dateLabel = string.Format("{2} Uhr, {0}.{1}", day, month, hour);
 
                     }
                     else if (queryType == JounalSourceQuery.CallTimlineInOutCalls24H)
                     {
-                        int i = Convert.ToInt32(d);
+                        int hourMinute = Convert.ToInt32(dateLabel);
 
-                        int stunde = i / 100;
-                        int minute = i - stunde * 100;
+                        int stunde = hourMinute / 100;
+                        int minute = hourMinute - stunde * 100;
 
-                        d = string.Format("{0}:{1:d2} Uhr", stunde, minute);
+                        dateLabel = string.Format("{0}:{1:d2} Uhr", stunde, minute);
                     }
                     else if (queryType == JounalSourceQuery.CallTimlineInOutCallsYear)
                     {
-                        int i = Convert.ToInt32(d);
+                        int yearWeek = Convert.ToInt32(dateLabel);
 
-                        int woche = i / 100;
-                        int monat = i - woche * 100;
+                        int year = yearWeek / 100;
+                        int week = yearWeek - year * 100;
 
-                        d = string.Format("{0}KW, {1}", monat, woche);
+                        dateLabel = string.Format("{0}KW, {1}", week, year);
                     }
 
                     if (queryType == JounalSourceQuery.CallTimlineInOutCalls)
                     {
-                        d = d.Substring(0, d.Length - 5);
+                        dateLabel = dateLabel.Substring(0, dateLabel.Length - 5);
                     }
 
                     // Buckets are keyed by both Date and CompareValue, so the same label can
                     // appear once per compare value.
-                    var datas = dataSet.Tables[0].Select("Date='" + d + "' AND CompareValue=" + drJournal["CompareValue"]);
+                    var datas = dataSet.Tables[0].Select("Date='" + dateLabel + "' AND CompareValue=" + drJournal["CompareValue"]);
 
-                    DataRow dr1;
+                    DataRow bucketRow;
                     if (datas.Length == 0)
                     {
-                        dr1 = dataSet.Tables[0].NewRow();
-                        dr1["Date"] = d;
+                        bucketRow = dataSet.Tables[0].NewRow();
+                        bucketRow["Date"] = dateLabel;
 
-                        dr1["CompareValue"] = drJournal["CompareValue"];
+                        bucketRow["CompareValue"] = drJournal["CompareValue"];
 
-                        dr1["TotalIncomingCalls"] = 0;
-                        dr1["IncomingCallsInternal"] = 0;
-                        dr1["IncomingCallsExternal"] = 0;
-                        dr1["OutgoingCallsInternal"] = 0;
-                        dr1["OutgoingCallsExternal"] = 0;
-                        dr1["MissingCallsInternal"] = 0;
-                        dr1["MissingCallsExternal"] = 0;
-                        dr1["TotalOutgoingCalls"] = 0;
-                        dr1["TotalMissingCalls"] = 0;
-                        dr1["TotalCallsExternal"] = 0;
-                        dataSet.Tables[0].Rows.Add(dr1);
+                        bucketRow["TotalIncomingCalls"] = 0;
+                        bucketRow["IncomingCallsInternal"] = 0;
+                        bucketRow["IncomingCallsExternal"] = 0;
+                        bucketRow["OutgoingCallsInternal"] = 0;
+                        bucketRow["OutgoingCallsExternal"] = 0;
+                        bucketRow["MissingCallsInternal"] = 0;
+                        bucketRow["MissingCallsExternal"] = 0;
+                        bucketRow["TotalOutgoingCalls"] = 0;
+                        bucketRow["TotalMissingCalls"] = 0;
+                        bucketRow["TotalCallsExternal"] = 0;
+                        dataSet.Tables[0].Rows.Add(bucketRow);
                     }
                     else
                     {
-                        dr1 = datas[0];
+                        bucketRow = datas[0];
                     }
 
                     // Direction coding matches the duration module: 1 outgoing, 0 incoming,
                     // anything else missed.
                     if ((int)drJournal["outbound"] == 1)
                     {
-                        dr1["TotalOutgoingCalls"] = (int)dr1["TotalOutgoingCalls"] + (int)drJournal["count"];
-                        dr1["OutgoingCallsInternal"] = (int)dr1["OutgoingCallsInternal"] + (int)drJournal["internal"];
-                        dr1["OutgoingCallsExternal"] = (int)dr1["OutgoingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        bucketRow["TotalOutgoingCalls"] = (int)bucketRow["TotalOutgoingCalls"] + (int)drJournal["count"];
+                        bucketRow["OutgoingCallsInternal"] = (int)bucketRow["OutgoingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["OutgoingCallsExternal"] = (int)bucketRow["OutgoingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                         // TotalCallsExternal accumulates across directions, so one bucket with 5
                         // external outgoing and 7 external incoming ends at 12. Missed external
                         // calls are not added.
-                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        bucketRow["TotalCallsExternal"] = (int)bucketRow["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                     else if ((int)drJournal["outbound"] == 0)
                     {
-                        dr1["TotalIncomingCalls"] = (int)dr1["TotalIncomingCalls"] + (int)drJournal["count"];
-                        dr1["IncomingCallsInternal"] = (int)dr1["IncomingCallsInternal"] + (int)drJournal["internal"];
-                        dr1["IncomingCallsExternal"] = (int)dr1["IncomingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
-                        dr1["TotalCallsExternal"] = (int)dr1["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        bucketRow["TotalIncomingCalls"] = (int)bucketRow["TotalIncomingCalls"] + (int)drJournal["count"];
+                        bucketRow["IncomingCallsInternal"] = (int)bucketRow["IncomingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["IncomingCallsExternal"] = (int)bucketRow["IncomingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        bucketRow["TotalCallsExternal"] = (int)bucketRow["TotalCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                     else
                     {
-                        dr1["TotalMissingCalls"] = (int)dr1["TotalMissingCalls"] + (int)drJournal["count"];
-                        dr1["MissingCallsInternal"] = (int)dr1["MissingCallsInternal"] + (int)drJournal["internal"];
-                        dr1["MissingCallsExternal"] = (int)dr1["MissingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
+                        bucketRow["TotalMissingCalls"] = (int)bucketRow["TotalMissingCalls"] + (int)drJournal["count"];
+                        bucketRow["MissingCallsInternal"] = (int)bucketRow["MissingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["MissingCallsExternal"] = (int)bucketRow["MissingCallsExternal"] + (int)drJournal["count"] - (int)drJournal["internal"];
                     }
                 }
 

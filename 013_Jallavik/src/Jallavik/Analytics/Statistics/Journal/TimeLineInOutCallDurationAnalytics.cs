@@ -56,21 +56,21 @@ namespace Jallavik.Analytics.Statistics.Journal
                 // The "DATAS" table in "NewDataSet" holds one row per time bucket, keyed by the
                 // formatted Date string.
                 var dataSet = new DataSet("NewDataSet");
-                var dr = new DataTable("DATAS");
+                var table = new DataTable("DATAS");
 
-                dr.Columns.Add(new DataColumn("Date", typeof(string)));
-                dr.Columns.Add(new DataColumn("TotalIncomingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("TotalOutgoingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("TotalMissingCalls", typeof(int)));
-                dr.Columns.Add(new DataColumn("ServiceLevel", typeof(int)));
-                dr.Columns.Add(new DataColumn("IncomingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("IncomingCallsExternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("OutgoingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("OutgoingCallsExternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("MissingCallsInternal", typeof(int)));
-                dr.Columns.Add(new DataColumn("MissingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("Date", typeof(string)));
+                table.Columns.Add(new DataColumn("TotalIncomingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalOutgoingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("TotalMissingCalls", typeof(int)));
+                table.Columns.Add(new DataColumn("ServiceLevel", typeof(int)));
+                table.Columns.Add(new DataColumn("IncomingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("IncomingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("OutgoingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("OutgoingCallsExternal", typeof(int)));
+                table.Columns.Add(new DataColumn("MissingCallsInternal", typeof(int)));
+                table.Columns.Add(new DataColumn("MissingCallsExternal", typeof(int)));
 
-                dataSet.Tables.Add(dr);
+                dataSet.Tables.Add(table);
 
                 var queryType = JounalSourceQuery.CallTimlineInOutDurationCalls;
                 // The branches overlap: a span under 3 days always takes the 24-hour query, so the
@@ -93,78 +93,78 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 foreach (DataRow drJournal in dataJournal.Tables[0].Rows)
                 {
-                    var d = drJournal["datum"].ToString();
+                    var dateLabel = drJournal["datum"].ToString();
 
-                    // The 7-day query returns datum as an integer like 1051430: 1051430 / 10000 =
-                    // 105, the remainder 1430 splits into 14 and 30, and the label becomes "14
-                    // Uhr, 30.105".
+                    // The 7-day query returns datum as month*10000 + day*100 + hour, so 31014
+                    // splits into month 3, day 10 and hour 14, and the label becomes "14 Uhr,
+                    // 10.3".
                     if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls7D)
                     {
-                        var l = Convert.ToInt64(d);
-                        var tag = l / 10000;
-                        var rest = l - tag * 10000;
-                        var boheit = rest / 100;
-                        var boheitremain = rest - boheit * 100;
+                        var monthDayHour = Convert.ToInt64(dateLabel);
+                        var month = monthDayHour / 10000;
+                        var dayHour = monthDayHour - month * 10000;
+                        var day = dayHour / 100;
+                        var hour = dayHour - day * 100;
 
-                        d = string.Format("{2} Uhr, {0}.{1}", boheit, tag, boheitremain);
+                        dateLabel = string.Format("{2} Uhr, {0}.{1}", day, month, hour);
 
                     }
                     else if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls24H)
                     {
                         // The 24-hour query returns datum as hour*100+minute, so 930 becomes "9:30
                         // Uhr"; minutes are padded to two digits.
-                        int i = Convert.ToInt32(d);
+                        int hourMinute = Convert.ToInt32(dateLabel);
 
-                        int stunde = i / 100;
-                        int minute = i - stunde * 100;
+                        int stunde = hourMinute / 100;
+                        int minute = hourMinute - stunde * 100;
 
-                        d = string.Format("{0}:{1:d2} Uhr", stunde, minute);
+                        dateLabel = string.Format("{0}:{1:d2} Uhr", stunde, minute);
                     }
                     else if (queryType == JounalSourceQuery.CallTimlineInOutDurationCallsYear)
                     {
-                        // The yearly value is split as i / 100 and i % 100, and the low two digits
-                        // are printed first: 202412 becomes "12KW, 2024".
-                        int i = Convert.ToInt32(d);
+                        // The yearly value is split as yearWeek / 100 and yearWeek % 100, and the low
+                        // two digits are printed first: 202412 becomes "12KW, 2024".
+                        int yearWeek = Convert.ToInt32(dateLabel);
 
-                        int woche = i / 100;
-                        int monat = i - woche * 100;
+                        int year = yearWeek / 100;
+                        int week = yearWeek - year * 100;
 
-                        d = string.Format("{0}KW, {1}", monat, woche);
+                        dateLabel = string.Format("{0}KW, {1}", week, year);
                     }
 
                     // The default query's datum has its last five characters cut off before
                     // grouping; a datum shorter than five characters makes Substring throw.
                     if (queryType == JounalSourceQuery.CallTimlineInOutDurationCalls)
                     {
-                        d = d.Substring(0, d.Length - 5);
+                        dateLabel = dateLabel.Substring(0, dateLabel.Length - 5);
                     }
 
                     // Rows are matched by Date inside a filter expression, so a label containing a
                     // single quote would break the filter.
-                    var datas = dataSet.Tables[0].Select("Date='" + d + "'");
+                    var datas = dataSet.Tables[0].Select("Date='" + dateLabel + "'");
 
-                    DataRow dr1;
+                    DataRow bucketRow;
                     if (datas.Length == 0)
                     {
                         // A new bucket starts every count at zero so the later direction branch
                         // only adds to its own three columns.
-                        dr1 = dataSet.Tables[0].NewRow();
-                        dr1["Date"] = d;
+                        bucketRow = dataSet.Tables[0].NewRow();
+                        bucketRow["Date"] = dateLabel;
 
-                        dr1["TotalIncomingCalls"] = 0;
-                        dr1["IncomingCallsInternal"] = 0;
-                        dr1["IncomingCallsExternal"] = 0;
-                        dr1["OutgoingCallsInternal"] = 0;
-                        dr1["OutgoingCallsExternal"] = 0;
-                        dr1["MissingCallsInternal"] = 0;
-                        dr1["MissingCallsExternal"] = 0;
-                        dr1["TotalOutgoingCalls"] = 0;
-                        dr1["TotalMissingCalls"] = 0;
-                        dataSet.Tables[0].Rows.Add(dr1);
+                        bucketRow["TotalIncomingCalls"] = 0;
+                        bucketRow["IncomingCallsInternal"] = 0;
+                        bucketRow["IncomingCallsExternal"] = 0;
+                        bucketRow["OutgoingCallsInternal"] = 0;
+                        bucketRow["OutgoingCallsExternal"] = 0;
+                        bucketRow["MissingCallsInternal"] = 0;
+                        bucketRow["MissingCallsExternal"] = 0;
+                        bucketRow["TotalOutgoingCalls"] = 0;
+                        bucketRow["TotalMissingCalls"] = 0;
+                        dataSet.Tables[0].Rows.Add(bucketRow);
                     }
                     else
                     {
-                        dr1 = datas[0];
+                        bucketRow = datas[0];
                     }
 
                     // outbound 1 is outgoing, 0 is incoming, and any other value is treated as
@@ -172,23 +172,23 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // are summed.
                     if ((int)drJournal["outbound"] == 1)
                     {
-                        dr1["TotalOutgoingCalls"] = (int)dr1["TotalOutgoingCalls"] + (int)drJournal["duration"];
-                        dr1["OutgoingCallsInternal"] = (int)dr1["OutgoingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["TotalOutgoingCalls"] = (int)bucketRow["TotalOutgoingCalls"] + (int)drJournal["duration"];
+                        bucketRow["OutgoingCallsInternal"] = (int)bucketRow["OutgoingCallsInternal"] + (int)drJournal["internal"];
                         // External time is the total minus the internal part, so internal must
                         // never exceed duration or the result goes negative.
-                        dr1["OutgoingCallsExternal"] = (int)dr1["OutgoingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
+                        bucketRow["OutgoingCallsExternal"] = (int)bucketRow["OutgoingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                     else if ((int)drJournal["outbound"] == 0)
                     {
-                        dr1["TotalIncomingCalls"] = (int)dr1["TotalIncomingCalls"] + (int)drJournal["duration"];
-                        dr1["IncomingCallsInternal"] = (int)dr1["IncomingCallsInternal"] + (int)drJournal["internal"];
-                        dr1["IncomingCallsExternal"] = (int)dr1["IncomingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
+                        bucketRow["TotalIncomingCalls"] = (int)bucketRow["TotalIncomingCalls"] + (int)drJournal["duration"];
+                        bucketRow["IncomingCallsInternal"] = (int)bucketRow["IncomingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["IncomingCallsExternal"] = (int)bucketRow["IncomingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                     else
                     {
-                        dr1["TotalMissingCalls"] = (int)dr1["TotalMissingCalls"] + (int)drJournal["duration"];
-                        dr1["MissingCallsInternal"] = (int)dr1["MissingCallsInternal"] + (int)drJournal["internal"];
-                        dr1["MissingCallsExternal"] = (int)dr1["MissingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
+                        bucketRow["TotalMissingCalls"] = (int)bucketRow["TotalMissingCalls"] + (int)drJournal["duration"];
+                        bucketRow["MissingCallsInternal"] = (int)bucketRow["MissingCallsInternal"] + (int)drJournal["internal"];
+                        bucketRow["MissingCallsExternal"] = (int)bucketRow["MissingCallsExternal"] + (int)drJournal["duration"] - (int)drJournal["internal"];
                     }
                 }
 

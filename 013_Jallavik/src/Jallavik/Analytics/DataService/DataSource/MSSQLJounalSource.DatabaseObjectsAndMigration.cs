@@ -1089,12 +1089,12 @@ namespace Jallavik.Analytics.DataService.DataSource
                     // ServerVersion is read as "major.minor.build". Only the major number is used;
                     // 11 maps to 2012 and 16 maps to 2022.
                     string[] version = connection.ServerVersion.Split('.');
-                    int v0 = 0;
-                    if (int.TryParse(version[0], out v0))
+                    int majorVersion = 0;
+                    if (int.TryParse(version[0], out majorVersion))
                     {
                         // Major versions below 10, and 10 itself through the default case, are all
                         // treated as unsupported.
-                        if (v0 < 10)
+                        if (majorVersion < 10)
                         {
                             // we do not support any database server version smaller then 2010
                             // no code must be implemented
@@ -1102,7 +1102,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                         }
                         else
                         {
-                            switch (v0)
+                            switch (majorVersion)
                             {
                                 case 11:
                                     m_dbVersion = enumDbServerVersion.MSSQL_2012;

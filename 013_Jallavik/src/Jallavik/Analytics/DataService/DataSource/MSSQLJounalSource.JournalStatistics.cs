@@ -33,7 +33,7 @@ namespace Jallavik.Analytics.DataService.DataSource
             string compareWhereAdditions = "";
             string orderByClause = "";
 
-            bool isKQ = false;
+            bool mustSetFirstDayOfWeek = false;
 
             int minCallDuration = 0;
             bool validateDuration = true;
@@ -1040,7 +1040,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     queryParameter.Add(new QueryParameter("redirectingfromline", "redirectingfromline", "="));
                     queryParameter.Add(new QueryParameter("customers", "customers", "="));
                     queryParameter.Add(new QueryParameter("projects", "projects", "="));
-                    isKQ = true;
+                    mustSetFirstDayOfWeek = true;
                     string selectStmt7 = "SELECT DATEPART ( WEEK, StartTime ) as datum ," +
                         "DATEPART(YEAR,StartTime) year, " +
                         "SUM ( case when DurationConnected > {1} OR ( DurationConnected <= {1} AND ({3} OR (Internal=1 AND Outbound=1))) then 1 else 0 end) as totalCalls , " +
@@ -1097,7 +1097,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     queryParameter.Add(new QueryParameter("customers", "customers", "="));
                     queryParameter.Add(new QueryParameter("projects", "projects", "="));
                     queryParameter.Add(new QueryParameter("outbound", "Outbound", "="));
-                    isKQ = true;
+                    mustSetFirstDayOfWeek = true;
                     string limiter13 = this.CreateScopeLimiterWhereExt(command, "ISNULL(CAST ( ROUND ( cast(DATEDIFF ( MILLISECOND , 0 , DisconnectTime - ConnectTime ) as bigint) / (1000 * 1e0)  , 0 ) as integer ),0)", "callDurationTimeLimiter", minCallDuration);
                     sqlQuery = string.Format("select DATEPART ( WEEK, StartTime ) as datum, SUM ( case when DurationConnected > {1} OR ( DurationConnected <= {1} AND ({2} OR (Internal=1 AND Outbound=1))) then 1 else 0 end) as totalCalls , sum(case when DurationConnected<={1}  AND ({2} OR (Internal=1 AND Outbound=1)) then 1 ELSE 0 END) as missingCalls,  {0}  from journal where 1=1 GROUP BY DATEPART ( WEEK, StartTime )", limiter13, minCallDuration, groupedMissingWhereClause);
                     orderByClause = " order by 1";
@@ -1128,7 +1128,7 @@ namespace Jallavik.Analytics.DataService.DataSource
                     queryParameter.Add(new QueryParameter("customers", "customers", "="));
                     queryParameter.Add(new QueryParameter("projects", "projects", "="));
                     queryParameter.Add(new QueryParameter("outbound", "Outbound", "="));
-                    isKQ = true;
+                    mustSetFirstDayOfWeek = true;
                     string limiter15 = this.CreateScopeLimiterWhereExt(command, "DATEDIFF ( SECOND , 0 , ConnectTime - StartTime )", "dialTimeSmaller", minCallDuration);
                     sqlQuery = string.Format("select DATEPART ( WEEK, StartTime ) as datum  , SUM ( case when DurationConnected > {1} OR ( DurationConnected <= {1} AND ({2} OR (Internal=1 AND Outbound=1))) then 1 else 0 end) as totalCalls , {0}  from journal where 1=1  GROUP BY DATEPART ( WEEK, StartTime )", limiter15, minCallDuration, groupedMissingWhereClause);
                     orderByClause = " order by 1";
@@ -1336,7 +1336,7 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                 _log.Debug("Request [[{2}]]: *** SQL select for query {0}, before the excecution: {1}", query.ToString(), sqlQuery, command.Id);
 
-                return RetrieveJournalDatas(sqlQuery, isKQ, command.Language);
+                return RetrieveJournalDatas(sqlQuery, mustSetFirstDayOfWeek, command.Language);
             }
 
             return null;

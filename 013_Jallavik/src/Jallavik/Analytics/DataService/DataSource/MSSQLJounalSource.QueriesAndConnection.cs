@@ -58,16 +58,16 @@ namespace Jallavik.Analytics.DataService.DataSource
             string removed = "";
             while (lower.IndexOf("starttime") >= 0)
             {
-                int st = lower.IndexOf("starttime");
-                int queteFirst = lower.IndexOf("'", st);
-                if (queteFirst > 0)
+                int startTimeIndex = lower.IndexOf("starttime");
+                int firstQuote = lower.IndexOf("'", startTimeIndex);
+                if (firstQuote > 0)
                 {
-                    int queteTo = lower.IndexOf("'", queteFirst + 1);
-                    for (int i = queteTo + 1; i < lower.Length; i++)
+                    int closingQuote = lower.IndexOf("'", firstQuote + 1);
+                    for (int i = closingQuote + 1; i < lower.Length; i++)
                     {
                         if ((lower[i] == ' ') || (lower[i] == ')'))
                         {
-                            queteTo = queteTo + 1;
+                            closingQuote = closingQuote + 1;
                         }
                         else
                         {
@@ -77,15 +77,15 @@ namespace Jallavik.Analytics.DataService.DataSource
 
                     int andBeforeRange = 0;
                     string before = "";
-                    if (st > 0)
+                    if (startTimeIndex > 0)
                     {
-                        andBeforeRange = lower.Substring(0, st).LastIndexOf(" and ");
+                        andBeforeRange = lower.Substring(0, startTimeIndex).LastIndexOf(" and ");
                         if (andBeforeRange > 0)
                         {
                             before = where.Substring(0, andBeforeRange) + " ";
                         }
                     }
-                    removed = before + where.Substring(queteTo + 1);
+                    removed = before + where.Substring(closingQuote + 1);
                     where = removed;
                     lower = where.ToLower();
                 }
@@ -124,41 +124,41 @@ namespace Jallavik.Analytics.DataService.DataSource
 
         private string CreateScopeLimiterWhereExt(IJallavikAnalyticsCommand command, string formel, string colName, int countAsMissedConnectionDurationLess)
         {
-            string sel = "";
-            int[] ParameteIntegerArray = new int[] { 10, 20, 30, 30 };  
+            string selectClause = "";
+            int[] scopeLimits = new int[] { 10, 20, 30, 30 };  
             if (command.Parameters.ContainsKey("SCOPE_LIMITER"))
             {
-                ParameteIntegerArray = (int[])command.Parameters["SCOPE_LIMITER"];
+                scopeLimits = (int[])command.Parameters["SCOPE_LIMITER"];
             }
             // Muss immer ein ungrades Element haben (Kundensegment 0 - <value, value - >value)
             string comparisonOperator = "<";
-            for (int i = 0; i < ParameteIntegerArray.Length; i++)
+            for (int i = 0; i < scopeLimits.Length; i++)
             {
-                if (sel.Length > 0)
+                if (selectClause.Length > 0)
                 {
-                    sel += " , ";
+                    selectClause += " , ";
                 }
-                if (i == (ParameteIntegerArray.Length - 1))
+                if (i == (scopeLimits.Length - 1))
                 {
                     comparisonOperator = ">";
                 }
                 if (comparisonOperator == "<")
                 {
-                    int st = 0;
+                    int lowerLimit = 0;
                     if (i > 0)
                     {
-                        st = ParameteIntegerArray[i - 1];
+                        lowerLimit = scopeLimits[i - 1];
                     }
-                    sel += String.Format("sum(case when DurationConnected>{7} then case WHEN (({3}){1}{0} AND {3}>{5}{4}) THEN 1 ELSE 0 END else 0 end) as {6}_{2} ",
-                        ParameteIntegerArray[i], comparisonOperator, i, formel, st, "=", colName, countAsMissedConnectionDurationLess);
+                    selectClause += String.Format("sum(case when DurationConnected>{7} then case WHEN (({3}){1}{0} AND {3}>{5}{4}) THEN 1 ELSE 0 END else 0 end) as {6}_{2} ",
+                        scopeLimits[i], comparisonOperator, i, formel, lowerLimit, "=", colName, countAsMissedConnectionDurationLess);
                 }
                 else
                 {
-                    sel += String.Format("sum(case when DurationConnected>{5} then case WHEN (({3}){1}{0}) THEN 1 ELSE 0 END else 0 end) as {4}_{2} ",
-                        ParameteIntegerArray[i], comparisonOperator, i, formel, colName, countAsMissedConnectionDurationLess);
+                    selectClause += String.Format("sum(case when DurationConnected>{5} then case WHEN (({3}){1}{0}) THEN 1 ELSE 0 END else 0 end) as {4}_{2} ",
+                        scopeLimits[i], comparisonOperator, i, formel, colName, countAsMissedConnectionDurationLess);
                 }
             }
-            return sel;
+            return selectClause;
         }
 
         private bool VerifyQueryParameters(List<QueryParameter> queryParameters, ref string whereStatement)
@@ -766,19 +766,19 @@ namespace Jallavik.Analytics.DataService.DataSource
 
         private string DisplaySqlErrors(SqlException exception, out int errorCode)
         {
-            string mess = "";
+            string message = "";
 
             errorCode = 0;
             for (int i = 0; i < exception.Errors.Count; i++)
             {
-                mess += exception.Errors[i].Message + " ; ";
+                message += exception.Errors[i].Message + " ; ";
                 errorCode = exception.Errors[i].Number;
-                if (errorCode == -1 && mess.IndexOf("error: 26") >= 0)
+                if (errorCode == -1 && message.IndexOf("error: 26") >= 0)
                 {
                     errorCode = 26;
                 }
             }
-            return mess;
+            return message;
         }
 
 		#endregion DBConnection

@@ -376,14 +376,14 @@ namespace Jallavik.Analytics.DataService
         /// <returns></returns>
         public override string ToString()
         {
-            string par = "";
+            string parameterText = "";
             // The properties have public setters and can be set to null, so both tables are
             // checked.
             if (this.Parameters != null)
             {
                 foreach (DictionaryEntry item in this.Parameters)
                 {
-                    par += string.Format("[Key:'{0}',Value:'{1}']", item.Key, item.Value);
+                    parameterText += string.Format("[Key:'{0}',Value:'{1}']", item.Key, item.Value);
                 }
             }
             string rules = "";
@@ -394,7 +394,7 @@ namespace Jallavik.Analytics.DataService
                     rules += string.Format("[Key:'{0}',Value:'{1}']", item.Key, item.Value);
                 }
             }
-            return string.Format("RequestID: [[{4}]], Statement:{0}, Language:{1}, UTC Offset: {2}, Parameter: {3}, Rules: {5}", this.Statement, this.Language, this.TimeOffset, par, this.Id, rules);
+            return string.Format("RequestID: [[{4}]], Statement:{0}, Language:{1}, UTC Offset: {2}, Parameter: {3}, Rules: {5}", this.Statement, this.Language, this.TimeOffset, parameterText, this.Id, rules);
         }
     }
 }

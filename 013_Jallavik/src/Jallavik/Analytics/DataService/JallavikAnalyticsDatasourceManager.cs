@@ -104,10 +104,10 @@ namespace Jallavik.Analytics.DataService
             {
                 foreach (var ds in _statisticsDataSource)
                 {
-                    var dis = ds.Diagnostic(diagnosticContextValue);
-                    if (dis != null)
+                    var sourceInfos = ds.Diagnostic(diagnosticContextValue);
+                    if (sourceInfos != null)
                     {
-                        diagInfoValues.AddRange(dis);
+                        diagInfoValues.AddRange(sourceInfos);
                     }
                 }
             }

@@ -555,11 +555,11 @@ namespace Jallavik.Analytics.DataService {
         }
       }
 
-      var idx1 = command.Statement.Split(new[] { " AND", " and", " And" }, StringSplitOptions.None);
+      var conditions = command.Statement.Split(new[] { " AND", " and", " And" }, StringSplitOptions.None);
       string newquery = "";
-      foreach (var s in idx1) {
-        if (s.Trim().Replace("(", "").Replace(")", "").Trim().Length > 0) {
-          newquery += s + " AND ";
+      foreach (var condition in conditions) {
+        if (condition.Trim().Replace("(", "").Replace(")", "").Trim().Length > 0) {
+          newquery += condition + " AND ";
         }
       }
       newquery = newquery.Length > 0 ? newquery.Substring(0, newquery.LastIndexOf(" AND ")) : newquery;

@@ -52,10 +52,10 @@ namespace Jallavik.Analytics.DataService
                 JallavikAnalyticServices services = new JallavikAnalyticServices();
                 string errMsg;
                 string errCode;
-                bool tOK = services.GetUserManagement().VerifyUserAccount(authorisizedStatisticUser.UserName, authorisizedStatisticUser.Password, out errMsg, out errCode);
-                _log.Debug("VerifyAccount '{0}' {1}", authorisizedStatisticUser.UserName, tOK ? "OK" : "NotOK");
+                bool accountVerified = services.GetUserManagement().VerifyUserAccount(authorisizedStatisticUser.UserName, authorisizedStatisticUser.Password, out errMsg, out errCode);
+                _log.Debug("VerifyAccount '{0}' {1}", authorisizedStatisticUser.UserName, accountVerified ? "OK" : "NotOK");
 
-                return tOK;
+                return accountVerified;
 
             }
             catch (Exception ex)

@@ -105,9 +105,9 @@ namespace Jallavik.Analytics.Statistics.Core
         {
             try
             {
-                string chiffrato = "";
-                EDefaultEncryptionWithMAC.Encode(text, key, ref chiffrato);
-                return chiffrato;
+                string cipherText = "";
+                EDefaultEncryptionWithMAC.Encode(text, key, ref cipherText);
+                return cipherText;
             }
             catch (Exception ex)
             {

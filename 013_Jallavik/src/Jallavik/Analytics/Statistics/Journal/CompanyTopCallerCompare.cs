@@ -210,15 +210,15 @@ namespace Jallavik.Analytics.Statistics.Journal
             int idx = command.Statement.ToUpper().IndexOf(" OUTBOUND");
             if (idx >= 0)
             {
-                int idx1 = command.Statement.IndexOf("=", idx + 1);
-                if (idx1 > 0)
+                int equalsIndex = command.Statement.IndexOf("=", idx + 1);
+                if (equalsIndex > 0)
                 {
-                    string outb = command.Statement.Substring(idx1 + 1).Trim();
-                    if (outb[0] == '0')
+                    string outboundValue = command.Statement.Substring(equalsIndex + 1).Trim();
+                    if (outboundValue[0] == '0')
                     {
                         result = 0;
                     }
-                    else if (outb[0] == '1')
+                    else if (outboundValue[0] == '1')
                     {
                         result = 1;
                     }

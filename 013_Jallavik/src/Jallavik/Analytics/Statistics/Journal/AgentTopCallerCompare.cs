@@ -49,7 +49,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
 
                 var outbound_query = "";
-                outbound_query = !outbound.HasValue ? "" : outbound == (int)0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
+                outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
                 var teamnames_inner = "";
                 if (teamsofuser.Length > 0)
@@ -143,7 +143,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 if (!string.IsNullOrEmpty(member_logins))
                 {
                     var outbound_query = "";
-                    outbound_query = !outbound.HasValue ? "" : outbound == (int)0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
+                    outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
                     var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
 

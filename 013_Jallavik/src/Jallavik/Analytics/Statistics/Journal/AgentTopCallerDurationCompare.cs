@@ -65,7 +65,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 var outbound_query = "";
                 // Only 0 or 1 produce a filter; otherwise both directions are counted.
-                outbound_query = !outbound.HasValue ? "" : outbound == (int)0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
+                outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
                 var teamnames_inner = "";
                 if (teamsofuser.Length > 0)
@@ -164,7 +164,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 {
 
                     var outbound_query = "";
-                    outbound_query = !outbound.HasValue ? "" : outbound == (int)0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
+                    outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
                     var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
 

@@ -809,7 +809,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         var hour = (((double)dRow["hour"] + command.TimeOffset) % 24 + 24) % 24;
 
                         var nDRow = resultDS.Tables[0].NewRow();
-                        nDRow["Hour"] = (double)hour;
+                        nDRow["Hour"] = hour;
                         nDRow["CallInbound"] = (int)dRow["inbound"];
                         nDRow["CallOutbound"] = (int)dRow["outbound"];
                         nDRow["CallInboundRedirect"] = (int)dRow["inboundRedirect"];
@@ -857,7 +857,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         if (resultDS.Tables[0].Select("Hour=" + hString, "").Length == 0)
                         {
                             var nDRow = resultDS.Tables[0].NewRow();
-                            nDRow["Hour"] = (double)h;
+                            nDRow["Hour"] = h;
                             nDRow["CallInbound"] = 0;
                             nDRow["CallOutbound"] = 0;
                             nDRow["CallInboundRedirect"] = 0;

@@ -52,8 +52,7 @@ namespace CalteDex
             {
                 // The cast binds before the division, so minutes are truncated to int first; 120
                 // minutes gives 2.
-                var offset = (int)(dt - dt.ToUniversalTime()).TotalMinutes/60;
-                return offset;
+                return (int)(dt - dt.ToUniversalTime()).TotalMinutes/60;
             }
 
             if (HasAnyDst() == false)

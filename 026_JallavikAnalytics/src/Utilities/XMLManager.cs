@@ -117,8 +117,7 @@ namespace Jallavik.Analytics.Utilities
 					// matches the bytes produced below. Any other "utf-16" text in the data is
 					// replaced as well.
 					string xmlser = SerialiseXML(originalobject).Replace("utf-16", "utf-8");
-					byte[] bytes = Encoding.UTF8.GetBytes(xmlser);
-					return bytes;
+					return Encoding.UTF8.GetBytes(xmlser);
 				}
 				catch (Exception ex)
 				{
@@ -154,8 +153,7 @@ namespace Jallavik.Analytics.Utilities
 					// Encoding.Unicode is UTF-16 little-endian, so each character takes at least
 					// two bytes. For example, "<a/>" becomes 8 bytes and then 12 base64
 					// characters. DeserialiseBase64 must decode with the same encoding.
-					string xmlbase64 = Convert.ToBase64String(Encoding.Unicode.GetBytes(xmlser));
-					return xmlbase64;
+					return Convert.ToBase64String(Encoding.Unicode.GetBytes(xmlser));
 				}
 				catch (Exception ex)
 				{
@@ -183,8 +181,7 @@ namespace Jallavik.Analytics.Utilities
 					// The value is encrypted after base64, so DeserialiseEncrypted has to decrypt
 					// first and then decode base64, in that order.
 					string xmlbase64 = SerialiseBase64(originalobject);
-					string xmlenc = EncryptionManager.EncryptString(xmlbase64);
-					return xmlenc;
+					return EncryptionManager.EncryptString(xmlbase64);
 				}
 				catch (Exception ex)
 				{

@@ -357,8 +357,7 @@ namespace Jallavik.Analytics.DataService
                         {
                             // Length te - ts includes the closing quote, which the Replace calls
                             // then strip. Example: "'A§!§B'" gives ["A", "B"].
-                            string[] resRet = _statement.Substring(ts + 1, te - ts).Replace("'", "").Replace("\"", "").Split(new string[] { "§!§" }, StringSplitOptions.None);
-                            return resRet;
+                            return _statement.Substring(ts + 1, te - ts).Replace("'", "").Replace("\"", "").Split(new string[] { "§!§" }, StringSplitOptions.None);
                         }
 
                     }

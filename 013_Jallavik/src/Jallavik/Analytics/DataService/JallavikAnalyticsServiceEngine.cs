@@ -247,8 +247,7 @@ namespace Jallavik.Analytics.DataService
         /// </summary>
         public string GetTemporaryAccessToken(string userName, string authorisationKey)
         {
-            string ret = new TokenGenerator().GetTemporaryAccessToken(userName, authorisationKey);
-            return ret;
+            return new TokenGenerator().GetTemporaryAccessToken(userName, authorisationKey);
         }
 
         public string[] GetSupportedFeatures()

@@ -65,8 +65,7 @@ namespace MelmeDex.DataSource.UCServer
         {
             // MemberwiseClone is shallow: the clone shares memberDNPathList and both rights
             // objects with the original, so editing the list through either affects both.
-            AnalyticsGroupProfile prof = (AnalyticsGroupProfile)this.MemberwiseClone();
-            return prof;
+            return (AnalyticsGroupProfile)this.MemberwiseClone();
         }
     }
 }

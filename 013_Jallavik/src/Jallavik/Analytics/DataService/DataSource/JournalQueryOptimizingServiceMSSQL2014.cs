@@ -10,8 +10,7 @@ namespace Jallavik.Analytics.DataService.DataSource
         {
             querySupported = true;
            
-            bool optimized = false;
-            return optimized;
+            return false;
         }
         #region IJournalQueryOptimizingService Member
 

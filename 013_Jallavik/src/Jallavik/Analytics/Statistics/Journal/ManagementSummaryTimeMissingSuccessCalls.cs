@@ -104,7 +104,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     totalDays = totalDays / 7 + 1;
                     query = JounalSourceQuery.ManagementSummaryTimeCompareKW;
                 }
-                var datasW = this.GetDatasFromJournalDatasource(user, command, query);
+                var journalDatas = this.GetDatasFromJournalDatasource(user, command, query);
 
                 var kwbase = 0;
                 // calc kw counter start
@@ -114,7 +114,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // change. A row in a later year gets the last week number of the previous year
                     // added, e.g. week 2 after week 52 becomes 54. The rows are sorted by year and
                     // then by week.
-                    var firstDayRow = datasW.Tables[0].Select("CompareValue=0", "year asc,datum asc");
+                    var firstDayRow = journalDatas.Tables[0].Select("CompareValue=0", "year asc,datum asc");
                     if (firstDayRow.Length > 0)
                     {
                         // kwbase is the first week number, so that week gets DayCounter 1.
@@ -138,9 +138,9 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 // If the result has the incoming-call columns, the service level is computed from
                 // incoming calls only; otherwise it is computed from all calls.
-                var isIncomingCalls = datasW.Tables[0].Columns.Contains("missingIncomingCalls");
+                var isIncomingCalls = journalDatas.Tables[0].Columns.Contains("missingIncomingCalls");
 
-                foreach (DataRow row in datasW.Tables[0].Rows)
+                foreach (DataRow row in journalDatas.Tables[0].Rows)
                 {
 
                     var datum = row["datum"].ToString();
@@ -172,71 +172,71 @@ namespace Jallavik.Analytics.Statistics.Journal
                         }
 
 
-                        var dt2 = ret.Tables[0].NewRow();
-                        dt2["DayCounter"] = dayCounter;
+                        var resultRow = ret.Tables[0].NewRow();
+                        resultRow["DayCounter"] = dayCounter;
                         if (query != JounalSourceQuery.ManagementSummaryTimeCompare24h)
                         {
-                            dt2["Date"] = fromDate.AddDays(dayCounter -1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                            resultRow["Date"] = fromDate.AddDays(dayCounter -1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                             if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                             {
                                 // A week bucket's date is the week start: fromDate plus kwDay plus
                                 // 7 days for each earlier week, e.g. counter 3 with kwDay -2 gives
                                 // fromDate plus 12 days.
                                 var dateofkw = fromDate.AddDays((((dayCounter - 1) * 7)+kwDay));
-                                dt2["Date"] = dateofkw.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                                resultRow["Date"] = dateofkw.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                             }
                         }
                         else
                         {
-                            dt2["Date"] = "";
+                            resultRow["Date"] = "";
                         }
                         // When the value is null, the column default of 0 stays; the casts below
                         // depend on that.
                         if (row["totalCalls"] != DBNull.Value)
                         {
-                            dt2["TotalCalls"] = row["totalCalls"];
+                            resultRow["TotalCalls"] = row["totalCalls"];
                         }
                         
                         if (row["missingCalls"] != DBNull.Value)
                         {
-                            dt2["MissingCalls"] = row["missingCalls"];
+                            resultRow["MissingCalls"] = row["missingCalls"];
                         }
                         else
                         {
-                            dt2["MissingCalls"] = 0;
+                            resultRow["MissingCalls"] = 0;
                         }
 
                         if (row["successedCalls"] != DBNull.Value)
                         {
-                            dt2["SuccessedCalls"] = row["successedCalls"];
+                            resultRow["SuccessedCalls"] = row["successedCalls"];
                         }
 
                         if (isIncomingCalls == false)
                         {
                             // With no calls in the bucket there is nothing to miss, so the service
                             // level is 100.
-                            if ((int)dt2["TotalCalls"] > 0)
+                            if ((int)resultRow["TotalCalls"] > 0)
                             {
-                                dt2["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)dt2["TotalCalls"],
-                                    (int)dt2["MissingCalls"]);
+                                resultRow["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)resultRow["TotalCalls"],
+                                    (int)resultRow["MissingCalls"]);
                             }
                             else
                             {
-                                dt2["ServiceLevel"] = 100;
+                                resultRow["ServiceLevel"] = 100;
                             }
                         }
                         else
                         if (row["IncomingSuccessCalls"] != DBNull.Value && row["missingIncomingCalls"] != DBNull.Value)
                         {
-                            dt2["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)row["IncomingSuccessCalls"] + (int)row["missingIncomingCalls"],
+                            resultRow["ServiceLevel"] = new CalculationService().CalculateServiceLevel((int)row["IncomingSuccessCalls"] + (int)row["missingIncomingCalls"],
                                 (int)row["missingIncomingCalls"]);
                         }
                         else
                         {
-                            dt2["ServiceLevel"] = 100;
+                            resultRow["ServiceLevel"] = 100;
                         }
 
-                        ret.Tables[0].Rows.Add(dt2);
+                        ret.Tables[0].Rows.Add(resultRow);
                     }
                 }
                 if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
@@ -261,47 +261,47 @@ namespace Jallavik.Analytics.Statistics.Journal
                     // already exists as a data row when taken from Max.
                     for (var i = fromDay; i < maxCounter; i++)
                     {
-                        var dolrows = ret.Tables[0].Select("DayCounter=" + i);
-                        if (dolrows.Length == 0)
+                        var dayRows = ret.Tables[0].Select("DayCounter=" + i);
+                        if (dayRows.Length == 0)
                         {
 
-                            var dt2 = ret.Tables[0].NewRow();
-                            dt2["DayCounter"] = i;
+                            var resultRow = ret.Tables[0].NewRow();
+                            resultRow["DayCounter"] = i;
                             if (query != JounalSourceQuery.ManagementSummaryTimeCompare24h )
                             {
                                 if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                                 {
-                                    dt2["Date"] = fromDate.AddDays((((i-1) * 7)+kwDay)).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                                    resultRow["Date"] = fromDate.AddDays((((i-1) * 7)+kwDay)).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                                 }
                                 else
                                 {
-                                    dt2["Date"] = fromDate.AddDays(i - 1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                                    resultRow["Date"] = fromDate.AddDays(i - 1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                                 }
                             }
                             else
                             {
-                                dt2["Date"] = "";
+                                resultRow["Date"] = "";
                             }
 
-                            dt2["TotalCalls"] = 0;
-                            dt2["MissingCalls"] = 0;
-                            dt2["SuccessedCalls"] = 0;
-                            dt2["ServiceLevel"] = lastServicelLevel;
+                            resultRow["TotalCalls"] = 0;
+                            resultRow["MissingCalls"] = 0;
+                            resultRow["SuccessedCalls"] = 0;
+                            resultRow["ServiceLevel"] = lastServicelLevel;
                             // The insert position assumes that earlier counters already sit in
                             // order. Daily and weekly counters start at 1, so counter i goes to
                             // index i - 1; hours start at 0, so hour i goes to index i.
                             if (fromDay == 1)
                             {
-                                ret.Tables[0].Rows.InsertAt(dt2, i - 1);
+                                ret.Tables[0].Rows.InsertAt(resultRow, i - 1);
                             }
                             else
                             {
-                                ret.Tables[0].Rows.InsertAt(dt2, i);
+                                ret.Tables[0].Rows.InsertAt(resultRow, i);
                             }
                         }
-                        else if (dolrows.Length > 0)
+                        else if (dayRows.Length > 0)
                         {
-                            lastServicelLevel = (int)dolrows[0]["ServiceLevel"];
+                            lastServicelLevel = (int)dayRows[0]["ServiceLevel"];
                         }
                     }
                 }
@@ -324,14 +324,14 @@ namespace Jallavik.Analytics.Statistics.Journal
         private DateTime GetFirstDayOfYearsByKW(DateTime date, string language)
         {
             var firstDayOfWeek = ConfigurationManager.GetFirstDayOfWeek(new CultureInfo(language));
-            var kw = date;
+            var weekStart = date;
           
-            while (kw.DayOfWeek != firstDayOfWeek)
+            while (weekStart.DayOfWeek != firstDayOfWeek)
             {
-                kw = kw.AddDays(1);
+                weekStart = weekStart.AddDays(1);
             }
-            _log.Debug("The start of the new calandar week for date {0} is {1}", kw.ToLongDateString(), kw.AddDays(-7).ToLongDateString());
-            return kw.AddDays(-7);
+            _log.Debug("The start of the new calandar week for date {0} is {1}", weekStart.ToLongDateString(), weekStart.AddDays(-7).ToLongDateString());
+            return weekStart.AddDays(-7);
         }
 
         #region Descriptive

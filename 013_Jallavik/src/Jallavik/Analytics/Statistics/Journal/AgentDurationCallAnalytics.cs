@@ -119,14 +119,14 @@ namespace Jallavik.Analytics.Statistics.Journal
 	                if (isAnonymized)
 	                {
 		                var teamNames = command.GetTeamsInSelect();
-		                DataSet ret1 = GetDataSet();
-		                ret1.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
+		                DataSet teamDataSet = GetDataSet();
+		                teamDataSet.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
 					   
-		                foreach (DataRow row1 in ret.Tables[0].Rows)
+		                foreach (DataRow agentRow in ret.Tables[0].Rows)
 		                { 
 				               // alle Teams des betreffenden Users ermitteln, wobei diese nochmals gefiltert werden
 				               // und nur die berücksichtigt werden, die im select-scope angegeben sind
-				               string userName = row1["LineUserName"].ToString();
+				               string userName = agentRow["LineUserName"].ToString();
 				               foreach (string team in new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource()
 					                .GetTeamsOfUser(userName))
 				               {
@@ -134,45 +134,45 @@ namespace Jallavik.Analytics.Statistics.Journal
 					               // expected to be stored upper-case as well.
 					               if (!teamNames.Contains(team.ToUpper())) continue;
 
-					               var data1 = ret1.Tables[0].NewRow();
+					               var teamRow = teamDataSet.Tables[0].NewRow();
 					               // Quotes are doubled so a team name containing an apostrophe
 					               // still forms a valid DataTable filter expression.
-					               DataRow[] tmp = ret1.Tables[0].Select("Agent='" + team.Replace("'", "''") + "'");
+					               DataRow[] existingTeamRows = teamDataSet.Tables[0].Select("Agent='" + team.Replace("'", "''") + "'");
 
 					               // An existing team row is updated in place; a new one is
 					               // zero-initialized first so the integer additions below never
 					               // meet DBNull.
-					               if (tmp.Length > 0)
+					               if (existingTeamRows.Length > 0)
 					               {
-						               data1 = tmp[0];
+						               teamRow = existingTeamRows[0];
 					               }
 					               else
 					               {
-						               data1["Agent"] = team;
-						               data1["CallDurationTotalCount"] = 0;
-						               data1["CallDurationOutbound"] = 0;
-						               data1["CallDurationInbound"] = 0;
-										   data1["AvgDurationTotal"] = 0;
-										   data1["CallDurationInboundDirect"] = 0;
-										   data1["CallDurationInboundRedirect"] = 0;
+						               teamRow["Agent"] = team;
+						               teamRow["CallDurationTotalCount"] = 0;
+						               teamRow["CallDurationOutbound"] = 0;
+						               teamRow["CallDurationInbound"] = 0;
+										   teamRow["AvgDurationTotal"] = 0;
+										   teamRow["CallDurationInboundDirect"] = 0;
+										   teamRow["CallDurationInboundRedirect"] = 0;
 					               }
-					               data1["CallDurationTotalCount"] = (int)data1["CallDurationTotalCount"] + (int)row1["CallDurationTotalCount"];
-					               data1["CallDurationOutbound"] = (int)data1["CallDurationOutbound"] + (int)row1["CallDurationOutbound"];
-					               data1["CallDurationInbound"] = (int)data1["CallDurationInbound"] + (int)row1["CallDurationInbound"];
+					               teamRow["CallDurationTotalCount"] = (int)teamRow["CallDurationTotalCount"] + (int)agentRow["CallDurationTotalCount"];
+					               teamRow["CallDurationOutbound"] = (int)teamRow["CallDurationOutbound"] + (int)agentRow["CallDurationOutbound"];
+					               teamRow["CallDurationInbound"] = (int)teamRow["CallDurationInbound"] + (int)agentRow["CallDurationInbound"];
 					               // The per-agent averages are summed, so a team row carries the
 					               // shared average multiplied by the number of its agents.
-					               data1["AvgDurationTotal"] = (int)data1["AvgDurationTotal"] + (int)row1["AvgDurationTotal"];
-					               data1["CallDurationInboundDirect"] = (int)data1["CallDurationInboundDirect"] + (int)row1["CallDurationInboundDirect"];
-					               data1["CallDurationInboundRedirect"] = (int)data1["CallDurationInboundRedirect"] + (int)row1["CallDurationInboundRedirect"];
+					               teamRow["AvgDurationTotal"] = (int)teamRow["AvgDurationTotal"] + (int)agentRow["AvgDurationTotal"];
+					               teamRow["CallDurationInboundDirect"] = (int)teamRow["CallDurationInboundDirect"] + (int)agentRow["CallDurationInboundDirect"];
+					               teamRow["CallDurationInboundRedirect"] = (int)teamRow["CallDurationInboundRedirect"] + (int)agentRow["CallDurationInboundRedirect"];
 					               // Only a newly created row must be added; a row found by Select
 					               // already belongs to the table.
-					               if (tmp.Length == 0)
+					               if (existingTeamRows.Length == 0)
 					               {
-						               ret1.Tables[0].Rows.Add(data1);
+						               teamDataSet.Tables[0].Rows.Add(teamRow);
 					               }
 				               }
 		                }
-		                ret = ret1;
+		                ret = teamDataSet;
 	                }
 
                     // The result is rebuilt sorted by Agent; in anonymized mode team rows have no

@@ -91,13 +91,13 @@ namespace Jallavik.Analytics.Statistics.Journal
                         AnalyticsDataService.Culture = new DataService.Common().GetAvailableResourceCultureInfo(command.Language);
 
                         // add extra line for rest
-                        var data1 = ret.Tables[0].NewRow();
-                        data1["CallPartnerName"] = AnalyticsDataService.ID_OTHER;
+                        var otherRow = ret.Tables[0].NewRow();
+                        otherRow["CallPartnerName"] = AnalyticsDataService.ID_OTHER;
                         // The "others" row has no real line user, so a fixed placeholder fills the
                         // column.
-                        data1["LineUserName"] = "***";
-                        data1["CallCounter"] = totalCalls;
-                        ret.Tables[0].Rows.Add(data1);
+                        otherRow["LineUserName"] = "***";
+                        otherRow["CallCounter"] = totalCalls;
+                        ret.Tables[0].Rows.Add(otherRow);
                     }
 
                     return ret;
@@ -121,28 +121,28 @@ namespace Jallavik.Analytics.Statistics.Journal
 		                    // expected to be stored upper-case as well.
 		                    if (!teamNames.Contains(team.ToUpper())) continue;
 
-		                    var data = finalAgentTopCallerResult.Tables[0].NewRow();
+		                    var teamRow = finalAgentTopCallerResult.Tables[0].NewRow();
 		                    // Quotes are doubled so a team name containing an apostrophe still
 		                    // forms a valid DataTable filter expression.
-		                    DataRow[] tmp = finalAgentTopCallerResult.Tables[0].Select("CallPartnerName='" + team.Replace("'", "''") + "'");
+		                    DataRow[] existingTeamRows = finalAgentTopCallerResult.Tables[0].Select("CallPartnerName='" + team.Replace("'", "''") + "'");
 
 		                    // An existing team row is updated in place; a new one starts at zero
 		                    // so the addition never meets DBNull.
-		                    if (tmp.Length>0)
+		                    if (existingTeamRows.Length>0)
 		                    {
-			                    data = tmp[0];
+			                    teamRow = existingTeamRows[0];
 		                    }
 		                    else
 		                    {
-			                    data["CallPartnerName"] = team;
-			                    data["CallCounter"] = 0;
+			                    teamRow["CallPartnerName"] = team;
+			                    teamRow["CallCounter"] = 0;
 		                    }
-		                    data["CallCounter"] = (int)data["CallCounter"] + (int)row["callTotalCount"];
+		                    teamRow["CallCounter"] = (int)teamRow["CallCounter"] + (int)row["callTotalCount"];
 		                    // Only a newly created row must be added; a row found by Select
 		                    // already belongs to the table.
-		                    if (tmp.Length == 0)
+		                    if (existingTeamRows.Length == 0)
 		                    {
-			                    finalAgentTopCallerResult.Tables[0].Rows.Add(data);
+			                    finalAgentTopCallerResult.Tables[0].Rows.Add(teamRow);
 		                    }
 	                    }
                     }

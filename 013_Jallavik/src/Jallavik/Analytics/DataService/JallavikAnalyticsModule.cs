@@ -657,8 +657,8 @@ namespace Jallavik.Analytics.DataService {
                 break;
 
               case "[YESTERDAY]":
-                var yestertday = DateTime.Today.AddDays(-1);
-                startTime = new DateTime(yestertday.Year, yestertday.Month, yestertday.Day);
+                var yesterday = DateTime.Today.AddDays(-1);
+                startTime = new DateTime(yesterday.Year, yesterday.Month, yesterday.Day);
                 endTime = startTime.AddHours(23).AddMinutes(59).AddSeconds(59);
                 originalEndTime = endTime;
                 if (wheres[i].ToLower().IndexOf("comparedate") != -1) break;

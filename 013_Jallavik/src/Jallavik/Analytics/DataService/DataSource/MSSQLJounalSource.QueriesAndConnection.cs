@@ -27,24 +27,24 @@ namespace Jallavik.Analytics.DataService.DataSource
 
         private string AddWhereToSelect(string sqlSelect, string where)
         {
-            string[] mySql = sqlSelect.Split(new string[] { "union" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] selectParts = sqlSelect.Split(new string[] { "union" }, StringSplitOptions.RemoveEmptyEntries);
             sqlSelect = "";
-            for (int i = 0; i < mySql.Length; i++)
+            for (int i = 0; i < selectParts.Length; i++)
             {
-                SqlParser p = new SqlParser();
-                p.Parse(mySql[i]);
-                if (p.WhereClause.Length > 0)
+                SqlParser parser = new SqlParser();
+                parser.Parse(selectParts[i]);
+                if (parser.WhereClause.Length > 0)
                 {
-                    p.WhereClause = p.WhereClause + " and " + where;
+                    parser.WhereClause = parser.WhereClause + " and " + where;
                 }
                 else
                 {
-                    p.WhereClause = where;
+                    parser.WhereClause = where;
                 }
 
-                mySql[i] = p.ToText();
-                sqlSelect += p.ToText();
-                if (i + 1 < mySql.Length)
+                selectParts[i] = parser.ToText();
+                sqlSelect += parser.ToText();
+                if (i + 1 < selectParts.Length)
                 {
                     sqlSelect += " union ";
                 }

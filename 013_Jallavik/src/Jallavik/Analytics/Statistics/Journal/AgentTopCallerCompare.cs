@@ -46,7 +46,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             if (parseCompareDateVariables)
             {
                 var teamsofuser = teamOnlycommand.GetTeamsInSelect();
-                var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
+                var compareClause = GetCompareClause(compareStartDate, compareEndDate);
 
                 var outbound_query = "";
                 outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
@@ -64,7 +64,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     teamnames_inner = teamnames_inner.Substring(0, teamnames_inner.Length - 1) + "' ";
                 }
 
-                var comparerCommandTeam = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCaller]  where {comparestrig}{teamnames_inner}{outbound_query}");
+                var comparerCommandTeam = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCaller]  where {compareClause}{teamnames_inner}{outbound_query}");
                 if (command.Parameters.ContainsKey("scope"))
                 {
                     comparerCommandTeam.Parameters.Add("scope", command.Parameters["scope"]);
@@ -145,9 +145,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                     var outbound_query = "";
                     outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
-                    var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
+                    var compareClause = GetCompareClause(compareStartDate, compareEndDate);
 
-                    var comparerCommand = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerCompare]  where {comparestrig} AND LineUserName in ({member_logins}) {outbound_query}");
+                    var comparerCommand = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerCompare]  where {compareClause} AND LineUserName in ({member_logins}) {outbound_query}");
                     if (command.Parameters.ContainsKey("scope"))
                     {
                         comparerCommand.Parameters.Add("scope", command.Parameters["scope"]);

@@ -61,7 +61,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             if (parseCompareDateVariables)
             {
                 var teamsofuser = teamOnlycommand.GetTeamsInSelect();
-                var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
+                var compareClause = GetCompareClause(compareStartDate, compareEndDate);
 
                 var outbound_query = "";
                 // Only 0 or 1 produce a filter; otherwise both directions are counted.
@@ -82,7 +82,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 // The compare period reruns the same module through a built statement, so its
                 // results share the row layout matched below.
-                var comparerCommandTeam = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerDuration]  where {comparestrig}{teamnames_inner}{outbound_query}");
+                var comparerCommandTeam = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerDuration]  where {compareClause}{teamnames_inner}{outbound_query}");
                 if (command.Parameters.ContainsKey("scope"))
                 {
                     comparerCommandTeam.Parameters.Add("scope", command.Parameters["scope"]);
@@ -166,9 +166,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                     var outbound_query = "";
                     outbound_query = !outbound.HasValue ? "" : outbound == 0 ? " AND OUTBOUND = 0 " : (outbound.Value == 1) ? " AND OUTBOUND = 1 " : "";
 
-                    var comparestrig = GetCompareClause(compareStartDate, compareEndDate);
+                    var compareClause = GetCompareClause(compareStartDate, compareEndDate);
 
-                    var comparerCommand = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerByDurationCompare]  where {comparestrig} AND LineUserName in ({member_logins}) {outbound_query}");
+                    var comparerCommand = new JallavikAnalyticsCommand(Guid.NewGuid(), $"Select * from [AgentTopCallerByDurationCompare]  where {compareClause} AND LineUserName in ({member_logins}) {outbound_query}");
                     if (command.Parameters.ContainsKey("scope"))
                     {
                         comparerCommand.Parameters.Add("scope", command.Parameters["scope"]);

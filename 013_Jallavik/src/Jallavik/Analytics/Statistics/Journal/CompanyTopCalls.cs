@@ -72,13 +72,13 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 if (showGroups)
                 {
-                    DataSet teamSouceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyTop5InternalTeam);
+                    DataSet teamSourceDataSet = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyTop5InternalTeam);
                     var source = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource();
 
                     // first count all calls per CTI-User and Source Company (Source Company is the company of the calling user)!
                     // after counting all CTI-User Call counters per source company we have to find the teams of the CTI-User
 
-                    foreach (DataRow teamRow in teamSouceDataSet.Tables[0].Rows)
+                    foreach (DataRow teamRow in teamSourceDataSet.Tables[0].Rows)
                     {
                         string userName = teamRow["CTIServerUserName"].ToString();
 

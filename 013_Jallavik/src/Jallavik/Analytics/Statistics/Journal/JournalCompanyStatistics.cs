@@ -70,11 +70,11 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 var resultDS = GetDataSet();
 
-                var rowSort = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyCountCallStatistic); // SQL Statement: 'SP_CUST_JOURNAL_GetCompanyCountCallStatistics'
+                var journalDatas = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyCountCallStatistic); // SQL Statement: 'SP_CUST_JOURNAL_GetCompanyCountCallStatistics'
                 // The sort column is given as "company" while the source column may differ in
                 // case; DataTable filter and sort expressions match column names
                 // case-insensitively, so this still sorts by company.
-                var rows = rowSort.Tables[0].Select("", "company asc");
+                var rows = journalDatas.Tables[0].Select("", "company asc");
                 foreach (var row in rows)
                 {
                     var newRow = resultDS.Tables[0].NewRow();
@@ -289,8 +289,8 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 var resultDS = GetDataSet();
 
-                var rowSort = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyDurationCallStatistic); // SQL Statement: 'SP_CUST_JOURNAL_GetCompanyCallDurationStatistics'
-                var rows = rowSort.Tables[0].Select("", "company asc");
+                var journalDatas = GetDatasFromJournalDatasource(user, command, JounalSourceQuery.CompanyDurationCallStatistic); // SQL Statement: 'SP_CUST_JOURNAL_GetCompanyCallDurationStatistics'
+                var rows = journalDatas.Tables[0].Select("", "company asc");
                 foreach (var row in rows)
                 {
                     var newRow = resultDS.Tables[0].NewRow();

@@ -79,14 +79,14 @@ namespace Jallavik.Analytics.Server
                         }                        
                 }
 
-                IPEndPoint ep = new IPEndPoint(ipRemoteAdr, portNumber);
-                var s = new Socket(ep.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+                IPEndPoint endPoint = new IPEndPoint(ipRemoteAdr, portNumber);
+                var socket = new Socket(endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
                 // A refused or failed connection only means the port is free on this address, so
                 // the exception is logged at debug level and not rethrown.
                 try
                 {
-                    s.Connect(ep);
+                    socket.Connect(endPoint);
                 }
                 catch (SocketException exp)
                 {
@@ -96,20 +96,20 @@ namespace Jallavik.Analytics.Server
                     }
                 }
 
-                bSuccess = s.Connected;
+                bSuccess = socket.Connected;
 
                 try
                 {
-                    if (s.Connected)
+                    if (socket.Connected)
                     {
-                        s.Shutdown(SocketShutdown.Both);
-                        s.Close();
+                        socket.Shutdown(SocketShutdown.Both);
+                        socket.Close();
                         bSuccess = true;
                     }
 
                     // The socket is disposed whether or not it connected, so each probe releases
                     // its handle.
-                    s.Dispose();
+                    socket.Dispose();
                 }
                 catch (SocketException exp)
                 {

@@ -160,74 +160,72 @@ namespace Jallavik.Analytics.Structures.XMLA
         /// </summary>
         public void Fill(XElement element)
         {
-            foreach (var e in element.Descendants())
+            foreach (var descendant in element.Descendants())
             {
-                XElement xe = e;
-                if (xe.Name.LocalName == "PropertyList")
+                if (descendant.Name.LocalName == "PropertyList")
                 {
-                    foreach (var xn in xe.Elements())
+                    foreach (var property in descendant.Elements())
                     {
-                        XElement xp = xn;
 
-                        switch (xp.Name.LocalName)
+                        switch (property.Name.LocalName)
                         {
                             case "AxisFormat":
                                 AxisFormatTypes paxisformat;
-                                if (Enum.TryParse(xp.Value, true, out paxisformat))
+                                if (Enum.TryParse(property.Value, true, out paxisformat))
                                     this.AxisFormat = paxisformat;
                                 break;
                             case "Catalog":
-                                this.Catalog = xp.Value;
+                                this.Catalog = property.Value;
                                 break;
                             case "BeginRange":
-                                this.BeginRange = Convert.ToInt32(xp.Value);
+                                this.BeginRange = Convert.ToInt32(property.Value);
                                 break;
                             case "Content":
                                 ContentTypes pContent;
-                                if (Enum.TryParse(xp.Value, true, out pContent))
+                                if (Enum.TryParse(property.Value, true, out pContent))
                                     this.Content = pContent;
                                 break;
                             case "Cube":
-                                this.Cube = xp.Value;
+                                this.Cube = property.Value;
                                 break;
                             case "DataSourceInfo":
-                                this.DataSourceInfo = xp.Value;
+                                this.DataSourceInfo = property.Value;
                                 break;
                             case "EndRange":
-                                this.EndRange = Convert.ToInt32(xp.Value);
+                                this.EndRange = Convert.ToInt32(property.Value);
                                 break;
                             case "Format":
                                 FormatTypes pFormat;
-                                if (Enum.TryParse(xp.Value, true, out pFormat))
+                                if (Enum.TryParse(property.Value, true, out pFormat))
                                     this.Format = pFormat;
                                 break;
                             case "LocaleIdentifier":
-                                this.LocaleIdentifier = Convert.ToInt32(xp.Value);
+                                this.LocaleIdentifier = Convert.ToInt32(property.Value);
                                 break;
                             case "MDXSupport":
                                 MDXSupportTypes pMDXSupport;
-                                if (Enum.TryParse(xp.Value, true, out pMDXSupport))
+                                if (Enum.TryParse(property.Value, true, out pMDXSupport))
                                     this.MDXSupport = pMDXSupport;
                                 break;
                             case "Password":
-                                this.Password = xp.Value;
+                                this.Password = property.Value;
                                 break;
                             case "ProviderName":
-                                this.ProviderName = xp.Value;
+                                this.ProviderName = property.Value;
                                 break;
                             case "ProviderVersion":
-                                this.ProviderVersion = xp.Value;
+                                this.ProviderVersion = property.Value;
                                 break;
                             case "StateSupport":
                                 StateSupportTypes pStateSupport;
-                                if (Enum.TryParse(xp.Value, true, out pStateSupport))
+                                if (Enum.TryParse(property.Value, true, out pStateSupport))
                                     this.StateSupport = pStateSupport;
                                 break;
                             case "Timeout":
-                                this.Timeout = Convert.ToInt32(xp.Value);
+                                this.Timeout = Convert.ToInt32(property.Value);
                                 break;
                             case "UserName":
-                                this.UserName = xp.Value;
+                                this.UserName = property.Value;
                                 break;
                         }
                     }

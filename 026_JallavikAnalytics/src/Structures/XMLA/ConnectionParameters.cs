@@ -112,14 +112,14 @@ namespace Jallavik.Analytics.Structures.XMLA
 											if (key.Equals("INTEGRATEDSECURITY") || key.Equals("INTEGRATED SECURITY")
 												|| key.Equals("INTEGRATEDAUTHENTICATION") || key.Equals("INTEGRATED AUTHENTICATION"))
 											{
-												Boolean ia = true;
+												Boolean integratedAuthentication = true;
 												// SSPI or yes turn integrated authentication on;
 												// no and other unparseable values turn it off.
-												if (!Boolean.TryParse(val, out ia))
+												if (!Boolean.TryParse(val, out integratedAuthentication))
 												{
-													ia = val.Equals("SSPI", StringComparison.OrdinalIgnoreCase) || val.Equals("yes", StringComparison.OrdinalIgnoreCase);
+													integratedAuthentication = val.Equals("SSPI", StringComparison.OrdinalIgnoreCase) || val.Equals("yes", StringComparison.OrdinalIgnoreCase);
 												}
-												_endpoint.IntegratedAuthentication = ia;
+												_endpoint.IntegratedAuthentication = integratedAuthentication;
 											}
 											else
 												if (key.Equals("INITIAL CATALOG") || key.Equals("CATALOG") || key.Equals("CUBE"))

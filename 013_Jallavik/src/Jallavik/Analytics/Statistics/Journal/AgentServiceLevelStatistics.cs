@@ -63,39 +63,39 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 foreach (DataRow row in dataset.Tables[0].Rows)
                 {
-                    DataRow r = result.Tables[0].NewRow();
+                    DataRow resultRow = result.Tables[0].NewRow();
 
                     UcServerUser foundUser = members.FirstOrDefault(u => u.UserName.ToUpper().Equals(row["LineUserName"].ToString().ToUpper()));
 
                     if (foundUser != null)
                     {
-                        r["Agent"] = foundUser.DisplayName;
+                        resultRow["Agent"] = foundUser.DisplayName;
                     }
                     else
                     {
-                        r["Agent"] = row["agent"];
+                        resultRow["Agent"] = row["agent"];
                     }
-                    r["LineUserName"] = row["LineUserName"];
-                    r["CallTotalCount"] = row["callTotalCount"];
-                    r["CallTotalSuccess"] = (int)row["outboundCallsSuccess"] + (int)row["inboundCallsSuccess"];
-                    r["CallTotalMissing"] = (int)row["outboundCallsMissing"] + (int)row["inboundCallsMissing"];
+                    resultRow["LineUserName"] = row["LineUserName"];
+                    resultRow["CallTotalCount"] = row["callTotalCount"];
+                    resultRow["CallTotalSuccess"] = (int)row["outboundCallsSuccess"] + (int)row["inboundCallsSuccess"];
+                    resultRow["CallTotalMissing"] = (int)row["outboundCallsMissing"] + (int)row["inboundCallsMissing"];
 
-                    if (((int)r["CallTotalSuccess"]) + ((int)r["CallTotalMissing"]) > 0)
+                    if (((int)resultRow["CallTotalSuccess"]) + ((int)resultRow["CallTotalMissing"]) > 0)
                     {
-                        r["ServiceLevel"] = new CalculationService().CalculateServiceLevel(((int)r["CallTotalSuccess"]) +
-                                                                                           ((int)r["CallTotalMissing"]),
-                                                                                           (int)r["CallTotalMissing"]);
-                        r["ServiceLevel2"] = 100 - (int)r["ServiceLevel"];
+                        resultRow["ServiceLevel"] = new CalculationService().CalculateServiceLevel(((int)resultRow["CallTotalSuccess"]) +
+                                                                                           ((int)resultRow["CallTotalMissing"]),
+                                                                                           (int)resultRow["CallTotalMissing"]);
+                        resultRow["ServiceLevel2"] = 100 - (int)resultRow["ServiceLevel"];
                     }
                     else
                     {
-                        r["ServiceLevel"] = 100;
-                        r["ServiceLevel2"] = 0;
+                        resultRow["ServiceLevel"] = 100;
+                        resultRow["ServiceLevel2"] = 0;
                     }
 
 
-                    if (((int)r["CallTotalSuccess"]) > 0 || ((int)r["CallTotalMissing"]) > 0)
-                        result.Tables[0].Rows.Add(r);
+                    if (((int)resultRow["CallTotalSuccess"]) > 0 || ((int)resultRow["CallTotalMissing"]) > 0)
+                        result.Tables[0].Rows.Add(resultRow);
                 }
 
                 if (dataIsAnonymized)
@@ -106,9 +106,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                     DataSet filteredResult = this.GetDataSet();
                     filteredResult.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
 
-                    foreach (DataRow r in result.Tables[0].Rows)
+                    foreach (DataRow agentRow in result.Tables[0].Rows)
                     {
-                        string agent = r["LineUserName"].ToString();
+                        string agent = agentRow["LineUserName"].ToString();
                         var teams = new JallavikAnalyticsDatasourceManager().GetUserGroupDataSource().GetTeamsOfUser(agent);
 
                         foreach (string team in teams)
@@ -130,9 +130,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                                     row["CallTotalMissing"] = 0;
                                 }
 
-                                row["CallTotalCount"] = (int)row["CallTotalCount"] + (int)r["CallTotalCount"];
-                                row["CallTotalSuccess"] = (int)row["CallTotalSuccess"] + (int)r["CallTotalSuccess"];
-                                row["CallTotalMissing"] = (int)row["CallTotalMissing"] + (int)r["CallTotalMissing"];
+                                row["CallTotalCount"] = (int)row["CallTotalCount"] + (int)agentRow["CallTotalCount"];
+                                row["CallTotalSuccess"] = (int)row["CallTotalSuccess"] + (int)agentRow["CallTotalSuccess"];
+                                row["CallTotalMissing"] = (int)row["CallTotalMissing"] + (int)agentRow["CallTotalMissing"];
 
                                 if (((int)row["CallTotalSuccess"]) + ((int)row["CallTotalMissing"]) > 0)
                                 {
@@ -162,28 +162,28 @@ namespace Jallavik.Analytics.Statistics.Journal
                 sortedDataSet.Tables[0].Columns.Add(new DataColumn("LineUserName", typeof(string)));
                 foreach (DataRow sortedRow in sortedRows)
                 {
-                    DataRow r = sortedDataSet.Tables[0].NewRow();
-                    r["Agent"] = sortedRow["Agent"];
+                    DataRow outputRow = sortedDataSet.Tables[0].NewRow();
+                    outputRow["Agent"] = sortedRow["Agent"];
 
                     string lineUserName = sortedRow["LineUserName"].ToString().ToUpper();
                     var foundUser = members.FirstOrDefault(u => u.UserName.ToUpper().Equals(lineUserName));
 
                     if (foundUser != null)
                     {
-                        r["LineUserName"] = foundUser.sip;
-                        r["Agent"] = foundUser.DisplayName;
+                        outputRow["LineUserName"] = foundUser.sip;
+                        outputRow["Agent"] = foundUser.DisplayName;
                     }
                     else
                     {
-                        r["LineUserName"] = sortedRow["LineUserName"];
+                        outputRow["LineUserName"] = sortedRow["LineUserName"];
                     }
-                    r["CallTotalCount"] = sortedRow["CallTotalCount"];
-                    r["CallTotalSuccess"] = sortedRow["CallTotalSuccess"];
-                    r["CallTotalMissing"] = sortedRow["CallTotalMissing"];
+                    outputRow["CallTotalCount"] = sortedRow["CallTotalCount"];
+                    outputRow["CallTotalSuccess"] = sortedRow["CallTotalSuccess"];
+                    outputRow["CallTotalMissing"] = sortedRow["CallTotalMissing"];
 
-                    r["ServiceLevel"] = sortedRow["ServiceLevel"];
-                    r["ServiceLevel2"] = sortedRow["ServiceLevel2"];
-                    sortedDataSet.Tables[0].Rows.Add(r);
+                    outputRow["ServiceLevel"] = sortedRow["ServiceLevel"];
+                    outputRow["ServiceLevel2"] = sortedRow["ServiceLevel2"];
+                    sortedDataSet.Tables[0].Rows.Add(outputRow);
                 }
 
                 return sortedDataSet;

@@ -219,8 +219,7 @@ namespace DrabeRa.RSS
                     if (!fullImagePath.StartsWith(rssBasePath, StringComparison.OrdinalIgnoreCase))
                         return null;
 
-                    byte[] image = System.IO.File.ReadAllBytes(fullImagePath);
-                    return image;
+                    return System.IO.File.ReadAllBytes(fullImagePath);
 
                 }
             }

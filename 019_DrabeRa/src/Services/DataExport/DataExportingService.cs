@@ -478,8 +478,7 @@ namespace DrabeRa.Services.DataExport
 
         private ZipFile CreateZipArchiv(string fileName)
         {
-            var zipFile = new ZipFile(fileName);
-            return zipFile;
+            return new ZipFile(fileName);
         }
 
         #endregion

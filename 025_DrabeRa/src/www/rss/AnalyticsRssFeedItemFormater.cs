@@ -93,8 +93,7 @@ namespace DrabeRa.www.rss
 
         internal override string GetFeedDecription(string query)
         {
-            string description = string.Format("ProCall Analytics Kennzahlen ({0}, Team: {1}) => ", GetTime(query), GetTeams(query));
-            return description;
+            return string.Format("ProCall Analytics Kennzahlen ({0}, Team: {1}) => ", GetTime(query), GetTeams(query));
         }
 
         internal override bool Parse(string query, string xmlaResponse)

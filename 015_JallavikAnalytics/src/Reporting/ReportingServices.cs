@@ -120,8 +120,7 @@ namespace Jallavik.Analytics.Reporting
     public string GetCompanyLogoBase64(string language)
     {
       byte[] companyLogoArray = GetCompanyLogo(language);
-      string base64 = "data:image/png;base64," + Convert.ToBase64String(companyLogoArray);
-      return base64;
+      return "data:image/png;base64," + Convert.ToBase64String(companyLogoArray);
     }
 
     public byte[] GetCompanyLogo(string language)
@@ -744,8 +743,7 @@ namespace Jallavik.Analytics.Reporting
     }
     private string AddPageBreak(string html)
     {
-      string res = html + "<div class=\"pageBreak_class\"></div>";
-      return res;
+      return html + "<div class=\"pageBreak_class\"></div>";
     }
     private string CreateReportMainContent(string xml, string reportLanguage, string logobase64)
     {

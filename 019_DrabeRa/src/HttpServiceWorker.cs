@@ -208,11 +208,11 @@ namespace DrabeRa
 
             if (File.Exists(targetHelpDir + "\\" + "AnalyticsHelp.ver"))
             {
-                string hlver = File.ReadAllText(targetHelpDir + "\\" + "AnalyticsHelp.ver");
-                DateTime fdt = File.GetCreationTime(targetHelpDir + "\\" + "ANALYTICS_HELP.zip");
-                string fhlver = fdt.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n";
+                string installedHelpVersion = File.ReadAllText(targetHelpDir + "\\" + "AnalyticsHelp.ver");
+                DateTime archiveCreationTime = File.GetCreationTime(targetHelpDir + "\\" + "ANALYTICS_HELP.zip");
+                string archiveHelpVersion = archiveCreationTime.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n";
 
-                if (hlver != fhlver)
+                if (installedHelpVersion != archiveHelpVersion)
                     return false;
             }
             else
@@ -284,9 +284,9 @@ namespace DrabeRa
                         zip.Dispose();
 
                         // create a file with the creation date who can prove if all help files are unziped
-                        DateTime fdt = File.GetCreationTime(filePath);
+                        DateTime archiveCreationTime = File.GetCreationTime(filePath);
                         System.IO.StreamWriter sw = System.IO.File.CreateText(targetPath + "\\" + "AnalyticsHelp.ver");
-                        sw.WriteLine(fdt.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture));
+                        sw.WriteLine(archiveCreationTime.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture));
                         sw.Close();
 
 

@@ -190,13 +190,13 @@ namespace MelmeDex
 			// Windows computes an AverageTimer32 as the change in its sum divided by the change in
 			// its AverageBase count, so each request must add to both. For example, requests of
 			// 100 and 300 ticks add 400 to the timer and 2 to the base, which shows as 200 ticks.
-			using (var p_ArWs = new PerformanceCounter(_counterCategory, AnalyticsPerformanceIndicator.AvgXmlaRequestProcessWebServer, false))
-			using (var p_ArbWs = new PerformanceCounter(_counterCategory, AnalyticsPerformanceIndicator.AvgXmlaRequestProcessBaseWebServer, false))
+			using (var averageCounter = new PerformanceCounter(_counterCategory, AnalyticsPerformanceIndicator.AvgXmlaRequestProcessWebServer, false))
+			using (var averageBaseCounter = new PerformanceCounter(_counterCategory, AnalyticsPerformanceIndicator.AvgXmlaRequestProcessBaseWebServer, false))
 			{
-				p_ArWs.IncrementBy(ticks);
-				p_ArbWs.Increment();
-				p_ArWs.Close();
-				p_ArbWs.Close();
+				averageCounter.IncrementBy(ticks);
+				averageBaseCounter.Increment();
+				averageCounter.Close();
+				averageBaseCounter.Close();
 			}
 			return true;
 		}

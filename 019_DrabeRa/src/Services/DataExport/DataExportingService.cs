@@ -438,16 +438,16 @@ namespace DrabeRa.Services.DataExport
 
         private System.Collections.Generic.List<ExportingChart> ParseChartList(XDocument xdoc)
         {
-            System.Collections.Generic.List<ExportingChart> esList = new System.Collections.Generic.List<ExportingChart>();
-            foreach (var es in xdoc.Descendants("EXPORT")
+            System.Collections.Generic.List<ExportingChart> chartList = new System.Collections.Generic.List<ExportingChart>();
+            foreach (var chartElement in xdoc.Descendants("EXPORT")
                 .Descendants("DATAS")
                 .Descendants("CHARTS")
                 .Descendants("CHART").ToList())
             {
-                esList.Add(new ExportingChart(es));
+                chartList.Add(new ExportingChart(chartElement));
             }
 
-            return esList;
+            return chartList;
         }
 
         /// <summary>

@@ -568,8 +568,8 @@ namespace DrabeRa.Services.Reporting
                                 new AnalyticsDataServiceAccess().ResolveTimeVariable(value.ToUpper(), _language, out fromDate,
                                     out toDate))
                             {
-                                var dif = new System.Globalization.CultureInfo(_language);
-                                System.Globalization.DateTimeFormatInfo formatInfo = dif.DateTimeFormat;
+                                var culture = new System.Globalization.CultureInfo(_language);
+                                System.Globalization.DateTimeFormatInfo formatInfo = culture.DateTimeFormat;
                                 string shortPattern = formatInfo.ShortDatePattern;
 
                                 var newValue = fromDate.ToString(shortPattern);

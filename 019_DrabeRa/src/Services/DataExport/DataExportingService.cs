@@ -344,9 +344,9 @@ namespace DrabeRa.Services.DataExport
                             }
                         }
 
-                        var tackSchedulerSrv = new TaskSchedulerService(_path);
+                        var taskSchedulerService = new TaskSchedulerService(_path);
 
-                        tackSchedulerSrv.JobExecutionComplete(_pathExportTemp, fileName, timespan);
+                        taskSchedulerService.JobExecutionComplete(_pathExportTemp, fileName, timespan);
                     }
 
                     return fileName;

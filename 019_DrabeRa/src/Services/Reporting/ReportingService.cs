@@ -420,9 +420,9 @@ namespace DrabeRa.Services.Reporting
                         }
                     }
 
-                    var tackSchedulerSrv = new TaskSchedulerService(_path);
+                    var taskSchedulerService = new TaskSchedulerService(_path);
 
-                    tackSchedulerSrv.JobExecutionComplete(_reportTempPath, fileName, timespan);
+                    taskSchedulerService.JobExecutionComplete(_reportTempPath, fileName, timespan);
                 }
             }
             catch (EndpointNotFoundException)

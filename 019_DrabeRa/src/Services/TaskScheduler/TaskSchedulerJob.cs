@@ -528,9 +528,9 @@ namespace DrabeRa.Services.TaskScheduler
 
                 var phantomJsPort = NetworkTools.ScanForFreePort("localhost", webClientServiceStartPort, webClientServiceStartPort + 255);
 
-                bool useHtts = !String.IsNullOrEmpty(ConfigurationManager.GetCertificate());
+                bool useHttps = !String.IsNullOrEmpty(ConfigurationManager.GetCertificate());
 
-                _log.Info("Use Port {0} for the PhantomJS Webserver. UseHttps:", phantomJsPort, useHtts);
+                _log.Info("Use Port {0} for the PhantomJS Webserver. UseHttps:", phantomJsPort, useHttps);
 
                 string phantomJsPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "phantomjs.exe");
 
@@ -549,7 +549,7 @@ namespace DrabeRa.Services.TaskScheduler
                 jsPhantomProcessStartInfo.FileName = phantomJsPath;
                 jsPhantomProcessStartInfo.Arguments = "\"" + phantomJavaScriptPath + "\" " + phantomJsPort.ToString();
 
-                if (useHtts)
+                if (useHttps)
                 {
                     jsPhantomProcessStartInfo.Arguments = "--ignore-ssl-errors=true \"" + phantomJavaScriptPath + "\" " + phantomJsPort.ToString();
                 }
@@ -1141,9 +1141,9 @@ namespace DrabeRa.Services.TaskScheduler
 
                 if (IsValid())
                 {
-                    var doc3 = XDocument.Parse(_xml);
+                    var jobDocument = XDocument.Parse(_xml);
 
-                    var jobElement = doc3.Descendants("CONFIG").Descendants("JOB").FirstOrDefault();
+                    var jobElement = jobDocument.Descendants("CONFIG").Descendants("JOB").FirstOrDefault();
 
                     if (jobElement != null)
                     {
@@ -1194,11 +1194,11 @@ namespace DrabeRa.Services.TaskScheduler
 
                         _log.Debug("_authentification info found.");
 
-                        _localStorageDatas = GetElementValue(doc3.Descendants("CONFIG").Descendants("JOB").Descendants("LOCAL_STORAGE").FirstOrDefault());
+                        _localStorageDatas = GetElementValue(jobDocument.Descendants("CONFIG").Descendants("JOB").Descendants("LOCAL_STORAGE").FirstOrDefault());
 
                         _log.Trace("_localStorageDatas:{0}", new LogSecurity().LogXml(_localStorageDatas));
 
-                        var jobHandlerElement = doc3.Descendants("CONFIG").Descendants("JOB").Descendants("JOBACTION").FirstOrDefault();
+                        var jobHandlerElement = jobDocument.Descendants("CONFIG").Descendants("JOB").Descendants("JOBACTION").FirstOrDefault();
 
                         if (jobHandlerElement != null)
                         {
@@ -1215,7 +1215,7 @@ namespace DrabeRa.Services.TaskScheduler
                             return false;
                         }
 
-                        var scheduleElement = doc3.Descendants("CONFIG").Descendants("JOB").Descendants("EXECUTION").FirstOrDefault();
+                        var scheduleElement = jobDocument.Descendants("CONFIG").Descendants("JOB").Descendants("EXECUTION").FirstOrDefault();
 
                         if (scheduleElement != null)
                         {

@@ -441,9 +441,9 @@ namespace DrabeRa.Services.TaskScheduler
                     var rows = _dsJobStartInformation.Tables["JobRunningInfo"].Select("JobId='" + jobId.Replace("'", "''") + "'");
                     if (rows.Length > 0)
                     {
-                        var t = (DateTime)rows[0]["LastRun"];
-                        var s = (int)rows[0]["JobRunningState"];
-                        if (t != lastRunning || (int)state != s)
+                        var storedLastRun = (DateTime)rows[0]["LastRun"];
+                        var storedState = (int)rows[0]["JobRunningState"];
+                        if (storedLastRun != lastRunning || (int)state != storedState)
                         {
                             rows[0]["LastRun"] = lastRunning;
                             rows[0]["JobRunningState"] = (int)state;
@@ -508,40 +508,40 @@ namespace DrabeRa.Services.TaskScheduler
         /// </summary>
         private static void ReadJobStartingInformations()
         {
-            string s1 = Path.Combine(_pathJobsRoot, "JobRunningInfo.xml");
-            if (File.Exists(s1))
+            string runningInfoFile = Path.Combine(_pathJobsRoot, "JobRunningInfo.xml");
+            if (File.Exists(runningInfoFile))
             {
                 try
                 {
-                    _log.Debug("{0} exists, will read now.",s1);                                    
+                    _log.Debug("{0} exists, will read now.",runningInfoFile);                                    
                     _log.Debug("Create a new JobRunningInfo dataset _dsJobStartInformation");
-                    DataTable t = new DataTable("JobRunningInfo");
-                    t.Columns.Add("JobId");
-                    t.Columns.Add("LastRun", typeof(DateTime));
-                    t.Columns.Add("JobRunningState", typeof(int));
-                    t.Columns.Add("ErrorCount", typeof(int));
+                    DataTable runningInfoTable = new DataTable("JobRunningInfo");
+                    runningInfoTable.Columns.Add("JobId");
+                    runningInfoTable.Columns.Add("LastRun", typeof(DateTime));
+                    runningInfoTable.Columns.Add("JobRunningState", typeof(int));
+                    runningInfoTable.Columns.Add("ErrorCount", typeof(int));
                     _dsJobStartInformation = new DataSet();
-                    _dsJobStartInformation.Tables.Add(t);
+                    _dsJobStartInformation.Tables.Add(runningInfoTable);
 
-                    _log.Debug("Read Datas of {0} into dataset _dsJobStartInformation",s1);
-                    _dsJobStartInformation.ReadXml(s1);
-                    _log.Debug("Datas of {0} successfully read",s1);
+                    _log.Debug("Read Datas of {0} into dataset _dsJobStartInformation",runningInfoFile);
+                    _dsJobStartInformation.ReadXml(runningInfoFile);
+                    _log.Debug("Datas of {0} successfully read",runningInfoFile);
                 }
 
                 catch (Exception e)
                 {                                        
-                    _log.Error("Can´t read the jobRunnigInformation file"+s1, e);
+                    _log.Error("Can´t read the jobRunnigInformation file"+runningInfoFile, e);
                     _dsJobStartInformation = null;
-                    _log.Debug("Rename corrupt file '{0}' to {1}...",s1, s1+"_");
-                    File.Copy(s1, s1 + "_", true);
-                    _log.Debug("Delete '{0}' , it will create new later...", s1);
+                    _log.Debug("Rename corrupt file '{0}' to {1}...",runningInfoFile, runningInfoFile+"_");
+                    File.Copy(runningInfoFile, runningInfoFile + "_", true);
+                    _log.Debug("Delete '{0}' , it will create new later...", runningInfoFile);
                     try
                     {
-                        File.Delete(s1);
+                        File.Delete(runningInfoFile);
                     }
                     catch(Exception ex)
                     {
-                        _log.Error("Can´t delete file " + s1, ex);
+                        _log.Error("Can´t delete file " + runningInfoFile, ex);
                     }
                 }
             }
@@ -557,11 +557,11 @@ namespace DrabeRa.Services.TaskScheduler
                 _dsJobStartInformation.Tables.Add(dt);
 
                 // initialise all jobs:                
-                foreach (KeyValuePair<string, ITaskSchedulerJob> t in _taskJobList)
+                foreach (KeyValuePair<string, ITaskSchedulerJob> jobEntry in _taskJobList)
                 {
                     DataRow dr;
                     dr = _dsJobStartInformation.Tables["JobRunningInfo"].NewRow();
-                    dr["JobId"] = t.Value.GetJobId();
+                    dr["JobId"] = jobEntry.Value.GetJobId();
                     dr["LastRun"] = DateTime.MinValue;
                     dr["JobRunningState"] = (int)eJobRunningState.Ready;
                     dr["ErrorCount"] = 0;
@@ -586,7 +586,7 @@ namespace DrabeRa.Services.TaskScheduler
                 }
             }
 
-            _log.Trace("file {0}, contains {1} ", s1,new LogSecurity().LogXml(_dsJobStartInformation.GetXml()));
+            _log.Trace("file {0}, contains {1} ", runningInfoFile,new LogSecurity().LogXml(_dsJobStartInformation.GetXml()));
         }
         
         public static void StopJobScheduler()

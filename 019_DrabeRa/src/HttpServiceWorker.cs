@@ -1361,11 +1361,11 @@ namespace DrabeRa
                             string language = "en";
                             if (browserLanguages.Length > 0)
                             {
-                                var l1 = browserLanguages[0].Split(',');
-                                if (l1.Length > 0)
+                                var acceptedLanguages = browserLanguages[0].Split(',');
+                                if (acceptedLanguages.Length > 0)
                                 {
-                                    if (l1[0].Length > 1)
-                                        language = l1[0].Substring(0, 2).ToLower();
+                                    if (acceptedLanguages[0].Length > 1)
+                                        language = acceptedLanguages[0].Substring(0, 2).ToLower();
 
                                 }
                             }
@@ -1473,11 +1473,11 @@ namespace DrabeRa
                     var language = "en";
                     if (browserLanguages.Length > 0)
                     {
-                        var l1 = browserLanguages[0].Split(',');
-                        if (l1.Length > 0)
+                        var acceptedLanguages = browserLanguages[0].Split(',');
+                        if (acceptedLanguages.Length > 0)
                         {
-                            if (l1[0].Length > 1)
-                                language = l1[0].Substring(0, 2).ToLower();
+                            if (acceptedLanguages[0].Length > 1)
+                                language = acceptedLanguages[0].Substring(0, 2).ToLower();
 
                         }
                     }
@@ -1906,11 +1906,11 @@ namespace DrabeRa
                     var language = "en";
                     if (browserLanguages.Length > 0)
                     {
-                        var l1 = browserLanguages[0].Split(',');
-                        if (l1.Length > 0)
+                        var acceptedLanguages = browserLanguages[0].Split(',');
+                        if (acceptedLanguages.Length > 0)
                         {
-                            if (l1[0].Length > 1)
-                                language = l1[0].Substring(0, 2).ToLower();
+                            if (acceptedLanguages[0].Length > 1)
+                                language = acceptedLanguages[0].Substring(0, 2).ToLower();
 
                         }
                     }
@@ -2388,11 +2388,11 @@ namespace DrabeRa
             string language = "en";
             if (browserLanguages.Length > 0)
             {
-                var l1 = browserLanguages[0].Split(',');
-                if (l1.Length > 0)
+                var acceptedLanguages = browserLanguages[0].Split(',');
+                if (acceptedLanguages.Length > 0)
                 {
-                    if (l1[0].Length > 1)
-                        language = l1[0].Substring(0, 2).ToLower();
+                    if (acceptedLanguages[0].Length > 1)
+                        language = acceptedLanguages[0].Substring(0, 2).ToLower();
 
                 }
             }

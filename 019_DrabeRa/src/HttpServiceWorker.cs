@@ -709,11 +709,11 @@ namespace DrabeRa
                 try
                 {
                     
-                    var via = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true).FirstOrDefault() as AssemblyFileVersionAttribute;
-                    var cpa = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), true).FirstOrDefault() as AssemblyCopyrightAttribute;
+                    var fileVersionAttribute = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyFileVersionAttribute), true).FirstOrDefault() as AssemblyFileVersionAttribute;
+                    var copyrightAttribute = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), true).FirstOrDefault() as AssemblyCopyrightAttribute;
 
-                    version = via.Version;
-                    copyright = cpa.Copyright.Replace("(C)", "&#169;").Replace("Copyright", "");
+                    version = fileVersionAttribute.Version;
+                    copyright = copyrightAttribute.Copyright.Replace("(C)", "&#169;").Replace("Copyright", "");
                 }
                 catch
                 { }
@@ -1411,9 +1411,9 @@ namespace DrabeRa
                     {
                         if (PerformanceCounterBase.IsInitialized != false)
                         {
-                            var pd = new PerformanceDiagnostics();
+                            var performanceDiagnostics = new PerformanceDiagnostics();
                             if (PerformanceCounterBase.IsInitialized == true)
-                                pd.SetAvgXmlaRequestTimeFromWebServer(stopWatch.ElapsedTicks);
+                                performanceDiagnostics.SetAvgXmlaRequestTimeFromWebServer(stopWatch.ElapsedTicks);
 
                         }
                     }

@@ -543,9 +543,9 @@ namespace Jallavik.Analytics.Reporting
               string chartList = "";
               if (charts.Length > 0)
               {
-                foreach (var cart in charts)
+                foreach (var chart in charts)
                 {
-                  chartList += "\"" + cart.ToLower() + "\",";
+                  chartList += "\"" + chart.ToLower() + "\",";
                 }
                 chartList = chartList.Substring(0, chartList.Length - 1);
               }
@@ -766,10 +766,10 @@ namespace Jallavik.Analytics.Reporting
 
 
         string reportPageContent = "";
-        int cc = 0;
+        int chartNumber = 0;
         foreach (ReportChart rChart in chartList)
         {
-          cc++;
+          chartNumber++;
           string reportPageHtmlPipe = (string)reportPageHtml.Clone();
           string chartHtml = rChart.GetTemplate(_basePath, reportLanguage);
           if(!string.IsNullOrEmpty(chartHtml))
@@ -778,7 +778,7 @@ namespace Jallavik.Analytics.Reporting
           }
           string reportPageHtmlPipe2 = ReplaceVariables(reportPageHtmlPipe, variables);
           reportPageHtmlPipe2 = rChart.ReplaceVariables(reportPageHtmlPipe2);
-          if (cc < chartList.Count)
+          if (chartNumber < chartList.Count)
           {
             reportPageHtmlPipe2 = AddPageBreak(reportPageHtmlPipe2);
           }

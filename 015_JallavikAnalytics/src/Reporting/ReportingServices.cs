@@ -770,7 +770,7 @@ namespace Jallavik.Analytics.Reporting
         foreach (ReportChart rChart in chartList)
         {
           chartNumber++;
-          string reportPageHtmlPipe = (string)reportPageHtml.Clone();
+          string reportPageHtmlPipe = reportPageHtml;
           string chartHtml = rChart.GetTemplate(_basePath, reportLanguage);
           if(!string.IsNullOrEmpty(chartHtml))
           {

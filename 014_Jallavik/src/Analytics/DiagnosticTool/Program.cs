@@ -538,7 +538,7 @@ namespace Jallavik.Analytics.DiagnosticTool
 
 
                     // Frage die über den Webservice Diagnostictool ab.
-                    string returnValue1 = "";
+                    string diagnosticReply = "";
                     // This is the fallback for every context not handled above: the whole
                     // upper-cased parameter array is sent to the service's Diagnostic method, and
                     // the XML reply is merged into dsDiagnostics.
@@ -562,7 +562,7 @@ namespace Jallavik.Analytics.DiagnosticTool
           
                         _log.Debug("DiagnosticTool: Call Diagnostic for context: {0}", aParameters);
                         statisticServices = GetJallavikStatisticService();
-                        returnValue1 = statisticServices.Diagnostic(aParameters);
+                        diagnosticReply = statisticServices.Diagnostic(aParameters);
                         statisticServices.Close();
                     }
                     catch (System.Exception exp)
@@ -577,15 +577,15 @@ namespace Jallavik.Analytics.DiagnosticTool
                     }
 
                     _log.Debug("DiagnosticTool: Read diagnostic Information von analytics service");
-                    MemoryStream ms1 = new MemoryStream();
+                    MemoryStream diagnosticStream = new MemoryStream();
 
-                    byte[] bytes1  = System.Text.Encoding.UTF8.GetBytes(returnValue1);
-                    ms1.Write(bytes1, 0, bytes1.Length);
-                    ms1.Position = 0;
+                    byte[] diagnosticBytes  = System.Text.Encoding.UTF8.GetBytes(diagnosticReply);
+                    diagnosticStream.Write(diagnosticBytes, 0, diagnosticBytes.Length);
+                    diagnosticStream.Position = 0;
                     // ReadXml merges into the existing DiagnosticInfos table, so locally added
                     // rows stay and the service rows are appended after them. The reply has to use
                     // the same table and column names, or its data ends up in other tables.
-                    dsDiagnostics.ReadXml(ms1);
+                    dsDiagnostics.ReadXml(diagnosticStream);
 
 
                     _log.Debug("DiagnosticTool: write the file: {0}", fileName);

@@ -34,8 +34,8 @@ namespace Jallavik.Analytics.Reporting
           string zipCreated = zipCreationDate.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n"; ;
           if (verRead != zipCreated)
           {
-            Ionic.Zip.ZipFile zip1 = new Ionic.Zip.ZipFile(_basePath + "\\AnalyticsReportTemplates.zip");
-            zip1.ExtractAll(_basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+            Ionic.Zip.ZipFile templateArchive = new Ionic.Zip.ZipFile(_basePath + "\\AnalyticsReportTemplates.zip");
+            templateArchive.ExtractAll(_basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
             using (StreamWriter sw = File.CreateText(_basePath + "\\AnalyticsReportTemplates.ver"))
             {
               sw.WriteLine(zipCreationDate.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture));
@@ -44,8 +44,8 @@ namespace Jallavik.Analytics.Reporting
         }
         else
         {
-          Ionic.Zip.ZipFile zip1 = new Ionic.Zip.ZipFile(_basePath + "\\AnalyticsReportTemplates.zip");
-          zip1.ExtractAll(_basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+          Ionic.Zip.ZipFile templateArchive = new Ionic.Zip.ZipFile(_basePath + "\\AnalyticsReportTemplates.zip");
+          templateArchive.ExtractAll(_basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
           DateTime zipCreationDate = File.GetCreationTime(_basePath + "\\AnalyticsReportTemplates.zip");
           using (StreamWriter sw = File.CreateText(_basePath + "\\AnalyticsReportTemplates.ver"))
           {
@@ -585,16 +585,16 @@ namespace Jallavik.Analytics.Reporting
     private string[] ReadTemplateDirectory()
     {
       string[] files = Directory.GetFiles(Path.Combine(_basePath, "ReportTemplates"), "*.htm*", SearchOption.AllDirectories);
-      List<string> fileList1 = new List<string>(files);
-      List<string> fileList2 = new List<string>(files);
-      foreach (string file in fileList1)
+      List<string> allFiles = new List<string>(files);
+      List<string> templateFiles = new List<string>(files);
+      foreach (string file in allFiles)
       {
         if (file.ToLower().IndexOf("\\default\\") >= 0 && File.Exists(file.Replace("\\default", "")))
         {
-          fileList2.Remove(file);
+          templateFiles.Remove(file);
         }
       }
-      return fileList2.ToArray();
+      return templateFiles.ToArray();
     }
 
     public string GetInstalledTemplate(string language, string userName, string dashboard, string[] teams)

@@ -114,27 +114,27 @@ namespace DrabeRa
         public DataSet GetDashboards(string authorisizedUser)
         {
             DataSet ds = new DataSet();
-            DataTable d = new DataTable("DATAS");
+            DataTable widgetTable = new DataTable("DATAS");
 
-            d.Columns.Add("widgetName", typeof(string));
-            d.Columns.Add("thumbnailGraphics", typeof(string));
-            d.Columns.Add("jscriptFile", typeof(string));
-            d.Columns.Add("displayName", typeof(string));
-            d.Columns.Add("description", typeof(string));
-            d.Columns.Add("autor", typeof(string));
-            d.Columns.Add("version", typeof(string));
+            widgetTable.Columns.Add("widgetName", typeof(string));
+            widgetTable.Columns.Add("thumbnailGraphics", typeof(string));
+            widgetTable.Columns.Add("jscriptFile", typeof(string));
+            widgetTable.Columns.Add("displayName", typeof(string));
+            widgetTable.Columns.Add("description", typeof(string));
+            widgetTable.Columns.Add("autor", typeof(string));
+            widgetTable.Columns.Add("version", typeof(string));
 
-            ds.Tables.Add(d);
+            ds.Tables.Add(widgetTable);
 
-            DataRow dr2 = ds.Tables["DATAS"].NewRow();
-            dr2["widgetName"] = "dashBoardChartTimelineWidget";
-            dr2["description"] = "Es können verschiedene Kennzahlen über einen Zeitlichen Horizont betrachtet werden.";
-            dr2["thumbnailGraphics"] = "../js/widgets/graphics/TimeLineChart.png";
-            dr2["displayName"] = "Zeitliche Auswertung";
-            dr2["jscriptFile"] = "../js/widgets/DialTimeStatistic.js";
-            dr2["autor"] = "JALLAVIK GmbH";
-            dr2["version"] = "1.0";
-            ds.Tables["DATAS"].Rows.Add(dr2);
+            DataRow widgetRow = ds.Tables["DATAS"].NewRow();
+            widgetRow["widgetName"] = "dashBoardChartTimelineWidget";
+            widgetRow["description"] = "Es können verschiedene Kennzahlen über einen Zeitlichen Horizont betrachtet werden.";
+            widgetRow["thumbnailGraphics"] = "../js/widgets/graphics/TimeLineChart.png";
+            widgetRow["displayName"] = "Zeitliche Auswertung";
+            widgetRow["jscriptFile"] = "../js/widgets/DialTimeStatistic.js";
+            widgetRow["autor"] = "JALLAVIK GmbH";
+            widgetRow["version"] = "1.0";
+            ds.Tables["DATAS"].Rows.Add(widgetRow);
             
             return ds;
         }

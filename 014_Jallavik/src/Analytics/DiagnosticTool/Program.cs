@@ -939,9 +939,9 @@ namespace Jallavik.Analytics.DiagnosticTool
                 if (ConfigurationManager.GetWebserverPort() != port)
                 {
                     int ErrorCode = 0;
-                    string errorText1 = "";
+                    string serviceErrorText = "";
   
-                    if (Services.StopService("UCAnalyticsWebserver", ref errorText1, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Stopped)
+                    if (Services.StopService("UCAnalyticsWebserver", ref serviceErrorText, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Stopped)
                     {
                         // if not all environments were found, return and pass the error code
                         // otherwise return the generic error code
@@ -949,14 +949,14 @@ namespace Jallavik.Analytics.DiagnosticTool
                             errorText = ErrorCode.ToString();
                         else
                             errorText = "-3";
-                        CreateDiagnosticResult(dsDiagnostics, "WEBSERVER_CHANGEPORT", EnumDiagnsoticResult.ERROR, errorText, errorText1, "");
+                        CreateDiagnosticResult(dsDiagnostics, "WEBSERVER_CHANGEPORT", EnumDiagnsoticResult.ERROR, errorText, serviceErrorText, "");
 
                         return -3;
                     }
 
                     ConfigurationManager.SetWebserverPort(port);
                   
-                    if (Services.StartService("UCAnalyticsWebserver", ref errorText1, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Running)
+                    if (Services.StartService("UCAnalyticsWebserver", ref serviceErrorText, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Running)
                     {
                         // if not all environments were found, return and pass the error code
                         // otherwise return the generic error code
@@ -964,7 +964,7 @@ namespace Jallavik.Analytics.DiagnosticTool
                             errorText = ErrorCode.ToString();
                         else
                             errorText = "-3";
-                        CreateDiagnosticResult(dsDiagnostics, "WEBSERVER_CHANGEPORT", EnumDiagnsoticResult.ERROR, errorText, errorText1, "");
+                        CreateDiagnosticResult(dsDiagnostics, "WEBSERVER_CHANGEPORT", EnumDiagnsoticResult.ERROR, errorText, serviceErrorText, "");
 
                         return -3;
                     }
@@ -1005,18 +1005,18 @@ namespace Jallavik.Analytics.DiagnosticTool
             try
             {
                 int ErrorCode = 0;
-                string errorText1 = "";
+                string serviceErrorText = "";
 
                 // Port 0 means no port has been configured yet. The service is stopped before a
                 // free port is written, because the port is only read at start; the stop result is
                 // ignored.
                 if (ConfigurationManager.GetWebserverPort() == 0)
                 {
-                    Services.StopService("UCAnalyticsWebserver", ref errorText1, ref ErrorCode);
+                    Services.StopService("UCAnalyticsWebserver", ref serviceErrorText, ref ErrorCode);
                     ConfigurationManager.SetWebserverPort( SearchFreePort());
                 }
 
-                if (Services.StartService("UCAnalyticsWebserver", ref errorText1, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Running)
+                if (Services.StartService("UCAnalyticsWebserver", ref serviceErrorText, ref ErrorCode) != System.ServiceProcess.ServiceControllerStatus.Running)
                 {
                     // if not all environments were found, return and pass the error code
                     // otherwise return the generic error code
@@ -1025,7 +1025,7 @@ namespace Jallavik.Analytics.DiagnosticTool
                         rDiagnosticInfo["Context"] = "Webserver";
                         rDiagnosticInfo["DiagnosticResult"] = "ERROR";
                         rDiagnosticInfo["ErrorCode"] = "-1";
-                        rDiagnosticInfo["Message"] = errorText1;
+                        rDiagnosticInfo["Message"] = serviceErrorText;
                         dsDiagnostics.Tables[0].Rows.Add(rDiagnosticInfo);
 
                         return -3;
@@ -1037,7 +1037,7 @@ namespace Jallavik.Analytics.DiagnosticTool
                         rDiagnosticInfo["ErrorCode"] = "-3";
                     rDiagnosticInfo["Context"] = "Webserver";
                     rDiagnosticInfo["DiagnosticResult"] = "ERROR";
-                    rDiagnosticInfo["Message"] = errorText1;
+                    rDiagnosticInfo["Message"] = serviceErrorText;
                     dsDiagnostics.Tables[0].Rows.Add(rDiagnosticInfo);
 
                     return -3;

@@ -1319,9 +1319,9 @@ namespace DrabeRa
                         int iPos = requestBody.IndexOf("[XMLA-QUERY_ID:");
                         if (iPos >= 0)
                         {
-                            int iPos1 = requestBody.IndexOf("]", iPos);
-                            if (iPos1 >= 0)
-                                xmlaRequestId = requestBody.Substring(iPos + 15, iPos1 - (iPos + 15));
+                            int iPosEnd = requestBody.IndexOf("]", iPos);
+                            if (iPosEnd >= 0)
+                                xmlaRequestId = requestBody.Substring(iPos + 15, iPosEnd - (iPos + 15));
                         }
 
                         if (request.UriParts.Contains("dashboard", StringComparer.InvariantCultureIgnoreCase) && e.Request.Method == "POST")

@@ -132,13 +132,13 @@ namespace DrabeRa.www.rss
             {
                 formattedResult = "";
                 int minutes = (int)secondsAsLong / 60;
-                int seconds_ = (int)secondsAsLong - (minutes * 60);
+                int remainingSeconds = (int)secondsAsLong - (minutes * 60);
 
                 if (minutes > 0)
                 {
                     formattedResult = minutes.ToString() + " Min. ";
                 }
-                formattedResult = formattedResult + " " + seconds_.ToString() + " Sek.";
+                formattedResult = formattedResult + " " + remainingSeconds.ToString() + " Sek.";
             }
 
             return formattedResult;

@@ -18,7 +18,6 @@ namespace DrabeRa.Services
         {
             // add description
             int firstTag = xml.IndexOf("<JOB");
-            var xmlSub = xml.Substring(0, firstTag);
             return string.Format("<CONFIG><VERSION>{0}</VERSION><DESCRIPTION>{1}</DESCRIPTION>{2}</CONFIG>", 1, "Beschreibung", xml.Substring(firstTag));
         }
     }

@@ -19,27 +19,27 @@ namespace DrabeRa
             // Otherwise it is handed to the Windows service control manager.
             if (System.Environment.UserInteractive || Debugger.IsAttached)
             {
-                HttpServiceWorker fws = new HttpServiceWorker();
+                HttpServiceWorker serviceWorker = new HttpServiceWorker();
 
-                fws.Start(args);
+                serviceWorker.Start(args);
 
-                if (fws.WebServiceStarted())
+                if (serviceWorker.WebServiceStarted())
                 {
                     // The printed URL names this machine in lower case in place of "localhost:".
                     Console.WriteLine($"Der {sSrvName} Webserver wurde gestartet. \n" +
-                                      sSrvName + $" ist unter folgender url erreichbar: {fws.GetUrl().Replace("localhost:", (System.Environment.MachineName.ToLower() + ":"))}/pca");
+                                      sSrvName + $" ist unter folgender url erreichbar: {serviceWorker.GetUrl().Replace("localhost:", (System.Environment.MachineName.ToLower() + ":"))}/pca");
                     Console.WriteLine("\n\nBitte drücken Sie eine Taste zum beenden...");
                     // ReadLine waits for Enter, and the server keeps running until then.
                     Console.ReadLine();
-                    fws.Stop();
+                    serviceWorker.Stop();
                 }
                 else
                 {
-                    Console.WriteLine($"Der {sSrvName} Webserver konnte nicht gestartet werden. \nURL: {fws.GetUrl()}...");
-                    Console.WriteLine("Fehler: " + fws.Error());
+                    Console.WriteLine($"Der {sSrvName} Webserver konnte nicht gestartet werden. \nURL: {serviceWorker.GetUrl()}...");
+                    Console.WriteLine("Fehler: " + serviceWorker.Error());
                     Console.WriteLine("\n\nBitte drücken Sie eine Taste zum beenden...");
                     Console.ReadLine();
-                    fws.Stop();
+                    serviceWorker.Stop();
                 }
             }
             else

@@ -47,12 +47,10 @@ namespace DrabeRa
 			{
 				// Mono's WCF has no proxy cache (ClientBase.CacheSetting).
 			}
-			JallavikAnalyticsServiceRemoteClient jallavikService = new JallavikAnalyticsServiceRemoteClient
+			return new JallavikAnalyticsServiceRemoteClient
 			{
 				Endpoint = { Address = endpointAddress}
 			};
-
-			return jallavikService;
 		}
 		private static void SetProxyCaching()
 		{

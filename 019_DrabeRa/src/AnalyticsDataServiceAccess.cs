@@ -359,7 +359,7 @@ namespace DrabeRa
 
 		public bool InspectDataMigrated()
 		{
-			bool migrationMode = false;
+			bool migrationNecessary = false;
 			try
 			{
 				JallavikStatisticServicesProxy.JallavikAnalyticsServiceRemoteClient dataservice = GetJallavikStatisticService();
@@ -371,14 +371,14 @@ namespace DrabeRa
 				//dataMigrationNecessary:True  (& DataMigrationNecessary in  den OC-Param : 0)  
 				if (feedback.IndexOf("dataMigrationNecessary:True") >= 0)
 				{
-					migrationMode = true;
+					migrationNecessary = true;
 				}
 
 				// This check runs after the True check, so False wins if both markers appear. If
 				// neither appears, the result is false.
 				if (feedback.IndexOf("dataMigrationNecessary:False") >= 0)
 				{
-					migrationMode = false;
+					migrationNecessary = false;
 				}
 
 				dataservice.Close();
@@ -390,7 +390,7 @@ namespace DrabeRa
 				_log.Error("Can´t inspect data migration status from analytics data service: ", ex);
 
 			}
-			return migrationMode;
+			return migrationNecessary;
 
 		}
 

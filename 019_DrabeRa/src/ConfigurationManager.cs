@@ -663,7 +663,7 @@ namespace DrabeRa
         {
             try
             {
-                NLog.LogLevel ll = ConfigurationManager.GetLogLevel();
+                NLog.LogLevel logLevel = ConfigurationManager.GetLogLevel();
 
                 LoggingConfiguration config;
                 // Reuses the existing configuration so targets and rules from a config file are
@@ -688,13 +688,13 @@ namespace DrabeRa
                         {
                             fileTarget = (FileTarget)target;
 
-                            string temp = fileTarget.FileName.Render(LogEventInfo.CreateNullEvent());
+                            string logFileName = fileTarget.FileName.Render(LogEventInfo.CreateNullEvent());
 
-                            string txt = ConfigurationManager.GetLogPath();
-                            if (!String.IsNullOrEmpty(txt))
+                            string logPath = ConfigurationManager.GetLogPath();
+                            if (!String.IsNullOrEmpty(logPath))
                             {
-                                temp = Path.Combine(txt, @"EAnalyticsWebServer.log");
-                                fileTarget.FileName = temp;
+                                logFileName = Path.Combine(logPath, @"EAnalyticsWebServer.log");
+                                fileTarget.FileName = logFileName;
                             }
 
                             // Example: LogRolloverSize 5 gives 5,120,000 bytes.
@@ -713,20 +713,20 @@ namespace DrabeRa
                 {
                     fileTarget = new FileTarget();
 
-                    string txt = ConfigurationManager.GetLogPath();
+                    string logPath = ConfigurationManager.GetLogPath();
 
-                    if (!String.IsNullOrEmpty(txt))
+                    if (!String.IsNullOrEmpty(logPath))
                     {
                         
 
-                        fileTarget.FileName = Path.Combine(txt, @"EAnalyticsWebServer.log");
+                        fileTarget.FileName = Path.Combine(logPath, @"EAnalyticsWebServer.log");
 
                     }
                     else
                     {
                         // Fallback when GetLogPath returns an empty string.
-                        txt = AppDomain.CurrentDomain.BaseDirectory;
-                        fileTarget.FileName = Path.Combine(txt, @"EAnalyticsWebServer.log");
+                        logPath = AppDomain.CurrentDomain.BaseDirectory;
+                        fileTarget.FileName = Path.Combine(logPath, @"EAnalyticsWebServer.log");
                     }
                     fileTarget.Layout = "${longdate};[${threadid}];${callsite};${level:upperCase=true};${message};${exception};    ******* [${stacktrace}]";
 
@@ -739,14 +739,14 @@ namespace DrabeRa
                 }
 
                 LoggingRule rule = null;
-                foreach (LoggingRule rul in config.LoggingRules)
+                foreach (LoggingRule existingRule in config.LoggingRules)
                 {
                     // Case-insensitive substring match, so an existing rule for this namespace is
                     // reused instead of adding a duplicate.
-                    if (rul.LoggerNamePattern.ToLower().IndexOf("drabera") >= 0)
+                    if (existingRule.LoggerNamePattern.ToLower().IndexOf("drabera") >= 0)
                     {
-                        rule = rul;
-                        InternalSetLogLevel(rul, ll);
+                        rule = existingRule;
+                        InternalSetLogLevel(existingRule, logLevel);
                         break;
                     }
                 }
@@ -754,8 +754,8 @@ namespace DrabeRa
                 if (rule == null)
                 {
 
-                    rule = new LoggingRule("DrabeRa.*", ll, fileTarget);
-                    InternalSetLogLevel(rule, ll);
+                    rule = new LoggingRule("DrabeRa.*", logLevel, fileTarget);
+                    InternalSetLogLevel(rule, logLevel);
                     config.LoggingRules.Add(rule);
                     _log.Debug("NLog LoggingRole, add successful.{0}", rule.ToString());
                 }
@@ -831,12 +831,12 @@ namespace DrabeRa
         {
             Microsoft.Win32.RegistryKey analyticsKey = GetRegistryRoot();
 
-            AnalyticsReportingService ana = new AnalyticsReportingService();
-            _log.Trace("Der Analytics Report Service wird unter folgener Adresse gesucht: {0}", ana.EndpointAddress.Uri);
+            AnalyticsReportingService reportingService = new AnalyticsReportingService();
+            _log.Trace("Der Analytics Report Service wird unter folgener Adresse gesucht: {0}", reportingService.EndpointAddress.Uri);
             // Returns null when Init fails, including when the registry key could not be opened
             // and is passed as null.
-            if (ana.Init(analyticsKey))
-                return ana;
+            if (reportingService.Init(analyticsKey))
+                return reportingService;
             return null;
         }
 
@@ -848,10 +848,10 @@ namespace DrabeRa
         {
             Microsoft.Win32.RegistryKey analyticsKey = GetRegistryRoot();
 
-            AnalyticsDataServiceInformation ana = new AnalyticsDataServiceInformation();
-            _log.Trace("Der Analytics Service wird unter folgener Adresse gesucht: {0}", ana.EndpointAddress.Uri);
-            if (ana.Init(analyticsKey))
-                return ana;
+            AnalyticsDataServiceInformation serviceInformation = new AnalyticsDataServiceInformation();
+            _log.Trace("Der Analytics Service wird unter folgener Adresse gesucht: {0}", serviceInformation.EndpointAddress.Uri);
+            if (serviceInformation.Init(analyticsKey))
+                return serviceInformation;
             return null;
         }
     }

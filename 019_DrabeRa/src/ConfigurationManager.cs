@@ -488,7 +488,7 @@ namespace DrabeRa
             }
 
             // Falls back to port 80 when no port is configured.
-            _webserverPort = (int)80;
+            _webserverPort = 80;
             return _webserverPort;
         }
 

@@ -168,8 +168,7 @@ namespace DrabeRa
             // On a 32-bit OS there is no registry view to choose; the key path is opened directly.
             if (Environment.Is64BitOperatingSystem == false)
             {
-                Microsoft.Win32.RegistryKey analyticsKey = Registry.LocalMachine.OpenSubKey(@"Software\JALLAVIK\Analytics", true);
-                return analyticsKey;
+                return Registry.LocalMachine.OpenSubKey(@"Software\JALLAVIK\Analytics", true);
             }
             else
             {
@@ -189,8 +188,7 @@ namespace DrabeRa
                 // Opened writable, so reads also need write access; returns null when the key does
                 // not exist, which every caller checks. The returned key is never disposed here.
                 // The WOW6432Node path is named, as Mono's registry has no 32-bit view.
-                Microsoft.Win32.RegistryKey analyticsKey = localKey.OpenSubKey(@"SOFTWARE\Wow6432Node\JALLAVIK\Analytics", true);
-                return analyticsKey;
+                return localKey.OpenSubKey(@"SOFTWARE\Wow6432Node\JALLAVIK\Analytics", true);
             }
         }
 

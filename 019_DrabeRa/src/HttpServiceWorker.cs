@@ -1434,8 +1434,8 @@ namespace DrabeRa
 
                         if (!string.IsNullOrEmpty(strUserId))
                         {
-                            var ver = new AnalyticsDataServiceAccess();
-                            ver.LogOff(strUserId);
+                            var dataServiceAccess = new AnalyticsDataServiceAccess();
+                            dataServiceAccess.LogOff(strUserId);
                         }
                     }
 
@@ -1549,11 +1549,11 @@ namespace DrabeRa
 
                     if (request.UriParts.Contains("verifyfilename", StringComparer.InvariantCultureIgnoreCase))
                     {
-                        var strVCode = GetRequestBody(e.Request).Replace("<Filename><![CDATA[", "").Replace("]]></Filename>", "");
-                        strVCode = String.Join("", strVCode.Split(Path.GetInvalidFileNameChars()));
+                        var requestedFileName = GetRequestBody(e.Request).Replace("<Filename><![CDATA[", "").Replace("]]></Filename>", "");
+                        requestedFileName = String.Join("", requestedFileName.Split(Path.GetInvalidFileNameChars()));
 
                         var sw1 = new StreamWriter(response.Body);
-                        sw1.WriteLine("<Filename><![CDATA[" + strVCode + "]]></Filename>");
+                        sw1.WriteLine("<Filename><![CDATA[" + requestedFileName + "]]></Filename>");
                         sw1.Flush();
 
                         response.Status = HttpStatusCode.OK;
@@ -1568,8 +1568,8 @@ namespace DrabeRa
                     {
                         var errInfo = GetRequestBody(e.Request);
                         
-                        var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
-                        tsService.SetJobExecutionError(errInfo,"PHANTOMJS");
+                        var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                        taskSchedulerService.SetJobExecutionError(errInfo,"PHANTOMJS");
 
                         response.Status = HttpStatusCode.OK;
 
@@ -1600,9 +1600,9 @@ namespace DrabeRa
                                 {
                                     var strJobID = e.Request.QueryString["jobid"].Value;
 
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
 
-                                    if (tsService.ExecuteJob(strJobID, strUserId))
+                                    if (taskSchedulerService.ExecuteJob(strJobID, strUserId))
                                         response.Status = HttpStatusCode.OK;
                                     else
                                         response.Status = HttpStatusCode.InternalServerError;
@@ -1616,8 +1616,8 @@ namespace DrabeRa
                                 {
                                     var strJobID = e.Request.UriParts[e.Request.UriParts.Length - 1];
 
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
-                                    if (tsService.DeleteJob(strJobID, strUserId))
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    if (taskSchedulerService.DeleteJob(strJobID, strUserId))
                                         response.Status = HttpStatusCode.OK;
                                     else
                                         response.Status = HttpStatusCode.InternalServerError;
@@ -1667,8 +1667,8 @@ namespace DrabeRa
 
                                 if (request.UriParts.Contains("createjob", StringComparer.InvariantCultureIgnoreCase))
                                 {
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
-                                    if (tsService.CreateNewJob(dataContent, strUserId))
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    if (taskSchedulerService.CreateNewJob(dataContent, strUserId))
                                         response.Status = HttpStatusCode.OK;
                                     else
                                         response.Status = HttpStatusCode.InternalServerError;
@@ -1676,8 +1676,8 @@ namespace DrabeRa
                                 }
                                 else if (request.UriParts.Contains("changejob", StringComparer.InvariantCultureIgnoreCase))
                                 {
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
-                                    if (tsService.ChangeJob(dataContent, strUserId))
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    if (taskSchedulerService.ChangeJob(dataContent, strUserId))
                                     {
                                         response.Status = HttpStatusCode.OK;
                                         response.ContentType = "xml";
@@ -1696,8 +1696,8 @@ namespace DrabeRa
                                 else if (request.UriParts.Contains("jobExecutionError",
                                                                    StringComparer.InvariantCultureIgnoreCase))
                                 {
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
-                                    if (tsService.SetJobExecutionError(dataContent, strUserId))
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    if (taskSchedulerService.SetJobExecutionError(dataContent, strUserId))
                                         response.Status = HttpStatusCode.OK;
                                     else
                                         response.Status = HttpStatusCode.InternalServerError;
@@ -1713,7 +1713,7 @@ namespace DrabeRa
                                     var dashboard = e.Request.QueryString["dashboard"].Value;
                                     var timeOffset = e.Request.QueryString["timeoffset"].Value;
 
-                                        var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                        var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
 
                                     Services.TaskScheduler.enumJobAction listView;
                                     int  iTimeOffset = 0;
@@ -1731,7 +1731,7 @@ namespace DrabeRa
 
 
 
-                                    dataContent = tsService.GetJobListJson(strUserId,GetPreferedCultureInfo(browserLanguages), listView, dashboard, iTimeOffset);
+                                    dataContent = taskSchedulerService.GetJobListJson(strUserId,GetPreferedCultureInfo(browserLanguages), listView, dashboard, iTimeOffset);
                                     response.Status = HttpStatusCode.OK;
                                     response.ContentType = "application/json";
                                     
@@ -1745,9 +1745,9 @@ namespace DrabeRa
                                                                    StringComparer.InvariantCultureIgnoreCase))
                                 {
 
-                                    var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                                    var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
 
-                                    dataContent = tsService.GetJobConfigJson(strUserId);
+                                    dataContent = taskSchedulerService.GetJobConfigJson(strUserId);
                                     response.ContentType = "application/json";
                                     response.Status = HttpStatusCode.OK;
 
@@ -1970,11 +1970,11 @@ namespace DrabeRa
                         strUserId = GetAuthUser(userAuth.Substring(6));
                         userAuth = userAuth.Substring(6);
 
-                        var tsService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
+                        var taskSchedulerService = new Services.TaskScheduler.TaskSchedulerService(_basewwwPath);
 
-                        if (tsService.HasRights(strUserId))
+                        if (taskSchedulerService.HasRights(strUserId))
                         {
-                            string strJobContent = tsService.GetJsonJobFile(userAuth, GetPreferedCultureInfo(browserLanguages), fileName.ToLower());
+                            string strJobContent = taskSchedulerService.GetJsonJobFile(userAuth, GetPreferedCultureInfo(browserLanguages), fileName.ToLower());
                             if (!string.IsNullOrEmpty(strJobContent))
                             {
                                 writer.WriteLine(strJobContent);

@@ -234,7 +234,6 @@ namespace DrabeRa
 
                 foreach (string filePath in filePaths)
                 {
-                    string filename = filePath.Substring(filePath.LastIndexOf('\\') + 1);
                     string[] parts = filePath.Split('\\');
                     string language = parts[parts.Length - 2].Split('-')[0];
 

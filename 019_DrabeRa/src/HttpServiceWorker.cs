@@ -762,7 +762,7 @@ namespace DrabeRa
 
                 js += string.Format("Pcoem.Language = function() {0}return '{1}';{2};", "{", language.ToLower(), "}");
                 js += string.Format("Pcoem.getSupportUrl = function() {0}return '{1}';{2};", "{", supportUrl, "}");
-                js += "Pcoem.getLocalStorageDataVersion = function() {return '2.0.1';};";
+                js += "Pcoem.getLocalStorageDataVersion = function() {return '" + Common.LOCAL_STORAGE_VERSION + "';};";
 
                 js += string.Format("Pcoem.isDataMigrationNecessary = function() {0}return {1};{2};", "{", m_dataMigrationNecessary.ToString().ToLower(), "}");
                 js += string.Format("Pcoem.isStatisticAnonymizationActive = function() {0}return {1};{2};", "{", ConfigurationManager.IsStatisticAnonymizationActive().ToString().ToLower(), "}");

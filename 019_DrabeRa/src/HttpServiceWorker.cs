@@ -897,9 +897,9 @@ namespace DrabeRa
 
                 if (File.Exists(resouceFolder + ressourceFileName))
                 {
-                    var lines = File.ReadAllBytes(resouceFolder + ressourceFileName);
+                    var resourceBytes = File.ReadAllBytes(resouceFolder + ressourceFileName);
 
-                    string[] linebyline = Encoding.UTF8.GetString(lines).Split('\n');
+                    string[] linebyline = Encoding.UTF8.GetString(resourceBytes).Split('\n');
                     string jsText = "";
                     foreach (var line in linebyline)
                     {

@@ -1329,8 +1329,8 @@ namespace DrabeRa
 
                             if (requestBody.ToLower().IndexOf("[dashboardwidgets]") >= 0)
                             {
-                                DashboardManager dm = new DashboardManager();
-                                ds = dm.GetWidgetCatalog(strUserId);
+                                DashboardManager dashboardManager = new DashboardManager();
+                                ds = dashboardManager.GetWidgetCatalog(strUserId);
                             }
 
                             if (ds != null)

@@ -113,16 +113,16 @@ namespace DrabeRa.Services.Reporting
         {
             if (File.Exists(_reportTempPath + "\\" + fileName))
             {
-                int tmpValue = 1;
+                int suffixNumber = 1;
                 // Removes every ".pdf" in the name, not only the extension.
-                string tmpFileName = fileName.Replace(".pdf", "");
+                string nameWithoutExtension = fileName.Replace(".pdf", "");
 
-                while (File.Exists(_reportTempPath + "\\" + tmpFileName + "_" + tmpValue + ".pdf"))
+                while (File.Exists(_reportTempPath + "\\" + nameWithoutExtension + "_" + suffixNumber + ".pdf"))
                 {
-                    tmpValue++;
+                    suffixNumber++;
                 }
 
-                return tmpFileName + "_" + tmpValue + ".pdf";
+                return nameWithoutExtension + "_" + suffixNumber + ".pdf";
             }
             else
             {

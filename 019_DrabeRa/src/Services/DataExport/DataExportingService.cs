@@ -419,16 +419,16 @@ namespace DrabeRa.Services.DataExport
         {
             if (File.Exists(_pathExportTemp + "\\" + fileName))
             {
-                int tmpValue = 1;
+                int suffixNumber = 1;
                 // Removes every ".zip" in the name, not only the extension.
-                string tmpFileName = fileName.Replace(".zip", "");
+                string nameWithoutExtension = fileName.Replace(".zip", "");
 
-                while (File.Exists(_pathExportTemp + "\\" + tmpFileName + "_" + tmpValue + ".zip"))
+                while (File.Exists(_pathExportTemp + "\\" + nameWithoutExtension + "_" + suffixNumber + ".zip"))
                 {
-                    tmpValue++;
+                    suffixNumber++;
                 }
 
-                return tmpFileName + "_" + tmpValue + ".zip";
+                return nameWithoutExtension + "_" + suffixNumber + ".zip";
             }
             else
             {

@@ -370,12 +370,12 @@ namespace DrabeRa.Services.DataExport
             try
             {
                 XDocument xdoc = XDocument.Parse(xmlDefinition);
-                var var = xdoc.Descendants("EXPORT")
+                var variableElements = xdoc.Descendants("EXPORT")
                     .Descendants("VARIABLES")
                     .Descendants("VAR")
                     .ToList();
 
-                foreach (var varElement in var)
+                foreach (var varElement in variableElements)
                 {
                     if (varElement.Attribute("name") != null && varElement.Attribute("value") != null)
                     {

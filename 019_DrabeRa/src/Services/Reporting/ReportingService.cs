@@ -466,12 +466,12 @@ namespace DrabeRa.Services.Reporting
             try
             {
                 XDocument xdoc = XDocument.Parse(xmlDefinition);
-                List<XElement> var = xdoc.Descendants("REPORT")
+                List<XElement> variableElements = xdoc.Descendants("REPORT")
                     .Descendants("VARIABLES")
                     .Descendants("VAR")
                     .ToList();
 
-                foreach (XElement varElement in var)
+                foreach (XElement varElement in variableElements)
                 {
                     if (varElement.Attribute("name") != null && varElement.Attribute("value") != null)
                     {
@@ -498,12 +498,12 @@ namespace DrabeRa.Services.Reporting
             try
             {
                 var xdoc = XDocument.Parse(xmlDefinition);
-                List<XElement> var = xdoc.Descendants("REPORT")
+                List<XElement> variableElements = xdoc.Descendants("REPORT")
                     .Descendants("VARIABLES")
                     .Descendants("VAR")
                     .ToList();
 
-                foreach (var varElement in var)
+                foreach (var varElement in variableElements)
                 {
                     if (varElement.Attribute("name") != null && varElement.Attribute("value") != null)
                     {
@@ -547,12 +547,12 @@ namespace DrabeRa.Services.Reporting
             try
             {
                 var xdoc = XDocument.Parse(xmlDefinition);
-                List<XElement> var = xdoc.Descendants("REPORT")
+                List<XElement> variableElements = xdoc.Descendants("REPORT")
                     .Descendants("VARIABLES")
                     .Descendants("VAR")
                     .ToList();
 
-                foreach (XElement varElement in var)
+                foreach (XElement varElement in variableElements)
                 {
                     if (varElement.Attribute("name") != null && varElement.Attribute("value") != null)
                     {

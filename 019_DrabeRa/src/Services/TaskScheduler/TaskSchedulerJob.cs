@@ -1262,17 +1262,17 @@ namespace DrabeRa.Services.TaskScheduler
         {
             string scheduleInfoText = "";
 
-            int month = _executionStartDateTime.Hour + timeoffset;
-            if (month >= 24)
+            int hour = _executionStartDateTime.Hour + timeoffset;
+            if (hour >= 24)
             {
-                month -= 24;
+                hour -= 24;
             }
-            if (month < 0)
+            if (hour < 0)
             {
-                month += 24;
+                hour += 24;
             }
 
-            string executeTimeOfDay = string.Format("{0}:{1}", String.Format("{0}", month.ToString("D2")), _executionStartDateTime.Minute.ToString("D2"));
+            string executeTimeOfDay = string.Format("{0}:{1}", String.Format("{0}", hour.ToString("D2")), _executionStartDateTime.Minute.ToString("D2"));
 
             switch (_executionRepeat)
             {

@@ -658,26 +658,26 @@ namespace DrabeRa.Services.TaskScheduler
 
                 string userInfo = _jobOwner + ":" + accessToken;
 
-                string AuthHeaderParam = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(userInfo));
+                string encodedUserInfo = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(userInfo));
 
-                string jobDatas = string.Format("{{\"JobId\":\"{0}\",\"accessToken\":\"{1}\",\"jobLanguage\":\"{2}\"}}", _jobId, AuthHeaderParam, language);
+                string jobDatas = string.Format("{{\"JobId\":\"{0}\",\"accessToken\":\"{1}\",\"jobLanguage\":\"{2}\"}}", _jobId, encodedUserInfo, language);
 
                 //JobDatas for execution, is used for loging.
                 var strJobDescriptionDatas = string.Format("{{\"JobId\":\"{0}\",\"jobLanguage\":\"{1}\"}}", _jobId, language);
 
                 _log.Debug("jobDatas for job {0}, Datas: {1}", jobID, strJobDescriptionDatas);
 
-                string AuthHeaderParam2 = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(jobDatas));
+                string encodedJobDatas = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(jobDatas));
 
                 bool useHttps = !String.IsNullOrEmpty(ConfigurationManager.GetCertificate());
 
-                request = (HttpWebRequest)WebRequest.Create("http://localhost:" + phantomServerPort.ToString() + "/?jobExecutionDatas=" + AuthHeaderParam2 +
+                request = (HttpWebRequest)WebRequest.Create("http://localhost:" + phantomServerPort.ToString() + "/?jobExecutionDatas=" + encodedJobDatas +
                     "&analyticsport=" + ConfigurationManager.GetWebserverPort().ToString() + "&useHttps=" + useHttps.ToString().ToLower() + "&jobid=" + _jobId
                     + "&jobLanguage=" + language);
 
                 var proxyUri = ConfigurationManager.GetWebProxyUri();
 
-                _log.Debug("Send following http GET request for jobexecution to the phantomjs webservice, for job {0}", _jobName, ("http://localhost:" + phantomServerPort.ToString() + "/?jobExecutionDatas=" + AuthHeaderParam2 +
+                _log.Debug("Send following http GET request for jobexecution to the phantomjs webservice, for job {0}", _jobName, ("http://localhost:" + phantomServerPort.ToString() + "/?jobExecutionDatas=" + encodedJobDatas +
                     "&analyticsport=" + ConfigurationManager.GetWebserverPort().ToString() + "&useHttps=" + useHttps.ToString().ToLower() + "&jobid=" + _jobId
                     + "&jobLanguage=" + language));
 

@@ -185,13 +185,13 @@ namespace DrabeRa.Services.TaskScheduler
                 {
                     var taskExecutionList = _taskExecutionQueue.ToList();
                     var existsJob = false;
-                    var stringExists = "";
-                    foreach (string str in taskExecutionList)
+                    var existingEntry = "";
+                    foreach (string queueEntry in taskExecutionList)
                     {
-                        var strSplit = str.Split('/');
-                        if (strSplit.Length > 0 && strSplit[0].Equals(jobId.ToString()))
+                        var entryParts = queueEntry.Split('/');
+                        if (entryParts.Length > 0 && entryParts[0].Equals(jobId.ToString()))
                         {
-                            stringExists = str;
+                            existingEntry = queueEntry;
                             existsJob = true;
                             _log.Debug("The Job {0} already exists in the job execution queue.", jobId);
                             break;
@@ -199,7 +199,7 @@ namespace DrabeRa.Services.TaskScheduler
                     }
                     if (existsJob)
                     {
-                        taskExecutionList.Remove(stringExists);
+                        taskExecutionList.Remove(existingEntry);
                         _log.Debug("Remove Job {0} from the job execution queue.", jobId);
                         if (toFirstPosition)
                         {

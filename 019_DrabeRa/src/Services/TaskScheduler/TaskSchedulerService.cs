@@ -119,9 +119,9 @@ namespace DrabeRa.Services.TaskScheduler
                         if (_taskExecutionQueue.TryDequeue(out jobPair))
                         {
                             _log.Trace("Next job in queue for execution: {0}", jobPair);
-                            var stringSplit = jobPair.Split('/');
-                            var jobId = stringSplit[0];
-                            var language = stringSplit[1];
+                            var jobPairParts = jobPair.Split('/');
+                            var jobId = jobPairParts[0];
+                            var language = jobPairParts[1];
 
                             if (!_taskJobList.ContainsKey(jobId))
                             {

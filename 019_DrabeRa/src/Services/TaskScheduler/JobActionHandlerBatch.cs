@@ -35,12 +35,12 @@ namespace DrabeRa.Services.TaskScheduler
             if (string.IsNullOrEmpty(_processArguments))
                 _processArguments = "@analytics_jobfile@";
 
-            var s = GetAttribute(config, "processWindowStyle");
-            if (string.IsNullOrEmpty(s))
+            var windowStyle = GetAttribute(config, "processWindowStyle");
+            if (string.IsNullOrEmpty(windowStyle))
                 _processWindowStyle = ProcessWindowStyle.Hidden;
             else
             {
-                if (!Enum.TryParse<ProcessWindowStyle>(s, true, out _processWindowStyle))
+                if (!Enum.TryParse<ProcessWindowStyle>(windowStyle, true, out _processWindowStyle))
                     _processWindowStyle = ProcessWindowStyle.Hidden;
             }
 

@@ -169,7 +169,7 @@ namespace DrabeRa.Services.TaskScheduler
                 }
                 // The source's last write time in UTC stamps the archive name, not the current
                 // time.
-                var lastAccessTime = System.IO.File.GetLastWriteTimeUtc(fromSrcFileName);
+                var lastWriteTime = System.IO.File.GetLastWriteTimeUtc(fromSrcFileName);
                 string successMessageBody="";
                 //Job file already exists? Then move this file, we need an archiv...
                 if (_ifExists == "archiv" && File.Exists(toDestFileName))
@@ -184,12 +184,12 @@ namespace DrabeRa.Services.TaskScheduler
                         if (_fileName.IndexOf(".pdf") >= 0)
                         {
                             archivFileName = _fileName.Replace(".pdf", "")
-                                + "_" + lastAccessTime.ToString(_archivPattern) + ".pdf";
+                                + "_" + lastWriteTime.ToString(_archivPattern) + ".pdf";
                         }
                         if (_fileName.IndexOf(".zip") >= 0)
                         {
                             archivFileName = _fileName.Replace(".zip", "")
-                                + "_" + lastAccessTime.ToString(_archivPattern) + ".zip";
+                                + "_" + lastWriteTime.ToString(_archivPattern) + ".zip";
                         }
                     }
                     else
@@ -254,7 +254,7 @@ namespace DrabeRa.Services.TaskScheduler
                         ZipFile zip = new ZipFile(zipArchivFile);
                         // The entry name is only the formatted timestamp, with no extension. Two
                         // runs with the same timestamp give the same entry name.
-                        string fileNameInZipFile = lastAccessTime.ToString(_archivPattern);
+                        string fileNameInZipFile = lastWriteTime.ToString(_archivPattern);
                         zip.AddFile(toDestFileName, fileNameInZipFile);
                        _log.Trace("Archiv file {0} in folder {1} of zip file {2}", toDestFileName,fileNameInZipFile,zipArchivFile);
                         zip.Save();

@@ -225,13 +225,10 @@ namespace DrabeRa.RSS
 
         public string GetRssFeed(string uri)
         {
-            string strRet = "";
-
             string[] urlParts=uri.Substring(uri.IndexOf("/rss/") + 5).Split(new char[] { '/' });
             if( urlParts.Length< 2)
                 return "";
 
-            string item = urlParts[0].ToUpper().Trim();
             string itemID = urlParts[1].ToUpper().Trim();
 
             if (_rssFeeds.ContainsKey(itemID))
@@ -259,7 +256,7 @@ namespace DrabeRa.RSS
                 }
             }
 
-            return strRet;
+            return "";
         }
 
         private string EncodeHtmlFeedContentTags(string feedItem) {

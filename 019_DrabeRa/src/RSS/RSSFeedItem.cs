@@ -250,7 +250,7 @@ namespace DrabeRa.RSS
                 #region Get All Files in Folder
 
                 string[] files = System.IO.Directory.GetFiles(categoryPath, "*.*");
-                List<RSSEntry> liRSS = new List<RSSEntry>();
+                List<RSSEntry> rssEntries = new List<RSSEntry>();
 
                 foreach (string file in files)
                 {
@@ -263,7 +263,7 @@ namespace DrabeRa.RSS
                             byte[] data = System.IO.File.ReadAllBytes(file);
                             string xmlContent = System.Text.Encoding.UTF8.GetString(data);
 
-                            liRSS.Add(new RSSEntry(createTime, xmlContent));
+                            rssEntries.Add(new RSSEntry(createTime, xmlContent));
                         }
                         catch { }
                     }
@@ -278,9 +278,9 @@ namespace DrabeRa.RSS
                 string rssInfoXML = System.IO.File.ReadAllText(categoryPath + "\\FeedInfo.xml");
                 strFeed += rssInfoXML;
 
-                foreach (RSSEntry newRssCategory in liRSS.OrderByDescending(r => r._createntime))
+                foreach (RSSEntry rssEntry in rssEntries.OrderByDescending(r => r._createntime))
                 {
-                    strFeed += newRssCategory._xmlContent;
+                    strFeed += rssEntry._xmlContent;
                 }
 
                 strFeed += "</feed>";

@@ -56,10 +56,10 @@ namespace Jallavik.Analytics.Reporting
 
 
       //Cleanup temp
-      string _tempReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp");
-      if (Directory.Exists(_tempReportPath) && !ConfigurationManager.GetDebugDoNotDeleteTmpReport())
+      string tempReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp");
+      if (Directory.Exists(tempReportPath) && !ConfigurationManager.GetDebugDoNotDeleteTmpReport())
       {
-        string[] files = Directory.GetFiles(_tempReportPath, "*.*");
+        string[] files = Directory.GetFiles(tempReportPath, "*.*");
         foreach (string file in files)
         {
           try
@@ -186,24 +186,24 @@ namespace Jallavik.Analytics.Reporting
     public byte[] CreateReport(string xml)
     {
       m_error = ""; //clear all errors before serivce access
-      string _tempReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp");
-      if (!Directory.Exists(_tempReportPath))
+      string tempReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Temp");
+      if (!Directory.Exists(tempReportPath))
       {
         try
         {
-          Directory.CreateDirectory(_tempReportPath);
+          Directory.CreateDirectory(tempReportPath);
         }
         catch (Exception ex)
         {
-          string err = String.Format("Can´t create temp directory '{0}' for report creation. Please check the file access permissions of yourr filesystem", _tempReportPath);
+          string err = String.Format("Can´t create temp directory '{0}' for report creation. Please check the file access permissions of yourr filesystem", tempReportPath);
           _log.Error(err, ex);
           SetProcessingError(enReportCreationError.GeneralError, "", err);
           return new byte[0];
         }
       }
       Guid uuid = Guid.NewGuid();
-      string reportHtmlFile = Path.Combine(_tempReportPath, "rpt_" + uuid.ToString().Replace("-", "") + ".html");
-      string reportPdfFile = Path.Combine(_tempReportPath, "rpt_" + uuid.ToString().Replace("-", "") + ".pdf");
+      string reportHtmlFile = Path.Combine(tempReportPath, "rpt_" + uuid.ToString().Replace("-", "") + ".html");
+      string reportPdfFile = Path.Combine(tempReportPath, "rpt_" + uuid.ToString().Replace("-", "") + ".pdf");
 
       Process process = null;
       try
@@ -248,7 +248,7 @@ namespace Jallavik.Analytics.Reporting
         css = css.Replace("x.indexOf('<%')", "x.indexOf('&lt;%')");
         try
         {
-          File.WriteAllText(Path.Combine(_tempReportPath, reportHtmlFile), css, Encoding.GetEncoding("ISO-8859-1"));
+          File.WriteAllText(Path.Combine(tempReportPath, reportHtmlFile), css, Encoding.GetEncoding("ISO-8859-1"));
           ProcessStartInfo start = new ProcessStartInfo();
           string pathWkHtmlToPdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wkhtmltopdf.exe");
           string pdfoptions = "";

@@ -29,10 +29,10 @@ namespace Jallavik.Analytics.Reporting
       {
         if (File.Exists(_basePath + "\\AnalyticsReportTemplates.ver"))
         {
-          string verRead = File.ReadAllText(_basePath + "\\AnalyticsReportTemplates.ver");
+          string installedTemplatesVersion = File.ReadAllText(_basePath + "\\AnalyticsReportTemplates.ver");
           DateTime zipCreationDate = File.GetCreationTime(_basePath + "\\AnalyticsReportTemplates.zip");
-          string zipCreated = zipCreationDate.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n"; ;
-          if (verRead != zipCreated)
+          string archiveTemplatesVersion = zipCreationDate.ToString("MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture) + "\r\n"; ;
+          if (installedTemplatesVersion != archiveTemplatesVersion)
           {
             Ionic.Zip.ZipFile templateArchive = new Ionic.Zip.ZipFile(_basePath + "\\AnalyticsReportTemplates.zip");
             templateArchive.ExtractAll(_basePath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);

@@ -807,32 +807,32 @@ namespace Jallavik.Analytics.Reporting
     {
       if (element != null && element.Attribute("template") != null)
       {
-        string cPage = element.Attribute("template").Value;
-        if (cPage == "null")
+        string templateName = element.Attribute("template").Value;
+        if (templateName == "null")
         {
           templateFile = "";
           throw new FileNotFoundException("No report template file for '" + region + " defined.'");
         }
-        if (!String.IsNullOrEmpty(cPage))
+        if (!String.IsNullOrEmpty(templateName))
         {
-          string cPagefile = Path.Combine(_basePath, "ReportTemplates\\" + reportLanguage + "\\" + region + "\\" + cPage);
-          templateFile = cPagefile;
-          if (IsInsideTemplateFolder(cPagefile) && File.Exists(cPagefile))
+          string templatePath = Path.Combine(_basePath, "ReportTemplates\\" + reportLanguage + "\\" + region + "\\" + templateName);
+          templateFile = templatePath;
+          if (IsInsideTemplateFolder(templatePath) && File.Exists(templatePath))
           {
-            return File.ReadAllText(cPagefile);
+            return File.ReadAllText(templatePath);
           }
           else
           {
-            cPagefile = Path.Combine(_basePath, "ReportTemplates\\" + reportLanguage + "\\" + region + "\\default\\" + cPage);
-            templateFile = cPagefile;
-            if (IsInsideTemplateFolder(cPagefile) && File.Exists(cPagefile))
+            templatePath = Path.Combine(_basePath, "ReportTemplates\\" + reportLanguage + "\\" + region + "\\default\\" + templateName);
+            templateFile = templatePath;
+            if (IsInsideTemplateFolder(templatePath) && File.Exists(templatePath))
             {
-              return File.ReadAllText(cPagefile);
+              return File.ReadAllText(templatePath);
             }
             else
             {
-              _log.Error("Can´t find find report template file '" + cPagefile + "'");
-              throw new FileNotFoundException("Can´t find report template file '" + cPagefile + "'");
+              _log.Error("Can´t find find report template file '" + templatePath + "'");
+              throw new FileNotFoundException("Can´t find report template file '" + templatePath + "'");
             }
           }
         }

@@ -458,12 +458,12 @@ namespace Jallavik.Analytics.Reporting
         var doc = XDocument.Load(infoFile);
 
         var displayNameElement = doc.Descendants("TemplateInfo").Descendants("Name").FirstOrDefault();
-        List<XElement> charList = doc.Descendants("TemplateInfo").Descendants("Charts").Descendants("Chart").ToList();
-        if (charList.Any())
+        List<XElement> chartElements = doc.Descendants("TemplateInfo").Descendants("Charts").Descendants("Chart").ToList();
+        if (chartElements.Any())
         {
-          charts = new string[charList.Count()];
+          charts = new string[chartElements.Count()];
           int i = 0;
-          foreach (XElement el in charList)
+          foreach (XElement el in chartElements)
           {
             charts[i++] = el.Value;
           }

@@ -23,9 +23,9 @@ namespace Jallavik.Analytics.Reporting
         /// <returns>report in pdf format as byte array</returns>
         public byte[] CreateReport(out string error, string xmlReportDefinition)
         {
-            ReportingServices rs = new ReportingServices();
+            ReportingServices reportingServices = new ReportingServices();
 
-            byte[] pdfdoc = rs.CreateReport(xmlReportDefinition);
+            byte[] pdfdoc = reportingServices.CreateReport(xmlReportDefinition);
             // The error is empty only for a non-empty PDF. Otherwise it comes from
             // ReportingServices, and the null or empty array is still returned to the caller.
             if (pdfdoc != null && pdfdoc.Length > 0)
@@ -36,7 +36,7 @@ namespace Jallavik.Analytics.Reporting
             }
             else
             {
-                error = rs.GetError();
+                error = reportingServices.GetError();
             }
             return pdfdoc;
         }
@@ -50,8 +50,8 @@ namespace Jallavik.Analytics.Reporting
             {
                 tls[i] = teams[i].ToLower();
             }
-            ReportingServices rs = new ReportingServices();
-            return rs.GetInstalledTemplate(language, userName, dashboard, tls);
+            ReportingServices reportingServices = new ReportingServices();
+            return reportingServices.GetInstalledTemplate(language, userName, dashboard, tls);
         }
 
         public string JsonGetInstalledReportTemplates(string language, string userName, string dashboard, string[] teams)
@@ -61,20 +61,20 @@ namespace Jallavik.Analytics.Reporting
             {
                 tls[i] = teams[i].ToLower();
             }
-            ReportingServices rs = new ReportingServices();
-            return rs.GetInstalledTemplateAsJson(language, userName, dashboard, tls);
+            ReportingServices reportingServices = new ReportingServices();
+            return reportingServices.GetInstalledTemplateAsJson(language, userName, dashboard, tls);
         }
 
         public string GetCompanyLogoAsBase64(string language)
         {
-            ReportingServices rs = new ReportingServices();
-            return rs.GetCompanyLogoBase64(language);
+            ReportingServices reportingServices = new ReportingServices();
+            return reportingServices.GetCompanyLogoBase64(language);
         }
 
         public byte[] GetCompanyLogo(string language)
         {
-            ReportingServices rs = new ReportingServices();
-            return rs.GetCompanyLogo(language);
+            ReportingServices reportingServices = new ReportingServices();
+            return reportingServices.GetCompanyLogo(language);
         }
     }
 }

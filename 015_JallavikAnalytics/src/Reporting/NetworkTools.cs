@@ -26,7 +26,7 @@ namespace Jallavik.Analytics.Reporting
         /// </summary>
         public static Boolean IsPortInUse(string hostname, int portNumber)
         {
-            bool Result = false;
+            bool portInUse = false;
 
             if (string.IsNullOrWhiteSpace(hostname))
             {
@@ -82,7 +82,7 @@ namespace Jallavik.Analytics.Reporting
                     m_Log.Debug("Sock connect error: ", ex);
                 }
 
-                Result = socket.Connected;
+                portInUse = socket.Connected;
 
                 try
                 {
@@ -91,7 +91,7 @@ namespace Jallavik.Analytics.Reporting
                         socket.Shutdown(SocketShutdown.Both);
                         socket.Close();
 
-                        Result = true;
+                        portInUse = true;
                     }
 
                     socket.Dispose();
@@ -106,14 +106,14 @@ namespace Jallavik.Analytics.Reporting
                 }
 
                 // Stops at the first address that accepted a connection.
-                if (Result)
+                if (portInUse)
                 {
                     break;
                 }
             }
 
             // False when no address of an allowed family exists.
-            return Result;
+            return portInUse;
         }
 
         /// <summary>
@@ -157,14 +157,14 @@ namespace Jallavik.Analytics.Reporting
 
         public static List<IPAddress> GetHostIPAddresses(string sHostName)
         {
-            List<IPAddress> Result = new List<IPAddress>();
+            List<IPAddress> hostAddresses = new List<IPAddress>();
 
             IPAddress outIpAddress = null;
             // A literal IP address skips the DNS lookup.
             if (IsValidIpAddress(sHostName, out outIpAddress))
             {
-                Result.Add(outIpAddress);
-                return Result;
+                hostAddresses.Add(outIpAddress);
+                return hostAddresses;
             }
 
             IPHostEntry hostEntry = null;
@@ -194,16 +194,16 @@ namespace Jallavik.Analytics.Reporting
 
                     if (IPAddress.TryParse(sHostName, out outIpAddress))
                     {
-                        Result.Add(outIpAddress);
+                        hostAddresses.Add(outIpAddress);
                     }
                 }
                 else
                 {
-                    Result.AddRange(hostEntry.AddressList);
+                    hostAddresses.AddRange(hostEntry.AddressList);
                 }
             }
 
-            return Result;
+            return hostAddresses;
         }
 
         public static bool IsValidIpAddress(string ipAddressString, out IPAddress ipAddress)
@@ -253,16 +253,16 @@ namespace Jallavik.Analytics.Reporting
         /// </summary>
         public static string GetLocalhostFqdn(bool bAddDomainName)
         {
-            System.Net.NetworkInformation.IPGlobalProperties OIP = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
+            System.Net.NetworkInformation.IPGlobalProperties ipGlobalProperties = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
 
-            string strComputerName = OIP.HostName;
+            string strComputerName = ipGlobalProperties.HostName;
 
             if (!bAddDomainName)
             {
                 return strComputerName;
             }
 
-            string strDomainName =  OIP.DomainName ;
+            string strDomainName =  ipGlobalProperties.DomainName ;
             if (string.IsNullOrWhiteSpace(strDomainName))
             {
                 return strComputerName;

@@ -34,7 +34,7 @@ namespace DrabeRa
         {
             // The result becomes true as soon as one resolved address of an allowed family accepts
             // a TCP connection. Later addresses are then not tried.
-            bool bRet = false;
+            bool portInUse = false;
 
             if (string.IsNullOrWhiteSpace(hostname))
             {
@@ -104,7 +104,7 @@ namespace DrabeRa
                     m_Log.Debug("Sock connect error", x);
                 }
 
-                bRet = sock.Connected;
+                portInUse = sock.Connected;
 
                 try
                 {
@@ -114,7 +114,7 @@ namespace DrabeRa
                     {
                         sock.Shutdown(SocketShutdown.Both);
                         sock.Close();
-                        bRet = true;
+                        portInUse = true;
                     }
                     sock.Dispose();
                 }
@@ -127,13 +127,13 @@ namespace DrabeRa
                     m_Log.Debug("ObjectDisposedException:{0}", x);
                 }
 
-                if (bRet)
+                if (portInUse)
                 {
                     break;
                 }
             }
 
-            return bRet;
+            return portInUse;
         }
 
         /// <summary>
@@ -196,13 +196,13 @@ namespace DrabeRa
         /// <returns>IP Return</returns>
         public static List<IPAddress> GetHostIPAddresses(string sHostName)
         {
-            var listRet = new List<IPAddress>();
+            var hostAddresses = new List<IPAddress>();
 
             // A literal IP address is used as it is, without a DNS lookup.
             if (IsValidIpAddress(sHostName, out IPAddress iPAddress))
             {
-                listRet.Add(iPAddress);
-                return listRet;
+                hostAddresses.Add(iPAddress);
+                return hostAddresses;
             }
 
             IPHostEntry oIPHostEntry = null;
@@ -229,18 +229,18 @@ namespace DrabeRa
                 {
                     if (IPAddress.TryParse(sHostName, out iPAddress))
                     {
-                        listRet.Add(iPAddress);
+                        hostAddresses.Add(iPAddress);
                     }
                 }
                 else
                 {
-                    listRet.AddRange(oIPHostEntry.AddressList);
+                    hostAddresses.AddRange(oIPHostEntry.AddressList);
                 }
             }
 
             // An empty list means the name resolved without addresses. Null means the lookup
             // itself failed.
-            return listRet;
+            return hostAddresses;
         }
 
         /// <summary>

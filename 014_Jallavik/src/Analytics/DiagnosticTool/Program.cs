@@ -104,13 +104,13 @@ namespace Jallavik.Analytics.DiagnosticTool
                                 // "CREATE_DB_SNAPSHOT#<guid>", with '#' separating the command
                                 // from the job ID.
                                 diagnosticContext[0] += xmlaId; // add the job id
-                                string returnCode = statisticServices.Diagnostic(diagnosticContext);
+                                string diagnosticReply = statisticServices.Diagnostic(diagnosticContext);
 
                                 statisticServices.Close();
 
                                 DataSet dsDiagnostics = CreateDiagnosticDs();
                                 MemoryStream ms = new MemoryStream();
-                                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(returnCode);
+                                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(diagnosticReply);
                                 ms.Write(bytes, 0, bytes.Length);
                                 ms.Position = 0;
                                 dsDiagnostics.ReadXml(ms);
@@ -307,11 +307,11 @@ namespace Jallavik.Analytics.DiagnosticTool
                                     // into the report only. They are not merged into
                                     // dsDiagnostics.
                                     string[] diagnosticContext = new string[] { "UCSERVER", "SQLSERVER" };
-                                    string returnCode = statisticServices.Diagnostic(diagnosticContext);
+                                    string databaseInfoReply = statisticServices.Diagnostic(diagnosticContext);
 
                                     DataSet dsDatabaseInfo = CreateDiagnosticDs();
                                     MemoryStream ms = new MemoryStream();
-                                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(returnCode);
+                                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(databaseInfoReply);
                                     ms.Write(bytes, 0, bytes.Length);
                                     ms.Position = 0;
                                     dsDatabaseInfo.ReadXml(ms);

@@ -597,13 +597,13 @@ namespace Jallavik.Analytics.DiagnosticTool
                     // service rows.
                     foreach (DataRow row in dsDiagnostics.Tables[0].Rows) // from servies is allways only one row available
                     {
-                        int iRow = 0;
-                        if (Int32.TryParse(row["ErrorCode"].ToString(), out iRow))
+                        int rowErrorCode = 0;
+                        if (Int32.TryParse(row["ErrorCode"].ToString(), out rowErrorCode))
                         {
-                            if (iRow != 0)
+                            if (rowErrorCode != 0)
                             {
-                                _log.Debug("DiagnosticTool: exit with exitcode: {0}", iRow);
-                                return iRow;
+                                _log.Debug("DiagnosticTool: exit with exitcode: {0}", rowErrorCode);
+                                return rowErrorCode;
                             }
                         }
                     }
@@ -1078,30 +1078,30 @@ namespace Jallavik.Analytics.DiagnosticTool
                 string strWebServerInfoUrl = String.Format("{2}://{0}:{1}/info", hostName, ConfigurationManager.GetWebserverPort(), protokoll);
                 string proxyUri = ConfigurationManager.GetWebProxyUri();
 
-                HttpWebRequest hwr = (HttpWebRequest)System.Net.WebRequest.Create(strWebServerInfoUrl);
+                HttpWebRequest infoRequest = (HttpWebRequest)System.Net.WebRequest.Create(strWebServerInfoUrl);
                 if (protokoll == "https")
-                    hwr.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) =>
+                    infoRequest.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) =>
                         sslPolicyErrors == System.Net.Security.SslPolicyErrors.None || IsLocalMachineCertificate(certificate);
 
-                hwr.Method = "GET";
-                hwr.Timeout = 30000;
+                infoRequest.Method = "GET";
+                infoRequest.Timeout = 30000;
                 if (!string.IsNullOrEmpty(proxyUri))
-                    hwr.Proxy = new WebProxy(proxyUri);
+                    infoRequest.Proxy = new WebProxy(proxyUri);
 
-                hwr.ReadWriteTimeout = 30000;
-                hwr.ContentType = "application/x-www-form-urlencoded";
+                infoRequest.ReadWriteTimeout = 30000;
+                infoRequest.ContentType = "application/x-www-form-urlencoded";
                 // This Accept value starts with the text "Accept=" and is sent as written.
-                hwr.Accept = "Accept=text/html,application/xhtml+xml,application/xml;";
+                infoRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;";
                 // SecurityProtocol is process-wide and is set before GetResponse, because the
                 // connection is made at that point. It limits this process to TLS 1.2.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                using (StreamReader readResponse = new StreamReader(((HttpWebResponse)hwr.GetResponse()).GetResponseStream()))
+                using (StreamReader readResponse = new StreamReader(((HttpWebResponse)infoRequest.GetResponse()).GetResponseStream()))
                 {
-                    string res = readResponse.ReadToEnd();
+                    string infoPage = readResponse.ReadToEnd();
                     // The /info page of the server must contain the "<AnalyticsWebServer>" marker.
                     // Any other HTTP server answering on the port returns -2.
-                    if (res.IndexOf("<AnalyticsWebServer>") >= 0)
+                    if (infoPage.IndexOf("<AnalyticsWebServer>") >= 0)
                     {
                         rDiagnosticInfo["ErrorCode"] = "0";
                         rDiagnosticInfo["DiagnosticResult"] = "OK";

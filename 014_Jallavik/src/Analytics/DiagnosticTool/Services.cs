@@ -45,11 +45,11 @@ namespace Jallavik.Analytics.DiagnosticTool
             if (failure)
             {
                 // undo started services
-                string dummy = "";
-				Int32 dummy1 = 0;
+                string ignoredMessage = "";
+				Int32 ignoredErrorCode = 0;
 				// Silent mode with throwaway refs keeps the rollback from overwriting the msg and
 				// error that describe the original start failure.
-				StopAllServices(true, ref dummy, ref dummy, ref dummy1);
+				StopAllServices(true, ref ignoredMessage, ref ignoredMessage, ref ignoredErrorCode);
                 return false;
             }
             else

@@ -42,29 +42,29 @@ namespace Jallavik.Analytics.Reporting
 
         private static Microsoft.Win32.RegistryKey GetRegistryRootForReading()
         {
-            string registryKey = string.Format("SOFTWARE\\JALLAVIK\\Analytics");
+            string registryPath = string.Format("SOFTWARE\\JALLAVIK\\Analytics");
             // On 64-bit Windows the path under Wow6432Node is used. Reading and writing build the
             // same path, so both always touch the same key.
             if (Environment.Is64BitOperatingSystem)
             {
-                registryKey = String.Format("SOFTWARE\\Wow6432Node\\JALLAVIK\\Analytics");
+                registryPath = String.Format("SOFTWARE\\Wow6432Node\\JALLAVIK\\Analytics");
             }
             // OpenSubKey returns null when the key does not exist, so every reader checks for null
             // before use.
-            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey, false);
-            _log.Trace("The Folder of the registrykeys is '{0}, opend for read", registryKey);
+            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryPath, false);
+            _log.Trace("The Folder of the registrykeys is '{0}, opend for read", registryPath);
             return key;
         }
 
         private static Microsoft.Win32.RegistryKey GetRegistryRootForWriting()
         {
-            string registryKey = string.Format("SOFTWARE\\JALLAVIK\\Analytics");
+            string registryPath = string.Format("SOFTWARE\\JALLAVIK\\Analytics");
             if (Environment.Is64BitOperatingSystem)
             {
-                registryKey = string.Format("SOFTWARE\\Wow6432Node\\JALLAVIK\\Analytics");
+                registryPath = string.Format("SOFTWARE\\Wow6432Node\\JALLAVIK\\Analytics");
             }
-            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey, true);
-            _log.Debug("The Folder of the registrykeys is '{0}', opend for write.", registryKey);
+            RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryPath, true);
+            _log.Debug("The Folder of the registrykeys is '{0}', opend for write.", registryPath);
             return key;
         }
 

@@ -100,10 +100,10 @@ namespace MelmeDex
 						}
 
 						// Counters that already exist start from zero on each startup.
-						using (var p = new PerformanceCounter(_counterCategory, performanceCounter.CounterName, false))
+						using (var counter = new PerformanceCounter(_counterCategory, performanceCounter.CounterName, false))
 						{
-							p.RawValue = 0;
-							p.Close();
+							counter.RawValue = 0;
+							counter.Close();
 						}
 					}
 				}
@@ -143,9 +143,9 @@ namespace MelmeDex
 				return false;
 			}
 
-			using (var p = new PerformanceCounter(_counterCategory, counterName, false))
+			using (var counter = new PerformanceCounter(_counterCategory, counterName, false))
 			{
-				p.RawValue = 0;
+				counter.RawValue = 0;
 			}
 			return true;
 		}
@@ -157,9 +157,9 @@ namespace MelmeDex
 				return false;
 			}
 
-			using (var p = new PerformanceCounter(_counterCategory, counterName, false))
+			using (var counter = new PerformanceCounter(_counterCategory, counterName, false))
 			{
-				p.Increment();
+				counter.Increment();
 			}
 			return true;
 		}

@@ -208,7 +208,7 @@ namespace Jallavik.Analytics.Reporting
       Process process = null;
       try
       {
-        string css = "<style type=\"text/css\" media=\"screen,print\">.pageBreak_class { page-break-after: always; }</style>";
+        string reportHtml = "<style type=\"text/css\" media=\"screen,print\">.pageBreak_class { page-break-after: always; }</style>";
 
         _log.Trace("Report Description XML: {0} ", xml);
 
@@ -232,23 +232,23 @@ namespace Jallavik.Analytics.Reporting
         _log.Trace("Html Coverpage:{0}", coverpageHtml);
         if (!string.IsNullOrEmpty(coverpageHtml))
         {
-          css += coverpageHtml;
-          css = AddPageBreak(css);
+          reportHtml += coverpageHtml;
+          reportHtml = AddPageBreak(reportHtml);
           _log.Debug("Make PageBreak after Coverpage");
         }
         _log.Debug("Create report main content");
-        css += CreateReportMainContent(xml, reportLanguage, logobasedbase64);
+        reportHtml += CreateReportMainContent(xml, reportLanguage, logobasedbase64);
         _log.Debug("Create last report page");
         string lastpageHtml = CreateLastPage(xml, reportLanguage, logobasedbase64);
         if (!string.IsNullOrEmpty(lastpageHtml))
         {
-          css = AddPageBreak(css) + lastpageHtml;
+          reportHtml = AddPageBreak(reportHtml) + lastpageHtml;
         }
 
-        css = css.Replace("x.indexOf('<%')", "x.indexOf('&lt;%')");
+        reportHtml = reportHtml.Replace("x.indexOf('<%')", "x.indexOf('&lt;%')");
         try
         {
-          File.WriteAllText(Path.Combine(tempReportPath, reportHtmlFile), css, Encoding.GetEncoding("ISO-8859-1"));
+          File.WriteAllText(Path.Combine(tempReportPath, reportHtmlFile), reportHtml, Encoding.GetEncoding("ISO-8859-1"));
           ProcessStartInfo start = new ProcessStartInfo();
           string pathWkHtmlToPdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wkhtmltopdf.exe");
           string pdfoptions = "";

@@ -225,10 +225,10 @@ namespace Jallavik.Analytics.Reporting
         System.Drawing.Printing.PaperKind paperSize;
 
         ParseGeneralReportInformations(xml, out creator, out reportLanguage, out landscapeOrientation, out paperSize, out headerLeft, out headerMiddle, out headerRight, out footerLeft, out footerMiddle, out footerRight);
-        string logobasedbase64 = GetCompanyLogoBase64(reportLanguage);
+        string logobase64 = GetCompanyLogoBase64(reportLanguage);
         _log.Debug("Report ParseGeneralReportInformations, creator: {0}, reportLanguage:{1}, paperOrientation:{2},paperSize:{3}", creator, reportLanguage, landscapeOrientation, paperSize);
         _log.Debug("Create Coverpage");
-        string coverpageHtml = CreateCoverPage(xml, reportLanguage, logobasedbase64);
+        string coverpageHtml = CreateCoverPage(xml, reportLanguage, logobase64);
         _log.Trace("Html Coverpage:{0}", coverpageHtml);
         if (!string.IsNullOrEmpty(coverpageHtml))
         {
@@ -237,9 +237,9 @@ namespace Jallavik.Analytics.Reporting
           _log.Debug("Make PageBreak after Coverpage");
         }
         _log.Debug("Create report main content");
-        reportHtml += CreateReportMainContent(xml, reportLanguage, logobasedbase64);
+        reportHtml += CreateReportMainContent(xml, reportLanguage, logobase64);
         _log.Debug("Create last report page");
-        string lastpageHtml = CreateLastPage(xml, reportLanguage, logobasedbase64);
+        string lastpageHtml = CreateLastPage(xml, reportLanguage, logobase64);
         if (!string.IsNullOrEmpty(lastpageHtml))
         {
           reportHtml = AddPageBreak(reportHtml) + lastpageHtml;

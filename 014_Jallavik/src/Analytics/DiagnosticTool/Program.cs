@@ -284,14 +284,14 @@ namespace Jallavik.Analytics.DiagnosticTool
                                 // The temporary text file is written next to the zip and is
                                 // removed after zipping. Any exception up to that point leaves it
                                 // behind, and the outer catch records the error.
-                                StreamWriter pr = File.CreateText(zipPath + "Enviroment.txt");
-                                pr.Write(problemReporting);
+                                StreamWriter reportWriter = File.CreateText(zipPath + "Enviroment.txt");
+                                reportWriter.Write(problemReporting);
 
                                 // write the registry entries in the file
-                                pr.Write(ConfigurationManager.GetRegistry());
+                                reportWriter.Write(ConfigurationManager.GetRegistry());
 
-                                pr.Write(processInfo);
-                                pr.WriteLine("\r\n\r\n***************************** Diagnose **********************************************\r\n");
+                                reportWriter.Write(processInfo);
+                                reportWriter.WriteLine("\r\n\r\n***************************** Diagnose **********************************************\r\n");
 
                                 // Both checks only add rows to dsDiagnostics. They are written
                                 // into the report after the database information, and their return
@@ -316,7 +316,7 @@ namespace Jallavik.Analytics.DiagnosticTool
                                     ms.Position = 0;
                                     dsDatabaseInfo.ReadXml(ms);
 
-                                    WriteToFile(pr, dsDatabaseInfo);
+                                    WriteToFile(reportWriter, dsDatabaseInfo);
                                 }
                                 finally
                                 {
@@ -324,8 +324,8 @@ namespace Jallavik.Analytics.DiagnosticTool
                                 }
 
                                 // add information about the file itself
-                                WriteToFile(pr, dsDiagnostics);
-                                pr.Close();
+                                WriteToFile(reportWriter, dsDiagnostics);
+                                reportWriter.Close();
 
                                 // zip the file
 

@@ -663,14 +663,12 @@ namespace Jallavik.Analytics.DiagnosticTool
         {
             bool serverOS = CheckOSProductType();
 
-            string returnValue = String.Format("Computername:{3}\r\nOS-Version:{2}\r\nAnzahl Prozessoren: {0}\r\nOSIs64BitOperatingSystem:{1}\r\nOperatingSystem Type:{4}\r\n",
+            return String.Format("Computername:{3}\r\nOS-Version:{2}\r\nAnzahl Prozessoren: {0}\r\nOSIs64BitOperatingSystem:{1}\r\nOperatingSystem Type:{4}\r\n",
                 Environment.ProcessorCount,
                 Environment.Is64BitOperatingSystem,
                 Environment.OSVersion,
                 Environment.MachineName, serverOS? "Server":"Workstation"
             );
-
-            return returnValue;
         }
 
 

@@ -136,17 +136,14 @@ namespace DrabeRa.Services.TaskScheduler
         }
         public string ToJson()
         {
-            var json = string.Format(@"""afterJobDatas"": {{""action"":""{0}"",""url"":""{1}"",""authentification_user"":""{2}"",""authentification_pwd"":""{3}"",""contentType"":""{4}""}}",
+            return string.Format(@"""afterJobDatas"": {{""action"":""{0}"",""url"":""{1}"",""authentification_user"":""{2}"",""authentification_pwd"":""{3}"",""contentType"":""{4}""}}",
                     enumExternalAfterJobAction.webservice, _url.Replace(@"\", @"\\").Replace("\"", "\\\""), _authUser.Replace(@"\", @"\\").Replace("\"", "\\\""), _authPwd.Replace(@"\", @"\\").Replace("\"", "\\\""), _contentType.Replace(@"\", @"\\").Replace("\"", "\\\""));
-            return json;
         }
 
         public string ToXml()
         {
-            var xml
-            = string.Format(@"<JOBACTION handler=""{4}"" url=""{0}"" authentification_user=""{1}"" authentification_pwd=""{2}"" contentType=""{3}""/>",
+            return string.Format(@"<JOBACTION handler=""{4}"" url=""{0}"" authentification_user=""{1}"" authentification_pwd=""{2}"" contentType=""{3}""/>",
                      System.Security.SecurityElement.Escape(_url), System.Security.SecurityElement.Escape(_authUser), System.Security.SecurityElement.Escape(_authPwd), System.Security.SecurityElement.Escape(_contentType), enumExternalAfterJobAction.webservice);
-            return xml;
         }
         #endregion IJobExecuteHandler Member
 

@@ -161,11 +161,11 @@ namespace DrabeRa.Services.TaskScheduler
 
         public string ToXml()
         {
-            var json = string.Format(@"<JOBACTION handler=""{4}"" processStartInfo=""{0}"" processArguments=""{1}"" processWindowStyle=""{2}"" fileName=""{3}"" />"
+            var xml = string.Format(@"<JOBACTION handler=""{4}"" processStartInfo=""{0}"" processArguments=""{1}"" processWindowStyle=""{2}"" fileName=""{3}"" />"
                     , System.Security.SecurityElement.Escape(_processStartInfo), System.Security.SecurityElement.Escape(_processArguments), _processWindowStyle, System.Security.SecurityElement.Escape(_fileName),enumExternalAfterJobAction.execute);
 
-            _log.Trace("JobActionHandlerBatch:xml -> {0}", json);
-            return json;
+            _log.Trace("JobActionHandlerBatch:xml -> {0}", xml);
+            return xml;
         }
         #endregion IJobExecuteHandler Member
 

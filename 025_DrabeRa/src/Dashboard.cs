@@ -208,7 +208,7 @@ namespace DrabeRa
             XDocument doc = XDocument.Parse(widgetInfo, LoadOptions.None);
 
             // Missing elements become empty strings, so fields are never null.
-            DashboardWidget test = (from c in doc.Descendants("widgetInfo")
+            return (from c in doc.Descendants("widgetInfo")
                                    select new DashboardWidget { Category = c.Element("Category").ElementValueNull(), 
                                                                 WidgetName = c.Element("WidgetName").ElementValueNull(),
                                                                 DisplayName = c.Element("DisplayName").ElementValueNull(), 
@@ -216,8 +216,6 @@ namespace DrabeRa
                                                                 ThumbnailGraphics = c.Element("ThumbnailGraphics").ElementValueNull(),
                                                                 Author = c.Element("Author").ElementValueNull(),
                                                                 Version = c.Element("Version").ElementValueNull() }).SingleOrDefault();
-            
-            return test;
         }
     
     }

@@ -1244,14 +1244,13 @@ namespace Jallavik.Analytics.DiagnosticTool
             EndpointAddress address = _statistiServerEndpointAddress;    
             // A new client is built for every call because callers close it after use; a closed
             // WCF client cannot be reused.
-            JallavikAnalyticsServiceRemoteClient arClient = new JallavikAnalyticsServiceRemoteClient
+            return new JallavikAnalyticsServiceRemoteClient
             {
                 Endpoint =
                 {
                     Address = address
                 }
             };
-            return arClient;
         }
     }
 }

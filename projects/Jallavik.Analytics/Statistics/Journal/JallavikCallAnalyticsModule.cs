@@ -103,5 +103,21 @@ namespace Jallavik.Analytics.Statistics.Journal
                 table.Rows.Add(items);
             }
         }
+
+        /// <summary>
+        /// Wraps an hour moved by a time offset into 0 to 23, e.g. 25 gives 1 and -1 gives 23.
+        /// </summary>
+        protected static int HourOfDay(int hour)
+        {
+            return (hour % 24 + 24) % 24;
+        }
+
+        /// <summary>
+        /// Wraps an hour moved by a time offset into 0 to 23, e.g. 25 gives 1 and -1 gives 23.
+        /// </summary>
+        protected static double HourOfDay(double hour)
+        {
+            return (hour % 24 + 24) % 24;
+        }
     }
 }

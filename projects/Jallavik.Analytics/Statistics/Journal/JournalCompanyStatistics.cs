@@ -721,7 +721,7 @@ namespace Jallavik.Analytics.Statistics.Journal
             foreach (DataRow dRow in dataset.Tables[0].Rows)
             {
                 if (dRow["hour"] != DBNull.Value)
-                    dRow["hour"] = (((double)dRow["hour"] + offset) % 24 + 24) % 24;
+                    dRow["hour"] = HourOfDay((double)dRow["hour"] + offset);
             }
 
             return dataset;
@@ -806,7 +806,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                     {
                         // This shifts the hour from UTC to local time when the period has no
                         // daylight-saving switch.
-                        var hour = (((double)dRow["hour"] + command.TimeOffset) % 24 + 24) % 24;
+                        var hour = HourOfDay((double)dRow["hour"] + command.TimeOffset);
 
                         var nDRow = resultDS.Tables[0].NewRow();
                         nDRow["Hour"] = hour;

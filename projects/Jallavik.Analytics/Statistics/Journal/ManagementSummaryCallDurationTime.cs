@@ -125,7 +125,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                         if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTime24h)
                         {
-                            dayCounter = ((Convert.ToInt32(datum) + command.TimeOffset) % 24 + 24) % 24;
+                            dayCounter = HourOfDay(Convert.ToInt32(datum) + command.TimeOffset);
                         }
 
                         if (sourceQuery == JounalSourceQuery.ManagementSummaryCallDurationTimeKW)

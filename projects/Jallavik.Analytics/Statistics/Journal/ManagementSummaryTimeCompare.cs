@@ -285,9 +285,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                   if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
                   {
                       if ((int)drr["CompareValue"] == 0)
-                          iTageAn_24hZeitraumAbStartDatum = ((Convert.ToInt32(datumsstring) + timeOffset) % 24 + 24) % 24;
+                          iTageAn_24hZeitraumAbStartDatum = HourOfDay(Convert.ToInt32(datumsstring) + timeOffset);
                       else
-                          iTageAn_24hZeitraumAbStartDatum = ((Convert.ToInt32(datumsstring) + timeOffset_Compare) % 24 + 24) % 24;
+                          iTageAn_24hZeitraumAbStartDatum = HourOfDay(Convert.ToInt32(datumsstring) + timeOffset_Compare);
                   }
 
                   if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)

@@ -163,7 +163,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             // The hour is shifted by the time zone offset and wrapped into 0 to
                             // 23.
-                            dayCounter = ((Convert.ToInt32(datum) + command.TimeOffset) % 24 + 24) % 24;
+                            dayCounter = HourOfDay(Convert.ToInt32(datum) + command.TimeOffset);
                         }
 
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)

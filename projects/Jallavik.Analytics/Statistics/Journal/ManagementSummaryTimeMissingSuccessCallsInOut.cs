@@ -145,7 +145,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             // The source hour is shifted by the user's time zone offset. The
                             // result is wrapped into 0 to 23.
-                            dayCounter = ((Convert.ToInt32(dateValue) + command.TimeOffset) % 24 + 24) % 24;
+                            dayCounter = HourOfDay(Convert.ToInt32(dateValue) + command.TimeOffset);
                         }
 
                         if (queryType == JounalSourceQuery.ManagementSummaryTimeCompareKW)

@@ -156,7 +156,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             // The hour is shifted into the user's zone. The result is wrapped
                             // into 0 to 23.
-                            dayCounter = ((Convert.ToInt32(dateValue) + command.TimeOffset) % 24 + 24) % 24;
+                            dayCounter = HourOfDay(Convert.ToInt32(dateValue) + command.TimeOffset);
                         }
 
                         if (queryType == JounalSourceQuery.ManagementSummaryWaitTimeKW)

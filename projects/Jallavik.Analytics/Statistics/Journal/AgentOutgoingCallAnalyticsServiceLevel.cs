@@ -86,7 +86,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                         {
                             row[0] = string.Format(">{0} {1}", limit, AnalyticsDataService.ID_SECOND);
                         }
-                        row[1] = raw.Tables[0].Rows.Count > 0 ? raw.Tables[0].Rows[0][columnIndex] : (object)0;
+                        row[1] = raw.Tables[0].Rows.Count > 0 ? raw.Tables[0].Rows[0][columnIndex] : 0;
                         if (row[1] == DBNull.Value)
                         {
                             row[1] = 0;

@@ -301,7 +301,7 @@ namespace DrabeRa.RSS
 
         public bool RemoveRssFeed(string feedItemID)
         {
-            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+            if (!IsValidFeedId(feedItemID))
                 return false;
 
             string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "\\RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);
@@ -406,6 +406,11 @@ namespace DrabeRa.RSS
         public bool CreateNewFeedItem(string feedItem, string category)
         {
             return false;
+        }
+
+        internal static bool IsValidFeedId(string id)
+        {
+            return !String.IsNullOrEmpty(id) && id.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) < 0;
         }
 
     }

@@ -374,7 +374,7 @@ namespace DrabeRa.RSS
 
         public bool RemoveFeedItem(string feedItemID)
         {
-            if (String.IsNullOrEmpty(feedItemID) || feedItemID.IndexOfAny(new char[] { '*', '?', '/', '\\', ':' }) >= 0)
+            if (!AnalyticsRssFeedServices.IsValidFeedId(feedItemID))
                 return false;
 
             string[] files = System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "\\RSS",feedItemID.ToUpper() + ".*", SearchOption.AllDirectories);

@@ -428,12 +428,8 @@ namespace DrabeRa.Services.Reporting
             catch (EndpointNotFoundException)
             {
                 // The service may simply not be running; it is started and the whole call is
-                // retried. The retry happens only when the service was not running before and
-                // reports Running after the start.
-                bool wasRunning = IsServiceRunning();
-                StartServiceIfNotYetRunning();
-
-                if (!wasRunning && IsServiceRunning())
+                // retried. The retry happens only when this call started the service.
+                if (StartServiceIfNotYetRunning())
                 {
                     return CreateReport(xmlDefinition, fileName, out errorMsg);
                 }
@@ -612,7 +608,10 @@ namespace DrabeRa.Services.Reporting
             return false;
         }
 
-        public void StartServiceIfNotYetRunning()
+        /// <summary>
+        /// True only when this call started the service and it reports Running afterwards.
+        /// </summary>
+        public bool StartServiceIfNotYetRunning()
         {
             try
             {
@@ -628,6 +627,7 @@ namespace DrabeRa.Services.Reporting
                     reportingService.WaitForStatus(ServiceControllerStatus.Running);
 
                     _log.Debug("Status of the report service is, {0}", ServiceControllerStatus.Running);
+                    return IsServiceRunning();
                 }
             }
             catch (Exception ex)
@@ -636,6 +636,7 @@ namespace DrabeRa.Services.Reporting
                     "Can´t start Reporting Service, the service is possible not correct installed on this machine, or is disabled. Error",
                     ex);
             }
+            return false;
         }
 
         public void StopService()
@@ -685,10 +686,7 @@ namespace DrabeRa.Services.Reporting
             }
             catch (EndpointNotFoundException)
             {
-                bool wasRunning = IsServiceRunning();
-                StartServiceIfNotYetRunning();
-
-                if (!wasRunning && IsServiceRunning())
+                if (StartServiceIfNotYetRunning())
                 {
                     return GetInstalledTemplates(reportLanguage, authorisizedUser, dashboardName, teams);
                 }
@@ -720,10 +718,7 @@ namespace DrabeRa.Services.Reporting
             }
             catch (EndpointNotFoundException)
             {
-                bool wasRunning = IsServiceRunning();
-                StartServiceIfNotYetRunning();
-
-                if (!wasRunning && IsServiceRunning())
+                if (StartServiceIfNotYetRunning())
                 {
                     return GetInstalledLogo(reportLanguage);
                 }

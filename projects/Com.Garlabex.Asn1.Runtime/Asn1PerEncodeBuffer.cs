@@ -1112,26 +1112,18 @@ namespace Com.Garlabex.Asn1.Runtime
 
             rt.Lcheck(2);
 
-            if (nocts > 0)
+            while (nocts > 0)
             {
-                while (nocts > 0)
+                mask = Asn1Util.URShift(mask, 7);
+                nocts--;
+                long val = (Asn1Util.URShift(ident & mask, (nocts * 7)));
+
+                if (nocts > 0)
                 {
-                    mask = Asn1Util.URShift(mask, 7);
-                    nocts--;
-                    long val = (Asn1Util.URShift(ident & mask, (nocts * 7)));
-
-                    if (nocts > 0)
-                    {
-                        val = val | 0x80;
-                    }
-
-                    EncodeInt(val, 8, null);
+                    val = val | 0x80;
                 }
-            }
-            else
-            {
-                // An identifier with no octets is still written as a single zero octet.
-                EncodeInt(0, 8, null);
+
+                EncodeInt(val, 8, null);
             }
         }
 

@@ -1234,9 +1234,8 @@ namespace RennoTro
                 return true;
             }
             else {
-                long lReturnValue = lRetVal;
-                sLastErrorString  = string.Format("ROSE protocol error; [{0}]", SnaccROSEBase.GetErrorString(lReturnValue));
-                ErrorInfo error4Srv       = new ErrorInfo(lRetVal, lReturnValue, sLastErrorString);
+                sLastErrorString  = string.Format("ROSE protocol error; [{0}]", SnaccROSEBase.GetErrorString(lRetVal));
+                ErrorInfo error4Srv       = new ErrorInfo(lRetVal, lRetVal, sLastErrorString);
                 if (m_Log.IsErrorEnabled)
                 {
                     m_Log.Error(FormatLogMessage("Logoff Result == {0}: ErrorInfo: [{1}]", lRetVal, error4Srv.GetError4Log()));

@@ -109,8 +109,7 @@ namespace RennoTro
             bool bForceDeactivate = true;
             long lClientSearchID;
             // For an unknown Guid, a new search id is created and a failed lookup only leads to a
-            // log entry; bForceDeactivate is initialised to true because the controller may change
-            // it.
+            // log entry; bForceDeactivate is only filled by the call and not read afterwards.
             if (!m_User._Client._ContactStatusController.TryGetSearchId(clientSearchGuid, out lClientSearchID,
                 ref bForceDeactivate))
             {
@@ -134,8 +133,7 @@ namespace RennoTro
                 {
                     var contacts = m_SearchContactStatusEntrys[clientSearchGuid];
                     // The stored ids are kept and sent again only when adding is requested;
-                    // otherwise the stored set is replaced. TryGetSearchId never sets
-                    // bForceDeactivate back to false, so it cannot decide this.
+                    // otherwise the stored set is replaced.
                     if (bAddContactIDs)
                     {
                         foreach (var seqContactId in contacts)

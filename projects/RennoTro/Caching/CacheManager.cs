@@ -141,8 +141,7 @@ namespace RennoTro.Caching
         /// </summary>
         internal void AddOrUpdateCache(Guid userGuid, Guid eTag, ICacheResult result, int nCacheResultLifeTimeSec = 0)
         {
-            // Every add pushes the first timer firing back to 300 s from now, so steady adds can
-            // keep delaying cleanup.
+            // The first add starts the timer; later adds leave its schedule as it is.
             this.EnableCleanupTimer();
 
             lock (_syncroot)
@@ -228,10 +227,6 @@ namespace RennoTro.Caching
                         m_Log.Debug("CleanUpTimer created");
                     }
                 }
-
-                // Resets the schedule on every call, including right after the timer has been
-                // created.
-                m_CleanupCacheTimer.Change(CacheManager.m_nCacheCleanUpTimeSec * 1000, CacheManager.m_nCacheCleanUpTimerSleepTimeSec * 1000);
             }
         }
 

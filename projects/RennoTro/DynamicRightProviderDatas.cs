@@ -359,7 +359,7 @@ namespace RennoTro
             lock (_synroot)
             {
                 UserDynamicRights globalRights = this._DynamicGlobalUserRights;
-                UserDynamicRights globalRights2 = rightsProviderData2._DynamicGlobalUserRights;
+                UserDynamicRights globalRights2 = rightsProviderData2.m_userGlobalRights;
 
                 if( globalRights == null)
                 {

@@ -286,6 +286,16 @@ namespace RennoTro.Tests
         }
 
         [Fact]
+        public void GlobalRights_ComparedBothWaysAtOnce_DoNotDeadlock()
+        {
+            var a = new DynamicRightProviderDatas("a");
+            var b = new DynamicRightProviderDatas("b");
+            var ab = System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 200000; i++) Assert.True(a.EqualsGlobalRights(b)); });
+            var ba = System.Threading.Tasks.Task.Run(() => { for (int i = 0; i < 200000; i++) Assert.True(b.EqualsGlobalRights(a)); });
+            Assert.True(System.Threading.Tasks.Task.WaitAll(new[] { ab, ba }, 20000));
+        }
+
+        [Fact]
         public void UserLogon_WrongPassword_IsRefusedWithTheServersError()
         {
             {

@@ -286,6 +286,18 @@ namespace RennoTro.Tests
         }
 
         [Fact]
+        public void LineForwarding_SendsItsModeAndDestination()
+        {
+            var alice = new User(E_CLIENTAPPID.Analytics);
+            Assert.True(alice.Login("alice", "alice1", "127.0.0.1", server.Port, E_TLSSecurityOption.TLSNotRequired, false), alice.LastError?.GetError4Log());
+            Assert.True(alice.PhoneLines.ForwardCall("100", "200", (E_LINE_FORWARD_MODE)2), alice.LastError?.GetError4Log());
+            server.WaitFor("CtiSetForward 100 to 200, ForwardMode=2");
+            Assert.True(alice.PhoneLines.RemoveForward("100", 2, "200"), alice.LastError?.GetError4Log());
+            server.WaitFor("CtiRemoveForward 100, ForwardMode=2, ForwardDestination=200");
+            alice.Logoff();
+        }
+
+        [Fact]
         public void GlobalRights_ComparedBothWaysAtOnce_DoNotDeadlock()
         {
             var a = new DynamicRightProviderDatas("a");

@@ -1064,14 +1064,15 @@ namespace RennoTro.Controller
             AsnCtiSetForwardArgument args = new AsnCtiSetForwardArgument(
                 sLinePhoneNumber,
                 forwardToNumber);
-            // The ForwardMode value is collected into optParams, but only args is passed to
-            // Invoke_asnCtiSetForward.
+            // The ForwardMode value is collected into optParams, which go with args only when a
+            // mode is given.
             OptionalParameters optParams = new OptionalParameters();
             if (forwardMode != null)
             {
                 long lForwardMode = System.Convert.ToInt64(forwardMode.Value);
                 OptionalParam paramForwardMode = new OptionalParam("ForwardMode", lForwardMode);
                 optParams.Add(paramForwardMode);
+                args.optionalParams = optParams.GetAsnObject();
             }
 
             AsnCtiSetForwardResult result = new AsnCtiSetForwardResult();
@@ -1118,7 +1119,7 @@ namespace RennoTro.Controller
             AsnCtiRemoveForwardArgument args = new AsnCtiRemoveForwardArgument(sLinePhoneNumber);
 
             // The optional ForwardMode and ForwardDestination values are added only when they are
-            // non-null. The invoke call takes only args, result and requestError.
+            // non-null, and go with args only when at least one was added.
             OptionalParameters optParams = new OptionalParameters();
             if (forwardMode != null)
             {
@@ -1132,6 +1133,11 @@ namespace RennoTro.Controller
                 OptionalParam paramForwardDestination = new OptionalParam("ForwardDestination",
                     forwardDestination);
                 optParams.Add(paramForwardDestination);
+            }
+
+            if (optParams.Count > 0)
+            {
+                args.optionalParams = optParams.GetAsnObject();
             }
 
             AsnCtiRemoveForwardResult result = new AsnCtiRemoveForwardResult();

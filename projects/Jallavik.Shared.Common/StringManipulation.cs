@@ -117,11 +117,10 @@ namespace Jallavik.Shared.Common
       {
         encoding = new System.Text.ASCIIEncoding();
       }
-      // This computes an MD5 digest, not SHA-1, so the output is 32 hex characters, the same as
-      // ToMD5HashBinHex with the same encoding.
-      byte[] encBytes = new MD5CryptoServiceProvider().ComputeHash(encoding.GetBytes(val));
+      // A SHA-1 digest is 20 bytes, so the result is 40 lowercase hex characters.
+      byte[] encBytes = new SHA1CryptoServiceProvider().ComputeHash(encoding.GetBytes(val));
       string strRet = "";
-      for (int i = 0; i < 16; i++)
+      for (int i = 0; i < 20; i++)
       {
         strRet += String.Format("{0:x02}", encBytes[i]);
       }

@@ -23,6 +23,15 @@ namespace Jallavik.Shared.Common.Tests
         }
     }
 
+    public class StringManipulationTests
+    {
+        [Fact]
+        public void SHA1BinHexIsTheSHA1Digest()
+        {
+            Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", "abc".ToSHA1HashBinHex());
+        }
+    }
+
     public class SIPManagerTests
     {
         [Fact]

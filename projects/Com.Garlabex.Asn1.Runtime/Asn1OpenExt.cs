@@ -9,7 +9,6 @@ namespace Com.Garlabex.Asn1.Runtime {
 [Serializable()]
 public class Asn1OpenExt : Asn1Type {
 
-  [NonSerialized]
   public ArrayList mValue = new ArrayList ();
 
   /// <summary>Decodes the next element and adds it.</summary>

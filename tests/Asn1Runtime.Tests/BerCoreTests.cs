@@ -57,6 +57,19 @@ namespace Asn1Runtime.Tests
         }
 
         [Fact]
+        public void OpenExtensionElementsSurviveSerialization()
+        {
+            var ext = new Asn1OpenExt();
+            ext.DecodeComponent(new Asn1BerDecodeBuffer(Hex("020105")));
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var ms = new System.IO.MemoryStream();
+            formatter.Serialize(ms, ext);
+            ms.Position = 0;
+            var back = (Asn1OpenExt)formatter.Deserialize(ms);
+            Assert.Equal(Hex("020105"), ((Asn1OpenType)back.mValue[0]).mValue);
+        }
+
+        [Fact]
         public void UniversalStringDecodedAgainKeepsOnlyTheNewValue()
         {
             var s = new Asn1UniversalString("ABC");

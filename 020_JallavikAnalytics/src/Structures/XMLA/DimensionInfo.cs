@@ -4,14 +4,14 @@ using System.Runtime.Serialization;
 namespace Jallavik.Analytics.Structures.XMLA
 {
     /// <summary>
-    /// Descriptive data for a dimension; UName is held as a Guid, not a string.
+    /// Descriptive data for a dimension; UName is the unique name as text, e.g. "[Time].[Year]".
     /// </summary>
     [Serializable]
     [DataContract()]
     public class DimensionInfo
     {
         private string _name;
-        private Guid _uname;
+        private string _uname;
         private string _caption;
         private string _lname;
         private int _lnum;
@@ -23,7 +23,7 @@ namespace Jallavik.Analytics.Structures.XMLA
             set { _name = value; }
         }
         [DataMember]
-        public Guid UName
+        public string UName
         {
             get { return _uname; }
             set { _uname = value; }

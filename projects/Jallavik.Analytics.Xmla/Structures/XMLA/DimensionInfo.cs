@@ -10,11 +10,11 @@ namespace Jallavik.Analytics.Structures.XMLA
     public partial class DimensionInfo
     {
         /// <summary>
-        /// Holder for one dimension. UName is a Guid, and LNum is a signed int here while
+        /// Holder for one dimension. UName is a string, and LNum is a signed int here while
         /// MemberType keeps LNum as uint, so a value copied between the two needs a conversion.
         /// </summary>
         private string _name;
-        private System.Guid _uname;
+        private string _uname;
         private string _caption;
         private string _lname;
         private int _lnum;
@@ -34,7 +34,7 @@ namespace Jallavik.Analytics.Structures.XMLA
         }
 
         [DataMemberAttribute()]
-        public System.Guid UName
+        public string UName
         {
             get
             {

@@ -1579,7 +1579,7 @@ namespace DrabeRa
                     }
 
 
-                    if (e.Request.Headers["Authorization"] == null)
+                    if (e.Request.Headers["Authorization"] == null || !new AnalyticsDataServiceAccess().ValidateAccount(e.Request.Headers["Authorization"].Substring(6)))
                     {
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"Analytics Services\"");
                         response.Status = HttpStatusCode.Unauthorized;
@@ -1929,7 +1929,7 @@ namespace DrabeRa
                 if (fileName.ToLower().IndexOf("dashboarddependentscripts.js") >= 0)
                 {
 
-                    if (e.Request.Headers["Authorization"] == null)
+                    if (e.Request.Headers["Authorization"] == null || !new AnalyticsDataServiceAccess().ValidateAccount(e.Request.Headers["Authorization"].Substring(6)))
                     {
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"Analytics Services\"");
                         response.Status = HttpStatusCode.Unauthorized;
@@ -2002,7 +2002,7 @@ namespace DrabeRa
                 if (fileName.ToLower().IndexOf("dashboards.json") >= 0){
 
 
-                    if (e.Request.Headers["Authorization"] == null)
+                    if (e.Request.Headers["Authorization"] == null || !new AnalyticsDataServiceAccess().ValidateAccount(e.Request.Headers["Authorization"].Substring(6)))
                     {
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"Analytics Services\"");
                         response.Status = HttpStatusCode.Unauthorized;
@@ -2056,7 +2056,7 @@ namespace DrabeRa
                 if (fileName.ToLower().IndexOf("reporttemplates.json") >= 0)
                 {
 
-                    if (e.Request.Headers["Authorization"] == null)
+                    if (e.Request.Headers["Authorization"] == null || !new AnalyticsDataServiceAccess().ValidateAccount(e.Request.Headers["Authorization"].Substring(6)))
                     {
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"Analytics Services\"");
                         response.Status = HttpStatusCode.Unauthorized;
@@ -2186,7 +2186,7 @@ namespace DrabeRa
                 if(request.UriParts.Contains("dashboard", StringComparer.InvariantCultureIgnoreCase))
                 {
 
-                    if (e.Request.Headers["Authorization"] == null)
+                    if (e.Request.Headers["Authorization"] == null || !new AnalyticsDataServiceAccess().ValidateAccount(e.Request.Headers["Authorization"].Substring(6)))
                     {
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"Analytics Services\"");
                         response.Status = HttpStatusCode.Unauthorized;

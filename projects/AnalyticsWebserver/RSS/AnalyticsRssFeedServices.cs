@@ -107,7 +107,7 @@ namespace DrabeRa.RSS
                         body = Encoding.UTF8.GetString(bodyBinary);
 
                         string auth = e.Request.Headers["Authorization"];
-                        if (auth == null || auth.Length < 6)
+                        if (auth == null || auth.Length < 6 || !new AnalyticsDataServiceAccess().ValidateAccount(auth.Substring(6)))
                         {
                             response.Status = HttpStatusCode.Unauthorized;
                             response.Send();

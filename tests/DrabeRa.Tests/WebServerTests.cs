@@ -131,6 +131,18 @@ namespace DrabeRa.Tests
         }
 
         [Fact]
+        public void FailedExportIntoAnExistingArchiveLeavesTheArchiveClosed()
+        {
+            string name = Guid.NewGuid().ToString();
+            string export = "<EXPORT dashboard=\"AGENTS\" format=\"csv\" createReport=\"true\" language=\"en\" fileName=\"" + name + "\"><VARIABLES><VAR name=\"EXPORT_TIMESPAN\" value=\"May 2026\"/></VARIABLES>" +
+                "<DATAS><CHARTS><CHART><TITLE>Calls per hour</TITLE><EXPORT_DATAS>hour;calls</EXPORT_DATAS></CHART></CHARTS></DATAS></EXPORT>";
+            Assert.Equal(name + ".zip", Tag(_f.Text("POST", "/analyticsexport", B64(export)), "FILENAME"));
+            _f.Send("POST", "/analyticsexport", B64(export)); // fails before saving: the report is in the archive already
+            var fds = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { RedirectStandardOutput = true, UseShellExecute = false });
+            Assert.DoesNotContain(name, fds.StandardOutput.ReadToEnd());
+        }
+
+        [Fact]
         public void GeneratedScriptsJsonAndCss()
         {
             Assert.Contains("Pcoem.getRunningMode = function() {return 'TRIAL';};", _f.Text("GET", "/client/pcoem.js"));

@@ -292,7 +292,7 @@ namespace DrabeRa.Services.DataExport
                         File.Delete(exportFilePath);
                     }
 
-                    var zip = CreateZipArchiv(exportFilePath);
+                    using var zip = CreateZipArchiv(exportFilePath);
 
                     var exportChartList = ParseChartList(xdoc);
 

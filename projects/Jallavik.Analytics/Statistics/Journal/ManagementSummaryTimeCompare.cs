@@ -168,40 +168,39 @@ namespace Jallavik.Analytics.Statistics.Journal
                 int FirstKWStandard = 0;
                 int FirstKWStandard_Compare = 0;
                 // Week numbers restart at each new year. Rows of a later year get the last week
-                // number of the first year added, so the weeks keep counting up. Only rows after a
-                // year change are shifted; OldKW stays that of the first year.
+                // number of the period's first year added, so the weeks keep counting up. Each
+                // period counts from the week of its own start date, as the journal numbers weeks:
+                // week 1 holds 1 January and weeks begin on the configured first day.
                 if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                 {
+                    Calendar calendar = CultureInfo.InvariantCulture.Calendar;
+                    DayOfWeek firstDayOfWeek = ConfigurationManager.GetFirstDayOfWeek(new CultureInfo(command.Language));
                     //In diesere Dataview werden alle compareValue1 Datensätze anhand der KW aufsteigend sortiert
                     DataRow[] drCompare1 = Datas_source.Tables[0].Select("CompareValue=1", "year asc,datum asc");
 
                     if (drCompare1.Length > 0)
                     {
-                        FirstKWStandard = ((int)drCompare1[0]["datum"]);
-                        int OldKW = 0;
-                        int yearOld = (int)drCompare1[0]["year"];
+                        FirstKWStandard = calendar.GetWeekOfYear(dtCompareStartdate, CalendarWeekRule.FirstDay, firstDayOfWeek);
+                        int yearOld = dtCompareStartdate.Year;
+                        int OldKW = calendar.GetWeekOfYear(new DateTime(yearOld, 12, 31), CalendarWeekRule.FirstDay, firstDayOfWeek);
                         foreach (DataRow dr in drCompare1)
                         {
                             //Wenn Datensatz ein anders Jahr hat als der letzte
                             if ((int)dr["year"] > yearOld)
                                 dr["datum"] = (int)dr["datum"] + OldKW;
-                            else
-                                OldKW = (int)dr["datum"];
                         }
                     }
                     DataRow[] drCompare0 = Datas_source.Tables[0].Select("CompareValue=0", "year asc,datum asc");
                     if (drCompare0.Length > 0)
                     {
-                        FirstKWStandard_Compare = ((int)drCompare0[0]["datum"]);
-                        int OldKW = 0;
-                        int yearOld = (int)drCompare0[0]["year"];
+                        FirstKWStandard_Compare = calendar.GetWeekOfYear(startDate, CalendarWeekRule.FirstDay, firstDayOfWeek);
+                        int yearOld = startDate.Year;
+                        int OldKW = calendar.GetWeekOfYear(new DateTime(yearOld, 12, 31), CalendarWeekRule.FirstDay, firstDayOfWeek);
                         foreach (DataRow dr in drCompare0)
                         {
                             //Wenn Datensatz ein anders Jahr hat als der letzte
                             if ((int)dr["year"] > yearOld)
                                 dr["datum"] = (int)dr["datum"] + OldKW;
-                            else
-                                OldKW = (int)dr["datum"];
                         }
                     }
                 }

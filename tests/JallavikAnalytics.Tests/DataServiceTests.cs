@@ -367,6 +367,16 @@ namespace JallavikAnalytics.Tests
         }
 
         [Fact]
+        public void WeeklyCompareOfAPeriodStartingOnASundayDatesWeeksFromThatSunday()
+        {
+            string response = ExecuteOn(c => IntTable("datum,year,totalCalls,missingCalls,successedCalls,totalCallDuration,CompareValue", new[] { 5, 2024, 3, 0, 3, 90, 0 }),
+                "SELECT * FROM [ManagementSummaryTimeCompare] WHERE (starttime &gt;= '2024-01-07 00:00:00' AND starttime &lt;= '2024-07-06 23:59:59')");
+            var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal("2024-01-07", dates[0]);
+            Assert.Equal("2024-01-28", dates[Array.IndexOf(Values(response, "TotalCalls"), 3)]);
+        }
+
+        [Fact]
         public void SingleDayHoursAreShiftedIntoTheDay()
         {
             // Two hours ahead of UTC in June: the journal's hours 5 and 22 are local hours 7 and 0.

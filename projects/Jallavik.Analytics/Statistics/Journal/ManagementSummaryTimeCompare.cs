@@ -353,8 +353,9 @@ namespace Jallavik.Analytics.Statistics.Journal
         }
 
         /// <summary>
-        /// Returns the first day of the configured week start on or after date, moved back seven
-        /// days; e.g. for a Wednesday with weeks starting Monday, the Monday two days before.
+        /// Returns the first day of the week that holds date: the configured week start on or
+        /// before it; e.g. for a Wednesday with weeks starting Monday, the Monday two days before,
+        /// and for a Monday the day itself.
         /// </summary>
         private DateTime GetFirstDayOfYearsByKW(DateTime date, string language)
         {
@@ -362,9 +363,9 @@ namespace Jallavik.Analytics.Statistics.Journal
             DateTime firstDayOfSelectedYear = date;
             // The loop ends within seven steps, because every weekday occurs in a week.
             while (firstDayOfSelectedYear.DayOfWeek != firstDayOfWeek)
-                firstDayOfSelectedYear = firstDayOfSelectedYear.AddDays(1);
-            _log.Debug("The start of the new calandar week for date {0} is {1}", firstDayOfSelectedYear.ToLongDateString(), firstDayOfSelectedYear.AddDays(-7).ToLongDateString());
-            return firstDayOfSelectedYear.AddDays(-7);
+                firstDayOfSelectedYear = firstDayOfSelectedYear.AddDays(-1);
+            _log.Debug("The start of the new calandar week for date {0} is {1}", date.ToLongDateString(), firstDayOfSelectedYear.ToLongDateString());
+            return firstDayOfSelectedYear;
         }
 
         public override Guid ID

@@ -14,6 +14,7 @@ using System.Threading;
 using CalteDex;
 using Jallavik.Analytics.DataService;
 using Jallavik.Analytics.DataService.DataSource;
+using Jallavik.Analytics.DataService.Security;
 using Jallavik.Analytics.Server;
 using Jallavik.Statistic.Services.SDK;
 using Microsoft.Win32;
@@ -319,6 +320,30 @@ namespace JallavikAnalytics.Tests
             }
         }
 
+        /// <summary>In place of the UC server's groups: every agent is in the one team TEAMA.</summary>
+        private class OneTeamSource : IJallavikAnalyticsDataSource, IJallavikUCServerUserGroupDataSource
+        {
+            public DataSourceType Type => DataSourceType.TeamMember;
+            public DataSourceMode Mode => DataSourceMode.Trail;
+            public string Name => "OneTeamSource";
+            public string Description => "";
+            public IJallavikAnalyticsDataSource Create() => this;
+            public void Initialize() { }
+            public string[] GetDiagnosticContextValues() => new string[0];
+            public IDiagnosticInfo[] Diagnostic(string[] values) => null;
+            public List<string> GetTeamsOfUser(string lineUserName) => new List<string> { "TEAMA" };
+            public List<UcServerUser> GetMembersInOwnTeams(IJallavikAnalyticsUser user, string[] members) => new List<UcServerUser>();
+            public List<UcServerUser> GetTeamMembers(IJallavikAnalyticsUser user, string[] teams) => new List<UcServerUser>();
+            public List<UcServerUser> GetTeamMembers(IJallavikAnalyticsUser user) => new List<UcServerUser>();
+            public UcServerUser GetOwnDatas(IJallavikAnalyticsUser user) => null;
+            public List<UcServerTeam> GetMyTeams(IJallavikAnalyticsUser user) => new List<UcServerTeam>();
+            public bool HasChanged(DateTime dtCheck) => false;
+            public bool VerifyCredentials(string user, string pwd, out string sipAddress, out string userName) { sipAddress = userName = user; return true; }
+            public void Logoff(string user) { }
+            public void Reset() { }
+            public List<string> GetSupportedFeatures() => new List<string>();
+        }
+
         private static DataTable IntTable(string columns, params int[][] rows)
         {
             var table = new DataTable();
@@ -374,6 +399,40 @@ namespace JallavikAnalytics.Tests
             var dates = Regex.Matches(response, "<Date>(.*?)</Date>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
             Assert.Equal("2024-01-07", dates[0]);
             Assert.Equal("2024-01-28", dates[Array.IndexOf(Values(response, "TotalCalls"), 3)]);
+        }
+
+        [Fact]
+        public void AnonymizedTeamRowKeepsTheAverageDurationOfItsAgents()
+        {
+            // Two agents of team TEAMA with 100 and 300 seconds: every row carries their average, 200, the team row too.
+            new JallavikAnalyticServices().GetStatisticDataSource(DataSourceType.Journal);
+            var groups = typeof(JallavikAnalyticsDatasourceManager).GetField("_userGroupSource", BindingFlags.NonPublic | BindingFlags.Static);
+            var anonymized = typeof(Jallavik.Analytics.Configuration.ConfigurationManager).GetField("_statisticAnonymizationActive", BindingFlags.NonPublic | BindingFlags.Static);
+            object ucServerGroups = groups.GetValue(null);
+            groups.SetValue(null, new OneTeamSource());
+            anonymized.SetValue(null, true);
+            try
+            {
+                string response = ExecuteOn(c =>
+                {
+                    var table = new DataTable();
+                    table.Columns.Add("agent");
+                    table.Columns.Add("LineUserName");
+                    table.Columns.Add("callDurationTotalCount", typeof(long));
+                    foreach (string column in "outboundCallsDuration,inboundCallsDuration,inboundCallsDurationRedirect,inboundCallsDurationDirect".Split(','))
+                        table.Columns.Add(column, typeof(int));
+                    table.Rows.Add("Anna", "anna", 100L, 0, 100, 0, 100);
+                    table.Rows.Add("Ben", "ben", 300L, 0, 300, 0, 300);
+                    return table;
+                }, "SELECT * FROM [AgentDurationCallAnalytics] WHERE (starttime &gt;= '2024-06-03 00:00:00' AND starttime &lt;= '2024-06-09 23:59:59') AND [teams] = 'TEAMA'");
+                Assert.Equal(new[] { 400 }, Values(response, "CallDurationTotalCount"));
+                Assert.Equal(new[] { 200 }, Values(response, "AvgDurationTotal"));
+            }
+            finally
+            {
+                anonymized.SetValue(null, null);
+                groups.SetValue(null, ucServerGroups);
+            }
         }
 
         [Fact]

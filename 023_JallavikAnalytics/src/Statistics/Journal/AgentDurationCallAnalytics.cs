@@ -153,11 +153,9 @@ namespace Jallavik.Analytics.Statistics.Journal
                                                                         + (int)resTeamRow["CallDurationOutbound"];
                                     resTeamRow["CallDurationInbound"] = (int)row["CallDurationInbound"]
                                                                         + (int)resTeamRow["CallDurationInbound"];
-                                    // Summing per-agent copies of the overall average makes a
-                                    // team's value equal to the average times the number of its
-                                    // counted agents. It is not an average of the team.
-                                    resTeamRow["AvgDurationTotal"] = (int)row["AvgDurationTotal"]
-                                                                    + (int)resTeamRow["AvgDurationTotal"];
+                                    // Every agent row carries the same overall average, so the
+                                    // team row takes it over instead of summing it.
+                                    resTeamRow["AvgDurationTotal"] = row["AvgDurationTotal"];
                                     resTeamRow["CallDurationInboundDirect"] = (int)row["CallDurationInboundDirect"]
                                                                             + (int)resTeamRow["CallDurationInboundDirect"];
                                     resTeamRow["CallDurationInboundRedirect"] = (int)row["CallDurationInboundRedirect"]

@@ -159,9 +159,9 @@ namespace Jallavik.Analytics.Statistics.Journal
 					               teamRow["CallDurationTotalCount"] = (int)teamRow["CallDurationTotalCount"] + (int)agentRow["CallDurationTotalCount"];
 					               teamRow["CallDurationOutbound"] = (int)teamRow["CallDurationOutbound"] + (int)agentRow["CallDurationOutbound"];
 					               teamRow["CallDurationInbound"] = (int)teamRow["CallDurationInbound"] + (int)agentRow["CallDurationInbound"];
-					               // The per-agent averages are summed, so a team row carries the
-					               // shared average multiplied by the number of its agents.
-					               teamRow["AvgDurationTotal"] = (int)teamRow["AvgDurationTotal"] + (int)agentRow["AvgDurationTotal"];
+					               // Every agent row carries the same overall average, so the team
+					               // row takes it over instead of summing it.
+					               teamRow["AvgDurationTotal"] = agentRow["AvgDurationTotal"];
 					               teamRow["CallDurationInboundDirect"] = (int)teamRow["CallDurationInboundDirect"] + (int)agentRow["CallDurationInboundDirect"];
 					               teamRow["CallDurationInboundRedirect"] = (int)teamRow["CallDurationInboundRedirect"] + (int)agentRow["CallDurationInboundRedirect"];
 					               // Only a newly created row must be added; a row found by Select

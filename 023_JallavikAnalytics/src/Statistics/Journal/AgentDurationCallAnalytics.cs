@@ -15,6 +15,7 @@ namespace Jallavik.Analytics.Statistics.Journal
     public class AgentDurationCallAnalytics : JallavikCallAnalyticsModule
     {
         private static NLog.Logger _log = NLog.LogManager.GetCurrentClassLogger();
+        private static readonly Guid _id = Guid.NewGuid();
 
         /// <summary>
         /// Erzeugt eine neue Instanz des Statistikmoduls
@@ -208,7 +209,7 @@ namespace Jallavik.Analytics.Statistics.Journal
         {
             get
             {
-                return System.Guid.NewGuid();
+                return _id;
             }
         }
 

@@ -230,6 +230,8 @@ namespace Jallavik.Analytics.Statistics.Journal
         #region private members
         private static Logger _log = LogManager.GetCurrentClassLogger();
 
+        private static readonly Guid _id = Guid.NewGuid();
+
         #endregion
 
         #region JallavikCallAnalyticsModule implementation
@@ -240,8 +242,8 @@ namespace Jallavik.Analytics.Statistics.Journal
         /// <value>Die ID des Moduls</value>
         public override Guid ID
         {
-            // A new Guid is produced on every read, so the ID never matches between two calls.
-            get { return Guid.NewGuid(); }
+            // The same Guid is returned on every read and shared by all instances.
+            get { return _id; }
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                     foreach (DataRow dataRow in data.Tables[0].Rows)
                     {
-                        datasetNew = datasetNew + dataRow["ContactCompany"] + ",";
+                        datasetNew = datasetNew + dataRow["ContactCompany"].ToString().Replace("'", "&#39;") + ",";
                     }
                     // Removes the trailing comma and closes the quote; with no top-list rows the
                     // quoted value is left empty.

@@ -306,7 +306,7 @@ namespace ChatGPTConnector
                 // We want to wait until we have a delimiter char and process only on full sentences, but only if settings.bStreaming was enabled
                 if (settings.GetAdvancedInt("bStreaming") > 0)
                 {
-                    if (!result.EndsWith("\n\n") && (choice.FinishReason == null || choice.FinishReason != CompletionsFinishReason.Stopped))
+                    if (!result.EndsWith("\n\n") && choice.FinishReason == null)
                         continue;
 
                     result = result.TrimEnd('\n');
@@ -317,7 +317,7 @@ namespace ChatGPTConnector
                 else
                 {
                     // Assistant response complete
-                    if (choice.FinishReason != null && choice.FinishReason == CompletionsFinishReason.Stopped)
+                    if (choice.FinishReason != null)
                     {
                         yield return result;
                         break;

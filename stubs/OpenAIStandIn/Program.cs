@@ -1,8 +1,9 @@
 // Stand-in for the OpenAI / Azure OpenAI HTTP service, for the chat-bot connector.
-// Usage: mono OpenAIStandIn.exe <port> [maxContextChars] [apiKey]
+// Usage: mono OpenAIStandIn.exe <port> [maxContextChars] [apiKey] [maxReplyTokens]
 // Listens on 127.0.0.1. Chat completions (.../chat/completions) are streamed as server-sent events with a
 // reply computed from the request's messages; messages longer in sum than maxContextChars get HTTP 400
-// "context_length_exceeded"; a key other than apiKey gets HTTP 401. Image generations (.../images/generations)
+// "context_length_exceeded"; a key other than apiKey gets HTTP 401; a reply longer than maxReplyTokens
+// words (0: no limit) is cut there and ends with finish_reason "length". Image generations (.../images/generations)
 // are answered with the URL of a PNG drawn from the prompt, served under /images/.
 using System;
 using System.Collections.Concurrent;
@@ -25,6 +26,7 @@ namespace OpenAIStandIn
         static int port;
         static int maxContext = 4000;
         static string apiKey;
+        static int maxReplyTokens;
         static readonly ConcurrentDictionary<string, byte[]> images = new ConcurrentDictionary<string, byte[]>();
 
         public static void Main(string[] args)
@@ -32,6 +34,7 @@ namespace OpenAIStandIn
             port = int.Parse(args[0]);
             if (args.Length > 1) maxContext = int.Parse(args[1]);
             if (args.Length > 2) apiKey = args[2];
+            if (args.Length > 3) maxReplyTokens = int.Parse(args[3]);
 
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
@@ -121,12 +124,14 @@ namespace OpenAIStandIn
             resp.ContentType = "text/event-stream";
             resp.SendChunked = true;
             string id = "chatcmpl-" + Guid.NewGuid().ToString("N");
-            foreach (Match token in Regex.Matches(reply, @"\S+\s*"))
+            MatchCollection tokens = Regex.Matches(reply, @"\S+\s*");
+            bool cut = maxReplyTokens > 0 && tokens.Count > maxReplyTokens;
+            foreach (Match token in tokens.Cast<Match>().Take(cut ? maxReplyTokens : tokens.Count))
             {
                 Event(resp, new JObject { ["id"] = id, ["choices"] = new JArray(new JObject { ["index"] = 0, ["delta"] = new JObject { ["content"] = token.Value }, ["finish_reason"] = null }) }.ToString(Formatting.None));
                 Thread.Sleep(20);
             }
-            Event(resp, new JObject { ["id"] = id, ["choices"] = new JArray(new JObject { ["index"] = 0, ["delta"] = new JObject(), ["finish_reason"] = "stop" }) }.ToString(Formatting.None));
+            Event(resp, new JObject { ["id"] = id, ["choices"] = new JArray(new JObject { ["index"] = 0, ["delta"] = new JObject(), ["finish_reason"] = cut ? "length" : "stop" }) }.ToString(Formatting.None));
             Event(resp, "[DONE]");
         }
 

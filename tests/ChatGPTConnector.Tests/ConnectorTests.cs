@@ -80,6 +80,17 @@ namespace ChatGPTConnector.Tests
         }
 
         [Fact]
+        public void ReplyCutAtTokenLimit_StillSent()
+        {
+            using (var s = new StandIns(maxTokens: 3))
+            {
+                s.Connector(s.Settings());
+                s.Type($"chat bob {Bob} Hello bot");
+                s.WaitFor($"-> {Bob} #2 (to {Bob}): You said \"Hello");
+            }
+        }
+
+        [Fact]
         public void GroupChat_AnsweredOnlyWhenMentioned()
         {
             using (var s = new StandIns())

@@ -19,14 +19,15 @@ namespace ChatGPTConnector.Tests
         readonly Process m_uc, m_oai;
         readonly List<string> m_ucOut = new List<string>(), m_oaiOut = new List<string>();
 
-        /// <summary>botChat false: the bot's user has no chat, so the UC server refuses its ChatSubscribeEvents.</summary>
-        public StandIns(int maxContext = 4000, bool botChat = true)
+        /// <summary>botChat false: the bot's user has no chat, so the UC server refuses its ChatSubscribeEvents.
+        /// maxTokens above 0: the OpenAI stand-in cuts longer replies there, ending them with finish_reason "length".</summary>
+        public StandIns(int maxContext = 4000, bool botChat = true, int maxTokens = 0)
         {
             Directory.CreateDirectory(Dir);
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
             string data = Path.Combine(Dir, "ucserver.json");
             File.WriteAllText(data, File.ReadAllText(Path.Combine(bin, "UcServerStandIn/ucserver.json")).Replace("\"botpass\",", botChat ? "\"botpass\"," : "\"botpass\", \"chat\": false,"));
-            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey", m_oaiOut);
+            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey {maxTokens}", m_oaiOut);
             m_uc = Start(Path.Combine(bin, "UcServerStandIn/UcServerStandIn.exe"), $"{UcPort} \"{data}\"", m_ucOut);
             WaitFor("listening");
         }

@@ -488,6 +488,10 @@ namespace ChatGPTConnector
                     }
                 }
             }
+            catch (Exception e)
+            {
+                m_Log.Error($"failure, '{qry}' -> {e}");
+            }
         }
 
         private UCAddressInformation GetAddressInformation()

@@ -1,10 +1,11 @@
 // Stand-in for the OpenAI / Azure OpenAI HTTP service, for the chat-bot connector.
-// Usage: mono OpenAIStandIn.exe <port> [maxContextChars] [apiKey] [maxReplyTokens]
+// Usage: mono OpenAIStandIn.exe <port> [maxContextChars] [apiKey] [maxReplyTokens] [keepImages]
 // Listens on 127.0.0.1. Chat completions (.../chat/completions) are streamed as server-sent events with a
 // reply computed from the request's messages; messages longer in sum than maxContextChars get HTTP 400
 // "context_length_exceeded"; a key other than apiKey gets HTTP 401; a reply longer than maxReplyTokens
 // words (0: no limit) is cut there and ends with finish_reason "length". Image generations (.../images/generations)
-// are answered with the URL of a PNG drawn from the prompt, served under /images/.
+// are answered with the URL of a PNG drawn from the prompt, served under /images/ (keepImages 0: not served, as
+// with a link that has expired).
 using System;
 using System.Collections.Concurrent;
 using System.Drawing;
@@ -27,6 +28,7 @@ namespace OpenAIStandIn
         static int maxContext = 4000;
         static string apiKey;
         static int maxReplyTokens;
+        static bool keepImages = true;
         static readonly ConcurrentDictionary<string, byte[]> images = new ConcurrentDictionary<string, byte[]>();
 
         public static void Main(string[] args)
@@ -35,6 +37,7 @@ namespace OpenAIStandIn
             if (args.Length > 1) maxContext = int.Parse(args[1]);
             if (args.Length > 2) apiKey = args[2];
             if (args.Length > 3) maxReplyTokens = int.Parse(args[3]);
+            if (args.Length > 4) keepImages = args[4] != "0";
 
             var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
@@ -164,7 +167,8 @@ namespace OpenAIStandIn
                 {
                     bmp.Save(ms, ImageFormat.Png);
                     string name = Guid.NewGuid().ToString("N") + ".png";
-                    images[name] = ms.ToArray();
+                    if (keepImages)
+                        images[name] = ms.ToArray();
                     string url = $"http://127.0.0.1:{port}/images/{name}";
                     Console.WriteLine($"  -> {url} ({ms.Length} bytes)");
                     Write(resp, "application/json", new JObject { ["created"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), ["data"] = new JArray(new JObject { ["url"] = url }) }.ToString());

@@ -118,6 +118,19 @@ namespace ChatGPTConnector.Tests
         }
 
         [Fact]
+        public void ImageLinkDead_ConnectorKeepsAnswering()
+        {
+            using (var s = new StandIns(keepImages: false))
+            {
+                s.Listen(s.Settings());
+                s.Type($"chat bob {Bob} dalle a red house");
+                s.WaitFor($"typing off in {Bob}");
+                s.Type($"chat bob {Bob} Hello");
+                s.WaitFor("You said \"Hello\"");
+            }
+        }
+
+        [Fact]
         public void ContextDeleteQuery_ClearsContextAndAnswers()
         {
             using (var s = new StandIns())

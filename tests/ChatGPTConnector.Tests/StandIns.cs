@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using ChatGPTConnector;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace ChatGPTConnector.Tests
@@ -17,17 +18,19 @@ namespace ChatGPTConnector.Tests
         public readonly int UcPort = FreePort(), OaiPort = FreePort();
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "chatgpt-test-" + Guid.NewGuid().ToString("N"));
         readonly Process m_uc, m_oai;
+        Process m_connector;
         readonly List<string> m_ucOut = new List<string>(), m_oaiOut = new List<string>();
 
         /// <summary>botChat false: the bot's user has no chat, so the UC server refuses its ChatSubscribeEvents.
-        /// maxTokens above 0: the OpenAI stand-in cuts longer replies there, ending them with finish_reason "length".</summary>
-        public StandIns(int maxContext = 4000, bool botChat = true, int maxTokens = 0)
+        /// maxTokens above 0: the OpenAI stand-in cuts longer replies there, ending them with finish_reason "length".
+        /// keepImages false: the image links it hands out are dead.</summary>
+        public StandIns(int maxContext = 4000, bool botChat = true, int maxTokens = 0, bool keepImages = true)
         {
             Directory.CreateDirectory(Dir);
             string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
             string data = Path.Combine(Dir, "ucserver.json");
             File.WriteAllText(data, File.ReadAllText(Path.Combine(bin, "UcServerStandIn/ucserver.json")).Replace("\"botpass\",", botChat ? "\"botpass\"," : "\"botpass\", \"chat\": false,"));
-            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey {maxTokens}", m_oaiOut);
+            m_oai = Start(Path.Combine(bin, "OpenAIStandIn/OpenAIStandIn.exe"), $"{OaiPort} {maxContext} testkey {maxTokens} {(keepImages ? 1 : 0)}", m_oaiOut);
             m_uc = Start(Path.Combine(bin, "UcServerStandIn/UcServerStandIn.exe"), $"{UcPort} \"{data}\"", m_ucOut);
             WaitFor("listening");
         }
@@ -82,6 +85,18 @@ namespace ChatGPTConnector.Tests
             return c;
         }
 
+        /// <summary>Starts the listening connector as its own process, as the README does: a copy of its build output with these settings.</summary>
+        public void Listen(Settings settings)
+        {
+            string app = Path.Combine(Dir, "app");
+            Directory.CreateDirectory(app);
+            foreach (string f in Directory.GetFiles(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin/ChatGPTConnector"))))
+                File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
+            File.WriteAllText(Path.Combine(app, "chatgpt.bralatro"), JsonConvert.SerializeObject(settings));
+            m_connector = Start(Path.Combine(app, "ChatGPTConnector.exe"), "", null);
+            WaitFor("ChatGetConversationOverview");
+        }
+
         public void Type(string line) => m_uc.StandardInput.WriteLine(line);
 
         /// <summary>The first line the UC server stand-in printed that contains text.</summary>
@@ -108,7 +123,7 @@ namespace ChatGPTConnector.Tests
 
         public void Dispose()
         {
-            foreach (Process p in new[] { m_uc, m_oai })
+            foreach (Process p in new[] { m_uc, m_oai, m_connector }.Where(p => p != null))
             {
                 try { p.Kill(); } catch { }
             }

@@ -28,6 +28,7 @@ namespace MSTeamsPresenceProvider
         private System.Timers.Timer m_pollingTimer;
         private bool m_bQuitting = false;
         private string[] m_usersToPoll = null;
+        private readonly object m_usersToPollLock = new object();
         public string AuthToken = null;
         /// <summary>
         /// Last state sent per user id, so a poll forwards only users whose state changed or who
@@ -202,10 +203,8 @@ namespace MSTeamsPresenceProvider
 
         private void Poll(object sender, System.Timers.ElapsedEventArgs e)
         {
-            // Locks on the array instance, which UCServer_DoUpdateSupportedUsers replaces, so the
-            // two handlers may hold different locks. A null array after a disconnect makes lock
-            // throw.
-            lock (m_usersToPoll)
+            // Locks the same object as UCServer_DoUpdateSupportedUsers, which replaces the array.
+            lock (m_usersToPollLock)
             {
                 if (m_provider != null && m_usersToPoll?.Length > 0)
                 {
@@ -240,7 +239,7 @@ namespace MSTeamsPresenceProvider
 
         private void UCServer_DoUpdateSupportedUsers(object sender, AsnDoUpdateSupportedUsersArgument argument)
         {
-            lock (m_usersToPoll)
+            lock (m_usersToPollLock)
             {
                 // Reruns the supported-user handshake whenever the server asks for it.
                 string[] supportedUsers = m_provider.GetAllSupportedUsers();

@@ -174,8 +174,9 @@ namespace MSTeamsPresenceProvider
                     //clear all presences
                     m_Log.Info(string.Format("resetting presences for {0} users.", m_usersToPoll?.Length));
                     // Every polled user is first set to state 0 so no stale state survives from an
-                    // earlier run.
+                    // earlier run, and the last-sent cache is emptied so the next poll sends all.
                     m_UCServer.SetPresences(m_usersToPoll.Select(x => new PresenceTuple(x, 0)));
+                    m_lastDispatch.Clear();
 
                     //create new timer:
                     m_Log.Info("starting polling...");

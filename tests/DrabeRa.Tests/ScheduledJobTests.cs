@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -103,6 +104,20 @@ namespace DrabeRa.Tests
             _f.Text("POST", "/analyticsreport", Convert.ToBase64String(Encoding.UTF8.GetBytes(report)));
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(_dir, "Report_StartedMay 2026.pdf")));
             Assert.Contains("\"runningState\":\"Ready\"", Entry("REPORT", id));
+        }
+
+        [Fact]
+        public void JobNotYetQueuedIsPutAtTheFirstPositionWhenAsked()
+        {
+            var queue = typeof(TaskSchedulerService).GetField("_taskExecutionQueue", BindingFlags.NonPublic | BindingFlags.Static);
+            var saved = queue.GetValue(null);
+            queue.SetValue(null, new ConcurrentQueue<string>());
+            Guid waiting = Guid.NewGuid(), urgent = Guid.NewGuid();
+            TaskSchedulerService.AddToExecutionQueue(waiting, "en", false);
+            TaskSchedulerService.AddToExecutionQueue(urgent, "de", true);
+            var entries = ((IEnumerable<string>)queue.GetValue(null)).ToArray();
+            queue.SetValue(null, saved);
+            Assert.Equal(new[] { urgent + "/de", waiting + "/en" }, entries);
         }
 
         [Fact]

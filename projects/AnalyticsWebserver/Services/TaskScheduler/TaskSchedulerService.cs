@@ -197,7 +197,7 @@ namespace DrabeRa.Services.TaskScheduler
                             break;
                         }
                     }
-                    if (existsJob)
+                    if (existsJob || toFirstPosition)
                     {
                         taskExecutionList.Remove(existingEntry);
                         _log.Debug("Remove Job {0} from the job execution queue.", jobId);

@@ -192,8 +192,9 @@ namespace RennoTro
 
 		#endregion cleanupUserDevices
 		/// <summary>
-		/// Timer callback that removes and disposes clients whose lifetime has run out. The timer
-		/// is one-shot, so each run re-arms it only at the end and runs never overlap.
+		/// Timer callback that removes and disposes clients whose lifetime has run out, and the
+		/// clients of the device ids queued by TriggerDeregisterUserDevice. The timer is one-shot,
+		/// so each run re-arms it only at the end and runs never overlap.
 		/// </summary>
 		private void LogOffTimerTimerAction(object stateInfo)
 		{
@@ -206,6 +207,15 @@ namespace RennoTro
 			if (m_Log.IsDebugEnabled)
 			{
 				m_Log.Debug("LogOffTimerTimerAction START");
+			}
+
+			// This run takes over the queued device ids: their clients are logged off below like
+			// expired ones.
+			List<Guid> userDevices2Cleanup;
+			lock (((ICollection)m_cleanupUserDevices).SyncRoot)
+			{
+				userDevices2Cleanup = new List<Guid>(m_cleanupUserDevices);
+				m_cleanupUserDevices.Clear();
 			}
 
 			// Expired clients are only collected and unlisted while the lock is held. Dispose runs
@@ -226,7 +236,7 @@ namespace RennoTro
 
 					// A dictionary cannot be modified while it is being enumerated, so the keys
 					// are collected here and removed in a second loop.
-					if (client.CheckObjectDestroy())
+					if (client.CheckObjectDestroy() || userDevices2Cleanup.Contains(client._userDeviceID))
 					{
 						clientHashKeyList2Delete.Add(pair.Key);
 						clientList2Dispose.Add(client);

@@ -298,6 +298,17 @@ namespace RennoTro.Tests
         }
 
         [Fact]
+        public void DeregisteredDevice_ItsClientIsLoggedOffByTheNextSweep()
+        {
+            Guid device = Guid.NewGuid();
+            var bob = new User(device, "tests", E_CLIENTAPPID.Analytics, "");
+            Assert.True(bob.Login("bob", "bob1", "127.0.0.1", server.Port, E_TLSSecurityOption.TLSNotRequired, false), bob.LastError?.GetError4Log());
+            ClientManager.Instance.TriggerDeregisterUserDevice(device);
+            server.WaitFor("bob: Logoff");
+            server.WaitFor("bob: disconnected");
+        }
+
+        [Fact]
         public void GlobalRights_ComparedBothWaysAtOnce_DoNotDeadlock()
         {
             var a = new DynamicRightProviderDatas("a");

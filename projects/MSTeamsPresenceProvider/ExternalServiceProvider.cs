@@ -81,8 +81,9 @@ namespace MSTeamsPresenceProvider
                 else
                 {
                     m_Log.Error("auth failed");
-                    // Exit only posts a quit request, so execution goes on into GetSettings below.
+                    // Exit only posts a quit request, so return here instead of going on unauthenticated.
                     System.Windows.Forms.Application.Exit();
+                    return;
                 }
 
                 var settings = m_UCServer.GetSettings();

@@ -115,6 +115,27 @@ namespace MSTeamsPresenceProvider.Tests
         }
 
         [Fact]
+        public void RefusedAuthentication_SendsNothingMore()
+        {
+            var relay = new Relay(s.UcPort);
+            int uc = s.Uc.Count;
+            s.AuthToken("wrong");
+            s.UcServer(relay.Port);
+            try
+            {
+                s.Provider().Exit();
+                s.Uc.WaitFor("disconnected", uc);
+                // Negotiate and authentication only: no settings request after the refusal.
+                Assert.Equal(2, relay.Sent);
+            }
+            finally
+            {
+                s.AuthToken("teams-provider-token");
+                s.UcServer(s.UcPort);
+            }
+        }
+
+        [Fact]
         public void DroppedConnection_Reconnects()
         {
             Proc p = Normal(out int uc, out int graph);

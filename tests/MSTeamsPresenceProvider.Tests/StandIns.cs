@@ -64,6 +64,45 @@ namespace MSTeamsPresenceProvider.Tests
         }
     }
 
+    /// <summary>Passes one connection on to a port and counts the pieces the client sends (one a request).</summary>
+    public sealed class Relay
+    {
+        public readonly int Port;
+        public int Sent;
+
+        public Relay(int target)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient(), server = new TcpClient())
+                {
+                    listener.Stop();
+                    server.Connect(IPAddress.Loopback, target);
+                    new Thread(() => Pump(server.GetStream(), client.GetStream(), false)) { IsBackground = true }.Start();
+                    Pump(client.GetStream(), server.GetStream(), true);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        void Pump(Stream from, Stream to, bool count)
+        {
+            var buffer = new byte[65536];
+            try
+            {
+                for (int n; (n = from.Read(buffer, 0, buffer.Length)) > 0; )
+                {
+                    if (count)
+                        Interlocked.Increment(ref Sent);
+                    to.Write(buffer, 0, n);
+                }
+            }
+            catch (Exception) { }
+        }
+    }
+
     /// <summary>
     /// The UC server and Graph stand-ins on free ports, and the provider laid out as installed:
     /// app/ (the build output, pointed at the Graph stand-in) beside config/ (msteams_auth,
@@ -90,7 +129,7 @@ namespace MSTeamsPresenceProvider.Tests
             File.WriteAllText(config, File.ReadAllText(config).Replace("http://127.0.0.1:7480/", $"http://127.0.0.1:{GraphPort}/"));
             File.WriteAllText(Path.Combine(app, "usermatching.csv"), "robert@standin.onmicrosoft.test,bob@standin.local\n");
             AuthToken("teams-provider-token");
-            File.WriteAllText(Path.Combine(Dir, "config/ListeningInterfaces.xml"), $"<ListeningInterfaces><Interface enabled=\"1\" Type=\"1\" Port=\"{UcPort}\" BindAddress=\"127.0.0.1\"/></ListeningInterfaces>");
+            UcServer(UcPort);
 
             Graph = new Proc(Dir, $"mono \"{Bin}/GraphStandIn/GraphStandIn.exe\" {GraphPort}");
             Graph.WaitFor("listening");
@@ -116,6 +155,9 @@ namespace MSTeamsPresenceProvider.Tests
         }
 
         public void AuthToken(string token) => File.WriteAllText(Path.Combine(Dir, "config/msteams_auth"), token);
+
+        /// <summary>Points the provider at the UC server port given.</summary>
+        public void UcServer(int port) => File.WriteAllText(Path.Combine(Dir, "config/ListeningInterfaces.xml"), $"<ListeningInterfaces><Interface enabled=\"1\" Type=\"1\" Port=\"{port}\" BindAddress=\"127.0.0.1\"/></ListeningInterfaces>");
 
         /// <summary>The provider as the README starts it.</summary>
         public Proc Provider(string args = "") => new Proc(Dir, $"xvfb-run -a -e /dev/stdout env MONO_IOMAP=all mono app/MSTeamsPresenceProvider.exe {args}");

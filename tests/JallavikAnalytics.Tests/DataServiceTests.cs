@@ -571,5 +571,15 @@ namespace JallavikAnalytics.Tests
                 .Invoke(new Jallavik.Analytics.Statistics.Journal.MissingCallReasonInboundStatistic(), args));
             Assert.Equal("SELECT COUNT(*) as total FROM journal,journal_analyticsInfo WHERE journal.ConnectionID=journal_analyticsInfo.ConnectionID and journal.StartTime >= '2024-06-03 00:00:00'", (string)args[1]);
         }
+
+        [Fact]
+        public void FileAccessErrorKeepsTheStackTraceOfWhereItWasThrown()
+        {
+            // A folder given as the target file: the old file can't be removed.
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var e = Assert.Throws<Jallavik.Analytics.Utilities.InvalidXMLException>(() => Jallavik.Analytics.Utilities.XMLManager<string>.SerialiseToFile(folder, "text"));
+            Directory.Delete(folder);
+            Assert.Contains("FileAccess.DeleteFile", Assert.IsType<Jallavik.Analytics.Utilities.FileAccessException>(e.InnerException).StackTrace);
+        }
     }
 }

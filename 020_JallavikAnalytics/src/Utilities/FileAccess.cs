@@ -58,7 +58,7 @@ namespace Jallavik.Analytics.Utilities
 
         public override string StackTrace
         {
-            get { return stacktrace; }
+            get { return base.StackTrace; }
         }
 
         /*

@@ -15,7 +15,7 @@ namespace Jallavik.Analytics.Utilities
         }
         public override string StackTrace
         {
-            get { return stacktrace; }
+            get { return base.StackTrace; }
         }
 
         public Exception InnerException

@@ -44,6 +44,7 @@ namespace Jallavik.Analytics.Utilities
         #endregion
 
         public FileAccessException(string ErrorMessage, Exception OriginalException, string Details)
+            : base(ErrorMessage, OriginalException)
         {
             innerexception = OriginalException;
             message = ErrorMessage;

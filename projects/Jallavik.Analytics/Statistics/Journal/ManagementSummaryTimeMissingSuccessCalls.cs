@@ -111,26 +111,24 @@ namespace Jallavik.Analytics.Statistics.Journal
                 if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                 {
                     // The week numbers of the first series are made to keep counting across a year
-                    // change. A row in a later year gets the last week number of the previous year
-                    // added, e.g. week 2 after week 52 becomes 54. The rows are sorted by year and
-                    // then by week.
+                    // change. A row in a later year gets the last week number of fromDate's year
+                    // added, e.g. week 2 after week 53 becomes 55. Weeks are numbered as the journal
+                    // numbers them: week 1 holds 1 January and weeks begin on the configured first day.
                     var firstDayRow = journalDatas.Tables[0].Select("CompareValue=0", "year asc,datum asc");
                     if (firstDayRow.Length > 0)
                     {
-                        // kwbase is the first week number, so that week gets DayCounter 1.
-                        kwbase = (int)firstDayRow[0]["datum"];
+                        var calendar = CultureInfo.InvariantCulture.Calendar;
+                        var firstDayOfWeek = ConfigurationManager.GetFirstDayOfWeek(new CultureInfo(command.Language));
+                        // kwbase is the week of fromDate, so that week gets DayCounter 1.
+                        kwbase = calendar.GetWeekOfYear(fromDate, CalendarWeekRule.FirstDay, firstDayOfWeek);
                         
-                        var prevWeek = 0;
-                        var year = (int)firstDayRow[0]["year"];
+                        var prevWeek = calendar.GetWeekOfYear(new DateTime(fromDate.Year, 12, 31), CalendarWeekRule.FirstDay, firstDayOfWeek);
+                        var year = fromDate.Year;
                         foreach (var row in firstDayRow)
                         {
                             if ((int)row["year"] > year)
                             {
                                 row["datum"] = (int)row["datum"] + prevWeek;
-                            }
-                            else
-                            {
-                                prevWeek = (int)row["datum"];
                             }
                         }
                     }
@@ -239,7 +237,10 @@ namespace Jallavik.Analytics.Statistics.Journal
                         ret.Tables[0].Rows.Add(resultRow);
                     }
                 }
-                if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                // Wrapped hours, and weeks of a later year (which the journal lists by week number
+                // first), can follow later counters, so the rows are put in order before gaps are
+                // inserted by position.
+                if (query != JounalSourceQuery.ManagementSummaryTimeCompare)
                 {
                     OrderByDayCounter(ret.Tables[0]);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Jallavik.Analytics.DataService.DataSource;
 using Jallavik.Analytics.DataService.JournalStorage;
 using MelmeDex.SDK;
@@ -82,7 +83,16 @@ namespace Jallavik.Analytics.Statistics.Journal
                         }
                         if (query == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                         {
-                            counter = Convert.ToInt32(dateCounter);
+                            // Weeks count from the week of the range start, numbered as the journal
+                            // numbers them (week 1 holds 1 January). A smaller week number lies in the
+                            // next year and follows the last week of the start's year.
+                            Calendar calendar = CultureInfo.InvariantCulture.Calendar;
+                            DayOfWeek firstDayOfWeek = new CultureInfo(command.Language).DateTimeFormat.FirstDayOfWeek;
+                            counter = Convert.ToInt32(dateCounter) - calendar.GetWeekOfYear(dateTime, CalendarWeekRule.FirstDay, firstDayOfWeek) + 1;
+                            if (counter < 1)
+                            {
+                                counter += calendar.GetWeekOfYear(new DateTime(dateTime.Year, 12, 31), CalendarWeekRule.FirstDay, firstDayOfWeek);
+                            }
                         }
                         DataRow dr = result.Tables[0].NewRow();
                         dr["DayCounter"] = counter;
@@ -127,9 +137,10 @@ namespace Jallavik.Analytics.Statistics.Journal
                         result.Tables[0].Rows.Add(dr);
                     }
                 }
-                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), so the
-                // rows are put in hour order before gaps are inserted by position.
-                if (query == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                // Wrapped hours can follow later ones (22 and 23 become 0 and 1 at +2), and weeks of
+                // the next year come first in the journal's week order, so the rows are put in
+                // counter order before gaps are inserted by position.
+                if (query != JounalSourceQuery.ManagementSummaryTimeCompare)
                 {
                     foreach (DataRow hourRow in result.Tables[0].Select("", "DayCounter"))
                     {

@@ -317,10 +317,10 @@ namespace Jallavik.Analytics.Statistics.Journal
         }
 
         /// <summary>
-        /// Returns the first configured week start on or after the date, minus 7 days, so the
-        /// result lies up to 7 days before the date. For example, if the date is already a week
-        /// start, the result is one week earlier. The language must be a valid culture name, or the
-        /// CultureInfo constructor throws.
+        /// Returns the first day of the week that holds the date: the configured week start on or
+        /// before it, so the result lies up to 6 days before the date. For example, if the date is
+        /// already a week start, the result is the date itself. The language must be a valid
+        /// culture name, or the CultureInfo constructor throws.
         /// </summary>
         private DateTime GetFirstDayOfYearsByKW(DateTime date, string language)
         {
@@ -329,10 +329,10 @@ namespace Jallavik.Analytics.Statistics.Journal
           
             while (weekStart.DayOfWeek != firstDayOfWeek)
             {
-                weekStart = weekStart.AddDays(1);
+                weekStart = weekStart.AddDays(-1);
             }
-            _log.Debug("The start of the new calandar week for date {0} is {1}", weekStart.ToLongDateString(), weekStart.AddDays(-7).ToLongDateString());
-            return weekStart.AddDays(-7);
+            _log.Debug("The start of the new calandar week for date {0} is {1}", date.ToLongDateString(), weekStart.ToLongDateString());
+            return weekStart;
         }
 
         #region Descriptive

@@ -107,12 +107,12 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                 int offsetDays = 0;
 
-                // For spans over 100 days the data is grouped by week. offsetDays aligns week 1
-                // with the configured first day of the week, and it is zero or negative.
+                // For spans over 100 days the data is grouped by week. offsetDays steps back from
+                // the range start to a configured first day of the week, 1 to 7 days before it.
                 if (daysCount > 100)
                 {
-                    DateTime firstDayOfYear = GetFirstDayOfYearsByKW(endTime.Year, command.Language);
-                    int diffDays = -1 * new DateTime(endTime.Year, 1, 1).Subtract(firstDayOfYear).Days;
+                    DateTime firstDayOfYear = GetFirstDayOfYearsByKW(endTime, command.Language);
+                    int diffDays = -1 * endTime.Subtract(firstDayOfYear).Days;
                     offsetDays = diffDays;
 
                     queryType = JounalSourceQuery.ManagementSummaryTimeCompareKW;
@@ -150,7 +150,16 @@ namespace Jallavik.Analytics.Statistics.Journal
 
                         if (queryType == JounalSourceQuery.ManagementSummaryTimeCompareKW)
                         {
-                            dayCounter = Convert.ToInt32(dateValue);
+                            // Weeks count from the week of the range start, numbered as the journal
+                            // numbers them (week 1 holds 1 January). A smaller week number lies in the
+                            // next year and follows the last week of the start's year.
+                            var calendar = CultureInfo.InvariantCulture.Calendar;
+                            var firstDayOfWeek = ConfigurationManager.GetFirstDayOfWeek(new CultureInfo(command.Language));
+                            dayCounter = Convert.ToInt32(dateValue) - calendar.GetWeekOfYear(endTime, CalendarWeekRule.FirstDay, firstDayOfWeek) + 1;
+                            if (dayCounter < 1)
+                            {
+                                dayCounter += calendar.GetWeekOfYear(new DateTime(endTime.Year, 12, 31), CalendarWeekRule.FirstDay, firstDayOfWeek);
+                            }
                         }
 
                         var row = result.Tables[0].NewRow();
@@ -225,7 +234,10 @@ namespace Jallavik.Analytics.Statistics.Journal
                     }
                 }
 
-                if (queryType == JounalSourceQuery.ManagementSummaryTimeCompare24h)
+                // Wrapped hours, and weeks of the next year (which the journal lists by week number
+                // first), can follow later counters, so the rows are put in order before gaps are
+                // inserted by position.
+                if (queryType != JounalSourceQuery.ManagementSummaryTimeCompare)
                 {
                     OrderByDayCounter(result.Tables[0]);
                 }
@@ -312,14 +324,14 @@ namespace Jallavik.Analytics.Statistics.Journal
         }
 
         /// <summary>
-        /// Returns the first configured week-start day on or after 1 January, minus 7 days, which
-        /// is always 1 to 7 days before 1 January.
+        /// Returns the first configured week-start day on or after the date, minus 7 days, which
+        /// is always 1 to 7 days before the date.
         /// </summary>
-        private DateTime GetFirstDayOfYearsByKW(int year, string language)
+        private DateTime GetFirstDayOfYearsByKW(DateTime date, string language)
         {
             var dayOfWeek = ConfigurationManager.GetFirstDayOfWeek(new CultureInfo(language));
 
-            var currentDay = new DateTime(year, 1, 1);
+            var currentDay = date;
             while (currentDay.DayOfWeek != dayOfWeek)
             {
                 currentDay = currentDay.AddDays(1.0);

@@ -108,7 +108,7 @@ namespace Jallavik.Analytics.Statistics.Journal
                 int offsetDays = 0;
 
                 // For spans over 100 days the data is grouped by week. offsetDays steps back from
-                // the range start to a configured first day of the week, 1 to 7 days before it.
+                // the range start to the configured first day of its week, and it is zero or negative.
                 if (daysCount > 100)
                 {
                     DateTime firstDayOfYear = GetFirstDayOfYearsByKW(endTime, command.Language);
@@ -324,8 +324,8 @@ namespace Jallavik.Analytics.Statistics.Journal
         }
 
         /// <summary>
-        /// Returns the first configured week-start day on or after the date, minus 7 days, which
-        /// is always 1 to 7 days before the date.
+        /// Returns the first day of the week that holds the date: the configured week-start day on
+        /// or before it, which is 0 to 6 days before the date.
         /// </summary>
         private DateTime GetFirstDayOfYearsByKW(DateTime date, string language)
         {
@@ -334,10 +334,10 @@ namespace Jallavik.Analytics.Statistics.Journal
             var currentDay = date;
             while (currentDay.DayOfWeek != dayOfWeek)
             {
-                currentDay = currentDay.AddDays(1.0);
+                currentDay = currentDay.AddDays(-1.0);
             }
 
-            return currentDay.AddDays(-7.0);
+            return currentDay;
         }
 
         #region IJallavikAnalyticsModule Members

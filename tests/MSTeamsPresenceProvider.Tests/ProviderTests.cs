@@ -100,30 +100,15 @@ namespace MSTeamsPresenceProvider.Tests
         [Fact]
         public void RefusedAuthentication_LogsAndEnds()
         {
-            int uc = s.Uc.Count;
-            s.AuthToken("wrong");
-            try
-            {
-                Assert.Equal(0, s.Provider().Exit());
-                s.Uc.WaitFor("ExternalServiceProviderAuthentication as 'teams' refused", uc);
-                Assert.Contains("auth failed", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(s.Dir, "logs"))[0]));
-            }
-            finally
-            {
-                s.AuthToken("teams-provider-token");
-            }
-        }
-
-        [Fact]
-        public void RefusedAuthentication_SendsNothingMore()
-        {
             var relay = new Relay(s.UcPort);
             int uc = s.Uc.Count;
             s.AuthToken("wrong");
             s.UcServer(relay.Port);
             try
             {
-                s.Provider().Exit();
+                Assert.Equal(0, s.Provider().Exit());
+                s.Uc.WaitFor("ExternalServiceProviderAuthentication as 'teams' refused", uc);
+                Assert.Contains("auth failed", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(s.Dir, "logs"))[0]));
                 s.Uc.WaitFor("disconnected", uc);
                 // Negotiate and authentication only: no settings request after the refusal.
                 Assert.Equal(2, relay.Sent);
